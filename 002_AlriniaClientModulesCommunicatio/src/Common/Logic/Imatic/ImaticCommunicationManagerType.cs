@@ -1,0 +1,11 @@
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
+{
+    /// <summary>
+    /// Selects the manager implementation. The values are fixed, and Legacy is 0, the default.
+    /// </summary>
+    public enum ImaticCommunicationManagerType
+    {
+        Legacy = 0,
+        V2 = 1
+    }
+}

@@ -1,0 +1,75 @@
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
+{
+    /// <summary>
+    /// Groups device types by plate kind. A type can belong to more than one group: IMC16 is both
+    /// an interface and an encoder plate.
+    /// </summary>
+    public static class DeviceTypeExtensions
+    {
+        /// <summary>
+        /// True only for DIM02 and IMC02.
+        /// </summary>
+        public static bool IsDisplayPlate(this ImaticDeviceType deviceType)
+        {
+            switch (deviceType)
+            {
+                case ImaticDeviceType.DIM02:
+                case ImaticDeviceType.IMC02:
+                    return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// True only for DIM01, IMC01, IMC11 and IMC21.
+        /// </summary>
+        public static bool IsBasePlate(this ImaticDeviceType deviceType)
+        {
+            switch (deviceType)
+            {
+                case ImaticDeviceType.DIM01:
+                case ImaticDeviceType.IMC01:
+                case ImaticDeviceType.IMC11:
+                case ImaticDeviceType.IMC21:
+                    return true;
+            }
+
+            return false;
+        }
+
+        public static bool IsInterfacePlate(this ImaticDeviceType deviceType)
+        {
+            switch (deviceType)
+            {
+                case ImaticDeviceType.IMC04:
+                case ImaticDeviceType.IMC05:
+                case ImaticDeviceType.IMC14:
+                case ImaticDeviceType.IMC15:
+                case ImaticDeviceType.IMC16:
+                case ImaticDeviceType.IMC17:
+                case ImaticDeviceType.IMCITF:
+                    return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// EM6 and Undefined fall into none of these groups.
+        /// </summary>
+        public static bool IsEncoderPlate(this ImaticDeviceType deviceType)
+        {
+            switch (deviceType)
+            {
+                case ImaticDeviceType.IMC06:
+                case ImaticDeviceType.IMC16:
+                case ImaticDeviceType.MWG_SD:
+                case ImaticDeviceType.MWG_ST:
+                    return true;
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses
+{
+    /// <summary>
+    /// Reply bytes to a data object read. All NAK codes are even values from 0xE0 upward.
+    /// </summary>
+    public enum ReadDataObjectResponseCode : byte
+    {
+        UndefinedAck = 0x00,
+        Ack = 0x00 | 0x5A, // 90
+        Nak = 0xE0, //224
+        NakData = 0xE2, //226
+        NakCrc = 0xE4,//228
+        NakUlv = 0xE6//230
+    }
+}

@@ -1,0 +1,17 @@
+using Alrinia.Client.Modules.Communication.Common.Logic.Base;
+using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses
+{
+    /// <summary>
+    /// Carries no data and defines no completion check or parser of its own.
+    /// </summary>
+    public class ResponseEnterBinaryMode : Response
+    {
+        public ResponseEnterBinaryMode() : base(RequestType.EnterBinaryMode)
+        {
+        }
+    }
+}

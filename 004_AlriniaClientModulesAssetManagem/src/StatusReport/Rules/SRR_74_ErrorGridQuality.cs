@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
+using Alrinia.Common.General.Actuator;
+
+namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
+{
+    /// <summary>
+    /// Process-data rule for number 479, shown red to both audiences and applied to multiturn
+    /// products only.
+    /// </summary>
+    public class SRR_74_ErrorGridQuality : SRR_Base_ProcData
+    {
+        #region Properties
+
+        public override string ID
+        {
+            get
+            {
+                return "SRR_74"; 
+            }
+        }
+
+        public override uint LatestRevision
+        {
+            get
+            {
+                return 1;
+            }
+        }
+
+
+        public override TrafficLightColor CustomerColor { get { return TrafficLightColor.Red; }}
+
+        public override TrafficLightColor ServiceColor { get { return TrafficLightColor.Red; }}
+
+        public override ProductType[] ValidProducts { get; } = new ProductType[]
+                    {
+                        ProductType.AC_ActuatorsResources_DevGroup_Multiturn,
+                    };
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// 479 selects the process-data value the base class checks.
+        /// </summary>
+        public SRR_74_ErrorGridQuality(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules, 479)
+        {
+        }
+        #endregion
+    }
+}

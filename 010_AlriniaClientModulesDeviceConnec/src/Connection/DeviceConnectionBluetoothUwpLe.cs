@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Windows.Devices.Bluetooth;
+using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection;
+using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Bluetooth.Connection.LowEnergy.IO;
+using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connection.BleApi;
+using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discovery;
+using Alrinia.Client.Modules.Logger.Common.Logic;
+using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
+
+namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connection
+{
+    /// <summary>
+    /// Bluetooth Low Energy connection built from the actuator's GATT read, write and
+    /// write-with-acknowledgement characteristics. Close releases the device, every GATT service
+    /// and the wrapped characteristics.
+    /// </summary>
+    public class DeviceConnectionBluetoothUwpLe : Common.Logic.Base.Connection.DeviceConnection
+    {
+        /// <summary>
+        /// The ATT_HEADER_SIZE is 3 (1 byte opcode + 2 byte handle).
+        /// </summary>
+        private const int ATT_HEADER_SIZE = 3;
+        private readonly BluetoothLEDevice _bluetoothLeDevice;
+        private readonly List<ObservableGattDeviceService> _gattServices;
+
+        /// <summary>
+        /// These characteristic fields are static, so each call to CreateDeviceConnection
+        /// overwrites them for every instance, and Close on any instance disposes whatever the
+        /// latest call stored.
+        /// </summary>
+        private static UwpCharacteristic _writeCharacteristic;
+        private static UwpCharacteristic _writeCharacteristicWithAck;
+        private static UwpCharacteristic _readCharacteristic;
+        private static UwpCharacteristic _otaControlCharacteristic;
+        private static UwpCharacteristic _otaDataCharacteristic;
+
+        public DeviceConnectionBluetoothUwpLe(BluetoothLEDevice bluetoothLeDevice, Stream outputStream, Stream inputStream, List<ObservableGattDeviceService> gattServices)
+            : base(inputStream, outputStream, 1024)
+        {
+            _bluetoothLeDevice = bluetoothLeDevice;
+            _gattServices = gattServices;
+        }
+
+        /// <summary>
+        /// Throws ArgumentNullException for a null write characteristic or service list. A null
+        /// read or write-with-ack characteristic fails in the UwpCharacteristic constructor
+        /// instead.
+        /// </summary>
+        public static Common.Logic.Base.Connection.DeviceConnection CreateDeviceConnection(
+            BluetoothLEDevice bluetoothLeDevice,
+            ObservableGattCharacteristics gattReadCharacteristics,
+            ObservableGattCharacteristics gattWriteCharacteristic,
+            ObservableGattCharacteristics gattWriteWithAckCharacteristic,
+            ushort mtuSize,
+            List<ObservableGattDeviceService> gattServices,
+            ObservableGattCharacteristics gattOtaControlCharacteristic = null,
+            ObservableGattCharacteristics gattOtaDataCharacteristic = null)
+        {
+            if (gattWriteCharacteristic == null)
+                throw new ArgumentNullException(nameof(gattWriteCharacteristic));
+
+            if (gattServices == null)
+                throw new ArgumentNullException(nameof(gattServices));
+
+            // The ATT header is subtracted so each write fits in one PDU, e.g. a MaxPduSize of 247
+            // leaves 244 payload bytes. The ushort cast wraps around if the size is below 3.
+            mtuSize = (ushort)(mtuSize - ATT_HEADER_SIZE);
+
+            _writeCharacteristic = new UwpCharacteristic(gattWriteCharacteristic);
+            _writeCharacteristicWithAck = new UwpCharacteristic(gattWriteWithAckCharacteristic);
+            _readCharacteristic = new UwpCharacteristic(gattReadCharacteristics);
+
+            var outputStream = OutputStreamBluetoothLe.CreateBleOutputStream(_writeCharacteristic, _writeCharacteristicWithAck, mtuSize);
+            var inputStream = InputStreamBluetoothLe.CreateBleInputStream(_readCharacteristic);
+
+            Common.Logic.Base.Connection.DeviceConnection deviceConnection;
+
+            // The update-capable subclass is created only when both update characteristics are
+            // present. With just one of them, a plain connection is returned.
+            if (gattOtaControlCharacteristic != null && gattOtaDataCharacteristic != null)
+            {
+                _otaControlCharacteristic = new UwpCharacteristic(gattOtaControlCharacteristic);
+                _otaDataCharacteristic = new UwpCharacteristic(gattOtaDataCharacteristic);
+                // The control stream gets no plain write characteristic, so control writes are
+                // expected to go through the acknowledged path only.
+                var otaControlStream = OutputStreamBluetoothLe.CreateBleOutputStream(null, _otaControlCharacteristic, mtuSize);
+                var otaDataStream = OutputStreamBluetoothLe.CreateBleOutputStream(_otaDataCharacteristic, _otaDataCharacteristic, mtuSize);
+                deviceConnection = new DeviceConnectionBluetoothUwpLeSiLabs(bluetoothLeDevice, outputStream, inputStream, otaControlStream, otaDataStream, gattServices);
+            }
+            else
+            {
+                deviceConnection = new DeviceConnectionBluetoothUwpLe(bluetoothLeDevice, outputStream, inputStream, gattServices);
+            }
+
+            Log.Verbose("BLE device connection created  " + bluetoothLeDevice.DeviceId);
+
+            return deviceConnection;
+        }
+
+        public override void Close()
+        {
+            Log.Verbose(@"BLE device connection closing " + _bluetoothLeDevice.DeviceId);
+
+            // Services are disposed before the device that owns them.
+            _gattServices.ForEach(x => x.Dispose());
+
+            _bluetoothLeDevice?.Dispose();
+            _writeCharacteristic?.Dispose();
+            _writeCharacteristicWithAck?.Dispose();
+            _readCharacteristic?.Dispose();
+            _otaControlCharacteristic?.Dispose();
+            _otaDataCharacteristic?.Dispose();
+
+            // Subscribers learn of the disconnect only after every resource has been released.
+            IsConnectedController?.GetSubject()?.OnNext(false);
+        }
+
+        protected override DeviceConnectionInfo CreateDeviceConnectionInfo()
+        {
+            return new DeviceConnectionInfo(ConnectionType.BluetoothLe, _bluetoothLeDevice.DeviceInformation.GetAddress());
+        }
+    }
+}

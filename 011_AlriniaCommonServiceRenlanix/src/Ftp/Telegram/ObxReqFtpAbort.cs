@@ -1,0 +1,12 @@
+namespace Alrinia.Common.Service.Renlanix.Ftp.Telegram
+{
+    internal class ObxReqFtpAbort : ObxReqTelegram
+    {
+        public ObxReqFtpAbort()
+            : base()
+        {
+            // Abort carries only the opcode, and no body fields are written.
+            this.Opcode = ObxOpcodeEnum.Abort;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+#region
+
+using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
+
+#endregion
+
+namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.FtpMessageHandler
+{
+    /// <summary>
+    /// Passes a write-file reply on as an executed-operation result. Any other type arrives as
+    /// null.
+    /// </summary>
+    internal class AppResponseWriteFileHandler : AppResponseHandler
+    {
+        public override void Handle(object message)
+        {
+            var appResponse = message as AppResponseWriteFile;
+            ProtocolContext.InvokeExecuteOperationReceived(appResponse);
+        }
+    }
+}

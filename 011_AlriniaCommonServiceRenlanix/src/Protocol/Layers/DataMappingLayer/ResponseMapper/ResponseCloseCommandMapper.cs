@@ -1,0 +1,35 @@
+using System;
+using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
+using Alrinia.Common.Service.Renlanix.Protocol.Messages;
+using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
+
+namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ResponseMapper
+{
+	/// <summary>
+	/// Payload: byte 0 is the status and byte 1 is the result. Any result other than Accepted sets
+	/// Error with the result as decimal text.
+	/// </summary>
+	internal class ResponseCloseCommandMapper : TelegrammMapper
+	{
+		private const int Accepted = 0xAA;
+		public override AppResponse ToAppResponse([NotNull]ProtocolMessage message)
+		{
+			if (message == null) throw new ArgumentNullException(nameof(message));
+      var appResponse = new AppResponseCloseCommand
+			{
+				ResponseId = message.CommandId,
+				Error = message.IsError
+			};
+			// On a transport error the data is never read and Status stays at its default.
+			if (appResponse.Error) return appResponse;
+			appResponse.Status = message.Data[0];
+			byte result = message.Data[1];
+			if (result != Accepted)
+			{
+				appResponse.Error = true;
+				appResponse.ErrorMessage = result.ToString();
+			}
+			return appResponse;
+		}
+	}
+}

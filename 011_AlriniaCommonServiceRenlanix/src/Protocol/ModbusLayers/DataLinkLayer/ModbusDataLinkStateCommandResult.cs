@@ -1,0 +1,36 @@
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
+using Alrinia.Common.Service.Renlanix.Protocol.Messages;
+
+namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
+{
+    internal class ModbusDataLinkStateCommandResult : ModbusDataLinkStateBase
+    {
+        public ModbusDataLinkStateCommandResult(IDlProtocolContext<ProtocolMessage, ProtocolMessage> protocolContext)
+            : base(protocolContext)
+        {
+        }
+
+        /// <summary>
+        /// An error result is only logged and the state is kept, so the machine keeps waiting here.
+        /// </summary>
+        public override void OnReaderCommandResult(ProtocolMessage message)
+        {
+            if (message.IsError)
+            {
+                Log(Name + ": OnError");
+            }
+            else
+            {
+                Log("OnReaderCommandResult");
+
+                ProtocolContext.ReadReaderQueue();
+
+                // The state is switched before the read is issued, so the arriving byte is
+                // dispatched to the read state and not to this one.
+                ChangeState(new ModbusDataLinkStateReadData(ProtocolContext));
+
+                ReadByte();
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+#region Using Statement
+#endregion
+
+namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
+{
+}

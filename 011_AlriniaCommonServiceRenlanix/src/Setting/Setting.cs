@@ -1,0 +1,44 @@
+using System;
+
+namespace Alrinia.Common.Service.Renlanix.Setting
+{
+    public class Setting<T> : SettingBase
+    {
+        public T Value
+        {
+            get => GetValue(base.Value);
+            set => base.Value = value;
+        }
+
+        public Setting()
+        {
+            ValueType = typeof(T);
+        }
+
+        /// <summary>
+        /// Returns the value when its type is T or derived from T. For int settings a string is
+        /// parsed. Anything else gives default(T). Example for T int: "42" gives 42, while "x" and
+        /// a double 4.2 both give 0.
+        /// </summary>
+        protected T GetValue(object value)
+        {
+            var output = default(T);
+            if (value == null)
+                return output;
+
+            var valueType = value.GetType();
+            if (valueType == typeof(T) || valueType.IsSubclassOf(typeof(T)))
+            {
+                output = (T)value;
+            }
+
+            if (typeof(int) == typeof(T) && value.GetType() == typeof(string))
+            {
+                int.TryParse(value.ToString(), out var intValue);
+                output = (T)(object)intValue;
+            }
+
+            return output;
+        }
+    }
+}

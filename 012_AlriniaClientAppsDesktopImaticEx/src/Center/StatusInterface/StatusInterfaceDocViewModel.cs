@@ -1,0 +1,19 @@
+using System.Reactive.Disposables;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.StatusInterface;
+
+namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
+{
+    public class StatusInterfaceDocViewModel : ActuatorDocumentViewModelBase
+    {
+        public StatusInterfaceViewModel StatusInterfaceViewModel { get; }
+
+        public StatusInterfaceDocViewModel(ActuatorViewModel actuatorViewModel) : base(actuatorViewModel)
+        {
+            // The factory throws for unsupported actuators. The created view model is disposed
+            // with this document.
+            StatusInterfaceViewModel = StatusInterfaceViewModelFactory.Create(actuatorViewModel);
+            StatusInterfaceViewModel.DisposeWith(CompositeDisposable);
+        }
+    }
+}

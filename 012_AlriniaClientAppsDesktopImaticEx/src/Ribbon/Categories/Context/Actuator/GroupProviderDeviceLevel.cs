@@ -1,0 +1,32 @@
+using System.Reactive.Disposables;
+using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Authorization;
+using Alrinia.Client.Modules.Actuators.FX.View.Controls.DeviceLevel;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
+
+namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.Actuator;
+
+/// <summary>
+/// Ribbon group with a list of the device access levels the user can pick.
+/// </summary>
+public class GroupProviderDeviceLevel(CenterPanelActuator centerPanelActuator) : GroupProviderActuatorBase(centerPanelActuator)
+{
+    protected override string GetNameTextId()
+    {
+        return "T_Ribbon_DeviceLevel";
+    }
+
+    protected override List<ItemBase> CreateItems()
+    {
+        ItemList userLevelList = new (null, ActuatorViewModel.AuthorizationViewModel.AvailableDeviceLevels);
+
+        // The level list is read-only while disconnected and becomes editable once a connection
+        // exists; the subscription ends with the group's disposables.
+        ActuatorViewModel.IsConnectedObs.GetSubject(nameof(CreateItems))
+            .Subscribe(x => userLevelList.IsReadOnly = !x)
+            .DisposeWith(CompositeDisposable);
+
+        return [userLevelList];
+    }
+}

@@ -1,0 +1,32 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
+
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests
+{
+    /// 
+    /// Represents a request a directory to create.
+    /// 
+    public class RequestCreateDirectory : Request
+    {
+        /// 
+        /// DirectoryPath
+        /// 
+        public string DirectoryPath { get; set; }
+
+        /// 
+        /// Initial constructor
+        /// 
+        public RequestCreateDirectory()
+        {
+        }
+
+        /// 
+        /// Constructor
+        /// 
+        /// 
+        public RequestCreateDirectory(string dirPath)
+        {
+            // The path is stored as given, with no checks.
+            DirectoryPath = dirPath;
+        }
+    }
+}

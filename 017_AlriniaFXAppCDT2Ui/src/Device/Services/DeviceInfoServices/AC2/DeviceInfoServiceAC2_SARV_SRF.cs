@@ -1,0 +1,19 @@
+using Alrinia.Common.General.Actuator.Renlanix;
+
+namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
+{
+    /// <summary>
+    /// Short-design manual valve adapter; it shows the same fixed name as the other short-design
+    /// variants.
+    /// </summary>
+    public class DeviceInfoServiceAC2_SARV_SRF : DeviceInfoServiceAC2
+    {
+        public override string DeviceTypeName { get; } = "ACV 01.2";
+
+        internal DeviceInfoServiceAC2_SARV_SRF(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.ShortDesignManualValveAdapter)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Alrinia.Common.General.Actuator.Renlanix;
+
+namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
+{
+    /// <summary>
+    /// Manual valve adapter variant; it keeps the AC2 display name.
+    /// </summary>
+    public class DeviceInfoServiceAC2_SRF : DeviceInfoServiceAC2
+    {
+        internal DeviceInfoServiceAC2_SRF(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.ManualValveAdapter)
+        {
+
+        }
+    }
+}

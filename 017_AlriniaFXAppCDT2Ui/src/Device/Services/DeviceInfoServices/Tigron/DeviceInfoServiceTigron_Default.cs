@@ -1,0 +1,27 @@
+using Alrinia.Common.General.Actuator;
+using Alrinia.Common.General.Actuator.Renlanix;
+
+namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron
+{
+    /// <summary>
+    /// Default Tigron variant; behaviour comes entirely from the Tigron base, and only Variant and
+    /// VariantNumber identify it.
+    /// </summary>
+    public class DeviceInfoServiceTigron_Default : DeviceInfoServiceTigron
+    {
+        public static new string DeviceName => ProductType.Tigron.GetDisplayName();
+        public static ProductVariantTigron Variant = ProductVariantTigron.Default;
+        /// <summary>
+        /// Computed once at type initialisation, so if Variant is reassigned later, VariantNumber
+        /// keeps the old value.
+        /// </summary>
+        public static int VariantNumber = (int)Variant;
+
+        public override string DeviceTypeName => DeviceName;
+
+        internal DeviceInfoServiceTigron_Default(EmbeddedVersion embeddedVersion) 
+            : base(embeddedVersion)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
+{
+    /// <summary>
+    /// Chart interaction mode; Zoom is the first member and so the default.
+    /// </summary>
+    public enum OperationMode
+    {
+        Zoom,
+        Move,
+        Select
+    }
+}

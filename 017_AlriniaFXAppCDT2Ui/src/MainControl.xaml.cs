@@ -1,0 +1,81 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Threading;
+using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
+using Alrinia.FX.App.Common.Ui;
+using Alrinia.FX.App.Common.Ui.Settings;
+
+namespace Alrinia.FX.App.CDT2.Ui
+{
+    /// <summary>
+    ///     Interaction logic for MainControl.xaml
+    /// </summary>
+    public partial class MainControl : UserControl
+    {
+        public MainControl()
+        {
+            InitializeComponent();
+            Loaded += OnLoaded;
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            // Unsubscribing keeps the handler from being attached again if the control is unloaded
+            // and loaded a second time.
+            Loaded -= OnLoaded;
+            ScaleSlider.ValueChanged += ScaleSliderOnValueChanged;
+        }
+
+        private void ScaleSliderOnValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+            if (!ViewModelLocator.Instance.InitCompleted)
+            {
+                // For some strange reasons the value is changed to its default of 100 (like right after initialization)
+                // after the settings are already loaded. Therefore not storing in that case.
+                return;
+            }
+            
+            var settings = ViewModelLocator.Instance.Settings;
+
+            // Reloading first means the comparison and the save start from the stored settings,
+            // not from a stale copy.
+            settings.Reload();
+
+            // The slider works in percent while FontScale is a factor, so a slider value of 125 is
+            // stored as 1.25.
+            var newFontScale = e.NewValue / 100;
+            // Saving is skipped when the scale is unchanged, so repeated identical values do not
+            // rewrite the settings.
+            if (System.Math.Abs(settings.UserSettings.FontScale - newFontScale) > double.Epsilon)
+            {
+                settings.UserSettings.FontScale = newFontScale;
+                
+                // Store in UserSettings
+                settings.Save();
+            }
+            
+            // The ribbon is refreshed even when nothing was saved.
+            RefreshRibbon();
+        }
+        
+        private void ScaleSlider_OnMouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ApplicationWideSettings.Instance.Scale = 1;
+            RefreshRibbon();
+        }
+        
+        /// <summary>
+        /// ContextIdle runs the re-merge only after pending layout and rendering work is done.
+        /// </summary>
+        private void RefreshRibbon()
+        {
+            // Force the RibbonControl to refresh its toolbar elements by calling the RequestReMerge method.
+            // Further call this refresh at the very last moment to be sure that everything is considered.
+            Dispatcher.BeginInvoke((System.Action)(() =>
+            {
+                Ribbon1.RibbonControl.RequestReMerge();
+            }), DispatcherPriority.ContextIdle);  
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
+{
+    public enum P173HardwareVariantDependentLedConfiguration
+    {
+        /// <summary>
+        /// Default is the first member and so the value used when nothing is set.
+        /// </summary>
+        Default,
+        DortaNix
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+using Alrinia.Automation.Sima2.Fieldbus;
+using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
+using Alrinia.Client.Modules.Utils.Common.Logic.Values;
+
+namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
+{
+    public class FieldDeviceWriteCommEntryViewModel : FieldDeviceCommEntryViewModel
+    {
+        public FieldDeviceWriteCommEntryViewModel(FieldDeviceProxyViewModel proxyViewModel) : base(proxyViewModel)
+        {
+        }
+
+        /// <summary>
+        /// Built once for the type from every FunctionCode the filter lets through for writing,
+        /// UndefinedFc included; any enum value without a case in IsReadOrWriteFunctionCode makes
+        /// the type initializer throw.
+        /// </summary>
+        public static List<ValueDisplayItem<FunctionCode>> WriteFunctionCodes =
+            GetFunctionCodeValueDescriptionItems(EnumHelper.GetValues<FunctionCode>().Where(x => IsReadOrWriteFunctionCode(x, true)).ToList());
+    }
+}

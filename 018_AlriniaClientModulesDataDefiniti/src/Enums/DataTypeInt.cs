@@ -1,0 +1,18 @@
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
+{
+    /// <summary>
+    /// From U8 = 1, unsigned types take odd values and signed types take even ones.
+    /// </summary>
+    public enum DataTypeInt
+    {
+        Undefined = 0,
+        U8 = 1,
+        S8 = 2,
+        U16 = 3,
+        S16 = 4,
+        U32 = 5,
+        S32 = 6,
+        U64 = 7,
+        S64 = 8
+    }
+}

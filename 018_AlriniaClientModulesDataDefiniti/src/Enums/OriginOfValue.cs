@@ -1,0 +1,19 @@
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
+{
+    /// <summary>
+    /// If the origin is not set yet
+    /// then the Value was not initialized yet
+    /// </summary>
+    public enum OriginOfValue
+    {
+        /// <summary>
+        /// No explicit values, so NotInitialized is 0 and the default.
+        /// </summary>
+        NotInitialized,
+        Actuator,
+        UserInput,
+        File,
+        ERP,
+        Default
+    }
+}

@@ -1,0 +1,24 @@
+using Schema = Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema;
+using Client = Alrinia.Common.DeviceWebData.Provider.Models;
+
+namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
+{
+    public static class CustomerTypeExtensions
+    {
+        /// <summary>
+        /// No null check: a null customerType throws NullReferenceException. The caller above
+        /// guards this with ?.
+        /// </summary>
+        public static Client.DeviceWebDataCustomerType Map(this Schema.CustomerType customerType)
+        {
+            return new Client.DeviceWebDataCustomerType(
+                customerType.No,
+                customerType.Name,
+                customerType.Street,
+                customerType.Zip,
+                customerType.City,
+                customerType.Country
+                );
+        }
+    }
+}

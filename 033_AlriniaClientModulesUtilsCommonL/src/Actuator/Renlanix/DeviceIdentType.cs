@@ -1,0 +1,39 @@
+namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
+{
+    /// <summary>
+    /// Numeric values come from the device and are cast directly from int, so existing numbers must
+    /// not change; 22, 26 and 28 to 74 are unused.
+    /// </summary>
+    public enum DeviceIdentType
+    {
+        Unknown = -1,
+        AC1 = 0,
+        AC2 = 1,
+        SGx = 2,
+        PRISANIA_Ectron = 3,
+        PRISANIA_Profitron = 4,
+        EPAC1_V3 = 5,
+        iMatic_V003 = 6,
+        iMatic_V005 = 7,
+        MaticC = 8,
+        MAticC_V005 = 9,
+        EPAC2 = 10,
+        SchubN = 11,
+        SchubR = 12,
+        AC2_FQM = 13,
+        PROFOX = 14,
+        TIGRON = 15,
+        MEC3 = 16,
+        SchwenkN = 17,
+        SchwenkR = 18,
+        RSTX100 = 19,
+        Rotork = 20,
+        SEVEN_PR = 21,
+        TIGRON_Safety = 23,
+        AC2_Facelift = 24,
+        AC2_Facelift_FQM = 25,
+        TIGRON_Safety_AI = 27,
+        AM_01_00 = 75,
+        AM_01_0x = 90
+    }
+}

@@ -1,0 +1,25 @@
+// The ConnectionType enum represents the various types of supported connection interfaces.
+namespace Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection
+{
+    public enum ConnectionType
+    {
+        /// <summary>
+        /// Unknown is 255 rather than the default 0, so an unset field reads as Serial.
+        /// </summary>
+        Unknown = 255,
+        Serial = 0,
+        Bluetooth = 1,
+        BluetoothWt11 = 2,
+        ModbusCom = 3,
+        ModbusTcp = 4,
+        Profibus = 5,
+        TestConnection = 6,
+        SimaTunneling = 7,
+        BluetoothLE = 8,
+        Profinet = 9,
+        EthernetIp = 10,
+        BluetoothClassic = 11,
+        Testbus = 12,
+        SerialInfrared = 13
+    }
+}

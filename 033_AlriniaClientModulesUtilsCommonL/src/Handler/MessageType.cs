@@ -1,0 +1,12 @@
+namespace Alrinia.Client.Modules.Utils.Common.Logic.Handler
+{
+    public enum MessageType
+    {
+        /// <summary>
+        /// Info is 0 and the default.
+        /// </summary>
+        Info,
+        Warning,
+        Error
+    }
+}

@@ -1,0 +1,15 @@
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.Results
+{
+    /// <summary>
+    /// Result of an attempt to set a value.
+    /// </summary>
+    public enum ValueSetState
+    {
+        Undefined,
+        NotSet,
+        Error,
+        OK,
+        NotOverridden,
+        Ignored
+    }
+}

@@ -1,0 +1,16 @@
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.PhysicalUnit.Xsd
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum DoObjTypeDoType {
+        
+        UNDEF,
+        
+        PZD,
+        
+        PRM,
+        
+        CHN,
+    }
+}

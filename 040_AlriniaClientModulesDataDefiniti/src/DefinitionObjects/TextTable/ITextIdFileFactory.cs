@@ -1,0 +1,7 @@
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.TextTable
+{
+    public interface ITextIdFileFactory
+    {
+        ITextIdFile Create();
+    }
+}

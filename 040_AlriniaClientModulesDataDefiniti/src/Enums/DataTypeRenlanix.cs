@@ -1,0 +1,63 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Attributes;
+
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
+
+// Implements the types of "DataType" that are supported, with the corresponding byte count.
+public enum DataTypeRenlanix
+{
+    /// <summary>
+    /// Invalid has no size attribute, so any size lookup must handle its absence.
+    /// </summary>
+    Invalid = 0,
+    [DataTypeSize(1)] U8 = 1,
+    [DataTypeSize(2)] I16 = 2,
+    [DataTypeSize(2)] U16 = 3,
+    [DataTypeSize(4)] I32 = 4,
+    [DataTypeSize(4)] U32 = 5,
+    /// <summary>
+    /// String sizes are two bytes more than the character count in the name: S10 takes 12, S40
+    /// takes 42.
+    /// </summary>
+    [DataTypeSize(12)] S10 = 6,
+    [DataTypeSize(22)] S20 = 7,
+    [DataTypeSize(32)] S30 = 8,
+    [DataTypeSize(42)] S40 = 9,
+    /// <summary>
+    /// Bool occupies two bytes on the wire, not one.
+    /// </summary>
+    [DataTypeSize(2)] Bool = 10,
+
+    /// <summary>
+    /// Value 11 is left unused here, so the numbers after it stay fixed to the device.
+    /// </summary>
+    [DataTypeSize(4)] DrvCmd = 12,
+    /// <summary>
+    /// For the Os types the number in the name is the byte count: Os24 takes 24 bytes.
+    /// </summary>
+    [DataTypeSize(4)] Os4 = 13,
+    [DataTypeSize(8)] Os8 = 14,
+    [DataTypeSize(16)] Os16 = 15,
+    [DataTypeSize(24)] Os24 = 16,
+    [DataTypeSize(32)] Os32 = 17,
+    [DataTypeSize(48)] Os48 = 18,
+    [DataTypeSize(64)] Os64 = 19,
+    [DataTypeSize(4)] Float = 20,
+
+    /// <summary>
+    /// Value 21 is left unused; there is no Decimal entry.
+    /// </summary>
+    [DataTypeSize(2)] Bs16 = 22,
+    [DataTypeSize(4)] Bs32 = 23,
+    [DataTypeSize(8)] Bs64 = 24,
+    /// <summary>
+    /// Mmss01 takes two bytes, unlike the four-byte Ewc and IPv4.
+    /// </summary>
+    [DataTypeSize(2)] Mmss01 = 25,
+    [DataTypeSize(4)] Ewc = 26,
+    [DataTypeSize(4)] IPv4 = 27,
+
+    /// <summary>
+    /// Values 29 and later are unused, so Os128 is 28 here but 29 in DataType.
+    /// </summary>
+    [DataTypeSize(128)] Os128 = 28
+}

@@ -1,0 +1,48 @@
+using ProtoBuf;
+
+namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.18020")]
+    [ProtoContractAttribute(ImplicitFields = ImplicitFields.AllPublic)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlRootAttribute(IsNullable=false)]
+    public class ParameterList
+    {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Author
+        {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("Parameter")]
+        public ParameterTypeCT[] Parameter
+        {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Timestamp
+        {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Version
+        {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Mode
+        {
+            get;
+            set;
+        }
+    }
+}

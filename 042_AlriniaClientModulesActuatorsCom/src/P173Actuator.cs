@@ -1,0 +1,66 @@
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.UserManagement;
+using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix;
+using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.DataObjects;
+using Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.P178;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.P56;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.P173;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
+using JetBrains.Annotations;
+
+namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
+{
+    /// <summary>
+    /// Represents an actuator of type P.173 and provides access to its functionality.
+    /// </summary>
+    public class P173Actuator : P56ActuatorBase
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="P173Actuator"/> class.
+        /// </summary>
+        /// <param name="deviceService">A service for communicating with the actuator device.</param>
+        /// <param name="dataDefinitionService">A service for accessing data definitions for the data objects of this actuator.</param>
+        /// <param name="deviceStatusService">A service for monitoring the state of the actuator.</param>
+        /// <param name="simulationService">The simulation service.</param>
+        /// <param name="connection">The connection of the actuator.</param>
+        /// <param name="info">Information about the actuator.</param>
+        /// <param name="facade">Provides direct access to the available data objects.</param>
+        /// <param name="authorization">Used for user authorization</param>
+        /// <param name="features">The specific features of this actuator.</param>
+        /// <exception cref="ArgumentNullException"><paramref name="dataDefinitionService"/> is <see langword="null"/>.</exception>
+        public P173Actuator(
+            RenlanixCommunicationManager deviceService,
+            DataDefinitionServiceRenlanix dataDefinitionService,
+            IDeviceStatusService deviceStatusService,
+            DataObjectSimulationServiceRenlanix simulationService,
+            IDeviceConnection connection,
+            ActuatorInfo info,
+            DataDefinitionFacadeP173 facade,
+            [NotNull] RenlanixActuatorAuthorizationP56 authorization,
+            ActuatorFeaturesP173Base features)
+            : base(
+                deviceService,
+                dataDefinitionService,
+                deviceStatusService,
+                simulationService,
+                connection,
+                info,
+                facade,
+                authorization,
+                features,
+                ProductType.P173)
+        {
+            // Faceplate.
+            this.Faceplate = new P173Faceplate(
+                dataDefinitionService,
+                deviceService,
+                facade,
+                features);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
+{
+    /// <summary>
+    /// Undefined is the default value, for when no color is known.
+    /// </summary>
+    public enum ActuatorLedColor
+    {
+        Undefined,
+        Red,
+        Yellow,
+        Green,
+        YellowGreen,
+        Blue,
+        Cyan,
+        Magenta,
+        Violet,
+        Orange,
+        White
+    }
+}

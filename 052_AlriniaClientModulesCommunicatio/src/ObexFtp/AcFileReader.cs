@@ -1,0 +1,19 @@
+using Alrinia.Client.Modules.Utils.Common.Logic;
+using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests;
+
+
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
+{
+    /// <summary>
+    /// Holds no state; it only offers a parameterless constructor.
+    /// </summary>
+    public class AcFileReader
+    {
+        /// <summary>
+        /// creates a new file reader
+        /// </summary>
+        public AcFileReader()
+        {
+        }
+    }
+}

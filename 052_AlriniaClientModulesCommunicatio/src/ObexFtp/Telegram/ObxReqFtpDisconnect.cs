@@ -1,0 +1,13 @@
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Telegram
+{
+    /// <summary>
+    /// Disconnect request; only the opcode and length are sent.
+    /// </summary>
+    internal class ObxReqFtpDisconnect : ObxReqTelegram
+    {
+        public ObxReqFtpDisconnect()
+        {
+            Opcode = ObxOpcodeEnum.Disconnect;
+        }
+    }
+}

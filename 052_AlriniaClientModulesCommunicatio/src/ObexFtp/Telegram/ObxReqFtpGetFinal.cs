@@ -1,0 +1,13 @@
+namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Telegram
+{
+    /// <summary>
+    /// Final Get request with no headers of its own.
+    /// </summary>
+    internal class ObxReqFtpGetFinal : ObxReqTelegram
+    {
+        public ObxReqFtpGetFinal()
+        {
+            Opcode = ObxOpcodeEnum.GetFinal;
+        }
+    }
+}
