@@ -375,7 +375,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
             var added = false;
             foreach (var savedSettings in SavedSettingsList)
             {
-                if (savedSettings.Error == ErrorId.None)
+                if (savedSettings.Error == SavedSettingError.NoError)
                 {
                     continue;
                 }

@@ -70,29 +70,29 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
         protected override async Task InternChangeCyclicStateAsync(ResultCyclicState result)
         {
             // Assumes the requested state succeeds; unknown states keep the current state and any
-            // exception falls back to Config.
+            // exception falls back to Off.
             result.ChangedState = result.NewState;
 
             try
             {
                 switch (result.NewState)
                 {
-                    // Config and PreOp close both the acyclic and the cyclic connection.
-                    case CyclicState.Config:
-                    case CyclicState.PreOp:
+                    // Off and Stop close both the acyclic and the cyclic connection.
+                    case CyclicState.Off:
+                    case CyclicState.Stop:
                         StartAcyclicTask(false);
                         StartCyclicTask(false);
                         break;
 
-                    // Exclusive stops cyclic exchange before opening acyclic access, so both never
+                    // AcyclicOnly stops cyclic exchange before opening acyclic access, so both never
                     // run together.
-                    case CyclicState.Exclusive:
+                    case CyclicState.AcyclicOnly:
                         StartCyclicTask(false);
                         StartAcyclicTask(true);
                         break;
 
-                    // Safe and Operate close acyclic access before starting cyclic exchange.
-                    case CyclicState.Safe:
+                    // Clear and Operate close acyclic access before starting cyclic exchange.
+                    case CyclicState.Clear:
                     case CyclicState.Operate:
                         StartAcyclicTask(false);
                         StartCyclicTask(true);
@@ -116,7 +116,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
                 {
                 }
 
-                result.ChangedState = CyclicState.Config;
+                result.ChangedState = CyclicState.Off;
             }
         }
 
@@ -198,7 +198,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
 
             try
             {
-                byte[] data = result.ReqData.ToByteArray();
+                byte[] data = ValueHelper.ToByteArray(result.ReqData);
                 byte[] resp = NetworkDevice.SetAttributeSingle(classId, instanceId, attrId, data);
                 result.ResponseData = resp;
                 CheckAndAddNetworkError(result);
@@ -319,7 +319,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
             attrId = -1;
 
             NetworkDevice.ClearError();
-            var headerList = result.ReqHeader.ToIntList(numberIsHex: false);
+            var headerList = ValueHelper.ToIntList(result.ReqHeader, forceHex: false);
             if (headerList.Count < minIds)
             {
                 result.AddError(ErrorId.WrongAcyclicDataSpecification, "Invalid data for acyclic telegram").Return(false);
@@ -350,7 +350,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
                 return false;
             }
             byte.TryParse(Address, out byte deviceAddr);
-            result.Identifier.SplitIdentifier(out string section, out short number);
+            ValueHelper.SplitIdentifier(result.Identifier, out string section, out short number);
             // PRM sections start at class 0x67, all others at 0x97; each class holds 0x400 numbers
             // from attribute 0x900. Number 0x405 in PRM gives class 0x68, attribute 0x905.
             int classStart = section.StartsWith("PRM") ? 0x67 : 0x97;

@@ -81,7 +81,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
       // An unhandled bus type falls through every case and yields an empty list.
       switch (Fieldbus.DemoFieldbusType)
       {
-        case FieldbusType.Mbus11:
+        case FieldbusType.ModbusRtu:
           // Only this device passes an explicit ident code argument of 0; the others rely on the
           // default. The ident code number read back later comes from DeviceValues.
           devices.Add(new TestDevice(this, "Device MBus 1", "01", 0) {IsFoundByDiscovery = true, DeviceValues = {IdentCode = {Number = 1}}});
@@ -155,7 +155,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
           break;
 
         // ------------------  Ethernet/Ip --------------
-        case FieldbusType.EtherNetIp:
+        case FieldbusType.EthernetIp:
           devices.Add(new TestDevice(this, "Device ENip 1", "01") {IsFoundByDiscovery = true, DeviceValues = {IdentCode = {Number = 1}}});
 
           var d2 = new TestDevice(this, "Device ENip 2", "02") {IsFoundByDiscovery = true, DeviceValues = {IdentCode = {Number = 24}}};

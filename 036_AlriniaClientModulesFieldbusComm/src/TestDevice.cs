@@ -81,16 +81,16 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
       {
         switch (result.NewState)
         {
-          case CyclicState.Close:
-          // Suspend is handled the same way as close and disabled: the loop is stopped.
-          case CyclicState.Disabled:
+          case CyclicState.Off:
+          // AcyclicOnly is handled the same way as Off and Stop: the loop is stopped.
+          case CyclicState.Stop:
             StartCyclicTask(doStart: false);
             break;
-          case CyclicState.Suspend:
+          case CyclicState.AcyclicOnly:
             StartCyclicTask(doStart: false);
             break;
-          case CyclicState.Read:
-          case CyclicState.Exchange:
+          case CyclicState.Clear:
+          case CyclicState.Operate:
             StartCyclicTask(doStart: true);
             break;
           default:
@@ -100,7 +100,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
       }
       catch (Exception)
       {
-        // The stop attempt may throw again; the result still reports Close.
+        // The stop attempt may throw again; the result still reports Off.
         try
         {
           StartCyclicTask(doStart: false);
@@ -110,7 +110,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
           // ignored
         }
 
-        result.ChangedState = CyclicState.Close;
+        result.ChangedState = CyclicState.Off;
       }
     }
 

@@ -1,7 +1,6 @@
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Data;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper;
-using Alrinia.Client.Modules.Fieldbus.Common.Logic.Models;
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
@@ -56,9 +55,9 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
         }
 
         public ConcurrentQueue<Result> ResultQueue { get; set; } = new ConcurrentQueue<Result>();
-        public Assembly LoadedAssembly;
+        public System.Reflection.Assembly LoadedAssembly;
         public DataDefinition DataDefinition;
-        protected Assembly AssemblyForXml;
+        protected System.Reflection.Assembly AssemblyForXml;
         protected bool IsStoppedIntern;
         public object ApiDevice;
         private static int _idCounter;
@@ -240,7 +239,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
                 // trimming below. All other models use 9.
                 int parameterPage = (this.DeviceValues.ProductModel.Number == 3 || this.DeviceValues.ProductModel.Number == 6) ? 0 : 9;
 
-                var devDescParams = new DevDescParams(devDescAssembly: null, vendorName: null, profile: "1", parameterPage: parameterPage);
+                var devDescParams = new DevDescParams(assembly: null, channel: "1");
                 this.InternGetDeviceDescriptionInfo(devDescParams);
 
                 FieldbusSpecific.SetDeviceDescriptionInfo(Fieldbus.FieldbusType, this.DeviceType, devDescParams);
@@ -248,7 +247,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
                 Logger.WriteInfo(this, "Reading Device-Description file: " + devDescParams.ImageFilepath);
 
                 this.DeviceDescription?.Clear();
-                this.DeviceDescription = Client.Modules.Fieldbus.Common.Logic.DeviceDescription.DeviceDescription.ReadXml(devDescParams, importModel: false);
+                this.DeviceDescription = Client.Modules.Fieldbus.Common.Logic.DeviceDescription.DeviceDescription.ReadXml(devDescParams);
                 this.DeviceDescription.GetTextFunc = (i) => string.IsNullOrEmpty(i.TextId) ? i.TextShadow : Localization.GetText(i.TextId);
                 this.DeviceDescription.Id = ver + 1;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alrinia.Client.Base.Api;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus;
 
 namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base

@@ -1,6 +1,4 @@
 using System.Linq;
-using Alrinia.Client.Modules.DeviceDescription.Models;
-using Alrinia.Client.Modules.DeviceDescription.Models.XmlNodes;
 
 namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Data
 {

@@ -32,8 +32,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper
         /// <returns></returns>
         public static bool IsConnected(this CyclicState state)
         {
-            // Every state except Disabled and Stop counts as connected.
-            return state != CyclicState.Disabled && state != CyclicState.Stop;
+            // Every state except Off (disabled) and Stop counts as connected.
+            return state != CyclicState.Off && state != CyclicState.Stop;
         }
     }
 }

@@ -62,7 +62,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper
         /// <summary>
         /// Reads the file as XML document
         /// </summary>
-        public static XmlDocument ReadDoc(Assembly assembly, string filename)
+        public static XmlDocument ReadDoc(System.Reflection.Assembly assembly, string filename)
         {
             // Looks the resource up by suffix of its manifest name and throws if none is found.
             if (!GetTextContent(assembly, filename, out var xmlContent))
@@ -100,7 +100,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper
             return doc;
         }
 
-        public static bool GetTextContent(Assembly assembly, string fileName, out string content)
+        public static bool GetTextContent(System.Reflection.Assembly assembly, string fileName, out string content)
         {
             content = null;
 
@@ -133,7 +133,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper
         /// With an assembly, filePath is taken as a resource name suffix; otherwise it is read as a
         /// path on disk.
         /// </summary>
-        public static void ReadObject<T>(string filePath, out T content, Assembly assembly = null)
+        public static void ReadObject<T>(string filePath, out T content, System.Reflection.Assembly assembly = null)
         {
             content = default(T);
 
