@@ -9,7 +9,7 @@ namespace Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Base.Texts {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class DataObjectTexts {
+    public partial class DataObjectTexts {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
