@@ -22,7 +22,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
         /// </summary>
         public static IObservable<TReturn> TakeWhileActive<TReturn>(this IObservable<bool?> source, IObservable<TReturn> takeWhileActiveSource)
         {
-            return source.Where(x => x == true).Select(x => takeWhileActiveSource.TakeUntil(source.Where(y => y == false))).Switch();
+            return Observable.Switch(source.Where(x => x == true).Select(x => takeWhileActiveSource.TakeUntil(source.Where(y => y == false))));
         }
 
         public static IObservable<T> OnDispose<T>(this IObservable<T> source, Action action)

@@ -1,7 +1,8 @@
 using System;
 using System.Globalization;
-using Alrinia.Common.General.Actuator.Renlanix;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.Common.General.Actuator
 {

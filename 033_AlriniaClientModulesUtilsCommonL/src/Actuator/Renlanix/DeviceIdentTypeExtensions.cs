@@ -2,6 +2,7 @@
 using System;
 using System.Text;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Common.General.Actuator;
 
 namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
 {

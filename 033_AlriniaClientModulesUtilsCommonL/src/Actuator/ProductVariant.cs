@@ -1,5 +1,5 @@
 using System;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Common.General.Actuator
 {

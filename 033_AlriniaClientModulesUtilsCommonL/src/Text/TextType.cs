@@ -1,0 +1,11 @@
+namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
+{
+    /// <summary>
+    /// Kind of a resource text; selects the "_1" (software) or "_2" (help) resource suffix.
+    /// </summary>
+    public enum TextType
+    {
+        Software,
+        Help,
+    }
+}
