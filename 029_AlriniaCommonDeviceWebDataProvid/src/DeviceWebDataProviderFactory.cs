@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Alrinia.Common.DeviceWebData.Provider.Interfaces;
 using Alrinia.Common.DeviceWebData.Provider.V1;
 using Alrinia.Common.DeviceWebData.Provider.V2;
-using Alrinia.Common.General.Logger;
+using Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 
 namespace Alrinia.Common.DeviceWebData.Provider
 {

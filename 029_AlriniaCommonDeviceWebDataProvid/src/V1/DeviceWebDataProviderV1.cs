@@ -9,7 +9,7 @@ using Alrinia.Common.DeviceWebData.Provider.Results;
 using Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema;
 using Alrinia.Common.DeviceWebData.Provider.V1.Exceptions;
 using Alrinia.Common.DeviceWebData.Provider.V1.Extensions;
-using Alrinia.Common.General.Logger;
+using Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 using Newtonsoft.Json;
 
 namespace Alrinia.Common.DeviceWebData.Provider.V1

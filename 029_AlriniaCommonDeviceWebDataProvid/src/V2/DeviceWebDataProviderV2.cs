@@ -10,7 +10,7 @@ using Alrinia.Common.DeviceWebData.Provider.Models;
 using Alrinia.Common.DeviceWebData.Provider.Results;
 using Alrinia.Common.DeviceWebData.Provider.V2.Client;
 using Alrinia.Common.DeviceWebData.Provider.V2.Extensions;
-using Alrinia.Common.General.Logger;
+using Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 
 namespace Alrinia.Common.DeviceWebData.Provider.V2
 {

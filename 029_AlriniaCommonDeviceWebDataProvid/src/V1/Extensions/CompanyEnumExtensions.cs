@@ -1,10 +1,10 @@
 using System;
 using Schema = Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema;
-using Client = Alrinia.Common.DeviceWebData.Provider.Models;
 
 
 namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
 {
+    using Client = Alrinia.Common.DeviceWebData.Provider.Models;
     /// <summary>
     /// Maps service company values one to one onto client values with the same name.
     /// </summary>

@@ -1,9 +1,9 @@
 using Schema = Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema;
-using Client = Alrinia.Common.DeviceWebData.Provider.Models;
 
 
 namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
 {
+    using Client = Alrinia.Common.DeviceWebData.Provider.Models;
     public static class CustomerDataExtensions
     {
         /// <summary>

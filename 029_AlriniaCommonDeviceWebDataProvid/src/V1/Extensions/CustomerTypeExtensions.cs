@@ -1,8 +1,8 @@
 using Schema = Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema;
-using Client = Alrinia.Common.DeviceWebData.Provider.Models;
 
 namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
 {
+    using Client = Alrinia.Common.DeviceWebData.Provider.Models;
     public static class CustomerTypeExtensions
     {
         /// <summary>

@@ -1,10 +1,10 @@
 using System.Linq;
 using Schema = Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema;
-using Client = Alrinia.Common.DeviceWebData.Provider.Models;
 
 
 namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
 {
+    using Client = Alrinia.Common.DeviceWebData.Provider.Models;
     public static class DocumentTypeExtensions
     {
         /// <summary>

@@ -1,0 +1,21 @@
+namespace Alrinia.Common.DeviceWebData.Provider.Results
+{
+    /// <summary>
+    /// Outcome of a documentation service call; every failure is reported as one of these instead
+    /// of an exception.
+    /// </summary>
+    public enum DeviceWebDataResultType
+    {
+        OK,
+        Unknown,
+        NoParameter,
+        WrongParameter,
+        Unauthorized,
+        NotFound,
+        Timeout,
+        Canceled,
+        DownloadError,
+        SaveError,
+        ClientIsOffline
+    }
+}

@@ -1,0 +1,46 @@
+namespace Alrinia.Common.DeviceWebData.Provider.V1.DataContracts.Schema
+{
+    using System.CodeDom.Compiler;
+
+    /// <remarks/>
+    [GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    public enum LanguageEnum
+    {
+        undefined,
+        de_DE,
+        en_US,
+        fr_FR,
+        es_ES,
+        it_IT,
+        ru_RU,
+        pl_PL,
+        pt_PT,
+        tr_TR,
+        hu_HU,
+        zh_CN,
+        nl_NL,
+        cs_CZ,
+        ro_RO,
+        ja_JP,
+        bg_BG,
+        da_DK,
+        el_GR,
+        fi_FI,
+        ko_KR,
+        sv_SE,
+        vi_VN,
+        ar_SA,
+        et_EE,
+        hr_HR,
+        lt_LT,
+        lv_LV,
+        no_NO,
+        sk_SK,
+        sl_SI,
+        sr_Latn_CS,
+        th_TH,
+        id_ID,
+        fa_IR,
+        mk_MK
+    }
+}
