@@ -32,7 +32,7 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service
         /// </summary>
         public static LocalizationService Instance => _instance ?? (_instance = new LocalizationService());
 
-        private List<ResourceManager> DataObjectResources { get; }
+        private List<ResourceManager> DataObjectResources { get; } = new List<ResourceManager>();
 
         public FallbackCultureInfo CurrentCulture
         {
@@ -53,7 +53,7 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service
         /// </summary>
         public LanguageType CurrentLanguage => _currentCulture != null
             ? LanguageTypeHelper.GetLanguageTypeValue(_currentCulture.TwoLetterISOLanguageName)
-            : LanguageType.Unknown;
+            : LanguageType.None;
 
 
         public SoftwareTexts.SoftwareTexts SoftwareTexts
@@ -119,21 +119,16 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service
         {
             var cultureName = LanguageTypeHelper.GetCultureName(languageType);
             FallbackCultureInfo culture;
-            // EN gets an empty second argument. EN_GB and DE fall back to their two-letter name.
+            // English (en-GB) and German fall back to their two-letter name.
             // Every other language also gets the German four-letter name as a last fallback.
             switch (languageType)
             {
-                case LanguageType.EN:
-                {
-                    culture = FallbackCultureInfo.Create(cultureName.TwoLetterName, "", null);
-                    break;
-                }
-                case LanguageType.EN_GB:
+                case LanguageType.English:
                 {
                     culture = FallbackCultureInfo.Create(cultureName.FourLetterName, cultureName.TwoLetterName, null);
                     break;
                 }
-                case LanguageType.DE:
+                case LanguageType.German:
                 {
                     culture = FallbackCultureInfo.Create(cultureName.FourLetterName, cultureName.TwoLetterName, null);
                     break;
@@ -141,7 +136,7 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service
                 default:
                 {
                     culture = FallbackCultureInfo.Create(cultureName.FourLetterName, cultureName.TwoLetterName,
-                        LanguageTypeHelper.GetCultureName(LanguageType.DE).FourLetterName);
+                        LanguageTypeHelper.GetCultureName(LanguageType.German).FourLetterName);
                     break;
                 }
             }

@@ -42,6 +42,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
             DeviceValues = new ModbusDeviceValues();
         }
 
+        public override Task InternFlashLeds(Result result)
+        {
+            // Modbus has no service to flash the device LEDs.
+            result.AddError(ErrorId.FunctionNotSupported, "Flash LEDs");
+            return Task.CompletedTask;
+        }
+
         protected override Result InternGetDeviceDescription()
         {
             return new Result(this);
@@ -93,11 +100,11 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
             {
                 switch (result.NewState)
                 {
-                    case CyclicState.Inactive:
-                    case CyclicState.Unknown:
+                    case CyclicState.Off:
+                    case CyclicState.Undefined:
                     // Entering plain cyclic exchange stops the loop and closes the port; errors
                     // here are cleared, so the state change always reports success.
-                    case CyclicState.CyclicExchange:
+                    case CyclicState.Stop:
                         try
                         {
                             CheckStartLoop(false);
@@ -108,17 +115,17 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                             result.ClearErrors();
                         }
                         break;
-                    case CyclicState.AcyclicExchange:
+                    case CyclicState.AcyclicOnly:
                         if (MbAdapter.Connect(Address))
                             StartAcyclicTask(true);
                         else
                             result.ChangedState = CyclicState;
                         break;
-                    case CyclicState.AcyclicExchangeTunneling:
-                    case CyclicState.CyclicExchangeTunneling:
+                    case CyclicState.Clear:
+                    case CyclicState.Operate:
                         // Already tunneling means the cyclic task is running, so no second connect
                         // is attempted.
-                        if (CyclicState != CyclicState.CyclicExchangeTunneling && CyclicState != CyclicState.AcyclicExchangeTunneling)
+                        if (CyclicState != CyclicState.Operate && CyclicState != CyclicState.Clear)
                         {
                             if (MbAdapter.Connect(Address))
                                 StartCyclicTask(true);
@@ -126,7 +133,6 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                                 result.ChangedState = CyclicState;
                         }
                         break;
-                    case CyclicState.TransparentMode:
                     default:
                         result.ChangedState = CyclicState;
                         break;
@@ -142,7 +148,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                     StartCyclicTask(false);
                 }
                 catch (Exception) { }
-                result.ChangedState = CyclicState.Inactive;
+                result.ChangedState = CyclicState.Off;
             }
         }
 
@@ -219,7 +225,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                             {
                                 // A failed keep-alive drops the device to inactive and ends the
                                 // loop.
-                                await ChangeCyclicStateBaseAsync(CyclicState.Inactive);
+                                await ChangeCyclicStateBaseAsync(CyclicState.Off);
                                 break;
                             }
                             loopCnt = 0;
@@ -322,7 +328,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                             IsStoppedIntern = true;
                             _stopCyclicTask = true;
                             IsDiscovered = false;
-                            ChangeCyclicStateAsync(CyclicState.Unknown);
+                            ChangeCyclicStateAsync(CyclicState.Undefined);
                         }
                         break;
                     }

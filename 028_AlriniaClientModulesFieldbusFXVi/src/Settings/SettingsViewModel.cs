@@ -96,7 +96,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
         /// <param name="settingFolder"></param>
         /// <param name="optionalSavedSettings">Saved settings for a adapter.</param>
         public SettingsViewModel(IFieldbus fieldbus, string settingFolder, SavedSettings optionalSavedSettings = null) {
-            Init(fieldbus, FieldbusType.None, settingFolder, optionalSavedSettings);
+            Init(fieldbus, FieldbusType.Undefined, settingFolder, optionalSavedSettings);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
             Dispose();
             // Neither a fieldbus nor a type is given, so FbusSettings stays null and the commands
             // stay unset (null), and IsReady is always false.
-            if(fieldbus == null && fieldbusType == FieldbusType.None)
+            if(fieldbus == null && fieldbusType == FieldbusType.Undefined)
                 return;
             CommandsInit();
             if(fieldbus != null)

@@ -39,7 +39,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             private set
             {
                 _isOpen = value;
-                Parent.InvokeChangeEvent(DeviceStateChanged.FieldbusStateChanged);
+                Parent.InvokeChangeEvent(DeviceStateChanged.Cyclic);
             }
         }
 

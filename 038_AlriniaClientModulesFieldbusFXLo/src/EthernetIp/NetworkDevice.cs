@@ -51,7 +51,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
                 // Every assignment raises the state event, even when the value does not change.
                 // InvokeChangeEvent casts NetworkAdapter to NetworkAdapter, so the adapter must be
                 // set and of that type first.
-                InvokeChangeEvent(DeviceStateChanged.IsDiscovered);
+                InvokeChangeEvent(DeviceStateChanged.Discovered);
             }
         }
         internal bool IsPreDiscovered;
