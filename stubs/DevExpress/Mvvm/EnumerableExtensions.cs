@@ -1,0 +1,20 @@
+// Stand-in for DevExpress.Mvvm.Native: enumerable helpers.
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.Mvvm.Native
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>Runs the action on every element, in order.</summary>
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            if (source == null)
+                throw new ArgumentNullException(nameof(source));
+            if (action == null)
+                throw new ArgumentNullException(nameof(action));
+            foreach (var item in source)
+                action(item);
+        }
+    }
+}
