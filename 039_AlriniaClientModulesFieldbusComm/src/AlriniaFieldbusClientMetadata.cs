@@ -7,7 +7,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic
         }
     }
 
-    public class Error
+    public class Error : IError
     {
         public Error(ErrorId id, string message, System.Exception ex, Error innerError = null)
         {
