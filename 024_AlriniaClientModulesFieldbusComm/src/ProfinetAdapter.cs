@@ -411,7 +411,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                             var inputImage = device.DeviceDescription.InputImage;
                             var outputImage = device.DeviceDescription.OutputImage;
                             var settings = (ProfinetSettings)device.Fieldbus.Settings;
-                            if (device.CyclicState != CyclicState.Error)
+                            if (device.CyclicState != CyclicState.Undefined)
                             {
                                 // observeCounter is shared by all devices in the loop, so with
                                 // several devices each is checked less often. About once per

@@ -499,7 +499,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
 
         protected override async Task InternReadAcyclicDataAsync(ResultAcyclicData result)
         {
-            var intList = result.ReqHeader.ToIntList(false);
+            var intList = ValueHelper.ToIntList(result.ReqHeader, false);
             if (intList.Count < 3)
             {
                 result.AddError(ErrorId.Argument_Invalid, "Invalid data for acyclic telegram: " + result.ReqHeader);
@@ -523,7 +523,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
 
         protected override async Task InternWriteAcyclicDataAsync(ResultAcyclicData result)
         {
-            var intList = result.ReqHeader.ToIntList(false);
+            var intList = ValueHelper.ToIntList(result.ReqHeader, false);
             if (intList.Count < 3)
             {
                 result.AddError(ErrorId.Argument_Invalid, "Invalid data for acyclic telegram").Return(false);
@@ -563,10 +563,10 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             {
                 switch (result.NewState)
                 {
-                    case CyclicState.None:
+                    case CyclicState.Off:
                         this.Disconnect();
                         break;
-                    case CyclicState.Acyclic:
+                    case CyclicState.AcyclicOnly:
                         Logger.WriteInfo(this, "Now Connect with Acyclic Mode");
                         this.Connect(false);
                         break;
@@ -598,7 +598,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             {
                 // When the target state is already None, a failure adds no error, and the state is
                 // still set to None below.
-                if (result.NewState != CyclicState.None)
+                if (result.NewState != CyclicState.Off)
                 {
                     result.AddError(ex);
 
@@ -610,7 +610,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                     catch (Exception) { }
                 }
 
-                result.ChangedState = CyclicState.None;
+                result.ChangedState = CyclicState.Off;
             }
         }
 
@@ -692,7 +692,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
         /// </summary>
         private void Disconnect()
         {
-            if (this.CyclicState == CyclicState.None)
+            if (this.CyclicState == CyclicState.Off)
             {
                 return;
             }

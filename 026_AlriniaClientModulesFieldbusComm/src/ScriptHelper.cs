@@ -38,7 +38,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script
         {
             classInstance = null;
 
-            var codeProvider = CodeDomProvider.CreateProvider("CSharp");
+            var codeProvider = new Compiler.RoslynCodeProvider(); // CodeDom C# compiling is not supported on .NET
             var parameters = new CompilerParameters();
             try
             {

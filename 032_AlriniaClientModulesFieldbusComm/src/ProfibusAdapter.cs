@@ -29,7 +29,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profibus
             PbService = new ProfibusServices();
             PbService.Boardnumber = _pbSettings.Boardnumber.Value;
             // Availability comes from whether the board accepts the CLEAR mode at construction.
-            IsAvailable = PbService.SetOperationMode(OperationMode.PAOM_CLEAR, 0, null);
+            IsAvailable = PbService.SetOperationMode(OperationMode.Clear, 0, null);
         }
 
         /// <summary>
@@ -47,11 +47,11 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profibus
             // A free run starts at one try so every pass ends in the yield branch.
             int tryIndex = freeRun ? 1 : tryCount;
             SetupSettings();
-            if (PbService.SetOperationMode(OperationMode.PAOM_ACTIVE, 0, null))
+            if (PbService.SetOperationMode(OperationMode.Operate, 0, null))
                 while (!DiscoveryIsCanceled)
                 {
                     byte[] liveList = null;
-                    if (PbService.ReadLiveList(ref liveList))
+                    if (PbService.ReadLiveList(out liveList))
                     {
                         if (liveList.Length > 0)
                         {

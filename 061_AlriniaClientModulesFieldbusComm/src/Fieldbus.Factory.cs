@@ -33,7 +33,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.FieldbusFactory
                 // Unknown types return false with exception left null.
                 default: return false;
             }
-            return Fieldbus.Fieldbus.InitByCreate(fieldbusType, fieldbus, fieldbusIo, ref exception);             
+            return Fieldbus.Fieldbus.InitByCreate(fieldbusType, fieldbus, fieldbusIo, out exception);             
         }
         public static IFieldbus Create(FieldbusType fieldbusType)
         {

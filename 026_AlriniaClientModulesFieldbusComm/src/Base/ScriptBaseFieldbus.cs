@@ -106,19 +106,19 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Base
 
         private void SetupProcessImagesAccess()
         {
-            InPosition = GetInputBit(EBitItemId.InPosition);
-            InRunning = GetInputBit(EBitItemId.InRunning);
-            InRunningOpen = GetInputBit(EBitItemId.InRunningOpen);
-            InRunningClose = GetInputBit(EBitItemId.InRunningClose);
-            InEndPositionClose = GetInputBit(EBitItemId.InEndPositionClose);
-            InEndPositionOpen = GetInputBit(EBitItemId.InEndPositionOpen);
-            InSetpointReached = GetInputBit(EBitItemId.InSetpointReached);
+            InPosition = GetInputBit(EBitItemId.IN_ACTUAL_POSITION);
+            InRunning = GetInputBit(EBitItemId.IN_ACTUATOR_RUNNING);
+            InRunningOpen = GetInputBit(EBitItemId.IN_RUNNING_OPEN);
+            InRunningClose = GetInputBit(EBitItemId.IN_RUNNING_CLOSE);
+            InEndPositionClose = GetInputBit(EBitItemId.IN_END_POSITION_CLOSE);
+            InEndPositionOpen = GetInputBit(EBitItemId.IN_END_POSITION_OPEN);
+            InSetpointReached = GetInputBit(EBitItemId.IN_SETPOINT_REACHED);
 
-            OutOpen = GetOutputBit(EBitItemId.OutOpen);
-            OutClose = GetOutputBit(EBitItemId.OutClose);
-            OutSpeed = GetOutputBit(EBitItemId.OutSpeed);
-            OutSetpoint = GetOutputBit(EBitItemId.OutSetpoint);
-            OutSetpointValue = GetOutputBit(EBitItemId.OutSetPointValue);
+            OutOpen = GetOutputBit(EBitItemId.OUT_OPEN);
+            OutClose = GetOutputBit(EBitItemId.OUT_CLOSE);
+            OutSpeed = GetOutputBit(EBitItemId.OUT_SPEED);
+            OutSetpoint = GetOutputBit(EBitItemId.OUT_SETPOINT);
+            OutSetpointValue = GetOutputBit(EBitItemId.OUT_SETPOINT_VALUE);
         }
 
         public void DisposeFieldbus()

@@ -48,7 +48,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Models
 
         public string AdapterName { get; set; }
 
-        public FieldbusType FieldbusType { get; set; } = FieldbusType.None;
+        public FieldbusType FieldbusType { get; set; } = FieldbusType.Undefined;
 
         public string DeviceAddress { get; set; } = null;
 
@@ -197,19 +197,19 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Models
         /// </summary>
         private void SetupProcessImagesAccess()
         {
-            InPosition = GetInputBit(EBitItemId.ValveBasicPositionFeedback);
-            InRunning = GetInputBit(EBitItemId.OperationStatusRunning);
-            InRunningOpen = GetInputBit(EBitItemId.ValveBasicValveSpecificEventRunningSignalOpen);
-            InRunningClose = GetInputBit(EBitItemId.ValveBasicValveSpecificEventRunningSignalClose);
-            InEndPositionClose = GetInputBit(EBitItemId.ValveBasicEventLimitSwitchClosed);
-            InEndPositionOpen = GetInputBit(EBitItemId.ValveBasicEventLimitSwitchOpen);
-            InSetpointReached = GetInputBit(EBitItemId.ValveBasicEventSetpointReached);
+            InPosition = GetInputBit(EBitItemId.IN_ACTUAL_POSITION);
+            InRunning = GetInputBit(EBitItemId.IN_ACTUATOR_RUNNING);
+            InRunningOpen = GetInputBit(EBitItemId.IN_RUNNING_OPEN);
+            InRunningClose = GetInputBit(EBitItemId.IN_RUNNING_CLOSE);
+            InEndPositionClose = GetInputBit(EBitItemId.IN_END_POSITION_CLOSE);
+            InEndPositionOpen = GetInputBit(EBitItemId.IN_END_POSITION_OPEN);
+            InSetpointReached = GetInputBit(EBitItemId.IN_SETPOINT_REACHED);
 
-            OutOpen = GetOutputBit(EBitItemId.ValveBasicControlCommandOpen);
-            OutClose = GetOutputBit(EBitItemId.ValveBasicControlCommandClose);
-            OutSpeed = GetOutputBit(EBitItemId.ValveBasicControlSpeedSignal);
-            OutSetpoint = GetOutputBit(EBitItemId.ValveBasicControlCommandSetpoint);
-            OutSetpointValue = GetOutputBit(EBitItemId.ValveBasicPositionSetpointBinaryPlIn);
+            OutOpen = GetOutputBit(EBitItemId.OUT_OPEN);
+            OutClose = GetOutputBit(EBitItemId.OUT_CLOSE);
+            OutSpeed = GetOutputBit(EBitItemId.OUT_SPEED);
+            OutSetpoint = GetOutputBit(EBitItemId.OUT_SETPOINT);
+            OutSetpointValue = GetOutputBit(EBitItemId.OUT_SETPOINT_VALUE);
         }
 
         public void DisposeFieldbus()

@@ -20,10 +20,10 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Scripts
     {
         public FieldbusScript() : base()
         {
-            FieldbusType = FieldbusType.LocalDevice;
+            FieldbusType = FieldbusType.Testbus;
             AdapterName = "Ethernet 2";
             DeviceAddress = "192.168.0.4";
-            FieldbusType = FieldbusType.ModbusSerial;
+            FieldbusType = FieldbusType.ModbusRtu;
             AdapterName = "COM4";
             DeviceAddress = "2";
             IsLanguageGerman = true;

@@ -9,5 +9,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         Tigron,
         Profox,
         RSTX100,
+        None,
+        Normal,
     }
 }

@@ -7,5 +7,8 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
     {
         Software,
         Help,
+        Description,
+        Normal,
+        Defined,
     }
 }

@@ -24,14 +24,14 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         {
             var typePostFix = textType switch
             {
-                TextType.Software                                      => SoftwareTextPostFix,
+                TextType.Software or TextType.Description or TextType.Normal or TextType.Defined => SoftwareTextPostFix,
                 TextType.Help                                          => HelpTextPostFix,
                 _                                                      => throw new ArgumentOutOfRangeException(nameof(textType), textType, null)
             };
 
             var otherAlternativePostFix = alternativeTextType switch
             {
-                AlternativeTextType.Base                               => string.Empty,
+                AlternativeTextType.Base or AlternativeTextType.None or AlternativeTextType.Normal => string.Empty,
                 AlternativeTextType.Tigron                             => TigronPostFix,
                 AlternativeTextType.Profox                             => ProfoxPostFix,
                 AlternativeTextType.RSTX100                            => RSTXPostFix,
@@ -41,7 +41,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
             return typePostFix + otherAlternativePostFix;
         }
 
-        public static string GetResourceKey(this TextType textType, string dataObjectId, AlternativeTextType alternativeTextType)
+        public static string GetResourceKey(this TextType textType, string dataObjectId, AlternativeTextType alternativeTextType = AlternativeTextType.None)
         {
             // Example: id "A_B" with Software and Tigron gives "A_B_1_TR".
             return dataObjectId + textType.GetResxPostfix(alternativeTextType);
@@ -53,7 +53,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         /// underscore to round-trip. A third segment other than a type code throws; a missing one
         /// means Software, and an unknown fourth segment means Base.
         /// </summary>
-        public static (string, TextType, AlternativeTextType) GetTextTypesFromResourceKey(string resourceKey)
+        public static (string, TextType, AlternativeTextType) GetTextTypesFromResourceKey(this string resourceKey)
         {
             var resultTextType        = TextType.Software;
             var resultAlternativeText = AlternativeTextType.Base;

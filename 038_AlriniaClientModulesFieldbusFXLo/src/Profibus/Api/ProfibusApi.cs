@@ -14,7 +14,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// - profi_set_data
     /// - profi_get_data
     /// </summary>
-    internal class ProfibusApi
+    public class ProfibusApi
     {
         /// <summary>
         /// Capacity handed to the driver for each version string buffer.
