@@ -7,7 +7,6 @@ using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.Rfcomm;
 using Windows.Devices.Enumeration;
 using Windows.Networking.Sockets;
-using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Bluetooth;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 
 namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connection

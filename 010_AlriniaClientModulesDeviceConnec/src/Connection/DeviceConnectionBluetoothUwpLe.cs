@@ -119,7 +119,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
 
         protected override DeviceConnectionInfo CreateDeviceConnectionInfo()
         {
-            return new DeviceConnectionInfo(ConnectionType.BluetoothLe, _bluetoothLeDevice.DeviceInformation.GetAddress());
+            return new DeviceConnectionInfo(ConnectionType.BluetoothLE, _bluetoothLeDevice.DeviceInformation.GetAddress());
         }
     }
 }

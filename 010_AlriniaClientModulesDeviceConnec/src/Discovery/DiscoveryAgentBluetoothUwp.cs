@@ -351,7 +351,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
         private async Task RemoveDevices()
         {
             var bluetoothDevices =
-                await DeviceInformation.FindAllAsync(BluetoothDevice.GetDeviceSelector()).ConfigureAwait(false);
+                await DeviceInformation.FindAllAsync(BluetoothDevice.GetDeviceSelector()).AsTask().ConfigureAwait(false);
             foreach (var bluetoothDevice in bluetoothDevices)
             {
                 var bluetoothAddress = DeviceInformationImpl.GetAddress(bluetoothDevice.Id);
@@ -443,7 +443,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
         /// </summary>
         private void OnEnumerationCompleted()
         {
-            CoreLoggerBase.Debug($"OnEnumerationCompleted: _stopDiscoveryCommandCalled {_stopDiscoveryCommandCalled}");
+            Log.Debug($"OnEnumerationCompleted: _stopDiscoveryCommandCalled {_stopDiscoveryCommandCalled}");
 
             if (!_stopDiscoveryCommandCalled)
             {
@@ -461,7 +461,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
 
             foreach (var v in obj.Properties)
             {
-                CoreLoggerBase.Debug("{0} {1}", v.Key, v.Value);
+                Log.Debug("{0} {1}", v.Key, v.Value);
             }
 
             // An LE-only entry takes the name of a classic entry with the same address, as long as
@@ -538,7 +538,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
 
             foreach (var v in di.Properties)
             {
-                CoreLoggerBase.Debug("{0} {1}", v.Key, v.Value);
+                Log.Debug("{0} {1}", v.Key, v.Value);
             }
 
             // LE-only entries whose address is recognised as a vendor device are skipped, so such

@@ -13,7 +13,6 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Connect
     using InTheHand.Net;
     using InTheHand.Net.Bluetooth;
     using InTheHand.Net.Sockets;
-    using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Bluetooth;
 
     /// <summary>
     /// Connects to a device's serial port profile channel, pairing with the configured PIN and

@@ -40,5 +40,13 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
         NotSupported,
         SubscriptionAlreadyActive,
         SubscriptionStillActive,
+        UnexpectedError,
+        TASK_IS_CANCELLED_BEFORE_COMPLETION,
+        ERROR_IN_AIO_SERVICE,
+
+        /// <summary>
+        /// No error: the enum default, so a response whose error was never set has none.
+        /// </summary>
+        Success = Undefined,
     }
 }
