@@ -3,7 +3,6 @@ using Alrinia.Client.Modules.ERP.Common.Logic.Model;
 using Alrinia.Client.Modules.ERP.Common.Logic.Providers;
 using Alrinia.Client.Modules.ERP.Common.Logic.Results;
 using Alrinia.Client.Modules.Logger.Common.Logic;
-using Alrinia.Client.Modules.Logger.Common.Logic.Helper;
 using Alrinia.Common.General.Actuator;
 using System;
 using System.Collections.Generic;

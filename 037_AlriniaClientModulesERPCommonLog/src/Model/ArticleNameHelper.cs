@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.ERP.Common.Logic.Model {
     /// <summary>
@@ -56,19 +57,19 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Model {
         /// </summary>
         public static ProductType GetProductTypeFromName(string articleName) {
             if(IsProfoxActuator(articleName)) {
-                return ProductType.eProfoxActuator;
+                return ProductType.PROFOX;
             } else if(IsTigronActuator(articleName) || IsTigronControl(articleName)) {
-                return ProductType.eTigronActuator;
+                return ProductType.TIGRON;
             } else if(IsAC2ControlOrderPos(articleName) || IsAC2ControlArticle(articleName)) {
-                return ProductType.eAC2Control;
+                return ProductType.AC2;
             } else if(IsSGxActuator(articleName)) {
-                return ProductType.eSGxActuator;
+                return ProductType.SGx;
             } else if(IsMECActuator(articleName)) {
-                return ProductType.eMECActuator;
+                return ProductType.MEC3;
             } else if(IsAC1Control(articleName)) {
-                return ProductType.eAC1Control;
+                return ProductType.AC1;
             } else {
-                return ProductType.eUndefined;
+                return ProductType.Unknown;
             }
         }
 

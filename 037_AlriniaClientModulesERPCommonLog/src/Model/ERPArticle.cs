@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.ERP.Common.Logic.Providers;
 using Alrinia.Common.General.Actuator;
-using ERP = Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.ErpProxy;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.ERP.Common.Logic.Model {
     public class ERPArticle : ERPBase {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.ERP.Common.Logic.Providers;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.ERP.Common.Logic.Model
 {

@@ -224,7 +224,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 			try
 			{
 				// Any action type other than ServiceIn is written as ServiceOut.
-				ActionType actionTypeSam = actionType == ERPActionType.ServiceIn ? ActionType.ServiceIn : ActionType.ServiceOut;
+				ActionType actionTypeSam = actionType == ERPActionType.ServiceIn ? ActionType.ServiceEingang : ActionType.ServiceAusgang;
 				KeyValuePairOfstringstring[] samValues = values.Select(x => new KeyValuePairOfstringstring { key = x.ERPId, value = x.Value }).ToArray();
 
 				// serviceOrderNumberAsInt is parsed here, so a non-numeric value throws

@@ -134,7 +134,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, List<ERPConfigParamValue> paramValues)>
+        protected override async Task<(ERPWebServiceError error, List<ERPConfigParamValue> articleCharacteristics)>
             ReadOrderCharacteristicsImplAsync(ERPOrderPosition orderPosition,
                                               bool transformed)
         {
@@ -148,7 +148,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
                 // raw values for the position.
                 if (transformed)
                 {
-                    ORD_TransformReturn response = await SamClient.ORD_ERP_PositionCharsTransformedAsync(
+                    ORD_PositionCharsTransformed response = await SamClient.ORD_ERP_PositionCharsTransformedAsync(
                                                                             CultureProvider.CultureName,
                                                                             ServerName,
                                                                             orderPosition.OrderNumber,
@@ -161,7 +161,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
                 }
                 else
                 {
-                    ORD_Position response = await SamClient.ORD_ERP_PositionCharsAsync(CultureProvider.CultureName,
+                    ORD_PositionChars response = await SamClient.ORD_ERP_PositionCharsAsync(CultureProvider.CultureName,
                                                                                         ServerName,
                                                                                         orderPosition.OrderNumber,
                                                                                         orderPosition.PositionNumber,
@@ -183,7 +183,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, List<ERPConfigParamValue> paramValues)>
+        protected override async Task<(ERPWebServiceError error, List<ERPConfigParamValue> articleCharacteristics)>
             ReadArticleCharacteristicsImplAsync(ERPArticle article,
                                                 bool transformed,
                                                 bool current)
@@ -197,7 +197,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
                 // through in both paths.
                 if (!transformed)
                 {
-                    ORD_Serial response = await SamClient.ORD_ERP_SerialCharsAsync(CultureProvider.CultureName,
+                    ORD_SerialChars response = await SamClient.ORD_ERP_SerialCharsAsync(CultureProvider.CultureName,
                                                                                    ServerName,
                                                                                    article.ArticleName,
                                                                                    article.SerialNumber,
@@ -206,7 +206,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
                 }
                 else
                 {
-                    ORD_TransformReturn response =
+                    ORD_SerialCharsTransformed response =
                         await SamClient.ORD_ERP_SerialCharsTransformedAsync(CultureProvider.CultureName,
                                                                             ServerName,
                                                                             article.ArticleName,
@@ -226,7 +226,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPLifecycleEvent> lifecycleEvents)>
+        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPLifecycleEvent> pcus)>
             ReadLifecycleEventsImplAsync(ERPArticle article)
         {
             try
@@ -311,7 +311,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPMeasureValue> values)> 
+        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPMeasureValue> measureValues)> 
             ReadMeasureValuesImplAsync(ERPLifecycleEvent lifecycleEvent)
         {
             try
@@ -345,7 +345,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPConfigParamValue> values)> 
+        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPConfigParamValue> configValues)> 
             ReadConfigParamValuesImplAsync(ERPLifecycleEvent lifecycleEvent)
         {
             try
@@ -377,7 +377,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPCompanyInfo> companies)>
+        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPCompanyInfo> companyInfos)>
             GetCompaniesImplAsync()
         {
             try
@@ -427,7 +427,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             }
         }
 
-        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPConfigParamDefinition> definitions
+        protected override async Task<(ERPWebServiceError error, IReadOnlyList<ERPConfigParamDefinition> cpdefs
             )> ReadConfigParamDefinitionsImplAsync(string culture)
         {
             try
@@ -451,7 +451,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
         }
 
         protected override async Task<IReadOnlyList<
-            (ERPWebServiceError error, string windowsServiceAddress, Exception exception)>>
+            (ERPWebServiceError error, string ERPId, Exception exception)>>
             WriteConfigParamDefinitionImplAsync(string culture,
                                                 ERPConfigParamDefinition[] configParams)
         {

@@ -2,7 +2,7 @@ using Alrinia.Client.Modules.ERP.Common.Logic.Model;
 
 using System;
 
-using Article = Alrinia.Common.General.Actuator;
+using Article = Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 #pragma warning disable CS1591
 
@@ -62,16 +62,16 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete
 				return Article.ProductType.AC2;
 			}
 			else if (ArticleNameHelper.IsSGxActuator(articleName)) {
-				return Article.ProductType.SGX_SGXC;
+				return Article.ProductType.SGx;
 			}
 			else if (ArticleNameHelper.IsMECActuator(articleName)) {
-				return Article.ProductType.MEC;
+				return Article.ProductType.MEC3;
 			}
 			else if (ArticleNameHelper.IsAC1Control(articleName)) {
 				return Article.ProductType.AC1; 
 			}
 			else {
-					return Article.ProductType.UNKNOWN;
+					return Article.ProductType.Unknown;
 			}
 		}
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.ERP.Common.Logic.Model;
 using Alrinia.Client.Modules.ERP.Common.Logic.SAM;
 using Alrinia.Client.Modules.ERP.Common.Logic.Config;
-using Alrinia.Globalization;
 using ERP = Alrinia.Client.Modules.ERP.Common.Logic.SAM;
 
 namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete {

@@ -1,9 +1,6 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using Alrinia.Client.Modules.ERP.Common.Logic.Model;
-using Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.ErpProxy;
-using ERP = Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.ErpProxy;
-using Alrinia.Common.General.Actuator.Commands;
 
 namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete {
     /// <summary>
