@@ -24,15 +24,16 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic
         public static void StartStatisticsLogger(AlriniaApplication application,
             string apiKey,
             string deviceId,
+            string userId,
             string sessionId,
             InternetConnectionObserver internetConnectionObserver = null,
-            ILocalOfflineStatisticsCacheService localOfflineStatisticsCacheService = null)
+            ILocalOfflineStatisticsCacheService localStatisticsCacheService = null)
         {
             // Each call replaces the service, observer and cache, so the last call's settings
             // apply to every later event.
-            _alriniaLoggingService = new AlriniaLoggingService(application, apiKey, deviceId, sessionId);
+            _alriniaLoggingService = new AlriniaLoggingService(application, apiKey, deviceId, userId, sessionId);
             _internetConnectionObserver = internetConnectionObserver;
-            _localOfflineStatisticsCacheService = localOfflineStatisticsCacheService;
+            _localOfflineStatisticsCacheService = localStatisticsCacheService;
 
             if (_internetConnectionObserver != null)
             {
@@ -69,7 +70,7 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic
                     {
                         try
                         {
-                            var result = await _alriniaLoggingService.SendAppLog(AlriniaLogLevel.Info, null,
+                            var result = await _alriniaLoggingService.SendAppLog(AlriniaLogLevel.Info,
                                 cachedEvent.EventName, cachedEvent.EventValues, null, null, cachedEvent.Timestamp);
                             if (result)
                             {
@@ -116,7 +117,7 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic
                 Task.Factory.StartNew(async () =>
                 {
                     await _alriniaLoggingService.SendAppLog(AlriniaLogLevel.Info, 
-                        null, action.Name, 
+                        action.Name, 
                         action.ToDictionary(), 
                         null,
                         null, action.Timestamp);

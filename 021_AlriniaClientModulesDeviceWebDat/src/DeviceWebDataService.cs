@@ -35,7 +35,7 @@ namespace Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service
             _internetConnectivityService = internetConnectivityService;
             // The provider is given the token getter itself, not a token, so each request can
             // fetch a current access token from the cloud user.
-            _provider = DeviceWebDataProviderFactory.Create(WebServiceVersion.Version2, cloudUser.GetAccessTokenAsync,
+            _provider = DeviceWebDataProviderFactory.Create(WebServiceVersion.V2, cloudUser.GetAccessTokenAsync,
                 Logger.Common.Logic.Logger.Instance);
         }
 

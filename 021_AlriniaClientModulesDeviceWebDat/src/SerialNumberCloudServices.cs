@@ -72,14 +72,14 @@ namespace Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service
                     var result = await _deviceWebDataCloudService.CheckNumberAsync(serialNumber.Number);
                     switch (result)
                     {
-                        case DeviceWebDataResultType.Success: // Valid
+                        case DeviceWebDataResultType.OK: // Valid
                             serialNumber.State = SerialNumberStates.Valid;
                             break;
-                        case DeviceWebDataResultType.NumberNotFound: // Invalid SN
+                        case DeviceWebDataResultType.NotFound: // Invalid SN
                             serialNumber.State = SerialNumberStates.Invalid;
                             break;
                         case DeviceWebDataResultType
-                            .NoAuthorization: // sn invalid or account does not have rights for number
+                            .Unauthorized: // sn invalid or account does not have rights for number
                             serialNumber.State = SerialNumberStates.Unauthorized;
                             break;
                         // Not logged in and offline both leave the state Undefined rather than

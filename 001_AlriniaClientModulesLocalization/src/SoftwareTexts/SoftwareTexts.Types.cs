@@ -519,6 +519,11 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
 			get { return ResourceManager.GetString("T_NumberOfRecentConnectionsDescription", resourceCulture); }
 		}
 
+		public static string T_Accept
+		{
+			get { return ResourceManager.GetString("T_Accept", resourceCulture); }
+		}
+
 		public static string T_Ok
 		{
 			get { return ResourceManager.GetString("T_Ok", resourceCulture); }

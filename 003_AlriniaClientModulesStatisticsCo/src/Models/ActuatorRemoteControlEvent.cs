@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Alrinia.Client.Modules.Statistics.Common.Logic.Attributes;
-using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Common.Statistics.Enums;
 using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 
 namespace Alrinia.Client.Modules.Statistics.Common.Logic.Models

@@ -1,5 +1,5 @@
 using Alrinia.Client.Modules.Statistics.Common.Logic.Attributes;
-using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Common.Statistics.Enums;
 using System;
 using System.Collections.Generic;
 

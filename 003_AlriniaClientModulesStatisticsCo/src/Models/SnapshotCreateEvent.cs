@@ -1,4 +1,4 @@
-using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Common.Statistics.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

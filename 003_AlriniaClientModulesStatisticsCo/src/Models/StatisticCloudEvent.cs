@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Alrinia.Client.Modules.Statistics.Common.Logic.Attributes;
-using Alrinia.Client.Modules.Statistics.Common.Logic.StatisticsCloud.Enums;
+using Alrinia.Common.Statistics.Enums;
 
 namespace Alrinia.Client.Modules.Statistics.Common.Logic.Models
 {

@@ -16,6 +16,10 @@ namespace Alrinia.Common.DeviceWebData.Provider.Results
         Canceled,
         DownloadError,
         SaveError,
-        ClientIsOffline
+        ClientIsOffline,
+        /// <summary>
+        /// The user is not signed in, so no request could be authorized.
+        /// </summary>
+        NotLogedIn
     }
 }

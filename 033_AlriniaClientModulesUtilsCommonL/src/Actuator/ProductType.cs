@@ -47,6 +47,12 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         Rotork = 20,
         [Description("SEVEN_PR")]
         SEVEN_PR = 21,
+        [Description("Smart")]
+        Smart,
+        [Description("Midi")]
+        Midi,
+        [Description("RotaryActuator")]
+        RotaryActuator,
 
     }
 }

@@ -43,10 +43,14 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
         UnexpectedError,
         TASK_IS_CANCELLED_BEFORE_COMPLETION,
         ERROR_IN_AIO_SERVICE,
+        CommandAlreadyRunning,
+        MonitoringStillStarted,
+        ValueIsInvalid,
 
         /// <summary>
         /// No error: the enum default, so a response whose error was never set has none.
         /// </summary>
         Success = Undefined,
+        Ok = Success,
     }
 }

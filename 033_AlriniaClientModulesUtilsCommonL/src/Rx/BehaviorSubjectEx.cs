@@ -13,7 +13,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
     {
         private readonly BehaviorSubject<T> _subject;
 
-        public BehaviorSubjectEx(T defaultValue)
+        public BehaviorSubjectEx(T defaultValue = default)
         {
             _subject = new BehaviorSubject<T>(defaultValue);
         }

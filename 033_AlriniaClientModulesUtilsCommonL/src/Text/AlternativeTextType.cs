@@ -11,5 +11,8 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         RSTX100,
         None,
         Normal,
+        Smart,
+        Midi,
+        Rotary,
     }
 }

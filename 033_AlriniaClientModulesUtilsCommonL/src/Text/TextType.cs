@@ -10,5 +10,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         Description,
         Normal,
         Defined,
+
+        Name = Software,
+        Header = Software,
+        Definition = Defined,
+        LongText = Software,
+        Explanation = Help,
     }
 }

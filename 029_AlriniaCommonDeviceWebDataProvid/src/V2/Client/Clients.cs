@@ -18,9 +18,14 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2.Client
     {
         private readonly HttpClient _httpClient;
 
+        /// <summary>
+        /// Address of the version 2 device web data service that new clients start with.
+        /// </summary>
+        public static string DefaultBaseUrl { get; set; } = "https://devicedata.example/DeviceApp/api/v2";
+
         protected DeviceWebDataClientBase(HttpClient httpClient)
         {
-            BaseUrl = "https://devicedata.example/DeviceApp/api/v2";
+            BaseUrl = DefaultBaseUrl;
             _httpClient = httpClient;
         }
 

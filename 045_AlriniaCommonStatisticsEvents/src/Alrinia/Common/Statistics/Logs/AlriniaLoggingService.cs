@@ -13,7 +13,10 @@ namespace Alrinia.Common.Statistics.Logs
         private readonly AlriniaApplication _application;
         private readonly string _apiKey;
         private readonly HttpClient _httpClient;
-        private const string API_BASE_URL = "https://stats.example";
+        /// <summary>
+        /// Address of the statistics server that every log is posted to; set it before sending.
+        /// </summary>
+        public static string API_BASE_URL { get; set; } = "https://stats.example";
 
         public string DeviceId { get; }
         public string UserId { get; }
