@@ -41,7 +41,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 			else
 			{
 				// This is the parent of the path, not its last segment, so "a\b" gives "a".
-				Name = Path.GetDirectoryName(path);
+				Name = System.IO.Path.GetDirectoryName(path);
 			}
 		}
 	}

@@ -25,7 +25,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 		public ReadFileCrcTask(IObservable<bool> isCompleted, string filePath) : base(null, filePath, isCompleted, null)
 		{
 			// No progress or token is passed, so CanBeCanceled is false and Cancel does nothing.
-			Name = Path.GetFileName(filePath);
+			Name = System.IO.Path.GetFileName(filePath);
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 		{
 			// The CancellationTokenSource overload lets Cancel take effect.
 			Data = data ?? throw new ArgumentNullException(nameof(data));
-			Name = Path.GetFileName(path);
+			Name = System.IO.Path.GetFileName(path);
 		}
 
 		/// <summary>
@@ -49,7 +49,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 			// With a bare token, TokenSrc is null, so Cancel does nothing even if the token can be
 			// cancelled.
 			Data = data ?? throw new ArgumentNullException(nameof(data));
-			Name = Path.GetFileName(path);
+			Name = System.IO.Path.GetFileName(path);
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 			// Data is a settable reference to the caller's array; it is not copied.
 			Data = data ?? throw new ArgumentNullException(nameof(data));
 			// For a path ending in a separator, Path.GetFileName gives an empty name.
-			Name = Path.GetFileName(path);
+			Name = System.IO.Path.GetFileName(path);
 		}
 	}
 }

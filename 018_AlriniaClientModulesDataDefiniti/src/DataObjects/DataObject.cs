@@ -7,6 +7,7 @@ using System.Reactive.Subjects;
 using System.Globalization;
 using System.Threading;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
@@ -20,6 +21,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects
@@ -163,8 +165,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects
         public CommunicationError LastWriteError { get; protected set; }
         public CommunicationError LastMonitoringError { get; protected set; }   
 
-        private ReactiveCommand<Unit, Unit> _writeCommand;
-        public ReactiveCommand<Unit, Unit> WriteCommand
+        private ReactiveCommand<RxVoid, RxVoid> _writeCommand;
+        public ReactiveCommand<RxVoid, RxVoid> WriteCommand
         {
 	        get
 	        {
@@ -175,8 +177,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects
             }
         }
 
-        private ReactiveCommand<Unit, Unit> _readCommand;
-        public ReactiveCommand<Unit, Unit> ReadCommand
+        private ReactiveCommand<RxVoid, RxVoid> _readCommand;
+        public ReactiveCommand<RxVoid, RxVoid> ReadCommand
         {
 	        get
 	        {
@@ -185,8 +187,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects
 			}
 		}
 
-		private ReactiveCommand<Unit, Unit> _resetCommand;
-		public ReactiveCommand<Unit, Unit> ResetCommand
+		private ReactiveCommand<RxVoid, RxVoid> _resetCommand;
+		public ReactiveCommand<RxVoid, RxVoid> ResetCommand
 		{
 	        get
 	        {

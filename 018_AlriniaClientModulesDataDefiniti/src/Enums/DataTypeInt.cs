@@ -13,6 +13,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         U32 = 5,
         S32 = 6,
         U64 = 7,
-        S64 = 8
+        S64 = 8,
+        I16 = S16,
+        I32 = S32
     }
 }

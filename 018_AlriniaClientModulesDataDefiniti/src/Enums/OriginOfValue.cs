@@ -14,6 +14,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         UserInput,
         File,
         ERP,
-        Default
+        Default,
+        /// <summary>
+        /// Value received through device communication or a data exchange (e.g. a dataset).
+        /// </summary>
+        CommunicationOrExchange
     }
 }

@@ -17,7 +17,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Models
 
         public int Total { get; }
 
-        public ProgressState(double progressInPercent, List<DataObject> failed, int total, bool isCompleted)
+        public ProgressState(double progressInPercent, List<DataObject> failed, int total, bool isCompleted = false)
         {
             ProgressInPercent = progressInPercent;
             Failed = failed;

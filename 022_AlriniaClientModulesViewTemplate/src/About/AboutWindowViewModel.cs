@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Alrinia.Client.Modules.Utils.FX.Logic.Wpf;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.About;

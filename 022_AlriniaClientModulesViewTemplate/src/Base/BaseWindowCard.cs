@@ -150,11 +150,11 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
             OkButtonCmd                 = new RelayCommand(() => DialogResult = true);
             // Button captions stay bound to the localization texts, so they follow language
             // changes; assigning OkButtonContent or CancelButtonContent replaces the binding.
-            BindingOperations.SetBinding(this, OkButtonContentProperty, new Binding(nameof(ILocalizedModel.T_Ok))
+            BindingOperations.SetBinding(this, OkButtonContentProperty, new Binding(nameof(Localization.Common.Logic.Service.SoftwareTexts.SoftwareTexts.T_Ok))
             {
                 Source = LocalizationService.Instance.SoftwareTexts
             });
-            BindingOperations.SetBinding(this, CancelButtonContentProperty, new Binding(nameof(ILocalizedModel.T_Cancel))
+            BindingOperations.SetBinding(this, CancelButtonContentProperty, new Binding(nameof(Localization.Common.Logic.Service.SoftwareTexts.SoftwareTexts.T_Cancel))
             {
                 Source = LocalizationService.Instance.SoftwareTexts
             });

@@ -8,6 +8,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using ReactiveUI.Fody.Helpers;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
@@ -20,7 +21,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
         /// <summary>
         /// Created lazily on first read, with CanExecuteCloseOk as its can-execute stream.
         /// </summary>
-        private ReactiveCommand<Unit, Unit> _closeOkCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _closeOkCmd;
 
         /// <summary>
         ///     Close window command. 
@@ -28,7 +29,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
         public ICommand CloseOkCmd => _closeOkCmd ??
                                       (_closeOkCmd = ReactiveCommand.CreateFromTask(CloseOkBase,
                                                                                    CanExecuteCloseOkObs.GetSubject(nameof(CloseOkCmd))));
-        private ReactiveCommand<Unit, Unit> _closeCancelCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _closeCancelCmd;
 
         /// <summary>
         ///     Close window command. 

@@ -18,6 +18,7 @@ using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.PdfViewer;
 using GalaSoft.MvvmLight;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using WPFFolderBrowser;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.LegalTexts
@@ -220,9 +221,9 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.LegalTexts
             set => SetValue(IsLastPageProperty, value);
         }
 
-        public ReactiveCommand<Unit, Unit> AcceptCommand { get; set; }
-        public ReactiveCommand<Unit, Unit> RejectCommand { get; set; }
-        public ReactiveCommand<Unit, Unit> CloseCommand { get; set; }
+        public ReactiveCommand<RxVoid, RxVoid> AcceptCommand { get; set; }
+        public ReactiveCommand<RxVoid, RxVoid> RejectCommand { get; set; }
+        public ReactiveCommand<RxVoid, RxVoid> CloseCommand { get; set; }
 
         private void RejectCmd()
         {

@@ -6,7 +6,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using MoreLinq.Extensions;
 using DevExpress.Xpf.Bars;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Center;
@@ -86,7 +86,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main
 			LinkAndSelect(documentContentPanel, contextCategory);
 
 			// Log
-			Log.Info("DocumentPanel '{0}' opened", LocalizationService.Instance.GetText(documentContentPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English_US), TextType.Explanation));
+			Log.Info("DocumentPanel '{0}' opened", LocalizationService.Instance.GetText(documentContentPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English), TextType.Explanation));
 		}
 
 		/// <summary>
@@ -126,7 +126,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main
 			LinkAndSelect(centerPanel, contextCategory);
 
 			// Log
-			Log.Info("CenterLayout '{0}' opened", LocalizationService.Instance.GetText(centerPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English_US), TextType.Explanation));
+			Log.Info("CenterLayout '{0}' opened", LocalizationService.Instance.GetText(centerPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English), TextType.Explanation));
 		}
 
 		/// <summary>
@@ -342,7 +342,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main
 			centerPanel.Dispose();
 
 			// Log
-			Log.Info("CenterLayout '{0}' closed", LocalizationService.Instance.GetText(centerPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English_US), TextType.Explanation));
+			Log.Info("CenterLayout '{0}' closed", LocalizationService.Instance.GetText(centerPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English), TextType.Explanation));
 		}
 
 		/// <summary>
@@ -368,7 +368,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main
 			contentPanel.Dispose();
 
 			// Log
-			Log.Info("ContentPanel '{0}' closed", LocalizationService.Instance.GetText(contentPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English_US), TextType.Explanation));
+			Log.Info("ContentPanel '{0}' closed", LocalizationService.Instance.GetText(contentPanel.Caption.ResourceKey, LanguageTypeHelper.GetCultureInfo(LanguageType.English), TextType.Explanation));
 		}
 
 		#endregion Event Handling

@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reactive;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Settings
 {
@@ -36,8 +37,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Settings
 
 		#region commands
 
-		public ReactiveCommand<Unit, Unit> ResetToDefaultCommand { get; }
-		public ReactiveCommand<Unit, Unit> OpenLogDirectoryCommand { get; }
+		public ReactiveCommand<RxVoid, RxVoid> ResetToDefaultCommand { get; }
+		public ReactiveCommand<RxVoid, RxVoid> OpenLogDirectoryCommand { get; }
 
 		#endregion commands
 

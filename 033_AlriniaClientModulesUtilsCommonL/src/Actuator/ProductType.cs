@@ -19,6 +19,8 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         AC1,
         [Description("Unknown")]
         Unknown,
+        [Description("Unknown")]
+        INVALID = Unknown,
         [Description("SAM")]
         AM,
         [Description("TIGRON")]

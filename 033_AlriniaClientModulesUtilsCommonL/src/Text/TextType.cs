@@ -16,5 +16,6 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         Definition = Defined,
         LongText = Software,
         Explanation = Help,
+        SoftwareText = Software,
     }
 }

@@ -12,10 +12,10 @@ using Alrinia.Common.DeviceWebData.Provider.Results;
 using Alrinia.Common.DeviceWebData.Provider.V2.Client;
 using Alrinia.Tests.DeviceWebData;
 using Xunit;
-using CloudUser = Alrinia.Client.Modules.Cloud.Common.Logic.User.Models.CloudUser;
 
 namespace Alrinia.Tests.DeviceWebDataService
 {
+    using CloudUser = Alrinia.Client.Modules.Cloud.Common.Logic.User.Models.CloudUser;
     /// <summary>
     /// The app's device web data service with the version 2 provider against a server of the
     /// test's own on 127.0.0.1, which is both the sign-in token endpoint and the device data service.

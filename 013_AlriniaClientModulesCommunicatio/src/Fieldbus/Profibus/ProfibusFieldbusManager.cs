@@ -44,6 +44,15 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
 
       protected override ConnectionType ConnectionType => ConnectionType.Profibus;
 
+      /// <summary>
+      /// Profibus requests go through the wrapper of the communication manager, not through
+      /// queued connection bytes.
+      /// </summary>
+      protected override void SendRequest(byte[] request, string address)
+      {
+         throw new NotImplementedException();
+      }
+
       public override async Task<IDeviceConnection> ConnectAsync(string address)
       {
          var res = await base.ConnectAsync(address);

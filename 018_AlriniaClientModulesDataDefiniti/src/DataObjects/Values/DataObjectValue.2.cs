@@ -10,7 +10,6 @@ using ReactiveUI.Fody.Helpers;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Extensions;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.HelperClasses;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
@@ -23,7 +22,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
     /// Typed value holding two copies: ValueBase is the value last taken from a source such as the
     /// device or a file, and Value is the working copy that user edits change.
     /// </summary>
-    public abstract class DataObjectValue<T> : DataObjectValue
+    public abstract partial class DataObjectValue<T> : DataObjectValue
     {
         /// <summary>
         /// True while one of the setter methods runs, so that the Value setter keeps the origin
@@ -83,6 +82,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         public T ValueDefault { get; }
 
         public override bool HasDefaultValue => ValueDefault is not null;
+
+        public override bool IsValueEqualsToDefault => EqualityComparer<T?>.Default.Equals(Value, ValueDefault);
 
         public BehaviorSubjectEx<T> ValueObs { get; } = new(default);
         public BehaviorSubjectEx<T> ValueBaseObs { get; } = new(default);

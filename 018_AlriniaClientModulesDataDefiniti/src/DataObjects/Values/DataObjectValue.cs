@@ -11,7 +11,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
     /// with localized display text and change notification through events, property changes and
     /// behavior subjects.
     /// </summary>
-    public abstract class DataObjectValue : DisposableNotifyObject
+    public abstract partial class DataObjectValue : DisposableNotifyObject
     {
         public event EventHandler? ValueChanged;
 

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
@@ -11,6 +12,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using DynamicData;
 using MoreLinq;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 {
@@ -80,9 +82,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         public bool IgnoreMaxCheck { get; set; }
 
-        public ReactiveCommand<Unit, Unit> SelectAllCmd => _selectAllCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue(MaxValue, _currentCultureInfo); });
+        public ReactiveCommand<RxVoid, RxVoid> SelectAllCmd => _selectAllCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue(MaxValue, _currentCultureInfo); });
 
-        public ReactiveCommand<Unit, Unit> SelectNoneCmd => _selectNoneCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue((uint)0, _currentCultureInfo); });
+        public ReactiveCommand<RxVoid, RxVoid> SelectNoneCmd => _selectNoneCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue((uint)0, _currentCultureInfo); });
 
         public DataObjectValueBitstring(string id, IDataObjectValueConverter<uint?> dataObjectValueConverter, ValueList valueList, uint? valueDefault) : base(id, dataObjectValueConverter, valueList, valueDefault)
         {
@@ -281,8 +283,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         #region Popup
 
         private bool _isPopupOpen;
-        private ReactiveCommand<Unit, Unit>? _selectAllCmd;
-        private ReactiveCommand<Unit, Unit>? _selectNoneCmd;
+        private ReactiveCommand<RxVoid, RxVoid>? _selectAllCmd;
+        private ReactiveCommand<RxVoid, RxVoid>? _selectNoneCmd;
 
         #endregion Popup
     }

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
@@ -36,6 +37,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         /// </summary>
         static DateTime UnixTime = new DateTime(1970, 1, 1);
         #endregion
+
+        public DataObjectValueTimeAndTimeSpan(string id, IDataObjectValueConverter<decimal?> dataObjectValueConverter, decimal? valueDefault)
+            : base(id, dataObjectValueConverter, valueDefault)
+        {
+        }
 
         #region Properties
 

@@ -8,6 +8,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
+using Alrinia.Common.General.Actuator;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.Compare

@@ -20,14 +20,16 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
         /// <summary>
         /// Gets/Sets the command, that need to be execute 
         /// </summary>
-        [Reactive]
-        public ICommand CommandoCmd { get; set; }
+        // MenuItem is no ReactiveObject, so [Reactive] cannot be woven here: the setter raises the
+        // change itself.
+        public ICommand CommandoCmd { get => _commandoCmd; set => RaiseAndSetIfChanged(ref _commandoCmd, value); }
+        private ICommand _commandoCmd;
 
         /// <summary>
         /// Gets/Sets the title of the command
         /// </summary>
-        [Reactive]
-        public string CommandTitle { get; set; }
+        public string CommandTitle { get => _commandTitle; set => RaiseAndSetIfChanged(ref _commandTitle, value); }
+        private string _commandTitle;
 
         /// <summary>
         /// Ctor

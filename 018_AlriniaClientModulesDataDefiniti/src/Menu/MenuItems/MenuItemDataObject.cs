@@ -5,6 +5,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
     using System.Globalization;
     using System.Linq;
     using System.Reactive.Disposables;
+    using System.Reactive.Disposables.Fluent;
     using System.Reactive.Linq;
 
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;

@@ -10,12 +10,14 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using MoreLinq;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
@@ -34,8 +36,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
         private IList<MenuItem> _activeChildren;
         private IList<MenuItemFolder> _activeChildrenFolder;
         private bool _childrenHasInvalidValue;
-        private ReactiveCommand<Unit, Unit> _writeChangedCommand;
-        private ReactiveCommand<Unit, Unit> _readRecursiveCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _writeChangedCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _readRecursiveCommand;
 
         #endregion FIELDS
 
@@ -113,9 +115,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
         /// <summary>
         /// Writes all writeable nodes if they are changed recursively.
         /// </summary>
-        public ReactiveCommand<Unit, Unit> WriteChangedCommand => _writeChangedCommand ?? (_writeChangedCommand = CreateWriteChangedCommand());
+        public ReactiveCommand<RxVoid, RxVoid> WriteChangedCommand => _writeChangedCommand ?? (_writeChangedCommand = CreateWriteChangedCommand());
 
-        public ReactiveCommand<Unit, Unit> ReadRecursiveCommand => _readRecursiveCommand ?? (_readRecursiveCommand = CreateReadRecursiveCommand());
+        public ReactiveCommand<RxVoid, RxVoid> ReadRecursiveCommand => _readRecursiveCommand ?? (_readRecursiveCommand = CreateReadRecursiveCommand());
 
         #endregion Commands
 
@@ -667,7 +669,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
 
         #region Commands
 
-        private ReactiveCommand<Unit, Unit> CreateWriteChangedCommand()
+        private ReactiveCommand<RxVoid, RxVoid> CreateWriteChangedCommand()
         {
             var canWriteAllCommandExecuteObs = new BehaviorSubjectEx<bool>(false);
             // The command is enabled while at least one data object can write. The set of objects
@@ -688,10 +690,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
                     CurrentReadWriteProgress.GetSubject(nameof(CreateWriteChangedCommand)).OnNext(state));
 
             }, canWriteAllCommandExecuteObs.GetSubject(nameof(CreateWriteChangedCommand)),
-                MainThreadHelper.MainThreadScheduler);
+                RxSchedulers.MainThreadScheduler);
         }
 
-        private ReactiveCommand<Unit, Unit> CreateReadRecursiveCommand()
+        private ReactiveCommand<RxVoid, RxVoid> CreateReadRecursiveCommand()
         {
             // Always executable. It uses the parallel read without a cancellation token, and with
             // forceRead at its default of true, so every active visible object is read.
@@ -700,7 +702,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems
                 await ReadRecursiveAsynchronAsync(
                     state => CurrentReadWriteProgress.GetSubject(nameof(CreateReadRecursiveCommand)).OnNext(state), CancellationToken.None);
 
-            }, Observable.Return(true), MainThreadHelper.MainThreadScheduler);
+            }, Observable.Return(true), RxSchedulers.MainThreadScheduler);
         }
 
         #endregion

@@ -8,10 +8,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
+using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using DynamicData;
 using MoreLinq.Extensions;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using ReactiveUI.Fody.Helpers;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.Search
@@ -53,9 +55,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.Search
 
 		#region Commands
 
-		public ReactiveCommand<Unit, Unit> StartSearchCommand { get; }
-		public ReactiveCommand<Unit, Unit> ClearSearchTextCommand { get; }
-		public ReactiveCommand<Unit, Unit> ClearSearchResultsCommand { get; }
+		public ReactiveCommand<RxVoid, RxVoid> StartSearchCommand { get; }
+		public ReactiveCommand<RxVoid, RxVoid> ClearSearchTextCommand { get; }
+		public ReactiveCommand<RxVoid, RxVoid> ClearSearchResultsCommand { get; }
 		public ReactiveCommand<MenuItem, Unit> NavigateToSearchResultCommand { get; }
 
 		#endregion
@@ -71,7 +73,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.Search
 			var source = new CancellationTokenSource();
 			// The cancellation source is handed to the result, so cancelling it through the result
 			// ends the running search.
-			var searchResult = new SearchResult(searchText, source) { IsBusy = true, IsExpanded = true, BusyMessage = SoftwareTexts.SoftwareTexts.T_SearchWindowViewModel_SearchForTextPending.Replace("$SEARCH_TEXT$", searchText) };
+			var searchResult = new SearchResult(searchText, source) { IsBusy = true, IsExpanded = true, BusyMessage = SoftwareTexts.T_SearchWindowViewModel_SearchForTextPending.Replace("$SEARCH_TEXT$", searchText) };
 
 			// Collapse all former search results
 			if (SearchResults.Any())

@@ -2,11 +2,13 @@ using System;
 using System.Windows;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using JetBrains.Annotations;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Client.Modules.Utils.Common.Logic.Handler;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox
 {
@@ -19,8 +21,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBo
         private string _caption;
         private MessageType _messageType;
 
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> CloseCommand { get; }
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> CopyToClipboardCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> CloseCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> CopyToClipboardCommand { get; }
 
         /// <summary>
         /// Private so that windows are only built by the Show overloads, which set the privately
@@ -61,7 +63,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBo
             var dlg = new CopyableMessageBox
             {
                 Owner = owner,
-                Caption = SoftwareTexts.Error,
+                Caption = SoftwareTexts.T_Error,
                 Message = $"{ex}\n{ex.Message}",
                 MessageType = MessageType.Error
             };

@@ -30,7 +30,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon
 
         protected ItemTextAndImageBase(string displayTextId, ImageSource smallImage = null, ImageSource largeImage = null) : base(smallImage, largeImage)
         {
-            DisplayText = new TranslatableString(displayTextId, Alrinia.Common.General.Text.TextType.LongText);
+            DisplayText = new TranslatableString(displayTextId, Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.LongText);
         }
 
         public override void Dispose()

@@ -34,7 +34,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon
             // Without a checked text ID both properties share one instance.
             CheckedDisplayText = checkedDisplayTextId == null
                 ? DisplayText
-                : new TranslatableString(checkedDisplayTextId, Alrinia.Common.General.Text.TextType.LongText);
+                : new TranslatableString(checkedDisplayTextId, Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.LongText);
         }
 
         public bool IsEnabled

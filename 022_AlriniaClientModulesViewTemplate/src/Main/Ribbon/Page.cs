@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using GalaSoft.MvvmLight;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon

@@ -2,7 +2,7 @@ using System;
 using DevExpress.Xpf.Bars;
 using GalaSoft.MvvmLight;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Status
 {

@@ -385,7 +385,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Perforce.ViewModels
             }
             catch (Exception exception)
             {
-                _ = MessageBox.Show("Problem: " + exception.Message + "Server adress might be wrong!", "Problem with Connection", MessageBoxButton.OK,
+                _ = System.Windows.MessageBox.Show("Problem: " + exception.Message + "Server adress might be wrong!", "Problem with Connection", MessageBoxButton.OK,
                                     MessageBoxImage.Information);
                 isAbleToGetClients = false;
                 // Reattached even on a failed connect so that the user can correct Server and
@@ -541,7 +541,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Perforce.ViewModels
                 catch (Exception exception)
                 {
                     isPasswortDone = false;
-                    _ = MessageBox.Show("Problem: " + exception.Message, "Problem with Password", MessageBoxButton.OK, MessageBoxImage.Information);
+                    _ = System.Windows.MessageBox.Show("Problem: " + exception.Message, "Problem with Password", MessageBoxButton.OK, MessageBoxImage.Information);
                 }
 
                 if (isPasswortDone)

@@ -5,6 +5,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using Alrinia.Common.General;
 using DevExpress.Mvvm.Xpf;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Printing.PrinterSelection
     public class PrinterSelectionDialogViewModel : BaseWindowViewModel
     {
         public ObservableCollection<PrinterInfo> InstalledPrinters {get;}
-        public ReactiveCommand<Unit, Unit> RefreshInstalledPrintersListCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> RefreshInstalledPrintersListCommand { get; }
         public ReactiveCommand<RowClickArgs, Unit> RowDoubleClickCommand {get;}
 
         private readonly BehaviorSubjectEx<PrinterInfo> _selectedPrinterSubject = new BehaviorSubjectEx<PrinterInfo>(null);

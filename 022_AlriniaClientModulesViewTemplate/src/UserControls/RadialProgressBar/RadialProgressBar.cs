@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Runtime.CompilerServices;
+using JetBrains.Annotations;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;

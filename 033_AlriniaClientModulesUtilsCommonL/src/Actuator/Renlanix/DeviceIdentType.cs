@@ -7,6 +7,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
     public enum DeviceIdentType
     {
         Unknown = -1,
+        INVALID = Unknown,
         AC1 = 0,
         AC2 = 1,
         SGx = 2,

@@ -1,0 +1,11 @@
+namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base
+{
+    /// <summary>
+    /// Identifies an application setting; the name is also its key in the settings store.
+    /// </summary>
+    public enum SettingType
+    {
+        ApplicationLog,
+        CommunicationLog
+    }
+}

@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
+using ReactiveUI;
+
+namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels
+{
+    /// <summary>
+    /// Setting holding a value of type T with its default and initial value.
+    /// </summary>
+    public abstract class UiSettingBase<T> : ReactiveObject, IApplicationSetting
+    {
+        private T _value;
+
+        protected UiSettingBase(SettingType settingType, T defaultValue, T initialValue)
+        {
+            SettingType = settingType;
+            DefaultValue = defaultValue;
+            InitialValue = initialValue;
+            _value = initialValue;
+        }
+
+        public SettingType SettingType { get; }
+
+        public T DefaultValue { get; }
+
+        public T InitialValue { get; private set; }
+
+        public T Value
+        {
+            get => _value;
+            set
+            {
+                if (EqualityComparer<T>.Default.Equals(_value, value)) return;
+                this.RaiseAndSetIfChanged(ref _value, value);
+                this.RaisePropertyChanged(nameof(IsChanged));
+            }
+        }
+
+        public bool IsChanged => !EqualityComparer<T>.Default.Equals(_value, InitialValue);
+
+        public void ResetToDefault() => Value = DefaultValue;
+
+        public void ResetToInitialValue() => Value = InitialValue;
+
+        public void AcceptValue()
+        {
+            InitialValue = _value;
+            this.RaisePropertyChanged(nameof(IsChanged));
+        }
+
+        public virtual string GetValueAsString() => _value?.ToString() ?? string.Empty;
+    }
+}

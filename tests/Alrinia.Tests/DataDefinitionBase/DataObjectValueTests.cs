@@ -1,0 +1,122 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
+using Xunit;
+
+namespace Alrinia.Tests.DataDefinitionBase
+{
+    public class DataObjectValueTests
+    {
+        private static DataObjectValueDecimal Torque() =>
+            new DataObjectValueDecimal("PRM_1", DataObjectValueConverterDecimal.Instance(DataTypeInt.S16), 10m, -100m, 500m, 1m, UnitTypeBase.Newtonmeter);
+
+        [Fact]
+        public void DecimalValueConvertsDeviceBytesAndBack()
+        {
+            var value = Torque();
+
+            Assert.True(value.SetValueBase(new byte[] { 0x2C, 0x01 }));
+            Assert.Equal(300m, value.Value);
+            Assert.Equal(OriginOfValue.Actuator, value.OriginOfValue);
+            Assert.Equal("300", value.GetValueAsString());
+            Assert.Equal(new byte[] { 0x2C, 0x01 }, value.GetValueAsByteArray());
+            Assert.Equal("300 Nm", value.DisplayValue);
+            Assert.True(value.IsValid);
+            Assert.False(value.IsChanged);
+        }
+
+        [Fact]
+        public void DecimalValueRejectsTextThatIsNoNumber()
+        {
+            var value = Torque();
+            value.SetValue("20");
+
+            Assert.False(value.SetValue("twelve"));
+            Assert.Null(value.Value);
+            Assert.False(value.IsValid);
+            Assert.Equal(ValidationError.ValueIsNullOrEmpty, value.LastValidationError);
+            value.CheckValueString("twelve", out var canBeParsed, out _);
+            Assert.False(canBeParsed);
+        }
+
+        [Theory]
+        [InlineData("501", ValidationError.GreaterThanMaxValue)]
+        [InlineData("-101", ValidationError.LessThanMinValue)]
+        public void DecimalValueOutsideItsRangeIsInvalid(string raw, ValidationError expected)
+        {
+            var value = Torque();
+
+            Assert.True(value.SetValue(raw));
+            Assert.False(value.IsValid);
+            Assert.Equal(expected, value.LastValidationError);
+            value.CheckValueString(raw, out var canBeParsed, out var isValid);
+            Assert.True(canBeParsed);
+            Assert.False(isValid);
+        }
+
+        [Fact]
+        public void UserEditMarksChangedUntilWrittenToBase()
+        {
+            var value = Torque();
+            value.SetValueBase("20");
+
+            value.SetValue("30", OriginOfValue.UserInput);
+            Assert.True(value.IsChanged);
+            Assert.Equal(20m, value.ValueBase);
+
+            value.SetValueToValueBase();
+            Assert.Equal(30m, value.ValueBase);
+            Assert.False(value.IsChanged);
+
+            value.SetValueDefaultToValueBase();
+            Assert.Equal(10m, value.Value);
+            Assert.Equal(OriginOfValue.Default, value.OriginOfValue);
+            Assert.True(value.IsValueEqualsToDefault);
+        }
+
+        [Fact]
+        public void ScaledValueStoresTheUnscaledDeviceNumber()
+        {
+            var value = new DataObjectValueScaled("PRM_2", DataObjectValueConverterScaledDecimal.Instance(0.1m, DataTypeInt.U16), 0.1m, 0m, 0m, 100m);
+
+            Assert.True(value.SetValueBase(new byte[] { 0xFB, 0x00 }));
+            Assert.Equal(25.1m, value.Value);
+            Assert.Equal("251", value.GetValueAsString());
+            Assert.Equal(new byte[] { 0xFB, 0x00 }, value.GetValueAsByteArray());
+        }
+
+        [Fact]
+        public void StringValueRejectsTooLongTextAndInvalidCharacters()
+        {
+            var value = new DataObjectValueString("PRM_3", DataObjectValueConverterString.Instance(4, "[^A-Z0-9]"), "", 4);
+
+            value.SetValue("AB12");
+            Assert.True(value.IsValid);
+            Assert.Equal(new byte[] { 0x41, 0x42, 0x31, 0x32 }, value.GetValueAsByteArray());
+
+            value.SetValue("AB123");
+            Assert.False(value.IsValid);
+            Assert.Equal(ValidationError.ExceedsMaxInputLength, value.LastValidationError);
+
+            value.SetValue("ab");
+            Assert.False(value.IsValid);
+            Assert.Equal(ValidationError.InvalidCharacters, value.LastValidationError);
+        }
+
+        [Fact]
+        public void Ipv4ValueTravelsWithTheLastOctetFirst()
+        {
+            var value = new DataObjectValueIpv4("PRM_4", DataObjectValueConverterIpv4.Instance);
+
+            Assert.True(value.SetValueBase("192.168.0.10"));
+            Assert.Equal(new byte[] { 10, 0, 168, 192 }, value.GetValueAsByteArray());
+            Assert.Equal("192.168.0.10", value.UiValue);
+            Assert.True(value.IsValid);
+
+            // Eight hex digits are read as the address number.
+            value.SetValue("C0A8000B");
+            Assert.Equal("192.168.0.11", value.GetValueAsString());
+        }
+    }
+}
