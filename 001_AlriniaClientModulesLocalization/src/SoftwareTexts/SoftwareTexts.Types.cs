@@ -697,6 +697,16 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
 			get { return ResourceManager.GetString("T_OriginOfValueToTextConverter_NotInitialized", resourceCulture); }
 		}
 
+		public static string DataObjectStatusDevice
+		{
+			get { return ResourceManager.GetString("DataObjectStatusDevice", resourceCulture); }
+		}
+
+		public static string Convert_Benutzereingabe
+		{
+			get { return ResourceManager.GetString("Convert_Benutzereingabe", resourceCulture); }
+		}
+
 		/// <summary>
 		/// This returns the resource text as stored. Any counting or value insertion is done by
 		/// whoever reads it.

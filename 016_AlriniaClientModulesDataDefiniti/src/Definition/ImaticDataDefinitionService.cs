@@ -48,7 +48,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
         public ParameterRepository ParameterRepository { get; private set; }
         public DataObjectRepository DataObjectRepository => ParameterRepository;
         public MenuRepository MenuRepository { get; private set; }
-        public ProductType ProductType { get; } = ProductType.ICS;
+        public ProductType ProductType { get; } = ProductType.iMatic;
         public IList<MenuItem> Menu { get; } = new List<MenuItem>();
 
         private DataDefinitionFacade _dataDefinitionFacade = null;
@@ -239,7 +239,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                 dataObject.ValueAbstract.SetValueDefaultToValueBase();
             }
 
-            DataOrigin = SoftwareTexts.SoftwareTexts.T_FirmwareSaveWindow_DefaultValues;
+            DataOrigin = Localization.Common.Logic.Service.SoftwareTexts.SoftwareTexts.T_FirmwareSaveWindow_DefaultValues;
         }
 
         /// <summary>

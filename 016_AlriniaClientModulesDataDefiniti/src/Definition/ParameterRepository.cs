@@ -269,8 +269,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                         masterSlaveParameters.Add(new MasterSlaveParameter()
                         {
                             MasterParameter = masterParameter, SlaveParameter = slaveParameter, 
-                            NameOfMasterDataObjectProperty = nameof(IUnitValue<object>.Value),
-                            NameOfSlaveDataObjectProperty = nameof(IScaleValue<object>.ValueMin)
+                            NameOfMasterDataObjectProperty = nameof(DataObjectValue<object>.Value),
+                            NameOfSlaveDataObjectProperty = nameof(DataObjectValueNumeric<object>.ValueMin)
                         });
                     }
                 }
@@ -289,8 +289,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                         {
                             MasterParameter = masterParameter,
                             SlaveParameter = slaveParameter,
-                            NameOfMasterDataObjectProperty = nameof(IUnitValue<object>.Value),
-                            NameOfSlaveDataObjectProperty = nameof(IScaleValue<object>.ValueMax)
+                            NameOfMasterDataObjectProperty = nameof(DataObjectValue<object>.Value),
+                            NameOfSlaveDataObjectProperty = nameof(DataObjectValueNumeric<object>.ValueMax)
                         });
                     }
                 }
@@ -308,7 +308,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                         {
                             MasterParameter = masterParameter,
                             SlaveParameter = slaveParameter,
-                            NameOfMasterDataObjectProperty = nameof(IUnitValue<object>.Value),
+                            NameOfMasterDataObjectProperty = nameof(DataObjectValue<object>.Value),
                             NameOfSlaveDataObjectProperty = nameof(IUnitValue.UnitString)
                         });
                     }

@@ -102,39 +102,39 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Models
         {
             switch (LocalizationService.Instance.CurrentLanguage)
             {
-                case Utils.Common.Logic.Language.LanguageType.arABA:
+                case Utils.Common.Logic.Language.LanguageType.Arabic:
                     return Language.Arabic;
-                case Utils.Common.Logic.Language.LanguageType.cnCHA:
+                case Utils.Common.Logic.Language.LanguageType.Chinese:
                     return Language.Chinese;
-                case Utils.Common.Logic.Language.LanguageType.dkDAN:
+                case Utils.Common.Logic.Language.LanguageType.Danish:
                     return Language.Danish;
-                case Utils.Common.Logic.Language.LanguageType.deDEU:
+                case Utils.Common.Logic.Language.LanguageType.German:
                     return Language.German;
-                case Utils.Common.Logic.Language.LanguageType.esESP:
+                case Utils.Common.Logic.Language.LanguageType.Spanish:
                     return Language.Spanish;
-                case Utils.Common.Logic.Language.LanguageType.frFRA:
+                case Utils.Common.Logic.Language.LanguageType.French:
                     return Language.French;
-                case Utils.Common.Logic.Language.LanguageType.huHUN:
+                case Utils.Common.Logic.Language.LanguageType.Hungarian:
                     return Language.Hungarian;
-                case Utils.Common.Logic.Language.LanguageType.itITA:
+                case Utils.Common.Logic.Language.LanguageType.Italian:
                     return Language.Italian;
-                case Utils.Common.Logic.Language.LanguageType.jpJPN:
+                case Utils.Common.Logic.Language.LanguageType.Japanese:
                     return Language.Japanese;
-                case Utils.Common.Logic.Language.LanguageType.nlNLD:
+                case Utils.Common.Logic.Language.LanguageType.Dutch:
                     return Language.Dutch;
-                case Utils.Common.Logic.Language.LanguageType.noNOR:
+                case Utils.Common.Logic.Language.LanguageType.Norwegian:
                     return Language.Norwegian;
-                case Utils.Common.Logic.Language.LanguageType.plPLN:
+                case Utils.Common.Logic.Language.LanguageType.Polish:
                     return Language.Polish;
-                case Utils.Common.Logic.Language.LanguageType.ptPTG:
+                case Utils.Common.Logic.Language.LanguageType.Portuguese:
                     return Language.Portuguese;
-                case Utils.Common.Logic.Language.LanguageType.roROM:
+                case Utils.Common.Logic.Language.LanguageType.Romanian:
                     return Language.Romanian;
-                case Utils.Common.Logic.Language.LanguageType.ruRUS:
+                case Utils.Common.Logic.Language.LanguageType.Russian:
                     return Language.Russian;
-                case Utils.Common.Logic.Language.LanguageType.seSWE:
+                case Utils.Common.Logic.Language.LanguageType.Swedish:
                     return Language.Swedish;
-                case Utils.Common.Logic.Language.LanguageType.trTUR:
+                case Utils.Common.Logic.Language.LanguageType.Turkish:
                     return Language.Turkish;
                 default:
                     return Language.English;

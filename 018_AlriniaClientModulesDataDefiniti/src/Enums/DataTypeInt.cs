@@ -15,6 +15,12 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         U64 = 7,
         S64 = 8,
         I16 = S16,
-        I32 = S32
+        I32 = S32,
+        Int8 = S8,
+        UInt8 = U8,
+        Int16 = S16,
+        UInt16 = U16,
+        Int32 = S32,
+        UInt32 = U32
     }
 }

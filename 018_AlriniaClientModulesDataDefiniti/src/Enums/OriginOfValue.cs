@@ -18,6 +18,12 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         /// <summary>
         /// Value received through device communication or a data exchange (e.g. a dataset).
         /// </summary>
-        CommunicationOrExchange
+        CommunicationOrExchange,
+        // Other names for the same origins, used by the data definition views.
+        Device = Actuator,
+        FileLoaded = File,
+        ErpOrPasSystem = ERP,
+        StandardValue = Default,
+        Communication = CommunicationOrExchange
     }
 }

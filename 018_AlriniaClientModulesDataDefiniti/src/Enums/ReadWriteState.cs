@@ -8,6 +8,13 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         Undefined = 0,
         OK        = 1,
         Error     = 2,
-        Queued    = 3
+        Queued    = 3,
+        /// <summary>
+        /// A write is in progress or was the last action.
+        /// </summary>
+        Write     = 4,
+        // Other names for OK (value read and valid).
+        Ready     = OK,
+        Read      = OK
     }
 }

@@ -55,6 +55,36 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         Midi,
         [Description("RotaryActuator")]
         RotaryActuator,
+        [Description("Multi")]
+        Multi,
+        [Description("PlusMatic")]
+        PlusMatic,
+        /// <summary>
+        /// Older names for existing products: AC and Renlanix name the AC 01.2 (AC2), the main
+        /// product of the Renlanix data definitions; MULTIGO is PROFOX (checked against the
+        /// PROFOX type parameter).
+        /// </summary>
+        [Description("AC2")]
+        AC = AC2,
+        [Description("AC2")]
+        Renlanix = AC2,
+        [Description("PROFOX")]
+        MULTIGO = PROFOX,
+        /// <summary>
+        /// Undefined is Unknown, the name the status report rules and the Imatic definition use.
+        /// </summary>
+        [Description("Unknown")]
+        Undefined = Unknown,
+        /// <summary>
+        /// Real devices (not simulations), used by the data definition views to pick the origin icon.
+        /// Explicit values, so that aliases above do not make them repeat another member's number.
+        /// </summary>
+        [Description("ActuatorHardware")]
+        ActuatorHardware = 40,
+        [Description("SGxiMaticHardware")]
+        SGxiMaticHardware = 41,
+        [Description("IQrangHardware")]
+        IQrangHardware = 42,
 
     }
 }

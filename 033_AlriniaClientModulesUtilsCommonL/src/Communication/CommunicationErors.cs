@@ -52,5 +52,33 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
         /// </summary>
         Success = Undefined,
         Ok = Success,
+        NO_ERROR = Success,
+        InvalidValue = ValueIsInvalid,
+
+        // Renlanix service interface names (052): same meanings as the members above.
+        NoError = Success,
+        ErrorResponseNotAvailable = RequestNotSupported,
+        ErrorResponseOnRequest = ErrorNotSpecified,
+        ErrorResponseLenMismatch = InvalidResponseLength,
+        ErrorResponseResult = ResultError,
+        ErrorResponseStatus = StatusError,
+        UserLevelRequired = InvalidAccessRights,
+        InvalidRequestError = InvalidInput,
+        ActuatorLocked = RequestLocked,
+        ResponseTimeoutOccurs = Timeout,
+        SelectorSwitchRemote = WrongSelectorSwitchPosition,
+        TelegramWrongSize = WrongSize,
+        ActuatorReturnError = ResultError,
+        ResponseStatusBad = WrongStatus,
+        InvalidResponse_20 = UnknownResponseData,
+        NoResponse_8 = Timeout,
+        DataObjectAlreadyMonitored = SubscriptionAlreadyActive,
+
+        // Renlanix V2 executor return codes (function class 0xFF): explicit values of their own,
+        // clear of members added above later.
+        InvalidEncryptionKeyError = 200,
+        UnknownExecutorError = 201,
+        // Monitoring started for only some of the requested data objects.
+        DataObjectOnlyPartlyMonitored = 202,
     }
 }

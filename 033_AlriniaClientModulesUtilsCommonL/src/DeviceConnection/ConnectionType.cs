@@ -20,6 +20,16 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection
         EthernetIp = 10,
         BluetoothClassic = 11,
         Testbus = 12,
-        SerialInfrared = 13
+        SerialInfrared = 13,
+        USB = 14,
+        CAN = 15,
+        ProfibusDPv1 = 16,
+        // Other names for the same kinds, used by the device connection views.
+        Undefined = Unknown,
+        BluetoothUwp = BluetoothLE,
+        ProfibusDP = Profibus,
+        ModbusRTU = ModbusCom,
+        ModbusTCP = ModbusTcp,
+        Infrared = SerialInfrared
     }
 }

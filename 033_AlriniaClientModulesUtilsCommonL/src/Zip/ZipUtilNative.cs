@@ -30,4 +30,48 @@ public static class ZipUtilNative
             source.CopyTo(target);
         }
     }
+    /// <summary>
+    /// Unzips the first entry of the zip archive in zipStream into a rewound memory stream.
+    /// zipStream stays open and owned by the caller. An archive without entries throws.
+    /// </summary>
+    public static Stream UnZipStream(Stream zipStream)
+    {
+        using var archive = new ZipArchive(zipStream, ZipArchiveMode.Read, leaveOpen: true);
+        if (archive.Entries.Count == 0)
+        {
+            throw new InvalidDataException("The zip archive holds no entry.");
+        }
+
+        var result = new MemoryStream();
+        using (var entryStream = archive.Entries[0].Open())
+        {
+            entryStream.CopyTo(result);
+        }
+        result.Position = 0;
+        return result;
+    }
+
+    /// <summary>
+    /// UnZipStream on the thread pool.
+    /// </summary>
+    public static System.Threading.Tasks.Task<Stream> UnZipStreamAsync(Stream zipStream)
+    {
+        return System.Threading.Tasks.Task.Run(() => UnZipStream(zipStream));
+    }
+
+    /// <summary>
+    /// Writes stream (from its current position) as the single entry of a new zip file zipFile,
+    /// replacing it. The entry is named after zipFile without its extension. stream is disposed.
+    /// </summary>
+    public static void ZipStream(Stream stream, string zipFile)
+    {
+        using (stream)
+        using (var zipFileStream = new FileStream(zipFile, FileMode.Create, FileAccess.Write, FileShare.None))
+        using (var archive = new ZipArchive(zipFileStream, ZipArchiveMode.Create))
+        {
+            var entry = archive.CreateEntry(Path.GetFileNameWithoutExtension(zipFile), CompressionLevel.Optimal);
+            using var target = entry.Open();
+            stream.CopyTo(target);
+        }
+    }
 }

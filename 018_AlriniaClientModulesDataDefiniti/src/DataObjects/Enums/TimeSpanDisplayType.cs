@@ -11,6 +11,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.En
         [UnitSign("min:s")]
         MMSS01 = 1,
         [UnitSign("hh:mm")]
-        HHMM = 2
+        HHMM = 2,
+        [UnitSign("min:s")]
+        Mmss01 = MMSS01,
+        [UnitSign("hh:mm")]
+        Hhmm = HHMM
     }
 }

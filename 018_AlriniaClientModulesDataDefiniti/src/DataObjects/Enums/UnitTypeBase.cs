@@ -80,7 +80,36 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.En
         [UnitSign("U/Hub")]
         RevolutionsPerStroke = 28,
         [UnitSign(":1")]
-        Reduction = 29
+        Reduction = 29,
+        #endregion
+
+        #region other names of the units above (same values)
+        [UnitSign(" ")]
+        Unknown = Invalid,
+        [UnitSign("mA")]
+        MilliAmp = Milliampere,
+        [UnitSign("A")]
+        Amp = Ampere,
+        [UnitSign("mV")]
+        MilliVolt = Millivolt,
+        [UnitSign("Nm")]
+        NewtonMeter = Newtonmeter,
+        [UnitSign("ft⋅lbf")]
+        FootPound = Footpound,
+        [UnitSign("bar")]
+        Barg = Bar,
+        [UnitSign("g")]
+        Gram = Grams,
+        [UnitSign("mm/min")]
+        MillimetersPerMinute = MillimeterPerMinute,
+        /// <summary>
+        /// Torque/force pair switched by the PROFOX type (NewtonmeterToKiloNewtonUpdater):
+        /// MomodValue is the torque unit as loaded (Nm), NM the force unit it becomes (kN).
+        /// </summary>
+        [UnitSign("Nm")]
+        MomodValue = Newtonmeter,
+        [UnitSign("kN")]
+        NM = KiloNewton
         #endregion
     }
 }

@@ -35,6 +35,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
         AC2_Facelift_FQM = 25,
         TIGRON_Safety_AI = 27,
         AM_01_00 = 75,
-        AM_01_0x = 90
+        AM_01_0x = 90,
+        /// <summary>
+        /// Generic actuator: set in code for Seven devices, whose order number names no ident
+        /// type; not a number a device reports.
+        /// </summary>
+        Actuator = 100
     }
 }

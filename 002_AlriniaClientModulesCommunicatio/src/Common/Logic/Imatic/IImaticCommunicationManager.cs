@@ -7,7 +7,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
     /// Contract shared by the Modbus and Bluetooth actuator transports, so callers can drive either
     /// link without knowing which one is in use.
     /// </summary>
-    public interface IImaticCommunicationManager
+    public partial interface IImaticCommunicationManager
     {
         Task<LoginResponse> LoginAsync(byte level, string password);
         Task<bool> LogoutAsync();

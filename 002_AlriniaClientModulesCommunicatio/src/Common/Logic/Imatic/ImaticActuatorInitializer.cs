@@ -10,6 +10,7 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Protocol.Models;
 using Alrinia.Client.Modules.Communication.Imatic.Protocol;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Models;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using ActuatorInfoService = Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
@@ -41,7 +42,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
                     var checkInit = await communicationManager.SendPingAsync(500);
 
 
-                    if (checkInit?.Code != ResponseCodes.Ok)
+                    if (checkInit?.Code != PingResponseCode.Ok)
                         return null;
 
 
@@ -120,7 +121,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
                             // When dialing through fails but the device answers as an interface
                             // plate, air operation is started and the loop retries after 3 s; this
                             // still uses up one of the three tries.
-                            if (await communicationManager.SendPingAsync(500) is {Code : ResponseCodes.Ok} pingResponse
+                            if (await communicationManager.SendPingAsync(500) is {Code : PingResponseCode.Ok} pingResponse
                                 && pingResponse.DeviceType.IsInterfacePlate()
                                 && await communicationManager.SendAsync(new RequestStartAirOperation()) != null)
                             {

@@ -5,15 +5,6 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Base;
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
 {
     /// <summary>
-    /// Reported through Type so callers can branch on the underlying link.
-    /// </summary>
-    public enum ImaticCommunicationManagerType
-    {
-        Modbus,
-        Bluetooth
-    }
-
-    /// <summary>
     /// Implementations add the actuator-specific operations; framing, interpretation and request
     /// sequencing come from the serial base, which runs requests sequentially unless told
     /// otherwise.

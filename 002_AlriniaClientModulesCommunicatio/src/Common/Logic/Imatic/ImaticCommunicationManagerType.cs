@@ -6,6 +6,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
     public enum ImaticCommunicationManagerType
     {
         Legacy = 0,
-        V2 = 1
+        V2 = 1,
+        /// <summary>The protobuf manager (V2) under the name its callers use.</summary>
+        Protobuf = V2
     }
 }

@@ -2,12 +2,13 @@ using System;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.CRC;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
-using Alrinia.Client.Modules.Communication.Imatic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Requests
 {
+    using Protocol = Alrinia.Client.Modules.Communication.Imatic.Protocol;
+
     /// <summary>
     /// Drive request frame: 'D', the command code, its bitwise complement and an XOR checksum over
     /// those three bytes.

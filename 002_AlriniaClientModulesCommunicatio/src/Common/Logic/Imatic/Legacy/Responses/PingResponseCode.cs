@@ -6,6 +6,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Respon
     public enum PingResponseCode
     {
         Success = 0,
-        UnknownResponse
+        UnknownResponse,
+        /// <summary>Success under the names callers compare with.</summary>
+        Ok = Success,
+        Ack = Success
     }
 }

@@ -2,10 +2,11 @@ using System;
 using System.Linq;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.CRC;
-using Alrinia.Client.Modules.Communication.Imatic;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses
 {
+    using Protocol = Alrinia.Client.Modules.Communication.Imatic.Protocol;
+
     /// <summary>
     /// Reply to a drive request: an ACK byte, a length byte, ASCII-hex status data and an XOR
     /// checksum, possibly preceded by the echoed 'D'.

@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
 using System.Linq;
-using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Extensions;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses
 {
