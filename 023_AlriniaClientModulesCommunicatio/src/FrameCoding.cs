@@ -1,4 +1,3 @@
-using Alrinia.Client.Modules.Utils.Common.Logic.Utils.Functional;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven
 {

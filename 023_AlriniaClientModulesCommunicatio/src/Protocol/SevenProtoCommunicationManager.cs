@@ -27,7 +27,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
             bool isSequential = true,
             bool running = true,
             string debugTag = ""
-        ) : base(inputStream, outputStream, new FrameManager.GenericFrameManager(), new SevenProtoEncryptedProtocolInterpreter(), isSequential, running, debugTag)
+        ) : base(inputStream, outputStream, new Base.FrameManager.GenericFrameManager(), new SevenProtoEncryptedProtocolInterpreter(), isSequential, running, debugTag)
         {
             //subscribe batches
             ResponseReceived.Where(x => x.PayloadCase == Response.PayloadOneofCase.Info).Subscribe(x =>

@@ -55,7 +55,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
         /// The unknown command type is the enum's zero default. It is never written, and a message
         /// without field 1 reads back as this value.
         /// </summary>
-        private global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand command_ = global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.RemoteControlUnknownCommandType;
+        private global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand command_ = global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.Open;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand Command {
             get { return command_; }
@@ -105,7 +105,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
             int hash = 1;
             // Default values are skipped here just as in WriteTo, so a message and its parsed copy
             // hash alike.
-            if (Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.RemoteControlUnknownCommandType) hash ^= Command.GetHashCode();
+            if (Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.Open) hash ^= Command.GetHashCode();
             if (Setpoint != 0) hash ^= Setpoint.GetHashCode();
             if (_unknownFields != null) {
                 hash ^= _unknownFields.GetHashCode();
@@ -120,7 +120,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public void WriteTo(pb::CodedOutputStream output) {
-            if (Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.RemoteControlUnknownCommandType) {
+            if (Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.Open) {
                 // Tag 8 is field 1 with varint wire type (1 << 3 | 0); tag 16 below is field 2,
                 // also varint (2 << 3 | 0).
                 output.WriteRawTag(8);
@@ -138,7 +138,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public int CalculateSize() {
             int size = 0;
-            if (Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.RemoteControlUnknownCommandType) {
+            if (Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.Open) {
                 // Each tag costs one byte because field numbers up to 15 encode in a single varint
                 // byte. This sum must match exactly what WriteTo emits.
                 size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Command);
@@ -159,7 +159,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
             }
             // Only non-default values overwrite, so merging can never reset a field back to its
             // default.
-            if (other.Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.RemoteControlUnknownCommandType) {
+            if (other.Command != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlCommand.Open) {
                 Command = other.Command;
             }
             if (other.Setpoint != 0) {

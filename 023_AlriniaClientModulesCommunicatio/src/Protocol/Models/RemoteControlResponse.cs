@@ -51,7 +51,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
         /// ResponseAck is the zero default. It is never put on the wire, so an empty body reads
         /// back as an acknowledgement.
         /// </summary>
-        private global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode code_ = global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.ResponseAck;
+        private global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode code_ = global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.Ok;
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode Code {
             get { return code_; }
@@ -82,7 +82,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
             int hash = 1;
             // Skipping the default here matches WriteTo, so equal messages hash the same however
             // they were built.
-            if (Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.ResponseAck) hash ^= Code.GetHashCode();
+            if (Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.Ok) hash ^= Code.GetHashCode();
             if (_unknownFields != null) {
                 hash ^= _unknownFields.GetHashCode();
             }
@@ -96,7 +96,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public void WriteTo(pb::CodedOutputStream output) {
-            if (Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.ResponseAck) {
+            if (Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.Ok) {
                 // Tag 8 is field 1 with varint wire type (1 << 3 | 0).
                 output.WriteRawTag(8);
                 output.WriteEnum((int) Code);
@@ -109,7 +109,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         public int CalculateSize() {
             int size = 0;
-            if (Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.ResponseAck) {
+            if (Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.Ok) {
                 // One tag byte plus the varint size of the code. A negative enum value takes ten
                 // bytes because it is sign-extended to 64 bits.
                 size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Code);
@@ -127,7 +127,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Model
             }
             // An incoming ResponseAck is indistinguishable from an unset code, so merging never
             // resets Code back to ResponseAck.
-            if (other.Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.ResponseAck) {
+            if (other.Code != global::Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models.RemoteControlResponseCode.Ok) {
                 Code = other.Code;
             }
             _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
