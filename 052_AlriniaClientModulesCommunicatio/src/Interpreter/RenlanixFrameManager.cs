@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reactive.Subjects;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 {

@@ -6,6 +6,9 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Responses;
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
 using System.Linq;
+using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
+using Google.Protobuf;
+using DateTime = Alrinia.Common.Service.Renlanix.Protocol.Protobuf.DateTime;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 {
@@ -600,7 +603,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 					info.InfoFtp.Data = ftpMsg.Data?.ToByteArray ();
 					// An FTP transfer is complete once the index reaches the count or any FTP
 					// error is reported, so a failing transfer does not keep requesting packets.
-					info.InfoFtp.IsCompleted = ftpMsg.PacketIdx >= ftpMsg.PacketCount || ftpMsg.StatusCode != E_FTP_ERROR.FtpeNoError;
+					info.InfoFtp.IsCompleted = ftpMsg.PacketIdx >= ftpMsg.PacketCount || ftpMsg.StatusCode != E_FTP_STATUSCODE.FtpStatuscodeOk;
 					if (ftpMsg.FileInfo != null) {
 						info.InfoFtp.DirectoryItem = new DirectoryItemInfo () {
 							Name = ftpMsg.FileInfo.Name,

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
 {
     /// <summary>

@@ -1,5 +1,7 @@
 #region Usings
 
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Commands;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Objects;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Telegram;

@@ -1,5 +1,6 @@
 #region Usings
 
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Fsm;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Responses;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
@@ -53,7 +54,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
         /// <param name="addr"></param>
         /// <param name="conType"></param>
         /// <param name="product"></param>
-        public FtpService(Func<byte[], Task<byte[]>> function, long addr = 82736274014L, ConnectionType conType = ConnectionType.ConnBluetooth, ProductType product = ProductType.ProductAc2)
+        public FtpService(Func<byte[], Task<byte[]>> function, long addr = 82736274014L, ConnectionType conType = ConnectionType.Bluetooth, ProductType product = ProductType.AC2)
         {
             // Creating the OBEX layer first is required: the command manager below is built on its
             // FsmObex, so swapping these two lines would dereference a null _obxCom.
@@ -635,7 +636,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
         /// Creates the Ftp-Communication object
         /// </summary>
         /// <param name="function"></param>
-        private void CreateObexCom(Func<byte[], Task<byte[]>> function, long addr, ConnectionType conType, ProductType product = ProductType.ProductAc2)
+        private void CreateObexCom(Func<byte[], Task<byte[]>> function, long addr, ConnectionType conType, ProductType product = ProductType.AC2)
         {
             // Closes any previous layer before replacing it, so only one OBEX layer is kept per
             // service.

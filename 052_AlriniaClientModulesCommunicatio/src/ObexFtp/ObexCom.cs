@@ -146,7 +146,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
 
         public bool ZipPossible => IsZipPossible();
         public bool SupportsDownloadDir =>
-            (_product == ProductType.ProductSgm)
+            (_product == ProductType.SGx)
             ? (_preFwGesamtversion >= SgmFwVersionWithCopyDownload)
             : (_preFwGesamtversion >= Ac2FwVersionWithCopyDownload);
 
@@ -179,15 +179,15 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
             // zunächst Check, mit welchem Link wir reden
             var transportMaxPaketLen = ShortPktLen;
 
-            if (connectionType == ConnectionType.ConnDirectProtocol1)
+            if (connectionType == ConnectionType.Profibus)
             {
                 transportMaxPaketLen = DpV1PaketLen;
             }
-            else if (connectionType == ConnectionType.ConnModbusRtu)
+            else if (connectionType == ConnectionType.ModbusCom)
             {
                 transportMaxPaketLen = ModbusPaketLen;
             }
-            else if (connectionType == ConnectionType.ConnRs232)
+            else if (connectionType == ConnectionType.Serial)
             {
                 transportMaxPaketLen = Rs232PaketLen;
             }
@@ -199,7 +199,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
             }
 
             // dann Check, was die Firmware kann...
-            var firmwarePacketLength = _product == ProductType.ProductSgm
+            var firmwarePacketLength = _product == ProductType.SGx
                  ? GetFirmwareMaxPacketLengthSgm()
                  : GetFirmwareMaxPacketLengthAc2(btAddr);
 
@@ -271,7 +271,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
 
         private bool IsZipPossible()
         {
-            return (_product == ProductType.ProductSgm)
+            return (_product == ProductType.SGx)
                 ? (_preFwGesamtversion >= SgmFwVersionZip)
                 : (_preFwGesamtversion >= Ac2FwVersionZip);
         }

@@ -33,5 +33,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Services.ServiceCon
             DataObjectsFailed = dataObjectsFailed;
 
         }
+
+        /// <summary>
+        /// Progress only, for reads that do not report the data object lists (they stay null).
+        /// </summary>
+        public ReadDataObjectServiceContext(bool error, bool cancelled, CommunicationError errorId, byte result, double progress)
+            : this(error, cancelled, errorId, result, progress, null, null, null)
+        {
+        }
     }
 }

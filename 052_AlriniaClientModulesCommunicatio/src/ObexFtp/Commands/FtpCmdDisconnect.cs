@@ -1,3 +1,4 @@
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Fsm;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Telegram;
 

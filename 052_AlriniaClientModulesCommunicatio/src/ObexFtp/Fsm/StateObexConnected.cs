@@ -1,3 +1,4 @@
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands;
 using System;
 using System.ComponentModel;
 using System.Text;

@@ -1,3 +1,5 @@
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses;
 using System;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Headers;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Telegram;

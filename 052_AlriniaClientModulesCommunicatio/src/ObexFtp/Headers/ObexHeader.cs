@@ -192,8 +192,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Hea
                 }
                 else
                 {
-                    // Null or empty text encodes as a bare 2-byte length field.
-                    m_HeaderValue = new byte[2];
+                    // Null or empty text is the empty header: only id and length, so the length
+                    // field holds 3 (OBEX counts the id and the length bytes themselves).
+                    m_HeaderValue = new byte[] { 0x00, 0x03 };
                 }
             }
         }

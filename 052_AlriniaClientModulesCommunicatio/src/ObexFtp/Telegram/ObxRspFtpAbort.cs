@@ -1,3 +1,4 @@
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses;
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Telegram
 {
     /// <summary>

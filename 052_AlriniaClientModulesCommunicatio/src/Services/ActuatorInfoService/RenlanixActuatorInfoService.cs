@@ -100,7 +100,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Ac
                     // against the null-conditional chain above.
                     if (firmwareVersion != null && dataDefinitionVersion != null)
                     {
-                        var actuatorId = DeviceIdentType.Unspecified;
+                        var actuatorId = DeviceIdentType.Unknown;
                         try
                         {
                             // The first two bytes of the ident code, in machine byte order, give

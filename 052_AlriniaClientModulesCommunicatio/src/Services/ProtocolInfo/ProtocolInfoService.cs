@@ -60,7 +60,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Pr
             // stops here.
             if (responseUlGet == null || responseUlGet.Length == 0)
             {
-                return ProtocolVersion.Unknown;
+                return ProtocolVersion.None;
             }
 
             await WriteRequestAsync(_requestVersionProt, "Write request VERSION_PROT");
@@ -71,12 +71,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Pr
             {
                 SetProtocolVersionId(responseVersionProt);
               
-                return ProtocolVersion.Renlanix;
+                return ProtocolVersion.V2;
             }
         
             // A reply longer than 11 bytes that is not exactly 21 fits neither generation, so it
             // is reported as unknown.
-            if (responseVersionProt != null && responseVersionProt.Length > RESPONSE_LENGTH_V1) return ProtocolVersion.Unknown;
+            if (responseVersionProt != null && responseVersionProt.Length > RESPONSE_LENGTH_V1) return ProtocolVersion.None;
             
             // There is no intermediate response so try another time UL_GET
             ProtocolVersionId = PROTOCOL_VERSION_ID_V1;
@@ -87,9 +87,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Pr
 
             if (responseUlGetConsecutive != null && responseUlGetConsecutive.Length == RESPONSE_LENGTH_V1)
             {
-                return ProtocolVersion.Atab;
+                return ProtocolVersion.V1;
             }
-            return ProtocolVersion.Unknown;
+            return ProtocolVersion.None;
         }
 
         private async Task WriteRequestAsync(byte[] request, string debugMessage)

@@ -38,7 +38,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Services.DataObject
                 // is reset to null and marked as Communication so it reads as not yet loaded.
                 if (dataObject.ValueAbstract.OriginOfValue != OriginOfValue.Communication)
                 {
-                    dataObject.ValueAbstract.SetValueBase(null, OriginOfValue.Communication);
+                    dataObject.ValueAbstract.SetValueBase((byte[])null, OriginOfValue.Communication);
                     dataObject.ValueAbstract.ReadWriteState = ReadWriteState.Ready;
                 }
             }

@@ -1,0 +1,9 @@
+namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.FieldBus
+{
+    /// <summary>
+    /// The fieldbus built into the actuator. Each family provides its own implementation.
+    /// </summary>
+    public interface IActuatorFieldbus
+    {
+    }
+}

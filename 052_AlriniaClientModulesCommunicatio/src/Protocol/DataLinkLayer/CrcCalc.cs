@@ -1,0 +1,36 @@
+namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils
+{
+    /// <summary>
+    /// 16-bit checksum of Renlanix frames (CRC-16, reflected polynomial 0xA001, start 0xFFFF, as
+    /// on the serial/Modbus link). Callers append it low byte first (BitConverter order).
+    /// Lives in 052 with the frame manager; 011 and 049 see it through their references.
+    /// </summary>
+    public static class CrcCalc
+    {
+        /// <summary>
+        /// CRC over the first <paramref name="length"/> bytes of <paramref name="data"/>.
+        /// </summary>
+        public static ushort Calculate(byte[] data, int length)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = 0; i < length; i++)
+            {
+                crc ^= data[i];
+                for (int bit = 0; bit < 8; bit++)
+                {
+                    crc = (crc & 0x0001) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
+                }
+            }
+
+            return crc;
+        }
+
+        /// <summary>
+        /// CRC over all bytes of <paramref name="data"/>.
+        /// </summary>
+        public static ushort Calculate(byte[] data)
+        {
+            return Calculate(data, data.Length);
+        }
+    }
+}
