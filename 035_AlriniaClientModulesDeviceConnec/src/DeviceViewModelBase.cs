@@ -3,6 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -12,6 +13,7 @@ using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using ReactiveUI.Fody.Helpers;
 
 namespace Alrinia.Client.Modules.DeviceConnection.FX.View
@@ -48,9 +50,9 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
 
         public IDeviceConnection DeviceConnection { get; private set; }
 
-        public ReactiveCommand<Unit, Unit> ToggleConnectCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> ToggleConnectCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> CancelCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> CancelCommand { get; }
 
         [SuppressMessage("ReSharper", "InconsistentNaming")]
         protected CompositeDisposable CompositeDisposable = new CompositeDisposable();
@@ -61,7 +63,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
             Device = device;
             ToggleConnectCommand = ReactiveCommand.CreateFromTask(ToggleConnectAsync).DisposeWith(CompositeDisposable);
             // Cancel is only enabled while a connect is in progress.
-            CancelCommand = ReactiveCommand.Create(CancelConnect, this.WhenAnyValue(x => x.IsConnecting))
+            CancelCommand = ReactiveCommand.Create(CancelConnect, this.WhenAnyValueUnsafe(x => x.IsConnecting))
                 .DisposeWith(CompositeDisposable);
         }
 
@@ -109,7 +111,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
         {
             if (!IsConnecting) return;
             // Waits for the next false value; returns at once when no connect is running.
-            await this.WhenAnyValue(x => x.IsConnecting).Where(x => !x).Take(1);
+            await this.WhenAnyValueUnsafe(x => x.IsConnecting).Where(x => !x).Take(1);
         }
 
         public void Disconnect()

@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
@@ -16,6 +17,7 @@ using DevExpress.Mvvm.Native;
 using DynamicData;
 using DynamicData.Binding;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.DeviceConnection.FX.View
 {
@@ -42,7 +44,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
 
         #region Properties
 
-        public ReactiveCommand<Unit, List<IDeviceConnection>> ConnectCommand { get; }
+        public ReactiveCommand<RxVoid, List<IDeviceConnection>> ConnectCommand { get; }
 
         protected IDiscoveryManager<TDevice> DiscoveryManager { get; }
 
@@ -61,9 +63,9 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
 
         public List<IDeviceConnection> DeviceConnections { get; protected set; }
 
-        public ReactiveCommand<Unit, Unit> StartDiscoveryCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> StartDiscoveryCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> StopDiscoveryCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> StopDiscoveryCommand { get; }
 
         #endregion
 
@@ -75,14 +77,14 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
             DiscoveryManager = discoveryManager ?? throw new ArgumentNullException(nameof(discoveryManager));
             StartDiscoveryCommand = ReactiveCommand
                 .Create(discoveryManager.StartDiscovery, discoveryManager.IsDiscovering.Select(x => !x)
-                    .ObserveOn(RxApp.MainThreadScheduler)).DisposeWith(CompositeDisposable);
+                    .ObserveOn(MainThreadHelper.MainThreadScheduler)).DisposeWith(CompositeDisposable);
             StopDiscoveryCommand = ReactiveCommand
-                .Create(discoveryManager.StopDiscovery, discoveryManager.IsDiscovering.ObserveOn(RxApp.MainThreadScheduler))
+                .Create(discoveryManager.StopDiscovery, discoveryManager.IsDiscovering.ObserveOn(MainThreadHelper.MainThreadScheduler))
                 .DisposeWith(CompositeDisposable);
             // Discovery state can change on a background thread; it is marshalled to the UI thread
             // before it reaches bound properties.
-            _isDiscovering = discoveryManager.IsDiscovering.ObserveOn(RxApp.MainThreadScheduler)
-                .ToProperty(this, x => x.IsDiscovering)
+            _isDiscovering = discoveryManager.IsDiscovering.ObserveOn(MainThreadHelper.MainThreadScheduler)
+                .ToPropertyUnsafe(this, x => x.IsDiscovering)
                 .DisposeWith(CompositeDisposable);
 
             // The cache is filtered, wrapped into view models, moved to the UI thread and bound in
@@ -92,7 +94,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
                 .Connect(null, true)
                 .Filter(FilterDevices, true)
                 .Transform(Transform)
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Bind(out _devices, 25)
                 .DisposeMany()
                 .Subscribe()
@@ -106,11 +108,11 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
             CompositeDisposable.Add(Disposable.Create(discoveryManager.StopDiscovery));
 
             _startDiscoveryVisibility = discoveryManager.IsDiscovering.Select(x => x ? Visibility.Hidden : Visibility.Visible)
-                .ToProperty(this, x => x.StartDiscoveryVisibility)
+                .ToPropertyUnsafe(this, x => x.StartDiscoveryVisibility)
                 .DisposeWith(CompositeDisposable);
 
             _stopDiscoveryVisibility = discoveryManager.IsDiscovering.Select(x => x ? Visibility.Visible : Visibility.Hidden)
-                .ToProperty(this, x => x.StopDiscoveryVisibility)
+                .ToPropertyUnsafe(this, x => x.StopDiscoveryVisibility)
                 .DisposeWith(CompositeDisposable);
 
             // Connect is enabled only while at least one listed device is selected. Each list
@@ -118,17 +120,17 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
             // the previous list.
             ConnectCommand = ReactiveCommand
                 .CreateFromTask(ConnectAsync, 
-                    Devices.ToObservableChangeSet()
+                    Observable.Switch(Devices.ToObservableChangeSet()
                         .Select(x => Devices)
                         .Select(
-                            x => x.Select(a => ReactiveUI.WhenAnyMixin.WhenAnyValue(a, b => b.IsSelected))
-                                .CombineLatest())
-                        .Switch().Select(x => x.Any(a => a)))
+                            x => x.Select(a => a.WhenAnyValueUnsafe(b => b.IsSelected))
+                                .CombineLatest()))
+                        .Select(x => x.Any(a => a)))
                 .DisposeWith(CompositeDisposable);
 
             // A busy overlay is shown while the connect command runs.
             _loadingOverloadVisibility = ConnectCommand.IsExecuting.Select(x => x ? Visibility.Visible : Visibility.Collapsed)
-                .ToProperty(this, x => x.LoadingOverloadVisibility)
+                .ToPropertyUnsafe(this, x => x.LoadingOverloadVisibility)
                 .DisposeWith(CompositeDisposable);
 
             SelectedDevices.CollectionChanged += SelectedDevicesOnCollectionChanged;

@@ -1,3 +1,4 @@
+using UnitType = Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.UnitType;
 using System;
 using System.Collections.Generic;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files;
@@ -10,6 +11,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using StorageType = Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.StorageType;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects
 {
@@ -166,7 +168,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
                   , null
                   , minValue
                   , maxValue
-                  , null)
+                  , (UnitTypeBase?)null)
               , ProductType.AC | ProductType.Multi
               , CreateDummy(dataObjectType)
             );

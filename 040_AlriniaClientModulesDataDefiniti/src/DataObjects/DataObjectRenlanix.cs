@@ -1,14 +1,12 @@
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Services;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.EnumHelper;
 using Alrinia.Client.Modules.Logger.Common.Logic;
-using Alrinia.Client.Modules.Logger.Common.Logic.Service;
+using StorageType = Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.StorageType;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;

@@ -59,5 +59,26 @@ public enum DataTypeRenlanix
     /// <summary>
     /// Values 29 and later are unused, so Os128 is 28 here but 29 in DataType.
     /// </summary>
-    [DataTypeSize(128)] Os128 = 28
+    [DataTypeSize(128)] Os128 = 28,
+
+    // Boolean codes, stored as four-byte unsigned values (see DataTypeHelper.IsBoolean).
+    [DataTypeSize(4)] DIP = 11,
+    [DataTypeSize(4)] BOT = 21,
+
+    // Other spellings of the same codes.
+    [DataTypeSize(2)] Boolean = Bool,
+    [DataTypeSize(4)] DrvCmd4 = DrvCmd,
+    [DataTypeSize(4)] OS4 = Os4,
+    [DataTypeSize(8)] OS8 = Os8,
+    [DataTypeSize(16)] OS16 = Os16,
+    [DataTypeSize(24)] OS24 = Os24,
+    [DataTypeSize(32)] OS32 = Os32,
+    [DataTypeSize(48)] OS48 = Os48,
+    [DataTypeSize(64)] OS64 = Os64,
+    [DataTypeSize(128)] OS128 = Os128,
+    [DataTypeSize(2)] BS16 = Bs16,
+    [DataTypeSize(4)] BS32 = Bs32,
+    [DataTypeSize(8)] BS64 = Bs64,
+    [DataTypeSize(4)] IPV4 = IPv4,
+    [DataTypeSize(4)] Ipv4 = IPv4
 }

@@ -9,7 +9,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files
     [GeneratedCode("xsd", "4.0.30319.18020")]
     [DebuggerStepThrough]
     [ProtoContract]
-    public class CombinedRuleCT : RuleTypeBaseCT, IFileDataObjectRenlanix
+    public partial class CombinedRuleCT : RuleTypeBaseCT
     {
         [ProtoMember(1)]
         public string Name { get; set; }

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.Datasets.Export.Xsd;
 using ProtoBuf;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files

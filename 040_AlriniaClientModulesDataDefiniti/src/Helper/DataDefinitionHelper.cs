@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Serializer;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition;
 using ProtoBuf;
 

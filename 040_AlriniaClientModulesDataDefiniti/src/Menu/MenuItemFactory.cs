@@ -1,3 +1,4 @@
+using Alrinia.Common.General.Actuator;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,5 @@
+using System.Reactive.Disposables.Fluent;
+using Alrinia.Common.General.Actuator;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,5 @@
+using ValueType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.ValueType;
+
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules
 {
     public class OperandConstValue : Operand

@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using System;
 using System.Reactive.Disposables;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;

@@ -1,3 +1,5 @@
+using ValueType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.ValueType;
+using System.Reactive.Disposables.Fluent;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Disposables;

@@ -11,6 +11,9 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.DataObjectsCreator
 {
+    using ProcData = Datasets.Export.Xsd.ProcData;
+    using DataTypeHelper = ParameterAdministration.Helper.DataTypeHelper;
+
     /// <summary>
     ///     DataObjects Factory
     /// </summary>

@@ -112,7 +112,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Bins
                     var isValid = false;
                     if (dataObject.ValueAbstract is DataObjectValueEnum value &&
                         value.IsValid == false &&
-                        value.LastValidationError == ValidationError.RULE_IS_VALID)
+                        value.LastValidationError == ValidationError.RuleNotFulfilled)
                     {
                         isValid = value.SelectedValue.ValueListItem.Rule.GetAllDataObjects()
                             .Any(y => y.WriteLevel > 6 || y.DataObjectType == DataObjectType.PROCESS);

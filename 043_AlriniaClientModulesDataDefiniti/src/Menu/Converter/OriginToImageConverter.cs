@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Resources;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Theme;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Common.General.Actuator;
 using MaterialDesignThemes.Wpf;
 
@@ -58,25 +59,25 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.Converter
                     {
                         case ProductType.ActuatorHardware: // Hw
                             return Drawings.PackIcon(PackIconKind.MemoryArrowDown, brush);
-                        case ProductType.IQrangSimulation:
+                        case ProductType.AC2:
                             return Drawings.FromKey(Drawings.AC2SimpleGeometryKey, brush);
-                        case ProductType.IQbasicSimulation:
+                        case ProductType.SGx:
                             return Drawings.FromKey(Drawings.SGxGeometryKey, brush);
 
                         case ProductType.SGxiMaticHardware:
                         case ProductType.IQrangHardware:
                             return Drawings.PackIcon(PackIconKind.MemoryArrowDown, brush);
 
-                        case ProductType.IMaticSimulation:
+                        case ProductType.iMatic:
                             return Drawings.FromKey(Drawings.IMaticGeometryKey, brush);
 
-                        case ProductType.ProfoxSimulation:
+                        case ProductType.PROFOX:
                             return Drawings.FromKey(Drawings.ProfoxGeometryKey, brush);
 
-                        case ProductType.TigronSimulation:
+                        case ProductType.TIGRON:
                             return Drawings.FromKey(Drawings.TigronGeometryKey, brush);
 
-                        case ProductType.MEC3Simulation:
+                        case ProductType.MEC3:
                             return Drawings.FromKey(Drawings.MEC3GeometryKey, brush);
                         
                         // Unlisted product types fall back to the same drawing as

@@ -1,4 +1,5 @@
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files;
+using TriggerType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.Datasets.Export.Xsd.TriggerType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ConditionProperty = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.Datasets.Export.Xsd.ConditionProperty;
 using System.Collections.Generic;
 using System.Reactive;
 using System.Reactive.Linq;

@@ -1,3 +1,4 @@
+using SetterType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.Datasets.Export.Xsd.SetterType;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,10 @@
+using System.Reactive.Disposables.Fluent;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files;
+using TriggerType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DefinitionObjects.Datasets.Export.Xsd.TriggerType;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.Dependencies.DependencyDescription
 {
