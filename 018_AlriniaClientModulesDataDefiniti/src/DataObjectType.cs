@@ -32,6 +32,68 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base
         [Description("Channel")]
         CcData = Channel,
 
+        // Short names the Renlanix actuator services use for the same kinds (same values, same texts).
+        [Description("Invalid")]
+        None = Invalid,
+        [Description("Parameter")]
+        PRM = Parameter,
+        [Description("Parameter")]
+        Prm = Parameter,
+        [Description("Prozessdatum")]
+        Pzd = ProcessData,
+        [Description("Prozessdatum")]
+        Pdi = ProcessData,
+        [Description("Prozessdatum")]
+        ProcDat = ProcessData,
+        [Description("Channel")]
+        Chn = Channel,
+        /// <summary>The data objects a user can write back to the device: the parameters.</summary>
+        [Description("Parameter")]
+        RwDataObject = Parameter,
+        // Names the Seven actuator uses: a state is a process data object, a setting a parameter.
+        [Description("Prozessdatum")]
+        STATE = ProcessData,
+        [Description("Parameter")]
+        SETTING = Parameter,
+
+        // Names the asset-management status rules use when they read values of a device
+        // configuration by number: process data (input and inputs of the actuator) and parameters
+        // of all kinds (same values, same texts). Output process data is a kind of its own.
+        [Description("Prozessdatum")]
+        PZD = ProcessData,
+        [Description("Prozessdatum")]
+        Process = ProcessData,
+        [Description("Prozessdatum")]
+        ActuatorProcessData = ProcessData,
+        [Description("Prozessdatum")]
+        ProcDataTVI = ProcessData,
+        [Description("Parameter")]
+        Values = Parameter,
+        [Description("Parameter")]
+        SWORD = Parameter,
+        [Description("Parameter")]
+        Real = Parameter,
+        [Description("Parameter")]
+        Data = Parameter,
+        [Description("Parameter")]
+        OperationData = Parameter,
+        [Description("Parameter")]
+        Informations = Parameter,
+        [Description("Parameter")]
+        Signal = Parameter,
+        [Description("Parameter")]
+        Tag = Parameter,
+        [Description("Parameter")]
+        Outputs = Parameter,
+        [Description("Parameter")]
+        Current = Parameter,
+        [Description("Parameter")]
+        EventLog = Parameter,
+        [Description("Parameter")]
+        DOT_BR_Signal_i = Parameter,
+        [Description("Parameter")]
+        DOT_Config_ri = Parameter,
+
         [Description("Read-only parameter")]
         ReadOnlyParameter = 4,
         [Description("Write-only parameter")]
@@ -41,6 +103,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base
         [Description("Monitoring")]
         Monitoring = 7,
         [Description("Monitoring and marked action")]
-        MonitoringAndMarkedAction = 8
+        MonitoringAndMarkedAction = 8,
+        /// <summary>Output process data of the actuator (event-log simulation entries).</summary>
+        [Description("Prozessdatum Ausgang")]
+        ProcDataTVO = 9
     }
 }

@@ -18,8 +18,26 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
     /// Holds one loaded Renlanix data definition (a <see cref="Dataset"/>) and the repositories built
     /// from it: data objects, rules, menu and NAMUR signals.
     /// </summary>
-    public class DataDefinitionServiceRenlanix : IDisposable
+    public class DataDefinitionServiceRenlanix : IDisposable, Base.IDataDefinitionService
     {
+        /// <summary>
+        /// The general views of the repositories, for actuators that hold the definition as an
+        /// <see cref="Base.IDataDefinitionService"/>.
+        /// </summary>
+        public Base.DataObjects.DataObjectRepository DataObjectRepository => DataObjectRepositoryRenlanix;
+
+        public Base.Menu.MenuRepository MenuRepository => MenuRepositoryRenlanix;
+
+        /// <summary>
+        /// The facade built over this definition by its actuator; null until one is set.
+        /// </summary>
+        public Base.Facade.DataDefinitionFacade DataDefinitionFacade { get; set; }
+
+        /// <summary>
+        /// Where the loaded definition came from (resource, file or device), as its loader names it.
+        /// </summary>
+        public string DataOrigin { get; set; }
+
         public DataDefinitionServiceRenlanix(IUserInfoManager userInfoManager)
             : this(default(ProductType), null, userInfoManager)
         {

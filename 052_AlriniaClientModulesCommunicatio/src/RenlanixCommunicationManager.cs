@@ -57,7 +57,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix
     /// (handle in byte 0), the frame manager wraps it, and the reply whose handle matches is the
     /// answer. A pending reply with that handle restarts the wait.
     /// </summary>
-    public abstract class RenlanixCommunicationManager : SerialCommunicationManager<Request, Response>, IRenlanixCommunicationManager
+    public abstract partial class RenlanixCommunicationManager : SerialCommunicationManager<Request, Response>, IRenlanixCommunicationManager
     {
         private readonly Subject<RequestedResponse> _requestedResponseController = new Subject<RequestedResponse>();
 

@@ -33,5 +33,14 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoSer
         /// False when the device answered but no firmware (application) could be identified.
         /// </summary>
         public bool HasFirmware { get; }
+
+        private EmbeddedVersion _embeddedVersion;
+
+        /// <summary>
+        /// The firmware and data definition versions parsed (variant, firmware, data definition);
+        /// built on first use.
+        /// </summary>
+        public EmbeddedVersion EmbeddedVersion =>
+            _embeddedVersion ??= new EmbeddedVersion(FirmwareVersion, DataDefinitionVersion);
     }
 }

@@ -19,6 +19,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         /// Value received through device communication or a data exchange (e.g. a dataset).
         /// </summary>
         CommunicationOrExchange,
+        /// <summary>
+        /// Value set by the program itself for a command object (e.g. a reset code) before it is
+        /// written.
+        /// </summary>
+        FromMultipleObjectsValue,
         // Other names for the same origins, used by the data definition views.
         Device = Actuator,
         FileLoaded = File,

@@ -85,6 +85,33 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         SGxiMaticHardware = 41,
         [Description("IQrangHardware")]
         IQrangHardware = 42,
+        /// <summary>
+        /// Actuator kinds a firmware card is written for: with an integral control (optionally
+        /// including positioner or fieldbus) or without one. Explicit values, as above.
+        /// </summary>
+        [Description("ActuatorWithoutControl")]
+        ActuatorWithoutControl = 50,
+        [Description("ActuatorWithControl")]
+        ActuatorWithControl = 51,
+        [Description("ActuatorWithControlIncludingPositioner")]
+        ActuatorWithControlIncludingPositioner = 52,
+        [Description("ActuatorWithControlIncludingFieldbus")]
+        ActuatorWithControlIncludingFieldbus = 53,
+        /// <summary>
+        /// Seven family (devices of DeviceIdentType.Actuator): SEVEN and the three kinds after it
+        /// (Sa, Sqexc, SSA) are taken by the Seven actuator factory, as is ACTUATOR_SSA. Explicit
+        /// values, in this order, because the factory checks the range SEVEN to SEVEN + 3.
+        /// </summary>
+        [Description("SEVEN")]
+        SEVEN = 60,
+        [Description("SA")]
+        Sa = 61,
+        [Description("SQEXC")]
+        Sqexc = 62,
+        [Description("SSA")]
+        SSA = 63,
+        [Description("ACTUATOR_SSA")]
+        ACTUATOR_SSA = 64,
 
     }
 }

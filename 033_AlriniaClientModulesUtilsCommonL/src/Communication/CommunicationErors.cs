@@ -46,6 +46,14 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
         CommandAlreadyRunning,
         MonitoringStillStarted,
         ValueIsInvalid,
+        /// <summary>
+        /// Imatic services: the reply broke the protocol (or its data had the wrong format), the
+        /// read failed with an exception, or no service/repository was there to serve the request.
+        /// </summary>
+        ProtocolError,
+        ProtocolErrorWrongDataFormat,
+        ReadException,
+        ServiceNotAvailable,
 
         /// <summary>
         /// No error: the enum default, so a response whose error was never set has none.
@@ -57,6 +65,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
 
         // Renlanix service interface names (052): same meanings as the members above.
         NoError = Success,
+        /// <summary>
+        /// None is no error; DataObjectIdNotFound is UnknownDataObject (names the Seven services use).
+        /// </summary>
+        None = Success,
+        DataObjectIdNotFound = UnknownDataObject,
         ErrorResponseNotAvailable = RequestNotSupported,
         ErrorResponseOnRequest = ErrorNotSpecified,
         ErrorResponseLenMismatch = InvalidResponseLength,

@@ -7,6 +7,10 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Handler
         /// </summary>
         Info,
         Warning,
-        Error
+        Error,
+        /// <summary>
+        /// Detail for diagnosis, below Info.
+        /// </summary>
+        Debug
     }
 }

@@ -17,5 +17,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         LongText = Software,
         Explanation = Help,
         SoftwareText = Software,
+        // Names the event-log texts use: the plain text and message of a data object, its name,
+        // and its user-defined text.
+        Text = Normal,
+        Message = Normal,
+        ParameterName = Software,
+        UserDefinedText = Defined,
     }
 }

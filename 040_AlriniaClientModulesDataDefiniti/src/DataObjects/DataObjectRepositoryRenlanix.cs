@@ -72,6 +72,15 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
             return Get(DataObjectHelper.GetIdentifier(type, id));
         }
 
+        /// <summary>
+        /// The typed data object of the given kind and number; null when it is missing or of
+        /// another value type.
+        /// </summary>
+        public DataObjectRenlanix<T> GetRenlanix<T>(int id, DataObjectType type) where T : DataObjectValue
+        {
+            return GetRenlanix<T>(DataObjectHelper.GetIdentifier(type, id));
+        }
+
         public DataObjectRenlanix GetRenlanix(int id, DataObjectType type)
         {
             return GetRenlanix(DataObjectHelper.GetIdentifier(type, (uint)id));
@@ -328,7 +337,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
                            });
 
             // so that the language can be set, the user infomanager must be set and the DataObjects must be fully initialized
-            DataObjects.Values.ForEach(x => x.SetUserInfoManager(_userInfoManager));
+            // Without a user info manager (a definition loaded only to work on files) the access
+            // state is left as it is.
+            if (_userInfoManager != null) DataObjects.Values.ForEach(x => x.SetUserInfoManager(_userInfoManager));
 
             UpdateTexts();
 

@@ -421,5 +421,21 @@ public enum ParameterId
     /// Its value lies far above all other parameter numbers here.
     /// </summary>
     [Obsolete("Only used temporary in CDT2, can be removed if no more needed")]
-    KeepAliveParameter = 21759
+    KeepAliveParameter = 21759,
+
+    /// <summary>
+    /// Plain name of PRM_1762 (serial number of the control).
+    /// </summary>
+    SerialNumber = PRM_1762_SerialNumber,
+
+    /// <summary>
+    /// Serial and order number parameters written to a firmware card. Their parameter numbers
+    /// are not known here, so they hold negative values that match no data object (a lookup
+    /// reports them as not present) until the real numbers are filled in.
+    /// </summary>
+    LastExpeditionFactoryOrderNumber = -2,
+    LastExpeditionSerialNumber = -3,
+    ExtendedSerialNumber = -4,
+    IfxAutomationTypeSerialNumber = -5,
+    AdditionalSerialNumber = -6
 }

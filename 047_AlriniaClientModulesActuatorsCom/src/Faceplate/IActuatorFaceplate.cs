@@ -14,7 +14,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
     /// </summary>
     public enum CanGetRemoteControl
     {
-        Ok, ServiceDeactivated, WrongOperationMode
+        Ok, ServiceDeactivated, WrongOperationMode,
+        /// <summary>
+        /// Imatic: remote control can be taken (Yes), or only if the integrated remote control allows it.
+        /// </summary>
+        Yes, DependsOnIntegratedRemoteControl
     }
 
     public interface IActuatorFaceplate : IDisposable

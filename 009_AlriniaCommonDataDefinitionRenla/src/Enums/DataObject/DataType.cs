@@ -38,6 +38,12 @@ namespace Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject
         IPv4 = 26,
         U8 = 27,
         Hhmm = 28,
-        Os128 = 29
+        Os128 = 29,
+
+        // Kinds the value editors (Alrinia.FX.App.Common.WPF.Ui) name that have no Renlanix type
+        // number of their own.
+        Int8 = 30,
+        Percentage = 31,
+        OctetString = 32
     }
 }

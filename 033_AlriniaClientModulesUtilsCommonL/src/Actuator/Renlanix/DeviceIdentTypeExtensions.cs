@@ -40,6 +40,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
                 DeviceIdentType.Rotork => ProductType.Rotork,
                 DeviceIdentType.iMatic_V003 => ProductType.iMatic,
                 DeviceIdentType.iMatic_V005 => ProductType.iMatic,
+                DeviceIdentType.Actuator => ProductType.SEVEN,
                 _ => throw new ArgumentOutOfRangeException(nameof(deviceIdentType), deviceIdentType, null)
             };
         }

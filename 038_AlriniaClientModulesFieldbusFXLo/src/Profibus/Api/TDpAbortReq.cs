@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// Two bytes, subnet then reason, in this order.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpAbortReq
+    public struct TDpAbortReq
     {
         public byte subnet;
         public byte reason;

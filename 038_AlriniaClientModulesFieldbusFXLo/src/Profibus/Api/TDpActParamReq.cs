@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// The trailing dummy byte pads the struct to 4 bytes.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpActParamReq
+    public struct TDpActParamReq
     {
         public byte rem_add;
         public byte area_code;

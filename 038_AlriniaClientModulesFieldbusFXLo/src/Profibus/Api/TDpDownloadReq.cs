@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// Default packing aligns add_offset after the two single bytes.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpDownloadReq
+    public struct TDpDownloadReq
     {
         public ushort data_len;
         public byte rem_add;

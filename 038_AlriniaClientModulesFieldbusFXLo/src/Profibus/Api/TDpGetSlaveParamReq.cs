@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// Two bytes: identifier, then remote address.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpGetSlaveParamReq
+    public struct TDpGetSlaveParamReq
     {
         public byte identifier;
         public byte rem_add;

@@ -7,7 +7,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// order must stay as it is.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpInitMasterReq
+    public struct TDpInitMasterReq
     {
         public byte master_default_address;
         public byte master_class2;

@@ -7,7 +7,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// profile_ident_number.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpInitiateReq
+    public struct TDpInitiateReq
     {
         public byte rem_add;
         public byte reserved1;

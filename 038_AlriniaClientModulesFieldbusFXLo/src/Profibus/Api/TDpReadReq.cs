@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// length is a byte, so one request covers at most 255 bytes.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpReadReq
+    public struct TDpReadReq
     {
         public byte rem_add;
         public byte slot_number;

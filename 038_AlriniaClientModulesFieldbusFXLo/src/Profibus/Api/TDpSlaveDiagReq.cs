@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// dummy pads the request to 2 bytes.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpSlaveDiagReq
+    public struct TDpSlaveDiagReq
     {
         public byte rem_add;
         public byte dummy;

@@ -6,7 +6,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// Same layout as TDpReadReq; length is limited to 255.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TDpWriteReq
+    public struct TDpWriteReq
     {
         public byte rem_add;
         public byte slot_number;

@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// byte counts (slave lengths, credits) are capped at 255.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct TFmbSetConfigurationReq
+    public struct TFmbSetConfigurationReq
     {
         public byte fms_active;
         public byte dp_active;

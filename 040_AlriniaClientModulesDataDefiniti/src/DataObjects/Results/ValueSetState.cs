@@ -10,6 +10,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
         Error,
         OK,
         NotOverridden,
-        Ignored
+        Ignored,
+        /// <summary>
+        /// The value was applied (overridden) without judging its validity.
+        /// </summary>
+        Set
     }
 }

@@ -31,6 +31,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
 
         public override ImaticCommunicationManagerType Type => ImaticCommunicationManagerType.Protobuf;
 
+        /// <summary>
+        /// Bytes of file data put into one request when a file is written; the frame's 16-bit
+        /// length field caps a whole request at 65535 bytes.
+        /// </summary>
+        public int MaxBatchSize { get; set; } = 512;
+
         public override async Task<ImaticProtocol.Response> SendAsync(ImaticRequest request, CancellationToken ct = default(CancellationToken))
         {
             var requestId = (uint)Interlocked.Increment(ref _lastRequestId);

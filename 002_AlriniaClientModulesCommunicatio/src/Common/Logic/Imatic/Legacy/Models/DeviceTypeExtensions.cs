@@ -15,6 +15,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
             {
                 case ImaticDeviceType.DIM02:
                 case ImaticDeviceType.IMC02:
+                case ImaticDeviceType.DisplayPlateSw5:
+                case ImaticDeviceType.DisplayPlateGw2:
                     return true;
             }
 
@@ -32,6 +34,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
                 case ImaticDeviceType.IMC01:
                 case ImaticDeviceType.IMC11:
                 case ImaticDeviceType.IMC21:
+                case ImaticDeviceType.PowerLogicDiBasePlate:
+                case ImaticDeviceType.ControlLogicDiBasePlate:
+                case ImaticDeviceType.MA9_2AC_AC_DC_DI_DA:
                     return true;
             }
 
@@ -49,6 +54,14 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
                 case ImaticDeviceType.IMC16:
                 case ImaticDeviceType.IMC17:
                 case ImaticDeviceType.IMCITF:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_CANOpen:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_ASinterface:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_RS_485:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_Profinet:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_ModbusTCPIP:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_Profibus:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_EthernetIP:
+                case ImaticDeviceType.MA9_2Dual_AS_Intf_DeviceNet:
                     return true;
             }
 
@@ -66,6 +79,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
                 case ImaticDeviceType.IMC16:
                 case ImaticDeviceType.MWG_SD:
                 case ImaticDeviceType.MWG_ST:
+                case ImaticDeviceType.Em6Remote_DIAO_EF:
+                case ImaticDeviceType.Em6_Remote_DialModule:
+                case ImaticDeviceType.Em6_Remote_2Dis_DI:
                     return true;
             }
 
