@@ -94,6 +94,20 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base
         [Description("Parameter")]
         DOT_Config_ri = Parameter,
 
+        // Names the Renlanix service protocol layers use for the same kinds (same values, same
+        // texts): process values are cyclic process data, the configuration is the parameters,
+        // the setup the channels.
+        [Description("Prozessdatum")]
+        ProcessValue = ProcessData,
+        [Description("Prozessdatum")]
+        Cyclic = ProcessData,
+        [Description("Parameter")]
+        Config = Parameter,
+        [Description("Parameter")]
+        Acyclic = Parameter,
+        [Description("Channel")]
+        Setup = Channel,
+
         [Description("Read-only parameter")]
         ReadOnlyParameter = 4,
         [Description("Write-only parameter")]

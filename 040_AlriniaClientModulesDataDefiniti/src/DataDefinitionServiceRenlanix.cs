@@ -51,7 +51,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         public DataDefinitionServiceRenlanix(ProductType productType, int? variant = null, IUserInfoManager userInfoManager = null)
         {
             ProductVariant = new ProductVariant(productType, variant);
-            UserInfoManager = userInfoManager;
+            // Without a user info manager (a definition loaded only to work on files) a default one
+            // stands in, so data objects and user level rules still have a level to follow.
+            UserInfoManager = userInfoManager ?? new User.UserInfoManager();
         }
 
         public ProductVariant ProductVariant { get; private set; }

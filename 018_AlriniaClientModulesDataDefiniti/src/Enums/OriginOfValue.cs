@@ -29,6 +29,12 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         FileLoaded = File,
         ErpOrPasSystem = ERP,
         StandardValue = Default,
-        Communication = CommunicationOrExchange
+        Communication = CommunicationOrExchange,
+        // Names the Renlanix service uses: values from the device (controller chip, PLC, or read
+        // back after a write), and a value of no particular origin.
+        ChipDevice = Actuator,
+        Plc = Actuator,
+        ReadAfterWrite = Actuator,
+        NotTyped = NotInitialized
     }
 }

@@ -15,6 +15,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         Write     = 4,
         // Other names for OK (value read and valid).
         Ready     = OK,
-        Read      = OK
+        Read      = OK,
+        // Names the Renlanix service uses: value read or written and valid, or failed.
+        Ok        = OK,
+        Succeeded = OK,
+        Processed = OK,
+        Faulted   = Error
     }
 }

@@ -54,6 +54,14 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
         ProtocolErrorWrongDataFormat,
         ReadException,
         ServiceNotAvailable,
+        /// <summary>
+        /// Renlanix actuator services: an internal failure of the tool (InternalError), a service
+        /// step that has not run (DidNotExecute), a data element read with a non-zero result byte
+        /// but no error details (DataElementNoDetails).
+        /// </summary>
+        InternalError,
+        DidNotExecute,
+        DataElementNoDetails,
 
         /// <summary>
         /// No error: the enum default, so a response whose error was never set has none.
@@ -86,6 +94,15 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Communication
         InvalidResponse_20 = UnknownResponseData,
         NoResponse_8 = Timeout,
         DataObjectAlreadyMonitored = SubscriptionAlreadyActive,
+
+        // Renlanix service error names (011): same meanings as the members above.
+        CommunicationTimeout = Timeout,
+        OperationCancelled = Canceled,
+        OperationTimeout = Timeout,
+        ServiceInterfaceNotSupported = NotSupported,
+        FtpError = FTPError,
+        InvalidDataObject = UnknownDataObject,
+        WrongResponseLength = InvalidResponseLength,
 
         // Renlanix V2 executor return codes (function class 0xFF): explicit values of their own,
         // clear of members added above later.

@@ -43,6 +43,14 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
             return new ReusablePublish<T>(source);
         }
 
+        /// <summary>
+        /// Replays every value (no buffer limit), as Replay() does.
+        /// </summary>
+        public static IConnectableObservable<T> ReusableReplay<T>(this IObservable<T> source)
+        {
+            return source.ReusableReplay(int.MaxValue);
+        }
+
         public static IConnectableObservable<T> ReusableReplay<T>(this IObservable<T> source, int maxValues)
         {
             if (source == null)

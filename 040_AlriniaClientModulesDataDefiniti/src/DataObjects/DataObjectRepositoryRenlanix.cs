@@ -337,9 +337,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
                            });
 
             // so that the language can be set, the user infomanager must be set and the DataObjects must be fully initialized
-            // Without a user info manager (a definition loaded only to work on files) the access
-            // state is left as it is.
-            if (_userInfoManager != null) DataObjects.Values.ForEach(x => x.SetUserInfoManager(_userInfoManager));
+            DataObjects.Values.ForEach(x => x.SetUserInfoManager(_userInfoManager));
 
             UpdateTexts();
 

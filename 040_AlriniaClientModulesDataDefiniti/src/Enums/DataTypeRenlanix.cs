@@ -61,6 +61,14 @@ public enum DataTypeRenlanix
     /// </summary>
     [DataTypeSize(128)] Os128 = 28,
 
+    // Types the service converters (Alrinia.Common.Service.Renlanix) name that had no code here.
+    [DataTypeSize(2)] Enum = 29,
+    [DataTypeSize(4)] Decimal = 30,
+    [DataTypeSize(4)] Hhmm = 31,
+    // Type the asset-management event log (004) gives an analog setpoint command: the two-byte raw
+    // setpoint word of the command.
+    [DataTypeSize(2)] Analog = 32,
+
     // Boolean codes, stored as four-byte unsigned values (see DataTypeHelper.IsBoolean).
     [DataTypeSize(4)] DIP = 11,
     [DataTypeSize(4)] BOT = 21,

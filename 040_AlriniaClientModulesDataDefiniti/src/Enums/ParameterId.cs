@@ -437,5 +437,38 @@ public enum ParameterId
     LastExpeditionSerialNumber = -3,
     ExtendedSerialNumber = -4,
     IfxAutomationTypeSerialNumber = -5,
-    AdditionalSerialNumber = -6
+    AdditionalSerialNumber = -6,
+
+    /// <summary>
+    /// Names the Renlanix service (011) uses. Parameter 1759 is the one the keep-alive reads.
+    /// </summary>
+    StatusBitForTheExtendedDiagnostic = 1759,
+    DeviceIdentcode = PRM_3633_DeviceIdentcode,
+
+    /// <summary>
+    /// Parameter whose unrequested update tells a move request (value 1) of the device. Its
+    /// number is not known here, so like the entries above it holds a negative value that
+    /// matches no data object until the real number is filled in.
+    /// </summary>
+    FunctionBlockChangeIndicationBit = -7,
+
+    /// <summary>
+    /// Operational data the asset management (004) reads from a device configuration whose numbers
+    /// are not known here: like the entries above they hold negative values that match no data
+    /// object (the reader skips them) until the real numbers are filled in.
+    /// </summary>
+    PRM_AvailableBus = -8,
+    PRM_ProductName = -9,
+    PRM_ValveCommissioningDate = -10,
+    PRM_ValveServiceContact = -11,
+    PRM_ValveMaxPermissibleTorque = -12,
+    PRM_ValveNominalDiameter = -13,
+    PRM_ValveCompressionStage = -14,
+    PRM_ValvePressureTemperatureClass = -15,
+    PRM_ValveOperatingPressure = -16,
+    PRM_ValveMedium = -17,
+    PRM_ValveMaxFlowRate = -18,
+    PRM_ValveOperatingTemperature = -19,
+    PRM_ValveFlangeSize = -20,
+    PRM_ValveOverallLength = -21
 }

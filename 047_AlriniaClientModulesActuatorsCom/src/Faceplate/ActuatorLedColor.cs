@@ -15,6 +15,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
         Magenta,
         Violet,
         Orange,
-        White
+        White,
+        DarkRed
     }
 }

@@ -18,7 +18,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
         /// <summary>
         /// Imatic: remote control can be taken (Yes), or only if the integrated remote control allows it.
         /// </summary>
-        Yes, DependsOnIntegratedRemoteControl
+        Yes, DependsOnIntegratedRemoteControl,
+        /// <summary>
+        /// Seven: remote mode was lost because the actuator was switched to local mode.
+        /// </summary>
+        RemoteModeLostDueToActuatorLocalMode
     }
 
     public interface IActuatorFaceplate : IDisposable

@@ -106,31 +106,31 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade
         /// </summary>
         public SevenDataDefinitionFacade(DataDefinitionServiceRenlanix dataDefinitionService)
         {
-            CurrentPosition = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5844, DataObjectType.STATE);
-            EndPositionOpenReached = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6070, DataObjectType.STATE);
-            EndPositionCloseReached = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6069, DataObjectType.STATE);
-            OperationMode = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6251, DataObjectType.STATE);
+            CurrentPosition = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(5844, DataObjectType.STATE);
+            EndPositionOpenReached = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBool>(6070, DataObjectType.STATE);
+            EndPositionCloseReached = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBool>(6069, DataObjectType.STATE);
+            OperationMode = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6251, DataObjectType.STATE);
             //Device Status
-            NominalTorque = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5802, DataObjectType.STATE);
-            TrippingTorqueOpen = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5899, DataObjectType.STATE);
-            TrippingTorqueClose = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5898, DataObjectType.STATE);
-            CurrentTorque = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5847, DataObjectType.STATE);
-            TrippingTorqueMax = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5897, DataObjectType.STATE);
+            NominalTorque = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(5802, DataObjectType.STATE);
+            TrippingTorqueOpen = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(5899, DataObjectType.STATE);
+            TrippingTorqueClose = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(5898, DataObjectType.STATE);
+            CurrentTorque = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(5847, DataObjectType.STATE);
+            TrippingTorqueMax = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(5897, DataObjectType.STATE);
             // The four LED states sit on consecutive ids from 6247 to 6250, in LED order, followed
             // by OperationMode at 6251.
-            Led1Status = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6247, DataObjectType.STATE);
-            Led2Status = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6248, DataObjectType.STATE);
-            Led3Status = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6249, DataObjectType.STATE);
-            Led4Status = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6250, DataObjectType.STATE);
-            EndpositionOpenType =   dataDefinitionService.DataObjectRepositoryRenlanix.Get(6168, DataObjectType.STATE);
-            EndpositionCloseType = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6167, DataObjectType.STATE);
+            Led1Status = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6247, DataObjectType.STATE);
+            Led2Status = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6248, DataObjectType.STATE);
+            Led3Status = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6249, DataObjectType.STATE);
+            Led4Status = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6250, DataObjectType.STATE);
+            EndpositionOpenType =   dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6168, DataObjectType.STATE);
+            EndpositionCloseType = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6167, DataObjectType.STATE);
             // Reads the same id as EndpositionOpenType above, so both properties refer to one
             // device value under two names; a change to either id should be made to both.
-            EndPositionOpenSeating = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6168, DataObjectType.STATE);
+            EndPositionOpenSeating = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6168, DataObjectType.STATE);
             // Shares id 6167 with EndpositionCloseType, so the two close-side properties name the
             // same device value.
-            EndPositionCloseSeating = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6167, DataObjectType.STATE);
-            ValveClosingDirection = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6166, DataObjectType.STATE);
+            EndPositionCloseSeating = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6167, DataObjectType.STATE);
+            ValveClosingDirection = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(6166, DataObjectType.STATE);
 
 
             ControlSerialNumber = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5805, DataObjectType.STATE);
@@ -139,13 +139,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade
             // Set end positions are typed as scaled values, not booleans, even though the names
             // end in Enabled.
             SetEndPositionCloseEnabledPrm =
-                dataDefinitionService.DataObjectRepositoryRenlanix.Get(4847, DataObjectType.STATE);
+                dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(4847, DataObjectType.STATE);
             SetEndPositionOpenEnabledPrm =
-                dataDefinitionService.DataObjectRepositoryRenlanix.Get(4852, DataObjectType.STATE);
+                dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(4852, DataObjectType.STATE);
 
             // 6520 and 6521 are adjacent ids. Both are read as booleans.
-            SevenActuatorStatus = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6520, DataObjectType.STATE);
-            EndPositionAdjustmentRangeValid = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6521, DataObjectType.STATE);
+            SevenActuatorStatus = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBool>(6520, DataObjectType.STATE);
+            EndPositionAdjustmentRangeValid = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBool>(6521, DataObjectType.STATE);
 
 
             // Runs after all the STATE objects above have been assigned. Since every step only
@@ -164,21 +164,21 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade
             // The current user level is the only value here fetched with GetRenlanix and typed as a
             // SETTING; every other member is read through Get as a STATE.
             UserCurrentLevel =
-                dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(2098, DataObjectType.SETTING);
+                dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(2098, DataObjectType.SETTING);
             // The lock times begin at level 2 and run over consecutive ids, so level n maps to
             // 6361 + n (level 2 is 6363, level 13 is 6374). No property is defined for level 1.
-            UserLevel2TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6363, DataObjectType.STATE);
-            UserLevel3TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6364, DataObjectType.STATE);
-            UserLevel4TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6365, DataObjectType.STATE);
-            UserLevel5TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6366, DataObjectType.STATE);
-            UserLevel6TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6367, DataObjectType.STATE);
-            UserLevel7TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6368, DataObjectType.STATE);
-            UserLevel8TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6369, DataObjectType.STATE);
-            UserLevel9TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6370, DataObjectType.STATE);
-            UserLevel10TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6371, DataObjectType.STATE);
-            UserLevel11TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6372, DataObjectType.STATE);
-            UserLevel12TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6373, DataObjectType.STATE);
-            UserLevel13TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6374, DataObjectType.STATE);
+            UserLevel2TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6363, DataObjectType.STATE);
+            UserLevel3TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6364, DataObjectType.STATE);
+            UserLevel4TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6365, DataObjectType.STATE);
+            UserLevel5TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6366, DataObjectType.STATE);
+            UserLevel6TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6367, DataObjectType.STATE);
+            UserLevel7TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6368, DataObjectType.STATE);
+            UserLevel8TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6369, DataObjectType.STATE);
+            UserLevel9TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6370, DataObjectType.STATE);
+            UserLevel10TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6371, DataObjectType.STATE);
+            UserLevel11TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6372, DataObjectType.STATE);
+            UserLevel12TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6373, DataObjectType.STATE);
+            UserLevel13TimeLock = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(6374, DataObjectType.STATE);
         }
 
         /// <summary>
@@ -187,13 +187,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade
         /// </summary>
         private void InitFacadeActuatorIdent(DataDefinitionServiceRenlanix dataDefinitionService)
         {
-            AnlagenKennZeichen = dataDefinitionService.DataObjectRepositoryRenlanix.Get(6017, DataObjectType.STATE);
+            AnlagenKennZeichen = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueString>(6017, DataObjectType.STATE);
             // Uses id 5805, the same as ControlSerialNumber in the constructor; SerialNumber and
             // the inherited ControlSerialNumber therefore refer to one device value.
-            SerialNumber = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5805, DataObjectType.STATE);
+            SerialNumber = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueString>(5805, DataObjectType.STATE);
             // Uses id 5800, the same as ControlOrderNumber, so OrderNumber and ControlOrderNumber
             // refer to one device value.
-            OrderNumber = dataDefinitionService.DataObjectRepositoryRenlanix.Get(5800, DataObjectType.STATE);
+            OrderNumber = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueString>(5800, DataObjectType.STATE);
         }
     }
 }

@@ -312,6 +312,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate
 
         #endregion
 
-
+        /// <summary>
+        /// Holds no resources of its own; monitoring is ended by Uninit.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

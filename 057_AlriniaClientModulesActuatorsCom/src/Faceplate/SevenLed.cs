@@ -16,7 +16,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate {
       // Raw status values: null means unknown, 0 off, 1 steady on, and any other value blinking.
       // Active stays unset if the subject lookup yields null.
       if (dataObject.Value.ValueObs.GetSubject(".ctor").AsObservable() is {} obs) {
-        Active = obs.Select(x =>
+        Active = Observable.Switch(obs.Select(x =>
         {
           switch (x) {
             case null: return Observable.Return((bool?) null);
@@ -26,7 +26,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate {
             // drops the previous timer when the status changes, so an old blink stops.
             default: return Observable.Interval(TimeSpan.FromMilliseconds(500)).Select(a => (bool?) (a % 2 == 0));
           }
-        }).Switch();
+        }));
       }
 
       DescriptionTextId = descriptionTextId;

@@ -8,8 +8,6 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate.Led;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Resources;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Services;
 using ReactiveUI;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate {

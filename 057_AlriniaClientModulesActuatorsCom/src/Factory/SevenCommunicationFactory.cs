@@ -12,8 +12,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Factory
         {
             // Header generation is always on for this device family.
             var communicationManager = new SevenProtoCommunicationManager(connection.InputStream,
-                connection.OutputStream,
-                generateHeaders :true);
+                connection.OutputStream);
 
             // Only SevenActuatorInfo carries the encryption info needed for the session, so other
             // info types are rejected.

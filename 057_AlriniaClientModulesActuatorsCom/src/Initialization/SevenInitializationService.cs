@@ -105,6 +105,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Initialization
 
         public bool IsInitialized { get; set; }
 
+        /// <summary>
+        /// Marks the device as not initialized, so the next StartInitialization reads again.
+        /// </summary>
+        public void StartDeInitialization()
+        {
+            IsInitialized = false;
+        }
+
         public void Dispose()
         {
             _isInitializedController.GetSubject()?.Dispose();

@@ -1,12 +1,12 @@
 using System;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.UserManagement;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.DataHandling;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;

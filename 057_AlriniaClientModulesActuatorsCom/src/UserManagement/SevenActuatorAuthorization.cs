@@ -10,6 +10,7 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Facade;
 using Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol;
 using Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
+using UserLevel = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User.UserLevel;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
 {
@@ -24,7 +25,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
         private readonly SevenProtoCommunicationManager _communicationManager;
         private readonly SevenDataDefinitionFacade _sevenDataDefinitionFacade;
         public UserLoginMethod UserLoginMethod { get; set; }
-        public BehaviorSubject<UserLoginMethod> CurrentUserLoginMethodeObservable { get; } = new(UserLoginMethod.UsernameBased);
+        public BehaviorSubject<UserLoginMethod> CurrentUserLoginMethodeObservable { get; } = new(UserLoginMethod.UserLoginUsernameBased);
         /// <summary>
         /// Level 1 is the base level that logout returns to, so password change and logout are only
         /// offered above it.
@@ -37,7 +38,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
         /// </summary>
         public bool CanAddUser => IsUsernameBasedLogin && (CurrentUserLevel.Level >= 5);
         public bool CanDeleteUser => IsUsernameBasedLogin && (CurrentUserLevel.Level >= 5);
-        public bool IsUsernameBasedLogin => UserLoginMethod == UserLoginMethod.UsernameBased;
+        public bool IsUsernameBasedLogin => UserLoginMethod == UserLoginMethod.UserLoginUsernameBased;
         public IList<UserLevel> AvailableDeviceLevels { get; set; }
 
         public SevenActuatorAuthorization(UserInfoManager userInfoManager, SevenDataDefinitionFacade facade, SevenProtoCommunicationManager communicationManager) : base(userInfoManager)
@@ -59,7 +60,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
                 UserLoginMethod = await _communicationManager.ReadLoginMethodAsync();
                 _userInfoManager.SetMode(UserLoginMethod);
                 CurrentUserLoginMethodeObservable.OnNext(UserLoginMethod);
-                if (UserLoginMethod == UserLoginMethod.UsernameBased)
+                if (UserLoginMethod == UserLoginMethod.UserLoginUsernameBased)
                 {
                     var result = await _communicationManager.ListUsersAsync();
                     UpdateUsers(result);
@@ -86,10 +87,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
             var type = result switch
             {
                 UserLoginResponseCode.Success => LoginResultType.Succeded,
-                UserLoginResponseCode.AlreadyLoggedIn => LoginResultType.Failed,
-                UserLoginResponseCode.BlockedByTO => LoginResultType.Failed,
+                UserLoginResponseCode.UserNotFound => LoginResultType.Failed,
+                UserLoginResponseCode.RegistrationLocked => LoginResultType.Failed,
                 UserLoginResponseCode.WrongPassword => LoginResultType.WrongPassword,
-                UserLoginResponseCode.FailedForAnotherReason => LoginResultType.InternalError,
+                UserLoginResponseCode.Undefined => LoginResultType.InternalError,
                 _ => throw new ArgumentOutOfRangeException()
             };
             // The current level is read back from the device only after a successful login; on
@@ -133,7 +134,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
 
             // In username-based mode the user id is the key, otherwise the level; both are
             // narrowed to a byte.
-            var result = UserInfoManager.UpdateUserLevel(UserLoginMethod == UserLoginMethod.UsernameBased
+            var result = UserInfoManager.UpdateUserLevel(UserLoginMethod == UserLoginMethod.UserLoginUsernameBased
                 ? (byte)userResponse.Id
                 : (byte)userResponse.Level);
             return result;
@@ -154,8 +155,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
                 CreateUserResponseCode.InsufficientPasswordStrength => AddUserResultType.InsufficientPasswordStrength,
                 CreateUserResponseCode.InsufficientRights => AddUserResultType.InsufficientRights,
                 CreateUserResponseCode.LevelOutOfRange => AddUserResultType.LevelOutOfRange,
-                CreateUserResponseCode.MaxUserAccountNumberReached => AddUserResultType.MaxUserAccountReached,
-                CreateUserResponseCode.UsernameNotValid => AddUserResultType.UserNameNotCorrect,
+                CreateUserResponseCode.MaxUserAccountReached => AddUserResultType.MaxUserAccountReached,
+                CreateUserResponseCode.UserNameNotCorrect => AddUserResultType.UserNameNotCorrect,
                 _ => throw new ArgumentOutOfRangeException()
             };
             // The user list is refreshed from the device only after a successful create, so the

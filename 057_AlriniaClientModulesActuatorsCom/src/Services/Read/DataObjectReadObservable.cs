@@ -47,14 +47,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Read
             var errorCode = resultParameter.Code switch
             {
                 ReadParameterResponseCode.Ok => CommunicationError.NoError,
-                ReadParameterResponseCode.ParameterDoesNotSupportRead => CommunicationError.ErrorOpcodeWriteonlyLockedRejected,
-                ReadParameterResponseCode.ParameterIdInvalid => CommunicationError.ErrorInvalidIndex,
-                _ => CommunicationError.UnknownError
+                ReadParameterResponseCode.ReadAccessDenied => CommunicationError.InvalidAccessRights,
+                ReadParameterResponseCode.ParamNotFound => CommunicationError.UnknownDataObject,
+                _ => CommunicationError.UnexpectedError
             };
 
             // The status byte is always ValueUnchanged here, so OnNext stores that state on
             // success.
-            return new ResponseReadDataObject(addr.ToString(), value, (byte)ReadWriteState.ValueUnchanged, (byte)errorCode);
+            return new ResponseReadDataObject(addr.ToString(), value, (byte)ReadWriteState.OK, (byte)errorCode);
         }
 
         protected override bool OnNext(ResponseReadDataObject response)
@@ -66,7 +66,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Read
             {
                 // The value is stored only on success; on error the previous value and state stay
                 // untouched.
-                DataObject.ValueAbstract.SetValueBase(response.Value, OriginOfValue.ReadBackConfirmed);
+                DataObject.ValueAbstract.SetValueBase(response.Value, OriginOfValue.Actuator);
                 DataObject.ValueAbstract.ReadWriteState = (ReadWriteState)response.StatusByte;
             }
 

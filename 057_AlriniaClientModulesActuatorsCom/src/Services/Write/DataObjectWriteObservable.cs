@@ -34,7 +34,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Write
             var response = await _communicationManager.WriteParameterAsync(
                 new WriteParameterRequest() {ParameterId = id, Value = GetValue(DataObject)});
 
-            return response.Code == WriteParameterResponseCode.ResultOk;
+            return response.Code == WriteParameterResponseCode.Ok;
         }
 
         private static ParameterValue GetValue(DataObject dataObjectBase)

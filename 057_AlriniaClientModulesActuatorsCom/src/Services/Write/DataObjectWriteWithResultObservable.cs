@@ -32,7 +32,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Write
             // cannot be parsed, ConvertFailed is returned and no request is sent.
             var valueIndex = DataObject.ID.Split('_');
             if (!int.TryParse(valueIndex[valueIndex.Length - 1], out var id))
-                return new ResponseWriteDataObjects() {ErrorId = CommunicationError.ConvertFailed};
+                return new ResponseWriteDataObjects() {ErrorId = CommunicationError.InvalidInput};
 
             var writeResult = await _communicationManager.WriteParameterAsync(
                 new WriteParameterRequest() {ParameterId = id, Value = GetValue(DataObject)});
@@ -41,10 +41,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Write
             {
                 ErrorId = writeResult.Code switch
                 {
-                    WriteParameterResponseCode.ResultOk => CommunicationError.Ok,
-                    WriteParameterResponseCode.ErrorAccessLevel => CommunicationError.WriteView,
-                    WriteParameterResponseCode.ErrorRefreshValue => CommunicationError.ReadOnly,
-                    _ => CommunicationError.UnknownError
+                    WriteParameterResponseCode.Ok => CommunicationError.Ok,
+                    WriteParameterResponseCode.WriteAccessDenied => CommunicationError.InvalidAccessRights,
+                    WriteParameterResponseCode.InvalidValue => CommunicationError.ValueIsInvalid,
+                    _ => CommunicationError.UnexpectedError
                 }
             };
         }
