@@ -57,7 +57,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix
     /// (handle in byte 0), the frame manager wraps it, and the reply whose handle matches is the
     /// answer. A pending reply with that handle restarts the wait.
     /// </summary>
-    public abstract partial class RenlanixCommunicationManager : SerialCommunicationManager<Request, Response>, IRenlanixCommunicationManager
+    public abstract partial class RenlanixCommunicationManager : SerialCommunicationManager<Request, Response>, IRenlanixCommunicationManager, IActuatorService
     {
         private readonly Subject<RequestedResponse> _requestedResponseController = new Subject<RequestedResponse>();
 
@@ -71,6 +71,13 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix
         /// Every answered request together with its response (null on timeout).
         /// </summary>
         public IObservable<RequestedResponse> RequestedResponseReceived => _requestedResponseController.AsObservable();
+
+        /// <summary>
+        /// Sends the request when subscribed and emits its response (the file services of the base
+        /// part send through this).
+        /// </summary>
+        public IObservable<Response> SendObservable(Request request) =>
+            Observable.FromAsync(ct => SendAsync(request, ct));
 
         public override async Task<Response> SendAsync(Request request, CancellationToken ct = default)
         {

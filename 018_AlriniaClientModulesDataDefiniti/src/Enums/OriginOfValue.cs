@@ -24,6 +24,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         /// written.
         /// </summary>
         FromMultipleObjectsValue,
+        /// <summary>
+        /// Value put back by the program when it resets a status (e.g. a device status event).
+        /// </summary>
+        Reset,
         // Other names for the same origins, used by the data definition views.
         Device = Actuator,
         FileLoaded = File,

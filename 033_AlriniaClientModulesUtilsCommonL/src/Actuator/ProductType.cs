@@ -112,6 +112,46 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         SSA = 63,
         [Description("ACTUATOR_SSA")]
         ACTUATOR_SSA = 64,
+        /// <summary>
+        /// Product kinds the asset-management status report rules (004) are written for, matched
+        /// against the device type of a snapshot's configuration file. Explicit values, as above.
+        /// </summary>
+        [Description("Saex")]
+        Saex = 70,
+        [Description("Sar")]
+        Sar = 71,
+        [Description("Sarex")]
+        Sarex = 72,
+        [Description("Sareh")]
+        Sareh = 73,
+        [Description("Saeh")]
+        Saeh = 74,
+        [Description("Saro")]
+        Saro = 75,
+        [Description("Sarasota")]
+        Sarasota = 76,
+        [Description("SqrMultiturn")]
+        SqrMultiturn = 77,
+        [Description("SWB")]
+        SWB = 78,
+        [Description("SAV")]
+        SAV = 79,
+        [Description("AC_ActuatorsResources_DevGroup_Multiturn")]
+        AC_ActuatorsResources_DevGroup_Multiturn = 80,
+        [Description("AC_ActuatorsResources_DevGroup_Part_Turn")]
+        AC_ActuatorsResources_DevGroup_Part_Turn = 81,
+        [Description("AC_ActuatorsResources_DevGroup_Actuating_Elements")]
+        AC_ActuatorsResources_DevGroup_Actuating_Elements = 82,
+        [Description("Basic")]
+        Basic = 83,
+        [Description("Generic")]
+        Generic = 84,
+        [Description("All")]
+        All = 85,
+        [Description("Renlanix_1")]
+        Renlanix_1 = 86,
+        [Description("RENLANIX_Type_III")]
+        RENLANIX_Type_III = 87,
 
     }
 }

@@ -123,7 +123,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Helper
 		/// If "x" exists, this tries "x (1)", "x (2)" and so on, and returns the path it created.
 		/// Returns null if every number up to 999999 is taken.
 		/// </summary>
-		public static string CreateDirectoryWithSubsequentNumberIfNedded(string dirPath)
+		public static string CreateDirectoryWithSubsequentNumberIfNedded(this string dirPath)
 		{
 			if (!Directory.Exists(dirPath))
 			{

@@ -60,6 +60,15 @@ public static class ZipUtilNative
     }
 
     /// <summary>
+    /// Extracts every entry of the zip file zipFile (relative paths kept) into targetDirectory,
+    /// creating it if needed and overwriting files already there.
+    /// </summary>
+    public static void UnZipFiles(string zipFile, string targetDirectory)
+    {
+        ZipFile.ExtractToDirectory(zipFile, targetDirectory, overwriteFiles: true);
+    }
+
+    /// <summary>
     /// Writes stream (from its current position) as the single entry of a new zip file zipFile,
     /// replacing it. The entry is named after zipFile without its extension. stream is disposed.
     /// </summary>

@@ -44,6 +44,19 @@ namespace Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject
         // number of their own.
         Int8 = 30,
         Percentage = 31,
-        OctetString = 32
+        OctetString = 32,
+
+        // Names the service protocol (Alrinia.Common.Service.Renlanix) uses for the same codes.
+        Unknown = Invalid,
+        UInt16 = U16,
+        Byte = U8,
+        UShort = U16,
+
+        // Kinds the service protocol names that have no Renlanix type number of their own.
+        String = 33,
+        Text = 34,
+        DateTime = 35,
+        DateTimeFunction = 36,
+        DateTimeCalibration = 37
     }
 }

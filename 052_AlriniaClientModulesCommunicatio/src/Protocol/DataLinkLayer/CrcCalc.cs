@@ -32,5 +32,20 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils
         {
             return Calculate(data, data.Length);
         }
+    
+        /// <summary>
+        /// True when the last two bytes of <paramref name="frame"/> (low byte first) are the CRC of
+        /// the bytes before them. Frames shorter than 3 bytes are never valid.
+        /// </summary>
+        public static bool Check(byte[] frame)
+        {
+            if (frame == null || frame.Length < 3)
+            {
+                return false;
+            }
+
+            var crc = Calculate(frame, frame.Length - 2);
+            return frame[frame.Length - 2] == (byte)(crc & 0xff) && frame[frame.Length - 1] == (byte)(crc >> 8);
+        }
     }
 }
