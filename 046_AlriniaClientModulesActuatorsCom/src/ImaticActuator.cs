@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
@@ -23,6 +24,7 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Proto;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
+using ActuatorInfoService = Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Requests;
@@ -84,7 +86,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic
     public ImaticActuator(ActuatorInfoService.ActuatorInfo info, IActuatorAuthorization authorization,
       IImaticCommunicationManager communicationManager, ImaticDataDefinitionService dataDefinitionService,
       IDeviceConnection connection)
-      : base(ProductType.Imatic, info, authorization, dataDefinitionService)
+      : base(ProductType.iMatic, info, authorization, dataDefinitionService)
     {
       Connection = connection;
       CommunicationManager = communicationManager;
@@ -92,7 +94,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic
       // Any communication error triggers a full disconnect on the main thread, which pauses the
       // manager and disposes this actuator, including the connection.
       _errorSub = CommunicationManager.CommunicationErrorObs
-        .ObserveOn(RxApp.MainThreadScheduler)
+        .ObserveOn(MainThreadHelper.MainThreadScheduler)
         .Subscribe(_ => DisconnectAsync())
         .DisposeWith(_compositeDisposable);
 
@@ -141,15 +143,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic
       ActuatorMetadata = Observable.Create<ImaticActuatorMetadata>(observer =>
       {
         return Observable.CombineLatest(
-            DataDefinitionFacade.TagKKS.Value.ValueObs.GetSubject()
-              .Select(_ => DataDefinitionFacade.TagKKS.WhenAnyValue(x => x.Value))
-              .Switch(),
-            DataDefinitionFacade.ActuatorSerialNumber.Value.ValueObs.GetSubject()
-              .Select(_ => DataDefinitionFacade.ActuatorSerialNumber.WhenAnyValue(x => x.Value))
-              .Switch(),
-            DataDefinitionFacade.CommissionNumber.Value.ValueObs.GetSubject()
-              .Select(_ => DataDefinitionFacade.CommissionNumber.WhenAnyValue(x => x.Value))
-              .Switch(),
+            Observable.Switch(DataDefinitionFacade.TagKKS.Value.ValueObs.GetSubject()
+              .Select(_ => DataDefinitionFacade.TagKKS.WhenAnyValue(x => x.Value))),
+            Observable.Switch(DataDefinitionFacade.ActuatorSerialNumber.Value.ValueObs.GetSubject()
+              .Select(_ => DataDefinitionFacade.ActuatorSerialNumber.WhenAnyValue(x => x.Value))),
+            Observable.Switch(DataDefinitionFacade.CommissionNumber.Value.ValueObs.GetSubject()
+              .Select(_ => DataDefinitionFacade.CommissionNumber.WhenAnyValue(x => x.Value))),
             (tag, serial, commission) =>
               new ImaticActuatorMetadata(tag.Value, serial.Value, commission.Value))
           .Subscribe(observer);

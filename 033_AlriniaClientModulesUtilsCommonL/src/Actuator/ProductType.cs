@@ -153,5 +153,26 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         [Description("RENLANIX_Type_III")]
         RENLANIX_Type_III = 87,
 
+        // Renlanix firmware update: products with a firmware entry of their own (AB_ACExC2 has a
+        // fixed logic version, CC400 an integrated module, CC500 selects the MWG image).
+        [Description("AB_ACExC2")]
+        AB_ACExC2 = 88,
+        [Description("CC400")]
+        CC400 = 89,
+        [Description("CC500")]
+        CC500 = 90,
+
+        // Device classes a snapshot file records as its device type.
+        [Description("Actuator")]
+        Actuator = 91,
+        [Description("IO")]
+        IO = 92,
+        [Description("MobileActuator")]
+        MobileActuator = 93,
+        [Description("Bus")]
+        Bus = 94,
+        [Description("MotionControl")]
+        MotionControl = 95,
+
     }
 }

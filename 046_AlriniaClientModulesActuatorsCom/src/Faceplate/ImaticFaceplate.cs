@@ -22,6 +22,7 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Protocol.Models;
 using Alrinia.Client.Modules.Communication.Imatic.Protocol;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using ReactiveUI;
@@ -87,6 +88,48 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate
 
             return SendRemoteControlCommand(RemoteControlCommand.Stop)
                 .ToTask();
+        }
+
+        /// <summary>
+        /// Starts driving open: the open command is repeated until StopAsync (or another drive
+        /// command) ends it; the running state is cleared then. Returns the device's first answer;
+        /// a refused first command stops the repetition at once.
+        /// </summary>
+        public Task<bool> OpenAsync()
+        {
+            return DriveAsync(RemoteControlCommand.Open, _isRunningOpenController, "OpenAsync", ResetOpenRunning);
+        }
+
+        public Task<bool> CloseAsync()
+        {
+            return DriveAsync(RemoteControlCommand.Close, _isRunningCloseController, "CloseAsync", ResetCloseRunning);
+        }
+
+        /// <summary>
+        /// Acknowledges the device's faults by writing the fault acknowledge object.
+        /// </summary>
+        public async Task<bool> ResetAsync()
+        {
+            DataDefinitionFacade.FaultAcknowledge.ValueAbstract.SetValueBase("1", OriginOfValue.FromMultipleObjectsValue);
+            return await DataDefinitionFacade.FaultAcknowledge.WriteValueAsync();
+        }
+
+        private async Task<bool> DriveAsync(RemoteControlCommand command, BehaviorSubjectEx<bool?> runningController, string caller, Action resetRunning)
+        {
+            ResetOpenRunning();
+            ResetCloseRunning();
+
+            var observable = CreateRemoteControlObservableAndSubscribe(command);
+            runningController.GetSubject(caller).OnNext(true);
+            _currentDriveCommandObservable.Add(System.Reactive.Disposables.Disposable.Create(resetRunning));
+
+            var accepted = await observable.FirstOrDefaultAsync();
+            if (!accepted)
+            {
+                _currentDriveCommandObservable?.Dispose();
+            }
+
+            return accepted;
         }
 
         private void ResetCloseRunning()
@@ -213,10 +256,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate
         {
             switch (info.ProtocolVersion)
             {
-                case ProtocolVersion.Imatic:
+                case ProtocolVersion.Legacy:
                     return new ImaticFaceplateLegacy(facade,
                         (ImaticLegacyCommunicationManager) communicationManager);
-                case ProtocolVersion.ImaticProtobuf:
+                case ProtocolVersion.Protobuf:
                     return new ImaticFaceplateV2(facade,
                         (ImaticProtobufCommunicationManager) communicationManager);
                 default:

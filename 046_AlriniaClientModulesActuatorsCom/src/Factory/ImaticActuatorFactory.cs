@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
+using ActuatorInfoService = Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
@@ -20,7 +21,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Factory
     {
         public static async Task<ImaticActuator> CreateAsync(ActuatorInfoService.ActuatorInfo info, IDeviceConnection connection, string dataDefinitionPath = null)
         {
-            if (info.DeviceIdentType.MapToProductType() != Utils.Common.Logic.Actuator.ProductType.Iml)
+            if (info.DeviceIdentType.MapToProductType() != Utils.Common.Logic.Actuator.ProductType.iMatic)
             {
                 throw new ArgumentException("Imatic factory supports only DeviceIdentType.Imatic!");
             }
@@ -33,7 +34,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Factory
             var end = info.DataDefinitionVersion?.Length > 10 ? info.DataDefinitionVersion.Substring(0, 10) : info.DataDefinitionVersion;
 
             var dataDefinitionStreamProvider = new DataDefinitionStreamProviderImatic();
-            await dataDefinition.LoadAsync(dataDefinitionStreamProvider, end, dataDefinitionPath: dataDefinitionPath);
+            await dataDefinition.LoadAsync(dataDefinitionStreamProvider, end, cachePath: dataDefinitionPath);
 
             // The repository services need the finished actuator, so they are attached after it is
             // built.

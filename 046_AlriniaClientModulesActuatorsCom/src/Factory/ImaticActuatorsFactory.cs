@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Factory;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
+using ActuatorInfoService = Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 
@@ -22,7 +23,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Factory
 
         public bool IsSupported(ActuatorInfoService.ActuatorInfo info)
         {
-            if (info.DeviceIdentType.MapToProductType() == Utils.Common.Logic.Actuator.ProductType.Iml)
+            if (info.DeviceIdentType.MapToProductType() == Utils.Common.Logic.Actuator.ProductType.iMatic)
             {
                 return true;
             }

@@ -3,7 +3,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition.DataObjects;
-using Alrinia.Client.Modules.Utils.Common.Logic.Instrumentation.Serilog;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

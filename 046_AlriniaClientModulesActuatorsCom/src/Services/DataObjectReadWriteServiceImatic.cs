@@ -56,7 +56,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
                             await communicationManager.SendAsync(new Communication.Common.Logic.Imatic.Legacy.Requests.RequestReadDataObject(ido.Slot, ido.Index, ido.StructIndex), cancellationToken);
 
                         response = responseTask as Communication.Common.Logic.Imatic.Legacy.Responses.ResponseReadDataObject;
-                        if (response?.Code == Communication.Common.Logic.Imatic.Legacy.Responses.ReadDataObjectResponseCode.Success)
+                        if (response?.Code == Communication.Common.Logic.Imatic.Legacy.Responses.ReadDataObjectResponseCode.Ack)
                         {
                             return new ReadValueResultByteArray(response.Value, CommunicationError.Success);
                         }
@@ -84,7 +84,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
                     // alongside the error.
                     if (response != null)
                     {
-                        if (response.Code == Communication.Common.Logic.Imatic.Legacy.Responses.ReadDataObjectResponseCode.Success)
+                        if (response.Code == Communication.Common.Logic.Imatic.Legacy.Responses.ReadDataObjectResponseCode.Ack)
                         {
                             return new ReadValueResultByteArray(response.Value, CommunicationError.Success);
                         }
@@ -173,9 +173,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
                 var responseTask =
                     await communicationManager.SendAsync(
                         new Communication.Common.Logic.Imatic.Legacy.Requests.RequestWriteDataObject(ido.Slot, ido.Index,
-                            ido.StructIndex, valueBytes), cancellationToken);
+                            valueBytes, ido.StructIndex), cancellationToken);
 
-                if (responseTask is Communication.Common.Logic.Imatic.Legacy.Responses.ResponseWriteDataObject response && response.Code == Communication.Common.Logic.Imatic.Legacy.Responses.WriteDataObjectResponseCode.Success)
+                if (responseTask is Communication.Common.Logic.Imatic.Legacy.Responses.ResponseWriteDataObject response && response.Code == Communication.Common.Logic.Imatic.Legacy.Responses.WriteDataObjectResponseCode.Ack)
                 {
                     return true;
                 }

@@ -281,8 +281,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
 
             var connectedHardware = response.Info.ConnectedTargets;
 
+            // This protocol version lists the connected targets only, without their firmware
+            // versions.
             return connectedHardware.Select(x =>
-                new ConnectedHardware(ConvertToTarget(x.Target), x.FirmwareVersion)
+                new ConnectedHardware(ConvertToTarget(x), null)
             ).ToList();
         }
 

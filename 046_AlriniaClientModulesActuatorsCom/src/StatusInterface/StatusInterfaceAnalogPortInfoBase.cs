@@ -3,10 +3,8 @@ using System.Reactive.Linq;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.StatusInterface;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects.Reference;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
-using Alrinia.Client.Modules.Utils.Common.Logic.Rx.DisposableValues;
 using Serilog;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface

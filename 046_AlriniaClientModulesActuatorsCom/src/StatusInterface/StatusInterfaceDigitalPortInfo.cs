@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.StatusInterface;
@@ -39,7 +40,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
             {
                 //If signalList.value.Selected is changed update subject
                 signal.Value.SelectedValueObs.GetSubject()
-                    .ObserveOn(RxApp.MainThreadScheduler)
+                    .ObserveOn(MainThreadHelper.MainThreadScheduler)
                     .Subscribe(x => _signalTextSub.GetSubject().OnNext(x?.ValueListItem?.DisplayName ?? ""))
                     .DisposeWith(CompositeDisposable);
             }
@@ -49,7 +50,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
                 // Logic value 0 maps to NormallyClosed and 1 to NormallyOpen; any other or missing
                 // value falls back to Positive.
                 Polarity = logic.Value.SelectedValueObs.GetSubject()
-                    .ObserveOn(RxApp.MainThreadScheduler)
+                    .ObserveOn(MainThreadHelper.MainThreadScheduler)
                     .Select(x =>
                         x?.ValueListItem.Value switch
                         {

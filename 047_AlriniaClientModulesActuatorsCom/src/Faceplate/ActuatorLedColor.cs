@@ -16,6 +16,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
         Violet,
         Orange,
         White,
-        DarkRed
+        DarkRed,
+        // Colours of the Renlanix LED converters; None and Black both show an LED that is off.
+        None,
+        Black,
+        Turquoise,
+        LightBlue,
+        Gray
     }
 }

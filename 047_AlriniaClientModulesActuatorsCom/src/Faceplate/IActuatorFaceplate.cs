@@ -22,7 +22,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
         /// <summary>
         /// Seven: remote mode was lost because the actuator was switched to local mode.
         /// </summary>
-        RemoteModeLostDueToActuatorLocalMode
+        RemoteModeLostDueToActuatorLocalMode,
+
+        /// <summary>
+        /// Renlanix: the selector switch position does not allow remote control (No), or the
+        /// current operation mode is not one the service may switch (CannotBeSet).
+        /// </summary>
+        No,
+        CannotBeSet
     }
 
     public interface IActuatorFaceplate : IDisposable

@@ -14,6 +14,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Operati
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects;
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade;
     using ReactiveUI;
+    using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 
     /// <summary>
     /// Exposes the selectable operation modes of an Imatic actuator and reads or writes the mode
@@ -43,7 +44,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Operati
             {
                 // Mode changes are allowed only while the raw object is writable; without a raw
                 // object they are never allowed.
-                CanChangeMode = facade.OperationModeRaw.Value.IsReadOnlyObs
+                CanChangeMode = facade.OperationModeRaw.Value.IsReadOnlyObs.GetSubject()
                     .Select(x => !x);
             }
             else
@@ -65,8 +66,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Operati
 
             // Marshalled to the UI thread because consumers bind CurrentItem directly; a null
             // selection maps to a null item.
-            CurrentItem = facade.OperationMode.Value.SelectedValueObs
-                .ObserveOn(RxApp.MainThreadScheduler)
+            CurrentItem = facade.OperationMode.Value.SelectedValueObs.GetSubject()
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Select(x => ToOperationModeItem(x?.ValueListItem));
 
             OperationModeSwitchDataObject = facade.OperationMode.Value;

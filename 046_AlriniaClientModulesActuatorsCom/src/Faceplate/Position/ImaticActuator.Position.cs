@@ -88,7 +88,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Positio
                 _facade.ITFIN.PollingInterval = ImaticActuator.DefaultPollingInterval;
                 // The ITFIN pipeline is built and discarded, so nothing subscribes to it; ITFIN is
                 // still added to the monitored list, so its polling starts in Init.
-                _ = _facade.ITFIN.Value.ValueObs
+                _ = _facade.ITFIN.Value.ValueObs.GetSubject()
                 .ObserveOn(System.Reactive.Concurrency.TaskPoolScheduler.Default)
                 .Select(x => new ProcessDataITFIN(x))
                 .ReusableReplay(1)
@@ -99,7 +99,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Positio
 
             // Null raw data yields a null position; any exception while decoding the array is
             // swallowed and also yields null, so a bad reading never faults the stream.
-            CurrentPosition = _facade.ActualValueArray.Value.ValueObs
+            CurrentPosition = _facade.ActualValueArray.Value.ValueObs.GetSubject()
                 .Select(x => x != null ? new ActualValueArray(x) : null)
                 .Select(x =>
                 {
@@ -121,14 +121,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Positio
             // matching data object, so consumers must check for null before subscribing.
             if (facade.PositionUnit != null)
             {
-                PositionUnit = facade.PositionUnit.Value.ValueBaseObs
+                PositionUnit = facade.PositionUnit.Value.ValueBaseObs.GetSubject()
                     .Select(x => facade.PositionUnit.Value.GetDisplayValue(x, false, System.Globalization.CultureInfo.CurrentUICulture));
             }
 
             if (facade.PositionDecimalPlaces != null)
             {
                 // A missing value falls back to 0 decimal places.
-                PositionDecimalPlaces = facade.PositionDecimalPlaces.Value.ValueBaseObs
+                PositionDecimalPlaces = facade.PositionDecimalPlaces.Value.ValueBaseObs.GetSubject()
                     .Select(x => x != null ? System.Convert.ToUInt32(x.Value) : (uint)0);
             }
 
@@ -136,20 +136,20 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Positio
             {
                 // A missing reading falls back to 0 for the low limit and 100 for the high limit,
                 // so an unread range shows as 0 to 100.
-                PositionValueLowLimit = facade.PositionValueLowLimit.Value.ValueBaseObs
+                PositionValueLowLimit = facade.PositionValueLowLimit.Value.ValueBaseObs.GetSubject()
                     .Select(x => x != null ? System.Convert.ToDecimal(x.Value) : 0);
             }
 
             if (facade.PositionValueHighLimit != null)
             {
-                PositionValueHighLimit = facade.PositionValueHighLimit.Value.ValueBaseObs
+                PositionValueHighLimit = facade.PositionValueHighLimit.Value.ValueBaseObs.GetSubject()
                     .Select(x => x != null ? System.Convert.ToDecimal(x.Value) : 100);
             }
 
             if (facade.LimitPosition != null)
             {
                 // True only when the raw value is exactly 1; null or any other value gives false.
-                LimitPosition = facade.LimitPosition.Value.ValueBaseObs
+                LimitPosition = facade.LimitPosition.Value.ValueBaseObs.GetSubject()
                     .Select(x => x != null && x == 1);
             }
 
@@ -162,13 +162,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Positio
             EndPositionOpenDataObject = facade.SwitchingOffMode;
             EndPositionCloseDataObject = facade.SwitchingOffMode;
 
-            EndPositionOpenType = facade.SwitchingOffMode.Value.ValueObs.Select(GetEndPositionOpenType);
+            EndPositionOpenType = facade.SwitchingOffMode.Value.ValueObs.GetSubject().Select(GetEndPositionOpenType);
 
-            EndPositionCloseType = facade.SwitchingOffMode.Value.ValueObs.Select(GetEndPositionCloseType);
+            EndPositionCloseType = facade.SwitchingOffMode.Value.ValueObs.GetSubject().Select(GetEndPositionCloseType);
 
             // Both value-list items use the close-type mapping.
-            EndPositionOpenValueListItem = facade.SwitchingOffMode.Value.ValueObs.Select(GetEndPositionCloseType);
-            EndPositionCloseValueListItem = facade.SwitchingOffMode.Value.ValueObs.Select(GetEndPositionCloseType);
+            EndPositionOpenValueListItem = facade.SwitchingOffMode.Value.ValueObs.GetSubject().Select(GetEndPositionCloseType);
+            EndPositionCloseValueListItem = facade.SwitchingOffMode.Value.ValueObs.GetSubject().Select(GetEndPositionCloseType);
 
             CanSetEndPositions = Observable.Return(CanSetEndpoints.Cancel);
 

@@ -12,6 +12,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 	{
 		private readonly ImaticLegacyCommunicationManager _communicationManager;
 
+		public BasePlateApplicationUpdater(ImaticLegacyCommunicationManager communicationManager)
+		{
+			_communicationManager = communicationManager ?? throw new ArgumentNullException(nameof(communicationManager));
+		}
+
 		public override List<ImaticDeviceType> DeviceTypes => ImaticFirmwareUpdateInfo.UpdateableBasePlates;
 
 		public override List<FirmwareType> FirmwareTypes { get; } = new List<FirmwareType>

@@ -14,6 +14,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 public class BasePlateBootloaderUpdater : TargetUpdaterBase {
     private readonly ImaticLegacyCommunicationManager _communicationManager;
 
+    public BasePlateBootloaderUpdater(ImaticLegacyCommunicationManager communicationManager) {
+        _communicationManager = communicationManager ?? throw new ArgumentNullException(nameof(communicationManager));
+    }
+
     public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType> { ImaticDeviceType.DraftModule1, ImaticDeviceType.DraftModule2 };
     public override List<FirmwareType> FirmwareTypes { get; } = new List<FirmwareType> { FirmwareType.InitialImageGroup1, FirmwareType.InitialImageGroup2, FirmwareType.InitialImageGroup3,
                                                                                          FirmwareType.InitialImageGroup4, FirmwareType.UpdateImageGroup1, FirmwareType.UpdateImageGroup2,

@@ -26,6 +26,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
     {
         private readonly ImaticLegacyCommunicationManager _communicationManager;
 
+        public InterfaceApplicationUpdater(ImaticLegacyCommunicationManager communicationManager)
+        {
+            _communicationManager = communicationManager ?? throw new ArgumentNullException(nameof(communicationManager));
+        }
+
         public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType>
         {
             ImaticDeviceType.BaseboardPlate,
@@ -68,7 +73,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                     throw new FileNotFoundException(str, directoryPath);
                 }
 
-                LogToUserInterface("Switching to communication entry point...", MessageType.INFO);
+                LogToUserInterface("Switching to communication entry point...", MessageType.Info);
                 // Early returns before the transfer end the sequence without OnCompleted or
                 // OnError, so subscribers see neither completion nor error.
                 if (!await _communicationManager.NavigateToEntryPointAsync() || cancellationToken.IsCancellationRequested)
@@ -76,7 +81,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                     return;
                 }
 
-                LogToUserInterface("Connecting to interface board...", MessageType.INFO);
+                LogToUserInterface("Connecting to interface board...", MessageType.Info);
                 // Display plates sit behind the base plate, so binary mode is left and the base
                 // plate is dialed through first. Other devices reach the interface directly.
                 if ((await _communicationManager.SendPingAsync(500)).DeviceType.IsDisplayPlate())
@@ -121,7 +126,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
                 try
                 {
-                    LogToUserInterface("Transferring firmware file...", MessageType.INFO);
+                    LogToUserInterface("Transferring firmware file...", MessageType.Info);
 
                     // The error handler is empty because failures surface through the await on the
                     // next line and are caught below.
@@ -138,19 +143,19 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
                     // AIR memory must be prepared before the helper file is sent. A missing or
                     // negative response aborts the update.
-                    LogToUserInterface("Prepairing AIR memory...", MessageType.INFO);
+                    LogToUserInterface("Prepairing AIR memory...", MessageType.Info);
                     var responsePrepareAirMemory =
                         (ResponsePrepareAirMemory?)await _communicationManager.SendAsync(new RequestPrepareAirMemory());
 
                     if (responsePrepareAirMemory == null || !responsePrepareAirMemory.Success)
                     {
-                        LogToUserInterface($"Negative response received {responsePrepareAirMemory}...", MessageType.ERROR);
+                        LogToUserInterface($"Negative response received {responsePrepareAirMemory}...", MessageType.Error);
                         throw new InvalidProgramException("Error while preparing AIR memory!");
                     }
 
                     cancellationToken.ThrowIfCancellationRequested();
 
-                    LogToUserInterface("Transferring RAM application file...", MessageType.INFO);
+                    LogToUserInterface("Transferring RAM application file...", MessageType.Info);
 
                     disposable = hexFileTransfer.Subscribe(observer.OnNext, _ => { });
 
@@ -163,13 +168,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                     cancellationToken.ThrowIfCancellationRequested();
 
                     // The helper is started only after its CRC has been confirmed by the device.
-                    LogToUserInterface("Checking CRC...", MessageType.INFO);
+                    LogToUserInterface("Checking CRC...", MessageType.Info);
                     var responseCheckAirCrc =
                         (ResponseCheckAirCrc?)await _communicationManager.SendAsync(new RequestCheckAirCrc());
 
                     if (responseCheckAirCrc == null || !responseCheckAirCrc.Success)
                     {
-                        LogToUserInterface($"Negative response received {responseCheckAirCrc}...", MessageType.ERROR);
+                        LogToUserInterface($"Negative response received {responseCheckAirCrc}...", MessageType.Error);
                         throw new InvalidProgramException("Error while checking AIR CRC!");
                     }
                     

@@ -10,7 +10,6 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses;
-using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Testing;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 

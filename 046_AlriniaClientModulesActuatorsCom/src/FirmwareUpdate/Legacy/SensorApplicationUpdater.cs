@@ -11,9 +11,7 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.IntelHex;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses;
-using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Legacy;
 using Alrinia.Client.Modules.Utils.Common.Logic.Handler;
-using Alrinia.Client.Modules.Utils.Common.Logic.Upload;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Misc;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Legacy
@@ -37,6 +35,21 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
         public override List<FirmwareType> FirmwareTypes { get; }
 
         public override bool UsesCommunicationManager { get; }
+
+        /// <summary>
+        /// Serves the application of the sensor (encoder) plates, reached through the serial
+        /// routing protocol of the logic board.
+        /// </summary>
+        public SensorApplicationUpdater(ImaticLegacyCommunicationManager communicationManager)
+        {
+            _communicationManager = communicationManager ?? throw new ArgumentNullException(nameof(communicationManager));
+            DeviceTypes = new List<ImaticDeviceType>
+            {
+                ImaticDeviceType.IMC06, ImaticDeviceType.IMC16, ImaticDeviceType.MWG_SD, ImaticDeviceType.MWG_ST
+            };
+            FirmwareTypes = new List<FirmwareType> { FirmwareType.Application };
+            UsesCommunicationManager = true;
+        }
 
         /// <summary>
         /// The work runs once per subscription; Publish().RefCount() lets several subscribers share
@@ -72,7 +85,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                             inStream.Dispose();
                         }
 
-                        LogToUserInterface("Switching to communication entry point...", MessageType.Information);
+                        LogToUserInterface("Switching to communication entry point...", MessageType.Info);
 
                         if (!await _communicationManager.NavigateToEntryPointAsync())
                         {
@@ -81,7 +94,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                         }
 
                         // Prepare target for download
-                        LogToUserInterface("Preparing target for download...", MessageType.Information);
+                        LogToUserInterface("Preparing target for download...", MessageType.Info);
                         var info = new FileInfo(dataFile);
 
                         // The announced file_size must match the bytes sent later, so the size is
@@ -123,14 +136,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                         byte destAdr = 0x01;
                         if (!string.IsNullOrEmpty(articleNumber))
                         {
-                            LogToUserInterface("Logic board article number: " + articleNumber, MessageType.Information);
+                            LogToUserInterface("Logic board article number: " + articleNumber, MessageType.Info);
 
                             // Logic boards with this article number forward the update to address
                             // 0x02.
                             if (articleNumber.Contains("Z141.765"))
                             {
                                 destAdr = 0x02;
-                                LogToUserInterface("Rerouting communication to LCS", MessageType.Information);
+                                LogToUserInterface("Rerouting communication to LCS", MessageType.Info);
                             }
                         }
                         else
@@ -159,7 +172,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                             // payload without a null check, so a missing reply throws and ends the
                             // update with that exception.
                             articleNumber = Encoding.ASCII.GetString(resp4.Payload, 24, 20).Trim();
-                            LogToUserInterface("LCS board article number: " + articleNumber, MessageType.Information);
+                            LogToUserInterface("LCS board article number: " + articleNumber, MessageType.Info);
 
                             resp4 = await _communicationManager.SendRoutingCommand4Byte(destAdr, 0x60, (byte)payloadBytes.Length, payloadBytes);
                             if (resp4 == null || resp4.PlId != 0x7F)
@@ -171,7 +184,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
 
                         // Transfer file in dedicated self-describing packages
-                        LogToUserInterface("Starting Firmware file transfer...", MessageType.Information);
+                        LogToUserInterface("Starting Firmware file transfer...", MessageType.Info);
 
                         using var stream = info.OpenRead();
 
@@ -248,7 +261,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
                         // Check firmware
                         observer.OnNext(new UpdateProgress(0.5));
-                        LogToUserInterface("Checking firmware integrity...", MessageType.Information);
+                        LogToUserInterface("Checking firmware integrity...", MessageType.Info);
 
                         // Up to 3 integrity checks with a 2000 ms timeout. The loop leaves retry
                         // at 0 only when every attempt failed.
@@ -281,7 +294,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                         }
 
                         // Get commit status and current progress
-                        LogToUserInterface("Transferring firmware to target. Do not power off the device!", MessageType.Information);
+                        LogToUserInterface("Transferring firmware to target. Do not power off the device!", MessageType.Info);
 
                         // Commit start (0x63) is tried up to 5 times and uses the same
                         // retry-exhaustion test as the check step.

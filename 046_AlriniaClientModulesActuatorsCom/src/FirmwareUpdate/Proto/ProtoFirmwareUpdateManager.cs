@@ -161,7 +161,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Pr
                   }
                 });
 
-              if (response.FirmwareUpdate.Code != FirmwareUpdateResponseCode.Ok)
+              if (response.FirmwareUpdate.Code != FirmwareUpdateResponseCode.Accepted)
               {
                 LogToUserInterface(
                   $"Received negative response {response.FirmwareUpdate.Code}",
@@ -229,7 +229,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Pr
 
                   // Any code other than Updating ends the loop; only UpdateFailed turns it into an
                   // error, every other code counts as success.
-                  isUpdating = code == StatusResponseCode.Updating;
+                  isUpdating = code == StatusResponseCode.Pending;
 
                   if (isUpdating)
                   {
@@ -238,7 +238,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Pr
                     observer.OnNext(
                       new UpdateProgress(0.5 + (response.FirmwareUpdateStatus.Progress/2000.0)));
                   }
-                  else if (code == StatusResponseCode.UpdateFailed)
+                  else if (code == StatusResponseCode.Failed)
                   {
                     LogToUserInterface("Actuator firmware update failed!", MessageType.Error);
 

@@ -15,5 +15,11 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
         /// </summary>
         IObservable<byte[]> ReadObs { get; set; }
         IObservable<byte[]> WriteObs { get; set; }
+
+        /// <summary>
+        /// True while the manager runs (not paused); communication errors as they happen.
+        /// </summary>
+        IObservable<bool> IsRunningObs { get; }
+        IObservable<CommunicationErrorEventArgs> CommunicationErrorObs { get; }
     }
 }

@@ -17,7 +17,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy
     /// when the request's PreferredTimeout (else ResponseTimeout seconds) passes without new bytes.
     /// The last ping tells the operator mode and the device type.
     /// </summary>
-    public class ImaticLegacyCommunicationManager : ImaticCommunicationManager<Request, Response>
+    public partial class ImaticLegacyCommunicationManager : ImaticCommunicationManager<Request, Response>
     {
         private readonly LegacyProtocolInterpreter _interpreter;
         private readonly bool _disposeStreams;
@@ -99,7 +99,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy
         /// <summary>
         /// Pings the device and remembers its operator mode and device type; null when no reply.
         /// </summary>
-        public async Task<PingResponse> SendPingAsync(int timeoutMilliseconds)
+        public async Task<PingResponse> SendPingAsync(int timeoutMilliseconds = 500)
         {
             var response = await SendAsync(new RequestPing { PreferredTimeout = TimeSpan.FromMilliseconds(timeoutMilliseconds) }) as PingResponse;
             if (response?.Code == PingResponseCode.Ok)
@@ -130,8 +130,15 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy
             return (await SendPingAsync(500))?.OperatorMode is ImaticOperatorMode.Operator;
         }
 
+        /// <summary>
+        /// In the bootloader binary mode is entered with the bootloader's own command, answered
+        /// with 0x77; there the operator mode stays Bootloader.
+        /// </summary>
         public async Task<bool> EnterBinaryModeAsync()
         {
+            if (OperatorMode == ImaticOperatorMode.Bootloader)
+                return (await SendAsync(new RequestEnterBootloaderBinaryMode()) as ResponseEnterBootloaderBinaryMode)?.Success == true;
+
             await SendAsync(new RequestEnterBinaryMode());
             return (await SendPingAsync(500))?.OperatorMode is ImaticOperatorMode.Binary;
         }

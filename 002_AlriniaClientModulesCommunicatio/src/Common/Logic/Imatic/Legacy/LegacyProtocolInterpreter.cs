@@ -132,6 +132,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy
                     return ResponseEnterBootloaderBinaryMode.IsCompleted(data) ? ResponseEnterBootloaderBinaryMode.Parse(data) : null;
                 case RequestEraseFlash _:
                 case RequestConfirmEraseFlash _:
+                case RequestBurnBootloader _:
                     return ResponseEraseFlash.IsCompleted(data) ? ResponseEraseFlash.Parse(data) : null;
                 case RequestStartApplication _:
                     return ResponseStartApplication.IsCompleted(data) ? new ResponseStartApplication() : null;
@@ -149,6 +150,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy
                     return ResponseOperatorCommand.IsCompleted(data, operatorCommand.ExpectedResponse) ? ResponseOperatorCommand.Parse(data) : null;
                 case RequestPrepareAirMemory _:
                     return ResponsePrepareAirMemory.IsCompleted(data) ? ResponsePrepareAirMemory.Parse(data) : null;
+                case RequestCheckAirCrc _:
+                    return ResponseCheckAirCrc.IsCompleted(data) ? ResponseCheckAirCrc.Parse(data) : null;
                 case RequestStartAirOperation _:
                     return ResponseStartAirOperation.IsCompleted(data) ? ResponseStartAirOperation.Parse(data) : null;
                 case RequestRoutingFrame4Byte _:

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Legacy;
+using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
+using Xunit;
+
+namespace Alrinia.Tests.ActuatorsImatic
+{
+    public class ImaticFirmwareUpdateTests
+    {
+        private static readonly string[] HexLines =
+        {
+            ":020000040800F2",
+            ":10000000FA00000102030405060708090A0B0C0DA5",
+            ":00000001FF"
+        };
+
+        private static string WriteHexFile()
+        {
+            var path = Path.Combine(Path.GetTempPath(), "046_" + Guid.NewGuid().ToString("N") + ".hex");
+            File.WriteAllLines(path, HexLines);
+            return path;
+        }
+
+        private static ImaticLegacyCommunicationManager Manager(BootloaderStandInDevice device)
+            => ImaticLegacyCommunicationManager.Create(device.HostIn, device.HostOut, true, true, "T");
+
+        [Fact]
+        public async Task DisplayPlateBootloaderUpdate_SendsEveryLine_BurnsAndRestartsTheApplication()
+        {
+            var device = new BootloaderStandInDevice();
+            var file = WriteHexFile();
+            using var manager = Manager(device);
+            await manager.SendPingAsync(500);
+
+            var progress = await new DisplayPlateBootloaderUpdater(manager).Update(file).ToList();
+
+            Assert.Equal(HexLines.Length, device.Flash.Count);
+            Assert.Equal(HexLines[1].Length / 2 + 1, device.Flash[1].Length);
+            Assert.True(device.Burned);
+            Assert.True(device.ApplicationStarted);
+            Assert.Equal(0.0, progress.First().Progress);
+            Assert.Equal(1.0, progress.Last().Progress);
+        }
+
+        [Fact]
+        public async Task DisplayPlateBootloaderUpdate_RefusedLine_FailsAfterRestartingTheApplication()
+        {
+            var device = new BootloaderStandInDevice { RefuseLine = 1 };
+            var file = WriteHexFile();
+            using var manager = Manager(device);
+            await manager.SendPingAsync(500);
+
+            var error = await Assert.ThrowsAsync<InvalidOperationException>(async () => await new DisplayPlateBootloaderUpdater(manager).Update(file).ToList());
+
+            Assert.Contains("ErrorCrc", error.Message);
+            Assert.False(device.Burned);
+            Assert.True(device.ApplicationStarted);
+        }
+
+        [Fact]
+        public void LegacyManager_UpdateOfUnservedBoard_IsRefusedAtTheCall()
+        {
+            var device = new BootloaderStandInDevice();
+            using var manager = Manager(device);
+            var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
+
+            Assert.Throws<NotSupportedException>(() => updateManager.Update("x.hex",
+                Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models.ImaticDeviceType.Undefined,
+                Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models.FirmwareType.Application));
+        }
+
+        [Theory]
+        [InlineData("V2.15.37", "V2.15.37", true)]
+        [InlineData("V2.15.37b", "V2.15.37a", true)]
+        [InlineData("V2.15.37", "V2.15.37a", false)]
+        [InlineData("V2.14.99", "V2.15.0", false)]
+        public void MinVersionFullfilled_ComparesNumbersThenBuildLetter(string version, string min, bool expected)
+        {
+            Assert.Equal(expected, FirmwareUpdateRequisites.MinVersionFullfilled(version, min));
+        }
+
+        private sealed class Connection : Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection.IDeviceConnection
+        {
+            public Connection(BootloaderStandInDevice device) { InputStream = device.HostIn; OutputStream = device.HostOut; }
+            public Stream InputStream { get; }
+            public Stream OutputStream { get; }
+            public Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection.DeviceConnectionInfo DeviceConnectionInfo => null;
+            public IObservable<bool> IsConnectedStream => Observable.Return(true);
+            public bool IsConnected => true;
+            public void Close() { }
+            public void Dispose() { }
+        }
+    }
+}
