@@ -100,6 +100,14 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitString
             ResetToDefault();
         }
 
+        /// <summary>
+        /// DefaultValue is held in hex form ("0x000..."), so it is applied through HexString.
+        /// </summary>
+        private void ResetToDefault()
+        {
+            HexString = DefaultValue;
+        }
+
         private void SetHexMask()
         {
             // Input pattern with an optional "0x" prefix and exactly HexStringLength hex digits,
@@ -308,7 +316,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitString
                 if (value != null)
                 {
                     // An empty entry is taken as the default value instead of undefined.
-                    if (value == String.Empty)
+                    if (value == string.Empty)
                     {
                         value = DefaultValue;
                     }

@@ -262,7 +262,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
             DataType dataType = e.NewValue is DataType type ? type : default;
             // Undefined is rejected with an exception, so a binding must never set DataType to
             // Undefined.
-            if (dataType == DataType.Undefined)
+            if (dataType == DataType.Invalid)
             {
                 throw new InvalidOperationException("DataType undefined");
             }

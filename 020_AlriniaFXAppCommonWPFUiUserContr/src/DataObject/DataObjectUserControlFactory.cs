@@ -38,35 +38,35 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                     viewModelObject.ViewModel = new Int16ViewModel();
                     viewModelObject.UserControl = new Int16IntegerUserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.UInt8:
+                case DataType.U8:
                     viewModelObject.ViewModel = new UInt16ViewModel();
                     viewModelObject.UserControl = new UInt16IntegerUserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.Int16:
+                case DataType.I16:
                     viewModelObject.ViewModel = new Int32ViewModel();
                     viewModelObject.UserControl = new Int32IntegerUserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.UInt16:
+                case DataType.U16:
                     viewModelObject.ViewModel = new UInt32ViewModel();
                     viewModelObject.UserControl = new UInt32IntegerUserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.String10:
+                case DataType.S10:
                     viewModelObject.ViewModel = new String10ViewModel();
                     viewModelObject.UserControl = new StringS10UserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.String20:
+                case DataType.S20:
                     viewModelObject.ViewModel = new String20ViewModel();
                     viewModelObject.UserControl = new StringS20UserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.String30:
+                case DataType.S30:
                     viewModelObject.ViewModel = new String30ViewModel();
                     viewModelObject.UserControl = new StringS30UserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.String40:
+                case DataType.S40:
                     viewModelObject.ViewModel = new String40ViewModel();
                     viewModelObject.UserControl = new StringS40UserControl {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.Boolean:
+                case DataType.Bool:
                     viewModelObject.ViewModel = new BooleanViewModel();
                     viewModelObject.UserControl = new BooleanUserControl {ViewModel = viewModelObject.ViewModel};
                     break;
@@ -79,52 +79,52 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                     viewModelObject.ViewModel = new DrvCmdViewModel();
                     viewModelObject.UserControl = new DrvCmdUserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString4:
+                case DataType.Os4:
                     viewModelObject.ViewModel = new OctetString4ViewModel();
                     viewModelObject.UserControl = new OctetString4UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString8:
+                case DataType.Os8:
                     viewModelObject.ViewModel = new OctetString8ViewModel();
                     viewModelObject.UserControl = new OctetString8UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString16:
+                case DataType.Os16:
                     viewModelObject.ViewModel = new OctetString16ViewModel();
                     viewModelObject.UserControl = new OctetString16UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString24:
+                case DataType.Os24:
                     viewModelObject.ViewModel = new OctetString24ViewModel();
                     viewModelObject.UserControl = new OctetString24UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString32:
+                case DataType.Os32:
                     viewModelObject.ViewModel = new OctetString32ViewModel();
                     viewModelObject.UserControl = new OctetString32UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString48:
+                case DataType.Os48:
                     viewModelObject.ViewModel = new OctetString48ViewModel();
                     viewModelObject.UserControl = new OctetString48UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString64:
+                case DataType.Os64:
                     viewModelObject.ViewModel = new OctetString64ViewModel();
                     viewModelObject.UserControl = new OctetString64UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.OctetString128:
+                case DataType.Os128:
                     viewModelObject.ViewModel = new OctetString128ViewModel();
                     viewModelObject.UserControl =
                         new OctetString128UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.BitString16:
+                case DataType.Bs16:
                     viewModelObject.ViewModel = new BitString16ViewModel();
                     viewModelObject.UserControl = new BitString16UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.BitString32:
+                case DataType.Bs32:
                     viewModelObject.ViewModel = new BitString32ViewModel();
                     viewModelObject.UserControl = new BitString32UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.BitString64:
+                case DataType.Bs64:
                     viewModelObject.ViewModel = new BitString64ViewModel();
                     viewModelObject.UserControl = new BitString64UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.Mmss:
+                case DataType.Mmss01:
                     viewModelObject.ViewModel = new MmssViewModel();
                     viewModelObject.UserControl = new MmssUserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
@@ -134,7 +134,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                     break;
                 // Datum is edited as a decimal, through the same pair that GetViewModel uses for
                 // every integer type.
-                case DataType.Datum:
+                case DataType.Decimal:
                     viewModelObject.ViewModel = new DecimalViewModel();
                     viewModelObject.UserControl = new DecimalUserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
@@ -142,7 +142,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                     viewModelObject.ViewModel = new FloatViewModel();
                     viewModelObject.UserControl = new FloatUserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                case DataType.IPV4:
+                case DataType.IPv4:
                     viewModelObject.ViewModel = new Ipv4ViewModel();
                     viewModelObject.UserControl = new Ipv4UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
@@ -167,59 +167,59 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
             {
                 case DataType.Int8:
                     return new DecimalViewModel();
-                case DataType.UInt8:
+                case DataType.U8:
                     return new DecimalViewModel();
-                case DataType.Int16:
+                case DataType.I16:
                     return new DecimalViewModel();
-                case DataType.UInt16:
+                case DataType.U16:
                     return new DecimalViewModel();
                 case DataType.Percentage:
                     return new DecimalViewModel();
-                case DataType.String10:
+                case DataType.S10:
                     return new String10ViewModel();
-                case DataType.String20:
+                case DataType.S20:
                     return new String20ViewModel();
-                case DataType.String30:
+                case DataType.S30:
                     return new String30ViewModel();
-                case DataType.String40:
+                case DataType.S40:
                     return new String40ViewModel();
-                case DataType.Boolean:
+                case DataType.Bool:
                     return new BooleanViewModel();
                 case DataType.Enum:
                     return new EnumViewModel(EnumerationType.Standard);
                 case DataType.DrvCmd:
                     return new DrvCmdViewModel();
-                case DataType.OctetString4:
+                case DataType.Os4:
                     return new OctetString4ViewModel();
-                case DataType.OctetString8:
+                case DataType.Os8:
                     return new OctetString8ViewModel();
-                case DataType.OctetString16:
+                case DataType.Os16:
                     return new OctetString16ViewModel();
-                case DataType.OctetString24:
+                case DataType.Os24:
                     return new OctetString24ViewModel();
-                case DataType.OctetString32:
+                case DataType.Os32:
                     return new OctetString32ViewModel();
-                case DataType.OctetString48:
+                case DataType.Os48:
                     return new OctetString48ViewModel();
-                case DataType.OctetString64:
+                case DataType.Os64:
                     return new OctetString64ViewModel();
-                case DataType.OctetString128:
+                case DataType.Os128:
                     return new OctetString128ViewModel();
-                case DataType.BitString16:
+                case DataType.Bs16:
                     return new BitString16ViewModel();
-                case DataType.BitString32:
+                case DataType.Bs32:
                     return new BitString32ViewModel();
-                case DataType.BitString64:
+                case DataType.Bs64:
                     return new BitString64ViewModel();
-                case DataType.Mmss:
+                case DataType.Mmss01:
                     return new MmssViewModel();
                 case DataType.Ewc:
                     return new EwcViewModel();
-                case DataType.Datum:
+                case DataType.Decimal:
                     return new DecimalViewModel();
                 case DataType.Float:
                     return new FloatViewModel();
-                case DataType.IPV4:
+                case DataType.IPv4:
                     return new Ipv4ViewModel();
                 default:
                     // Unmapped types throw here too, so a new DataType needs a case in this switch

@@ -96,7 +96,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DrvCmd
                 {
                     // By this point the value is known not to be null, so this branch catches only
                     // the empty string.
-                    if (String.IsNullOrEmpty(value))
+                    if (string.IsNullOrEmpty(value))
                     {
                         value = DefaultValue;
                     }

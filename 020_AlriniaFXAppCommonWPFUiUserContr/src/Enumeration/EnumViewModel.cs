@@ -186,7 +186,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Enumeration
                 {
                     // Builds a list for the error message; each entry starts with a comma, for
                     // example ",A=1,B=2".
-                    all += String.Format(",{0}={1}", subItem.TextId, subItem.Identifier);
+                    all += string.Format(",{0}={1}", subItem.TextId, subItem.Identifier);
                 }
                 throw new InvalidOperationException("No item with Identifier '" + value + "' found in ItemsSource. Identifiers: (" + all + ")");
             }

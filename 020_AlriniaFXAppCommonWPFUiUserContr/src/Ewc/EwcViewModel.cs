@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.DataDefinition.Base.Interfaces.DataObjects;
-using Alrinia.Common.DataDefinition.Model.DataObjects;
 using GalaSoft.MvvmLight;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 
@@ -525,7 +523,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Ewc
         /// This decodes the raw text alone and never touches the view model state. Unlike Value, it
         /// does not reject invalid bit fields and casts them as they are.
         /// </summary>
-        public override String ToFormattedValue(String rawValue)
+        public override string ToFormattedValue(string rawValue)
         {
             uint? result;
             if (TryParseFromRawValue(rawValue, out result))

@@ -10,13 +10,13 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Mmss
     /// </summary>
     public class MmssConverter : IValueConverter
     {
-        public static String Convert(uint totalTenthSeconds)
+        public static string Convert(uint totalTenthSeconds)
         {
             // 35999 tenths is 59:59.9, the largest value that fits two minute digits with a full
             // minute cap.
             if (totalTenthSeconds > 35999)
             {
-                throw new InvalidOperationException(String.Format("MMSS01 value is limited to {0}.", 35999));
+                throw new InvalidOperationException(string.Format("MMSS01 value is limited to {0}.", 35999));
             }
 
             // 600 tenths per minute. Example: 12345 gives 20 minutes with 345 left, then 34
@@ -59,15 +59,15 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Mmss
 
         public Object ConvertBack(Object value, Type targetType, Object parameter, CultureInfo culture)
         {
-            String typedValue = value as String;
+            string typedValue = value as string;
 
             // Null or empty text maps to zero, not to null.
-            if (String.IsNullOrEmpty(typedValue))
+            if (string.IsNullOrEmpty(typedValue))
             {
                 return 0u;
             }
 
-            String[] split = typedValue.Split(':', '.');
+            string[] split = typedValue.Split(':', '.');
 
             if (split.Length != 3) // format error 
             {

@@ -1,4 +1,4 @@
-// Stand-in for Xceed.Wpf.Toolkit: the xmlns URL the XAML uses (no type of it is used yet by the parts covered).
+// Stand-in for Xceed.Wpf.Toolkit: the xmlns URL the XAML uses (mapped onto the stand-in namespace).
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://schemas.xceed.com/wpf/xaml/toolkit", "Xceed.Wpf.Toolkit")]
