@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.Results;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
@@ -84,7 +87,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         /// <summary>
         /// Loads the definition the provider delivers for the version ("default" for null or empty).
         /// </summary>
-        public async Task LoadFromStreamProviderAsync(IDataDefinitionStreamProvider provider, string version = null)
+        /// <remarks>
+        /// With skipExceptions a definition whose rules, menu or NAMUR signals cannot be built is
+        /// still used: the data objects stay available and the failing repositories stay empty.
+        /// </remarks>
+        public async Task LoadFromStreamProviderAsync(IDataDefinitionStreamProvider provider, string version = null, bool skipExceptions = false)
         {
             if (provider == null)
             {
@@ -92,7 +99,61 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
             }
 
             var dataset = await DataDefinitionHelper.LoadAsync(provider, version);
-            Load(dataset, string.IsNullOrWhiteSpace(version) ? dataset?.Version : version.Trim());
+            Load(dataset, string.IsNullOrWhiteSpace(version) ? dataset?.Version : version.Trim(), skipExceptions);
+        }
+
+        /// <summary>
+        /// Creates a service for the product variant and loads its definition: a local definition
+        /// file matching variant and CRC (see DataDefinitionHelper.TryGetFileFromLocalFolder) wins,
+        /// else the provider delivers the given version. Without throwParameterMissMatchAndXmlConverterException
+        /// a definition whose rules, menu or NAMUR signals cannot be built is still used (as with
+        /// skipExceptions).
+        /// </summary>
+        public static async Task<DataDefinitionServiceRenlanix> CreateAndLoad(ProductType productType, int? variant, string dataDefVersion, uint? dataDefCrc,
+            IUserInfoManager userInfoManager, IDataDefinitionStreamProvider resourceStreamProvider, bool throwParameterMissMatchAndXmlConverterException = true)
+        {
+            var service = new DataDefinitionServiceRenlanix(productType, variant, userInfoManager);
+            var localFile = DataDefinitionHelper.TryGetFileFromLocalFolder(productType, variant, dataDefCrc);
+            if (localFile != null)
+            {
+                var dataset = DataDefinitionHelper.LoadProtobufFile(localFile);
+                service.Load(dataset, dataset?.Version, !throwParameterMissMatchAndXmlConverterException);
+                service.DataOrigin = localFile;
+            }
+            else
+            {
+                await service.LoadFromStreamProviderAsync(resourceStreamProvider, dataDefVersion, !throwParameterMissMatchAndXmlConverterException);
+            }
+
+            return service;
+        }
+
+        /// <summary>
+        /// Writes the values of a configuration file (parameters, process data and channels) into
+        /// the data objects; ids the definition does not know are skipped. isFileLoading marks the
+        /// values as loaded from a file, else as exchanged with a device; ignoreMwgParameter leaves
+        /// the objects of the Mwg assembly groups untouched. Returns false when an id was unknown
+        /// or, with validate, when a value failed the data object's validation.
+        /// </summary>
+        public bool SetValuesFromDataset(FileDatasetRenlanix dataset, bool validate = true, bool isFileLoading = false, bool setBaseValues = true, bool ignoreMwgParameter = false)
+        {
+            if (dataset == null)
+            {
+                throw new ArgumentNullException(nameof(dataset));
+            }
+
+            var origin = isFileLoading ? OriginOfValue.File : OriginOfValue.CommunicationOrExchange;
+            var allSet = true;
+            foreach (var value in dataset.DataObjects)
+            {
+                var state = DataObjectRepositoryRenlanix.SetDataObjectValue(value.Id, value.Value, value.Status, origin, ignoreMwgParameter, setBaseValues);
+                if (state == ValueSetState.NotSet || (validate && state == ValueSetState.Error))
+                {
+                    allSet = false;
+                }
+            }
+
+            return allSet;
         }
 
         /// <summary>
@@ -123,6 +184,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         /// </summary>
         public void Load(Dataset dataset, string version)
         {
+            Load(dataset, version, false);
+        }
+
+        private void Load(Dataset dataset, string version, bool skipExceptions)
+        {
             if (dataset == null)
             {
                 throw new InvalidDataException("data definition could not be read");
@@ -137,15 +203,22 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
 
             Dataset = dataset;
             DataObjectRepositoryRenlanix = DataObjectRepositoryRenlanix.Create(dataset, ProductVariant, UserInfoManager);
-            RuleRepository = RuleRepository.Create(dataset, DataObjectRepositoryRenlanix, UserInfoManager);
-            if (RuleRepository != null)
+            try
             {
-                DataObjectRepositoryRenlanix.SetRulesToValueListItems(RuleRepository);
-            }
+                RuleRepository = RuleRepository.Create(dataset, DataObjectRepositoryRenlanix, UserInfoManager);
+                if (RuleRepository != null)
+                {
+                    DataObjectRepositoryRenlanix.SetRulesToValueListItems(RuleRepository);
+                }
 
-            MenuRepositoryRenlanix = MenuRepositoryRenlanix.Create(dataset, ProductVariant, DataObjectRepositoryRenlanix, RuleRepository);
-            NamurRepository = NamurRepository.Create(dataset);
-            RuleRepository?.ActivateAllRules();
+                MenuRepositoryRenlanix = MenuRepositoryRenlanix.Create(dataset, ProductVariant, DataObjectRepositoryRenlanix, RuleRepository);
+                NamurRepository = NamurRepository.Create(dataset);
+                RuleRepository?.ActivateAllRules();
+            }
+            catch (Exception) when (skipExceptions)
+            {
+                // The data objects stay usable; the repositories that failed stay as far as built.
+            }
 
             LoadedVersion = version;
         }

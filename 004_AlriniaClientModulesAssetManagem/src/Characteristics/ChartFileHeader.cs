@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics
 {

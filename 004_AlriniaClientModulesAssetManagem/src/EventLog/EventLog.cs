@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2EvtLogFile;

@@ -1,4 +1,5 @@
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
 {
@@ -23,7 +24,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
         
         public string DeviceTag { get; set; }
         
-        public CreateOperationalDataResponse(DeviceOperationalData operationalData, ProductType productType, int? variant, string serialNumber, string orderNumber, string deviceTag)
+        public CreateOperationalDataResponse(DeviceOperationalData operationalData, ProductType productType, int? variant = null, string serialNumber = null, string orderNumber = null, string deviceTag = null)
         {
             OperationalData = operationalData;
             ProductType = productType;

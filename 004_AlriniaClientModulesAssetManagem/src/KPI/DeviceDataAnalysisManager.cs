@@ -6,7 +6,6 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Analysis;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2EvtLogFile;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Enums;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules;
@@ -19,7 +18,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Models;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Providers;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -30,8 +28,8 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
-using Alrinia.Common.General.CoreException;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 using System;
 using System.Collections.Concurrent;
@@ -474,56 +472,56 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
 
                 #region DataDefService Properties -> Operational Data Properties
 
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TypeOfEndPositionClosed), operationalData.TypeOfEndPositionClosed);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ReversingPrevention), operationalData.ReversingPrevention);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ClosingRotation), operationalData.ClosingRotation);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_IdleTime), operationalData.IdleTime);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_SetpointToleranceClose), operationalData.SetpointToleranceClose);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_SetpointToleranceOpen), operationalData.SetpointToleranceOpen);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MotorRunningTime), operationalData.MotorRunningTime);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MotorStarts), operationalData.MotorStarts);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TorqueSwitchTrippingsClose), operationalData.TorqueSwitchTrippingsClose);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_LimitSwitchTrippingsClose), operationalData.LimitSwitchTrippingsClose);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TorqueSwitchTrippingsOpen), operationalData.TorqueSwitchTrippingsOpen);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_LimitSwitchTrippingsOpen), operationalData.LimitSwitchTrippingsOpen);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TorqueFaultsClose), operationalData.TorqueFaultsClose);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TorqueFaultsOpen), operationalData.TorqueFaultsOpen);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ThermalFaultsCount), operationalData.ThermalFaultsCount);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_OnTimeWarning1), operationalData.OnTimeWarning1);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_OnTimeWarning2), operationalData.OnTimeWarning2);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_SystemStartsCount), operationalData.SystemStartsCount);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TypeOfEndPositionOpened), operationalData.TypeOfEndPositionOpened);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_578_EndPositionCloseMode), operationalData.TypeOfEndPositionClosed);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_11_ReversingPrevention), operationalData.ReversingPrevention);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_79_Rotation), operationalData.ClosingRotation);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_86_Totzeit), operationalData.IdleTime);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_214_SetpointToleranceClose), operationalData.SetpointToleranceClose);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_215_SetpointToleranceOpen), operationalData.SetpointToleranceOpen);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_495_MotorRunningTime), operationalData.MotorRunningTime);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_496_MotorStarts), operationalData.MotorStarts);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_497_TorqueSwitchTrippingsClose), operationalData.TorqueSwitchTrippingsClose);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_498_LimitSwitchTrippingsClose), operationalData.LimitSwitchTrippingsClose);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_499_TorqueSwitchTrippingsOpen), operationalData.TorqueSwitchTrippingsOpen);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_500_LimitSwitchTrippingsOpen), operationalData.LimitSwitchTrippingsOpen);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_501_TorqueFaultsClose), operationalData.TorqueFaultsClose);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_502_TorqueFaultsOpen), operationalData.TorqueFaultsOpen);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_503_ThermalFaultsCount), operationalData.ThermalFaultsCount);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_505_OnTimeWarning1), operationalData.OnTimeWarning1);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_506_OnTimeWarning2), operationalData.OnTimeWarning2);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_507_SystemStartsCount), operationalData.SystemStartsCount);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_9_EndPositionOpenMode), operationalData.TypeOfEndPositionOpened);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_AvailableBus), operationalData.AvailableBus);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ProductName), operationalData.ProductName);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_FirmwareVersion), operationalData.FirmwareVersion);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TrippingTorqueOpen), operationalData.TrippingTorqueOpen);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_TrippingTorqueClose), operationalData.TrippingTorqueClose);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ProductionDate), operationalData.ProductionDate);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_1759_FirmwareVersion), operationalData.FirmwareVersion);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_2036_TrippingTorqueLimitNmOpen), operationalData.TrippingTorqueOpen);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_2041_TrippingTorqueLimitNmClose), operationalData.TrippingTorqueClose);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_2176_Device_Production_Date), operationalData.ProductionDate);
                 // Passing checkForDefault leaves these temperature and torque values unset when
                 // the device still holds the default value.
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MaxTempControls), operationalData.MaxTempControls, true);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MinTempControls), operationalData.MinTempControls, true);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MaxTempMWG), operationalData.MaxTempMWG, true);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MinTempMWG), operationalData.MinTempMWG, true);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MotorStrokeOperatingTimeClose), operationalData.MotorStrokeOperatingTimeClose);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MotorStrokeOperatingTimeOpen), operationalData.MotorStrokeOperatingTimeOpen);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MaxVibration), operationalData.MaxVibration);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_OperatingHours), operationalData.OperatingHours);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MeanTorqueValue), operationalData.MeanTorqueValue, true);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MaxMotorStartsPerHour), operationalData.MaxMotorStartsPerHour);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_MaxMotorRunningTimePerHour), operationalData.MaxMotorRunningTimePerHour);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveManufacturer), operationalData.ValveManufacturer);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveType), operationalData.ValveType);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveSerialNumber), operationalData.ValveSerialNumber);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveProductionDate), operationalData.ValveProductionDate);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_4765_MaxTempControls), operationalData.MaxTempControls, true);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_4766_MinTempControls), operationalData.MinTempControls, true);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_4771_MaxTempMWG), operationalData.MaxTempMWG, true);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_4772_MinTempMWG), operationalData.MinTempMWG, true);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5439_AvgMwgCloseTime), operationalData.MotorStrokeOperatingTimeClose);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5433_AvgMwgOpenTime), operationalData.MotorStrokeOperatingTimeOpen);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5062_MaxVibration), operationalData.MaxVibration);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5068_OperatingHours), operationalData.OperatingHours);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5213_MeanTorqueValue), operationalData.MeanTorqueValue, true);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5226_MaxMotorStartsPerHour), operationalData.MaxMotorStartsPerHour);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_5227_MaxMotorRunningTimePerHour), operationalData.MaxMotorRunningTimePerHour);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_6427_Valve_ManufacturerId), operationalData.ValveManufacturer);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_6428_Valve_TypeId), operationalData.ValveType);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_6432_Valve_SerialNumber), operationalData.ValveSerialNumber);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_6431_Valve_Production_Date), operationalData.ValveProductionDate);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveCommissioningDate), operationalData.ValveCommissioningDate);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveNominalTorque), operationalData.ValveNominalTorque);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_6429_Valve_Nominal_Torque_Thrust), operationalData.ValveNominalTorque);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveServiceContact), operationalData.ValveServiceContact);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveMaxPermissibleTorque), operationalData.ValveMaxPermissibleTorque);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveNominalDiameter), operationalData.ValveNominalDiameter);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveCompressionStage), operationalData.ValveCompressionStage);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValvePressureTemperatureClass), operationalData.ValvePressureTemperatureClass);
-                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveStrokesUntilNextMaintenance), operationalData.ValveStrokesUntilNextMaintenance);
+                SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_6430_Valve_Number_Of_Strokes), operationalData.ValveStrokesUntilNextMaintenance);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveOperatingPressure), operationalData.ValveOperatingPressure);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveMedium), operationalData.ValveMedium);
                 SetValue(dataDefService, DataObjectHelper.GetIdentifier(ParameterId.PRM_ValveMaxFlowRate), operationalData.ValveMaxFlowRate);
@@ -588,11 +586,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
 
                 // These lookups assume the three version parameters exist. A missing one throws,
                 // and the catch turns the whole file into an error.
-                string deviceSoftwareVersion = dataDefService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_DeviceSoftwareVersion)).ValueAbstract.DisplayValue;
+                string deviceSoftwareVersion = dataDefService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_1762_SerialNumber)).ValueAbstract.DisplayValue;
 
-                string deviceHardwareVersion = dataDefService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_DeviceHardwareVersion)).ValueAbstract.DisplayValue;
+                string deviceHardwareVersion = dataDefService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_1760_OrderNumber)).ValueAbstract.DisplayValue;
 
-                string deviceAdditionalInformation = dataDefService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_DeviceAdditionalInformation)).ValueAbstract.DisplayValue;
+                string deviceAdditionalInformation = dataDefService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_1165_DeviceTag)).ValueAbstract.DisplayValue;
 
                 return new CreateOperationalDataResponse(operationalData,
                     productType,
@@ -693,19 +691,19 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
                                 return;
                             }
                             uint value2 = (uint)(timeDuration * dovts.ScaleFactor);
-                            if (dovts.Unit == UnitTypeBase.s)
+                            if (dovts.Unit == UnitTypeBase.Second)
                             {
                                 u.Value = TimeSpan.FromSeconds(value2);
                             }
-                            else if (dovts.Unit == UnitTypeBase.min)
+                            else if (dovts.Unit == UnitTypeBase.Minute)
                             {
                                 u.Value = TimeSpan.FromMinutes(value2);
                             }
-                            else if (dovts.Unit == UnitTypeBase.h)
+                            else if (dovts.Unit == UnitTypeBase.Hour)
                             {
                                 u.Value = TimeSpan.FromHours(value2);
                             }
-                            else if (dovts.Unit == UnitTypeBase.MilliSeconds)
+                            else if (dovts.Unit == UnitTypeBase.Millisecond)
                             {
                                 u.Value = TimeSpan.FromMilliseconds(value2);
                             }
@@ -833,7 +831,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
                     EventLogAnalysis eventLogAnalysis = new EventLogAnalysis(
                         await EventLogFactory.Create(snapshotFileData.ProductType, snapshotFileData.Variant,
                         snapshotFileData.EventLogFile.EventLogFileHeader.DeviceIdentType.GetGeneration(),
-                        events: snapshotFilesWithEventLog.Select(y => y.EventLogFile).ToArray()),
+                        eventLogfiles: snapshotFilesWithEventLog.Select(y => y.EventLogFile).ToArray()),
                         EventLogAnalysisValueFlags.All);
 
                     eventLogAnalysis.AnalyzeFilesEvents(out Dictionary<DateTime, EventLogAnalysisValues> eventLogAnalysisValuesDict);

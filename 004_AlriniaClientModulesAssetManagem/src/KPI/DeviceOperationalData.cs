@@ -10,6 +10,79 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
     public class DeviceOperationalData
     {
         /// <summary>
+        /// Every KPI starts without a value (not valid) and with origin ParameterFile; the values
+        /// are filled in from the configuration file afterwards.
+        /// </summary>
+        public DeviceOperationalData(bool isValid)
+        {
+            IsValid = isValid;
+            MotorRunningTime = new KPIValue<TimeSpan>(KPIOrigin.ParameterFile);
+            MaxMotorRunningTimePerHour = new KPIValue<TimeSpan>(KPIOrigin.ParameterFile);
+            OperatingHours = new KPIValue<TimeSpan>(KPIOrigin.ParameterFile);
+            MotorStarts = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            MaxMotorStartsPerHour = new KPIValue<int>(KPIOrigin.ParameterFile);
+            MeanTorqueValue = new KPIPhysicalValue<UInt16>(KPIOrigin.ParameterFile) { IsValid = false };
+            ThermalFaultsCount = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            TorqueFaultsClose = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            TorqueFaultsOpen = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            LimitSwitchTrippingsClose = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            LimitSwitchTrippingsOpen = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            TorqueSwitchTrippingsClose = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            TorqueSwitchTrippingsOpen = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            OnTimeWarning1 = new KPIPhysicalValue<double>(KPIOrigin.ParameterFile) { IsValid = false };
+            OnTimeWarning2 = new KPIPhysicalValue<double>(KPIOrigin.ParameterFile) { IsValid = false };
+            SystemStartsCount = new KPIValue<uint>(KPIOrigin.ParameterFile);
+            MaxTempControls = new KPIPhysicalValue<Int16>(KPIOrigin.ParameterFile) { IsValid = false };
+            MinTempControls = new KPIPhysicalValue<Int16>(KPIOrigin.ParameterFile) { IsValid = false };
+            MaxTempMWG = new KPIPhysicalValue<Int16>(KPIOrigin.ParameterFile) { IsValid = false };
+            MinTempMWG = new KPIPhysicalValue<Int16>(KPIOrigin.ParameterFile) { IsValid = false };
+            MaxVibration = new KPIPhysicalValue<double>(KPIOrigin.ParameterFile) { IsValid = false };
+            MotorStrokeOperatingTimeOpen = new KPIValue<TimeSpan>(KPIOrigin.ParameterFile);
+            MotorStrokeOperatingTimeClose = new KPIValue<TimeSpan>(KPIOrigin.ParameterFile);
+            FullStrokeEquivalent = new KPIPhysicalValue<double>(KPIOrigin.ParameterFile) { IsValid = false };
+            ValveCycleCount = new KPIPhysicalValue<double>(KPIOrigin.ParameterFile) { IsValid = false };
+            FirmwareVersion = new KPIValue<string>(KPIOrigin.ParameterFile);
+            TrippingTorqueClose = new KPIPhysicalValue<UInt16>(KPIOrigin.ParameterFile) { IsValid = false };
+            TrippingTorqueOpen = new KPIPhysicalValue<UInt16>(KPIOrigin.ParameterFile) { IsValid = false };
+            TypeOfEndPositionClosed = new KPIValue<TranslatableString>(KPIOrigin.ParameterFile);
+            TypeOfEndPositionOpened = new KPIValue<TranslatableString>(KPIOrigin.ParameterFile);
+            ClosingRotation = new KPIValue<TranslatableString>(KPIOrigin.ParameterFile);
+            ProfibusIdentNumber = new KPIValue<TranslatableString>(KPIOrigin.ParameterFile);
+            DP1SlaveAddress = new KPIPhysicalValue<ushort>(KPIOrigin.ParameterFile) { IsValid = false };
+            DP2SlaveAddress = new KPIPhysicalValue<ushort>(KPIOrigin.ParameterFile) { IsValid = false };
+            MD1SlaveAddress = new KPIPhysicalValue<ushort>(KPIOrigin.ParameterFile) { IsValid = false };
+            MD2SlaveAddress = new KPIPhysicalValue<ushort>(KPIOrigin.ParameterFile) { IsValid = false };
+            ProfinetIpAddress = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ProfinetDeviceName = new KPIValue<string>(KPIOrigin.ParameterFile);
+            AvailableBus = new KPIValue<TranslatableString>(KPIOrigin.ParameterFile);
+            IdleTime = new KPIPhysicalValue<decimal>(KPIOrigin.ParameterFile) { IsValid = false };
+            ReversingPrevention = new KPIPhysicalValue<decimal>(KPIOrigin.ParameterFile) { IsValid = false };
+            SetpointToleranceOpen = new KPIPhysicalValue<decimal>(KPIOrigin.ParameterFile) { IsValid = false };
+            SetpointToleranceClose = new KPIPhysicalValue<decimal>(KPIOrigin.ParameterFile) { IsValid = false };
+            ProductionDate = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ProductName = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveManufacturer = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveType = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveSerialNumber = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveProductionDate = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveCommissioningDate = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveNominalTorque = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveServiceContact = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveMaxPermissibleTorque = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveNominalDiameter = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveCompressionStage = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValvePressureTemperatureClass = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveStrokesUntilNextMaintenance = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveOperatingPressure = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveMedium = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveMaxFlowRate = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveOperatingTemperature = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveFlangeSize = new KPIValue<string>(KPIOrigin.ParameterFile);
+            ValveOverallLength = new KPIValue<string>(KPIOrigin.ParameterFile);
+            _maxOpMode = new KPIValue<OperatingMode>(KPIOrigin.ParameterFile);
+        }
+
+        /// <summary>
         /// Gets the flag if current operational data is valid.
         /// </summary>
         public bool IsValid { get; set; }

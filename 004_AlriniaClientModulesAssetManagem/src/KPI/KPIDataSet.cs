@@ -1,5 +1,4 @@
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Analysis;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI.Hours;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using System.Collections.Generic;
 

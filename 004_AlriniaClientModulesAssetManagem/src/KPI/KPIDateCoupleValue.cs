@@ -19,7 +19,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
         /// <param name="value"></param>
         /// <param name="dateCouple"></param>
         /// <param name="origin"></param>
-        public KPIDateCoupleValue(T value, DateCouple dateCouple, KPIOrigin origin) : base(value, dateCouple)
+        public KPIDateCoupleValue(T value, DateCouple dateCouple = null, KPIOrigin origin = KPIOrigin.None) : base(value, dateCouple)
         {
             // The value and date couple go to the base. Only the origin is kept here, so callers
             // can tell where the value came from.

@@ -461,8 +461,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
             // DoubleHelper.Truncate. The date couple and origin are carried over, so the result
             // points to the same hour and source as its inputs.
             return !opMode.IsValid ? null : new KPIValue<KPIOperatingMode>(
-                opMode.Value == OperatingMode.ModulatingDuty ? new KPIOperatingMode(opMode.Value, DoubleHelper.Truncate(runTime.Value.TotalHours * 100, 0, 100), UnitTypeBase.OpPercentage, runTime.DateCouple) : 
-                new KPIOperatingMode(opMode.Value, DoubleHelper.Truncate(runTime.Value.TotalMinutes, 0, OPERATING_MODE_THRESHOLD), UnitTypeBase.MinuteN, runTime.DateCouple), opMode.Origin);
+                opMode.Value == OperatingMode.ModulatingDuty ? new KPIOperatingMode(opMode.Value, DoubleHelper.Truncate(runTime.Value.TotalHours * 100, 0, 100), UnitTypeBase.Percent, runTime.DateCouple) : 
+                new KPIOperatingMode(opMode.Value, DoubleHelper.Truncate(runTime.Value.TotalMinutes, 0, OPERATING_MODE_THRESHOLD), UnitTypeBase.Minute, runTime.DateCouple), opMode.Origin);
         }
 
         /// <summary>

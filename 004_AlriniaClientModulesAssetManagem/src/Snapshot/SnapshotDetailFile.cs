@@ -1,7 +1,8 @@
 using System.IO;
 using System.Threading.Tasks;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 {

@@ -1,11 +1,12 @@
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Export;
 using System;
 using System.IO;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Factories;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Export;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 {
@@ -41,7 +42,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 
         #region Construction
         public SnapshotDetailFileChartFile(string fileName, string serialNumber, string orderNumber, ProductType productType, int? variant, DeviceIdentType deviceIdentType, bool isValid) : 
-            base(fileName, ControlFileType.CharFile, serialNumber, orderNumber, productType, variant, deviceIdentType, isValid)
+            base(fileName, ControlFileType.ChartFile, serialNumber, orderNumber, productType, variant, deviceIdentType, isValid)
         {
         }
         #endregion

@@ -8,10 +8,12 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using MoreLinq;
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 {
@@ -23,7 +25,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
         public FileDatasetRenlanix Dataset { get; }
 
         public SnapshotDetailFileDeviceConfig(string fileName, string serialNumber, string orderNumber, ProductType productType, int? variant,
-            DeviceIdentType deviceIdentType, bool isValid, FileDatasetRenlanix dataset) : base(fileName, ControlFileType.DeviceConfig, serialNumber, orderNumber, productType, variant, deviceIdentType, isValid)
+            DeviceIdentType deviceIdentType, bool isValid, FileDatasetRenlanix dataset) : base(fileName, ControlFileType.DeviceConfigFile, serialNumber, orderNumber, productType, variant, deviceIdentType, isValid)
         {
             Dataset = dataset;
         }
@@ -32,9 +34,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
         /// Returns null when the value is missing, blank or not an unsigned integer, so "abc", "-1"
         /// and "4294967296" all give null.
         /// </summary>
-        public uint? GetNumericValue(ushort dataObjectNumber, DataObjectType dataObjectType = DataObjectType.Parameter)
+        public uint? GetNumericValue(ushort nr, DataObjectType dataObjectType = DataObjectType.Parameter)
         {
-            string stringValue = GetStringValue(dataObjectNumber, dataObjectType);
+            string stringValue = GetStringValue(nr, dataObjectType);
             if (string.IsNullOrWhiteSpace(stringValue))
             {
                 return null;
@@ -49,15 +51,34 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
             return result;
         }
 
+        /// <summary>
+        /// Reads a data object named by its ParamID: the PZD_ prefix selects process data, any other
+        /// prefix a parameter; the number is the enum value.
+        /// </summary>
+        public uint? GetNumericValue(ParamID paramId)
+        {
+            return GetNumericValue((ushort)paramId, GetDataObjectType(paramId));
+        }
+
+        public string GetStringValue(ParamID paramId)
+        {
+            return GetStringValue((ushort)paramId, GetDataObjectType(paramId));
+        }
+
+        private static DataObjectType GetDataObjectType(ParamID paramId)
+        {
+            return paramId.ToString().StartsWith("PZD_") ? DataObjectType.PZD : DataObjectType.Parameter;
+        }
+
         public int? GetStatusByteValue(ushort dataObjectNumber, DataObjectType dataObjectType = DataObjectType.Parameter)
         {
             var dataObject = GetDataObject(dataObjectNumber, dataObjectType);
             return dataObject?.Status;
         }
 
-        public string GetStringValue(ushort dataObjectNumber, DataObjectType dataObjectType = DataObjectType.Parameter)
+        public string GetStringValue(ushort nr, DataObjectType dataObjectType = DataObjectType.Parameter)
         {
-            var dataObject = GetDataObject(dataObjectNumber, dataObjectType);
+            var dataObject = GetDataObject(nr, dataObjectType);
             return dataObject?.Value;
         }
 
@@ -76,7 +97,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
         {
             // Reads from Dataset.Parameter rather than Dataset.DataObjects, so the version is
             // found only when it is stored as a parameter.
-            return Dataset.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(Enums.ParameterId.ProductSoftwareVersion))?.Value;
+            return Dataset.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1759_FirmwareVersion))?.Value;
         }
 
         public Version GetFirmwareVersion()

@@ -7,7 +7,8 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2E
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 {
@@ -35,7 +36,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 
 
         public SnapshotDetailFileEventLog(string fileName, string serialNumber, string orderNumber, ProductType productType, int? variant, 
-            DeviceIdentType deviceIdentType, bool isValid) : base(fileName, ControlFileType.EventLog, serialNumber, orderNumber, productType, variant, deviceIdentType, isValid)
+            DeviceIdentType deviceIdentType, bool isValid) : base(fileName, ControlFileType.EventLogFile, serialNumber, orderNumber, productType, variant, deviceIdentType, isValid)
         {
         }
 

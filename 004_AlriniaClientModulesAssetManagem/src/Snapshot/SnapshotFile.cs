@@ -1,6 +1,7 @@
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using MoreLinq;
 using System;
 using System.Collections.Generic;
@@ -64,12 +65,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 
         public string InfoText { get; }
 
-        public DeviceIdentType DeviceIdentType => Files.FirstOrDefault()?.DeviceIdentType ?? DeviceIdentType.Empty;
+        public DeviceIdentType DeviceIdentType => Files.FirstOrDefault()?.DeviceIdentType ?? DeviceIdentType.Unknown;
 
         /// <summary>
         /// Skips files with no valid product type, so the first usable one decides.
         /// </summary>
-        public ProductType ProductType => Files.FirstOrDefault(x=>x.ProductType != ProductType.NotValid)?.ProductType ?? ProductType.NotValid;
+        public ProductType ProductType => Files.FirstOrDefault(x=>x.ProductType != ProductType.INVALID)?.ProductType ?? ProductType.INVALID;
 
         public int? Variant => Files.FirstOrDefault(x => x.Variant.HasValue)?.Variant;
 
@@ -144,18 +145,18 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
 
         public SnapshotDetailFileDeviceConfig GetDeviceConfigFile()
         {
-            return Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfig) as SnapshotDetailFileDeviceConfig;
+            return Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfigFile) as SnapshotDetailFileDeviceConfig;
         }
 
         public SnapshotDetailFileEventLog GetDeviceEventLogFile()
         {
-            return Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.EventLog) as SnapshotDetailFileEventLog;
+            return Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.EventLogFile) as SnapshotDetailFileEventLog;
         }
 
         public List<SnapshotDetailFileChartFile> GetChartFiles()
         {
             // Throws InvalidCastException if a Chart entry is not a SnapshotDetailFileChartFile.
-            return Files.Where(x => x.ControlFileType == ControlFileType.Chart).Cast<SnapshotDetailFileChartFile>().ToList();
+            return Files.Where(x => x.ControlFileType == ControlFileType.ChartFile).Cast<SnapshotDetailFileChartFile>().ToList();
         }
 
         public List<SnapshotDetailFileChartFile> GetChartFiles(ChartFileType type)

@@ -1,13 +1,13 @@
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -122,12 +122,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
             }
 
             var fileExtensionType = FileExtensions.GetFileExtensionType(fileName);
-            if (!FileExtensions.ContainedInGroup(fileExtensionType, FileGroupExtensionType.Snapshot))
+            if (!FileExtensions.ContainedInGroup(fileExtensionType, FileGroupExtensionType.SnapshotFiles))
             {
                 return false;
             }
 
-            if (fileExtensionType == FileExtensionType.CST || fileExtensionType == FileExtensionType.CSF)
+            if (fileExtensionType == FileExtensionType.Cst || fileExtensionType == FileExtensionType.Csf)
             {
                 //Is a .cst or .csf file and must be unzipped.
                 var unzippedDict = UnzipSnapshotsToTempFolder(null, CancellationToken.None, fileName);
@@ -252,12 +252,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
         /// Each call unpacks into a fresh random subfolder of the temp root. A batch shares that
         /// one folder, with one subfolder per archive.
         /// </summary>
-        public static Dictionary<string, UnzipSnapshotData> UnzipSnapshotsToTempFolder(Action<string> currentFileInfo, CancellationToken ct, params string[] snapshotFileNames)
+        public static Dictionary<string, UnzipSnapshotData> UnzipSnapshotsToTempFolder(Action<string> currentFileInfo = null, CancellationToken ct = default, params string[] snapshotFileNames)
         {
             return UnzipSnapshots(Path.Combine(_tmpPathRoot, Path.GetRandomFileName()), currentFileInfo, ct, snapshotFileNames);
         }
 
-        public static Task<Dictionary<string, UnzipSnapshotData>> UnzipSnapshotsToTempFolderAsync(Action<string> currentFileInfo, CancellationToken ct, params string[] snapshotFileNames)
+        public static Task<Dictionary<string, UnzipSnapshotData>> UnzipSnapshotsToTempFolderAsync(Action<string> currentFileInfo = null, CancellationToken ct = default, params string[] snapshotFileNames)
         {
             // Passing ct to Task.Run only stops the task from starting. After that, cancellation
             // is checked between files.
@@ -311,7 +311,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
             var cdfFileName = unzippedFiles.SingleOrDefault(x => x.ToLower().EndsWith(".cdf"));
             // These defaults carry over to the event log and chart entries, so those entries get
             // the config's product data only when a .cdf parsed.
-            var productType = ProductType.UNKNOWN;
+            var productType = ProductType.Unknown;
             var deviceIdentType = DeviceIdentType.Unknown;
             int? variant = null;
             var successfulParsed = true;
@@ -334,8 +334,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
                         // The Id lookups run before the null check and rely on ?. to keep a null
                         // result from throwing. A Parameter collection that is null would still
                         // throw and be caught below.
-                        serialNumber = deviceconfigRenlanix?.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(ParameterId.P_0553))?.Value;
-                        orderNumber = deviceconfigRenlanix?.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(ParameterId.P_0551))?.Value;
+                        serialNumber = deviceconfigRenlanix?.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(ParameterId.PRM_1762_SerialNumber))?.Value;
+                        orderNumber = deviceconfigRenlanix?.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(ParameterId.PRM_1760_OrderNumber))?.Value;
 
                         if (deviceconfigRenlanix != null)
                         {
@@ -351,7 +351,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
                             else
                             {
                                 //Get Version and variant from the firmware deprecated Deviceconfig
-                                var firmwareDataObject = deviceconfigRenlanix.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(ParameterId.P_0550));
+                                var firmwareDataObject = deviceconfigRenlanix.Parameter.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(ParameterId.PRM_1759_FirmwareVersion));
                                 if (firmwareDataObject != null)
                                 {
                                     // Older configs have no variant field, so it is recovered from

@@ -30,16 +30,16 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         /// The constructor stores the bounds and increment without checking them, so MinValue &lt;=
         /// Value &lt;= MaxValue is not enforced.
         /// </summary>
-        public ComparisonVariable(string tag, string nameTextId, string unit, decimal value, decimal minValue,
-            decimal maxValue, decimal increment)
+        public ComparisonVariable(string tag, string name, string unit, decimal constValue, decimal constValueMin,
+            decimal constValueMax, decimal constValueStep)
         {
             Tag = tag;
-            NameTextId = nameTextId;
+            NameTextId = name;
             Unit = unit;
-            Value = value;
-            MinValue = minValue;
-            MaxValue = maxValue;
-            Increment = increment;
+            Value = constValue;
+            MinValue = constValueMin;
+            MaxValue = constValueMax;
+            Increment = constValueStep;
         }
 
         public override string ToString()

@@ -7,6 +7,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 /// </summary>
 public enum ProcDataId
 {
+    /// <summary>
+    /// Scaled error signal of the actuator offered by the analog status interface; its device
+    /// number is not known here, so 0 (no real process data object) stands for it.
+    /// </summary>
+    PZD_0_ActuatorScaledError = 0,
     PZD_2_Position = 2,
     PZD_3_TorqueNmClose = 3,
     PZD_78_Warning = 78,

@@ -1,6 +1,6 @@
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Exceptions;
 using System;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Exceptions;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 
 

@@ -1,5 +1,5 @@
 using System;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2EvtLogFile
 {
@@ -21,6 +21,6 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
     /// Null when the format carries no such value.
     /// </summary>
     public uint? DatadefinitionCrc { get; set; }
-    public DeviceIdentType DeviceIdentType { get; set; } = DeviceIdentType.unknown;
+    public DeviceIdentType DeviceIdentType { get; set; } = DeviceIdentType.Unknown;
   }
 }

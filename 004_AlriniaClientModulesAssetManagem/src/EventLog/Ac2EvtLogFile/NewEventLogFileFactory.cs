@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Diagnostics;
 
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2EvtLogFile
 {

@@ -7,7 +7,7 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Even
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using MoreLinq;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Analysis

@@ -4,7 +4,6 @@ using System.Linq;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Analysis.Models;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Enums;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.LogBase;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 

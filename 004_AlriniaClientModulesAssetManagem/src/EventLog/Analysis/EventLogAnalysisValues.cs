@@ -20,6 +20,36 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
     private KPIValue<OperatingMode> _maxOpMode;
     private KPIValue<OperatingMode> _medianOpMode;
 
+    /// <summary>
+    /// Every KPI starts without a value (not valid) and with origin EventLog; the analysis parts
+    /// fill them in.
+    /// </summary>
+    public EventLogAnalysisValues(bool isValid)
+    {
+      IsValid = isValid;
+      AnalyzablePercentage = new KPIPhysicalValue<double>(KPIOrigin.EventLog) { IsValid = false };
+      UptimePercentage = new KPIPhysicalValue<double>(KPIOrigin.EventLog) { IsValid = false };
+      MotorStarts = new KPIValue<uint>(KPIOrigin.EventLog);
+      MaxMotorStartsPerHour = new KPIDateCoupleValue<int>(KPIOrigin.EventLog);
+      MaxMotorRunningTimePerHour = new KPIDateCoupleValue<TimeSpan>(KPIOrigin.EventLog);
+      MedianMotorStartsPerHour = new KPIDateCoupleValue<int>(KPIOrigin.EventLog);
+      MedianMotorRunningTimePerHour = new KPIDateCoupleValue<TimeSpan>(KPIOrigin.EventLog);
+      MotorRunTime = new KPIValue<TimeSpan>(KPIOrigin.EventLog);
+      MotorRunTimePercentage = new KPIPhysicalValue<double>(KPIOrigin.EventLog) { IsValid = false };
+      MotorRunOpenTime = new KPIPhysicalValue<TimeSpan>(KPIOrigin.EventLog) { IsValid = false };
+      MotorRunCloseTime = new KPIPhysicalValue<TimeSpan>(KPIOrigin.EventLog) { IsValid = false };
+      MotorBreakTime = new KPIPhysicalValue<TimeSpan>(KPIOrigin.EventLog) { IsValid = false };
+      MotorBreakTimePercentage = new KPIPhysicalValue<double>(KPIOrigin.EventLog) { IsValid = false };
+      RotationDirectionIncorrectCount = new KPIPhysicalValue<int>(KPIOrigin.EventLog) { IsValid = false };
+      ShortestRunningTime = new KPIValue<DateCouple>(KPIOrigin.EventLog);
+      MostFrequentError = new KPIDateCoupleValue<Models.EventLogError>(KPIOrigin.EventLog);
+      LastOccurredError = new KPIValue<Models.EventLogError>(KPIOrigin.EventLog);
+      LongestPendingError = new KPIDateCoupleValue<TranslatableString>(KPIOrigin.EventLog);
+      ClassIdErrosDict = new KPIValue<IDictionary<EventClasses, List<Models.EventLogError>>>(KPIOrigin.EventLog);
+      _maxOpMode = new KPIValue<OperatingMode>(KPIOrigin.EventLog);
+      _medianOpMode = new KPIValue<OperatingMode>(KPIOrigin.EventLog);
+    }
+
     #region properties
 
     public bool IsValid { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using System.Text;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2EvtLogFile;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Enums;
@@ -9,7 +10,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using JetBrains.Annotations;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events
@@ -152,7 +153,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
             // The proc data entry is found by the event's code id. Subclasses set a value on it,
             // so they work on the CloneWithInitialProperties result instead of the repository
             // entry.
-            ProcData = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix((int)CodeId, Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.ProcData).ValueAbstract.CloneWithInitialProperties(true);
+            ProcData = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix((int)CodeId, DataObjectType.ProcData).ValueAbstract.CloneWithInitialProperties(true);
         }
 
         protected override string GetCodeIdText()
@@ -214,7 +215,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
             Reason = (ProcDataReasonEnum)(byte)Parameter[2];
             // The value is set through its text form so that DisplayValue, read next, is formatted
             // by the data object. This must come before ValueString is taken.
-            ProcData.SetValueBase(Value.ToString(), OriginOfValue.ParameterUpload);
+            ProcData.SetValueBase(Value.ToString(), OriginOfValue.File);
             ValueString = ProcData.DisplayValue;
             // The raw value without scaling, so 250 stays 250.0.
             ValueNormalized = Value;

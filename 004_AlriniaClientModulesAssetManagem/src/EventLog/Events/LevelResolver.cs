@@ -1,5 +1,4 @@
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Client.Modules.Localization.Common.Logic.Service.TextsAc2;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events
 {

@@ -7,12 +7,10 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
-using Alrinia.Client.Modules.Localization.Common.Logic.Service.TextsAc2;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.DataDefinition.Base.Enums;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events
 {
@@ -63,7 +61,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
                 // here.
                 var paramValue =
                     caludValue.ToList().GetRange(3, caludValue.Length - 3).ToArray();
-                _parameterValue.SetValueBase(ByteHelper.GetBytes(paramValue), OriginOfValue.Position);
+                _parameterValue.SetValueBase(ByteHelper.GetBytes(paramValue), OriginOfValue.File);
             }
         }
 

@@ -2,10 +2,10 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2E
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Client.Modules.Localization.Common.Logic.Service.TextsAc2;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using System;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events

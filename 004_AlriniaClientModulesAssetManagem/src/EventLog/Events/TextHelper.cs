@@ -1,7 +1,7 @@
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Common.General.Text;
-using TextType = Alrinia.Common.General.Text.TextType;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
+using TextType = Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events
 {

@@ -1,7 +1,9 @@
 using System.Linq;
+using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -16,7 +18,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public override uint LatestRevision => 1;
         public override TrafficLightColor CustomerColor => TrafficLightColor.Green;
         public override TrafficLightColor ServiceColor => TrafficLightColor.Green;
-        public override ProductType[] ValidProducts { get; } = EnumExtension.GetProductTypes().ToArray();
+        public override ProductType[] ValidProducts { get; } = EnumHelper.GetValues<ProductType>().ToArray();
+
+        public SRR_0_AllOK()
+            : base(null, null)
+        {
+        }
 
         public override string GetTextName(LanguageType langType)
         {

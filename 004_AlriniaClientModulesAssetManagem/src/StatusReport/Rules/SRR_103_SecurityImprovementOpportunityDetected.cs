@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -9,6 +11,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     /// </summary>
     public class SRR_103_SecurityImprovementOpportunityDetected : SRR_Base
     {
+        public SRR_103_SecurityImprovementOpportunityDetected(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules)
+        {
+        }
+
         public override string ID => "SRR_103";
         public override uint LatestRevision => 1;
         public override TrafficLightColor CustomerColor => TrafficLightColor.Yellow;

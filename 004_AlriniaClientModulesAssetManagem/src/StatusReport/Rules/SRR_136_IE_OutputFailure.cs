@@ -1,5 +1,5 @@
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Enums;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Collections.Generic;
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules

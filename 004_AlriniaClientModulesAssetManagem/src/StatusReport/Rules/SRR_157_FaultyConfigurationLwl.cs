@@ -1,9 +1,8 @@
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.DataDefinition.Base.Enums.FallInformation;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Enums;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Collections.Generic;
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules

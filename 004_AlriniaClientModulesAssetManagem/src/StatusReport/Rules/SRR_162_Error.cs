@@ -1,6 +1,6 @@
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules.Sub;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Collections.Generic;
 

@@ -1,9 +1,8 @@
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events.Sub;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules.Sub;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +22,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public override TrafficLightColor ServiceColor => TrafficLightColor.Yellow;
         public override ProductType[] ValidProducts { get; } =
         {
-            ProductType.NoProduct,
+            ProductType.Unknown,
             ProductType.RENLANIX_Type_III
         };
 

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -12,6 +14,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     /// ]]></summary>
     public class SRR_1_TorqueError : SRR_Base
     {
+        public SRR_1_TorqueError(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules)
+        {
+        }
+
         #region properties
         public override string ID
         {

@@ -4,6 +4,7 @@ using System.Linq;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -78,8 +79,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             // Only events of class GENERALSTATUS with code FATALERROR are counted; other event
             // kinds do not influence the result.
             int fatalErrorCount = EventsSub10.Count(
-                x => x.ClassId == EventsSub10.ClassIds.EventsGENERALSTATUS
-                     && x.CodeId == EventsSub10.CodeIdsGENERALSTATUS.FATALERROR);
+                x => x.ClassId == (ushort)EventLog.Enums.EventClasses.System
+                     && x.CodeId == 12 /* NAND fatal error, see SystemMessageFactory */);
 
             // Only counts from 1 up to one below the configured maximum are flagged, so a log with
             // no fatal errors passes; at the default of 20, 1 to 19 errors give ErrorPending and
@@ -115,8 +116,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             var compVarMaxFatalErrors = GetVariable(MAX_FATAL_ERROR_COUNT_TAG);
 
             int fatalErrorCount = EventsSub10.Count(
-                x => x.ClassId == EventsSub10.ClassIds.EventsGENERALSTATUS
-                     && x.CodeId == EventsSub10.CodeIdsGENERALSTATUS.FATALERROR);
+                x => x.ClassId == (ushort)EventLog.Enums.EventClasses.System
+                     && x.CodeId == 12 /* NAND fatal error, see SystemMessageFactory */);
 
             if (fatalErrorCount >= 1 && fatalErrorCount < compVarMaxFatalErrors)
                 return new AnalyzationResult(AnalyzationResultType.ErrorPending);

@@ -5,6 +5,7 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristi
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {

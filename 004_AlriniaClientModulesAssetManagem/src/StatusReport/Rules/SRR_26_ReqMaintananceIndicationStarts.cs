@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using MoreLinq.Extensions;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
@@ -52,7 +54,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 				return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable);
 			}
 
-			var startValue = configFile.GetNumericValue(1432, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Outputs);
+			var startValue = configFile.GetNumericValue(1432, DataObjectType.Outputs);
 			const uint startThreshold = 100;
 
 			// Strictly greater, so a value of exactly 100 still counts as OK.
@@ -72,8 +74,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 				return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable);
 			}
 
-			var startValue = configFile.GetNumericValue(4712, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
-			var actuatorDutyValue = configFile.GetNumericValue(4721, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
+			var startValue = configFile.GetNumericValue(4712, DataObjectType.Informations);
+			var actuatorDutyValue = configFile.GetNumericValue(4721, DataObjectType.Informations);
 			// Flags when starts exceed the duty value, e.g. 120 starts against 100 duty gives 120
 			// %. A missing or zero duty value yields OK, never a division by zero.
 			if (startValue != null && actuatorDutyValue != null && actuatorDutyValue > 0 &&

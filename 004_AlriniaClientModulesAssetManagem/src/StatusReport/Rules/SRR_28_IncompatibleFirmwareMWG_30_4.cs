@@ -1,6 +1,8 @@
 using System;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using System.Collections.Generic;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -53,7 +55,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.VersionHasWrongFormat);
             }
 
-            var application = configFile.GetStringValue(1875, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
+            var application = configFile.GetStringValue(1875, DataObjectType.Informations);
 
             // A missing application value makes the null-conditional yield null, and "== true"
             // turns that into no match, so the result is OK. Version 5.6 itself is not flagged.

@@ -1,6 +1,8 @@
 using System;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using System.Collections.Generic;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -54,7 +56,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.VersionHasWrongFormat);
             }
 
-            var application = configFile.GetStringValue(1875, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
+            var application = configFile.GetStringValue(1875, DataObjectType.Informations);
 
             // ToString(3) compares only major.minor.build, so 6.5.3 with any revision number
             // matches. It throws if the parsed version has fewer than three parts.

@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System;
 using System.Linq;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using MoreLinq.Extensions;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
@@ -11,6 +13,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     /// </summary>
     public class SRR_2_ThermoError : SRR_Base
     {
+        public SRR_2_ThermoError(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules)
+        {
+        }
+
         #region overrides
         public override string ID => "SRR_2";
 

@@ -1,6 +1,8 @@
 using System;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using System.Collections.Generic;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -53,7 +55,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.VersionHasWrongFormat);
             }
 
-            var application = configFile.GetNumericValue(5066, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
+            var application = configFile.GetNumericValue(5066, DataObjectType.Informations);
 
             // Only the first three version parts are compared, so 6.5.4.x matches. A missing
             // application value compares unequal to both 3 and 6, which gives OK.

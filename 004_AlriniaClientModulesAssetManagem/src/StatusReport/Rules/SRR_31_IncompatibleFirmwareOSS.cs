@@ -1,6 +1,8 @@
 using System;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using System.Collections.Generic;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -52,14 +54,14 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.VersionHasWrongFormat);
             }
 
-            var engine = configFile.GetStringValue(1754, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
+            var engine = configFile.GetStringValue(1754, DataObjectType.Informations);
             // A missing engine or application value gives MissingValues instead of a silent OK.
             if (engine == null)
             {
                 return new AnalyzationResult(AnalyzationResultType.MissingValues);
             }
 
-            var application = configFile.GetStringValue(1879, Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Informations);
+            var application = configFile.GetStringValue(1879, DataObjectType.Informations);
             if (application == null)
             {
                 return new AnalyzationResult(AnalyzationResultType.MissingValues);

@@ -6,10 +6,10 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Analysis.Models;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Enums;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events.Logging;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events.System;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events.Run;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Enums;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -27,7 +27,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public override TrafficLightColor ServiceColor => TrafficLightColor.Green;
 
         /// <inheritdoc />
-        public override ProductType[] ValidProducts { get; } = new[] { ProductType._ALL_, ProductType.Sarasota };
+        public override ProductType[] ValidProducts { get; } = new[] { ProductType.All, ProductType.Sarasota };
 
         #endregion
 

@@ -1,5 +1,6 @@
 using System;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;

@@ -4,6 +4,7 @@ using System.Linq;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
@@ -16,6 +17,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     /// </summary>
     public class SRR_49_ActutorBlocks : SRR_Base
     {
+        public SRR_49_ActutorBlocks(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules)
+        {
+        }
+
         #region Constants
         private const string LastRelevantsEventsTag = "LastRelevantsEvents";
         #endregion //Constants

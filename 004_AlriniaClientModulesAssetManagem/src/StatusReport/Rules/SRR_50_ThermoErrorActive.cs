@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
     using System;
@@ -6,14 +7,20 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
-    using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
     using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
     /// <summary>
     /// SRR_50 Störung "Übertemperaturmeldekurzschluss"
     /// </summary>
     public class SRR_50_ThermoErrorActive : SRR_Base
     {
+        public SRR_50_ThermoErrorActive(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules)
+        {
+        }
+
         /// <summary>The ID</summary>
         public override string ID => "SRR_50";
 

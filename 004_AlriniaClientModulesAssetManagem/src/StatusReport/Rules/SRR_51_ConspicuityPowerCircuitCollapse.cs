@@ -8,6 +8,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
     using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
     /// <summary>
     /// SRR_51 Störung "Unspezifizierter Fehler innerhalb von 2 Sekunden nach Relaiskollaps"

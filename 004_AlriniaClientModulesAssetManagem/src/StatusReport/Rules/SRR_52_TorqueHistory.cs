@@ -5,8 +5,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     using System.Linq;
 
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
-    using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Wrappers;
     using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
     /// <summary>
     /// SRR_52 Störung "Wiederkehrende Drehmomentspitzen außerhalb des Normalbereichs"

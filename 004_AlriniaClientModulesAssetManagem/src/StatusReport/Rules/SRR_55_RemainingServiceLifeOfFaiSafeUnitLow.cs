@@ -5,8 +5,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     using System.Linq;
 
     using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
-    using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
     using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
     /// <summary>
     /// SRR_55 Störung "Restlebensdauer Fail-Safe-Units niedrig"

@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using System;
 using System.Data;
 using Alrinia.Client.Modules.Core.Common.Logic.Excel.Excel;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -14,6 +16,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 	/// </summary>
 	public class SRR_56_EndOfService : SRR_Base
 	{
+	    public SRR_56_EndOfService(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+	        : base(statusReportRuleConfigs, subRules)
+	    {
+	    }
+
 		public override string ID
 		{
 			get { return "SRR_56"; }

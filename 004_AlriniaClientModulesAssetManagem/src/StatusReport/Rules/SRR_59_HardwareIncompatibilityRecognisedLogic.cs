@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {

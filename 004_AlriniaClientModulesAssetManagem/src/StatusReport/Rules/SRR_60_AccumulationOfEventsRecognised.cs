@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {

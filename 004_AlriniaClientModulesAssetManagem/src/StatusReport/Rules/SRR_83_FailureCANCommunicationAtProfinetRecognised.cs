@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -16,9 +16,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public override TrafficLightColor CustomerColor { get; } = TrafficLightColor.Red;
         public override TrafficLightColor ServiceColor { get; } = TrafficLightColor.Red;
 
-        public override Alrinia.Common.General.Actuator.ProductType[] ValidProducts { get; } =
+        public override Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType[] ValidProducts { get; } =
         {
-            Alrinia.Common.General.Actuator.ProductType.Generic
+            Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Generic
         };
 
         #endregion
@@ -61,25 +61,25 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             // Each of the following parameters acts as an exclusion: as soon as one differs from
             // its expected value the rule reports OK and names that parameter, and the later
             // checks are skipped.
-            const uint capture_direction = 598;
+            const ushort capture_direction = 598;
             if (config.GetNumericValue(capture_direction, DataObjectType.PRM) != 0)
                 return new AnalyzationResult(AnalyzationResultType.OK, $"PRM_{capture_direction} != 0");
 
-            const uint capture_torque = 853;
+            const ushort capture_torque = 853;
             if (config.GetNumericValue(capture_torque, DataObjectType.PRM) != 0)
                 return new AnalyzationResult(AnalyzationResultType.OK, $"PRM_{capture_torque} != 0");
 
-            const uint capture_can_io_load = 2309;
+            const ushort capture_can_io_load = 2309;
             if (config.GetNumericValue(capture_can_io_load, DataObjectType.PRM) != 0)
                 return new AnalyzationResult(AnalyzationResultType.OK, $"PRM_{capture_can_io_load} != 0");
 
-            const uint active = 181;
+            const ushort active = 181;
             // Unlike the other checks, this parameter must equal 5 for the rule to continue; every
             // other value ends with OK.
             if (config.GetNumericValue(active, DataObjectType.PRM) != 5)
                 return new AnalyzationResult(AnalyzationResultType.OK, $"PRM_{active} != 5");
 
-            const uint inverter_present = 600;
+            const ushort inverter_present = 600;
             if (config.GetNumericValue(inverter_present, DataObjectType.PRM) != 0)
                 return new AnalyzationResult(AnalyzationResultType.OK, $"PRM_{inverter_present} != 0");
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -17,9 +17,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public override uint LatestRevision { get; } = 1;
         public override TrafficLightColor CustomerColor { get; } = TrafficLightColor.Red;
         public override TrafficLightColor ServiceColor { get; } = TrafficLightColor.Red;
-        public override Alrinia.Common.General.Actuator.ProductType[] ValidProducts { get; } =
+        public override Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType[] ValidProducts { get; } =
         {
-            Alrinia.Common.General.Actuator.ProductType.Generic
+            Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Generic
         };
 
         #endregion

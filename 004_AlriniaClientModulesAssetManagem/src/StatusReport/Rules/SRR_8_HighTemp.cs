@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -12,6 +12,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     /// </summary>
     public class SRR_8_HighTemp : SRR_Base
     {
+        public SRR_8_HighTemp(StatusReportRuleConfigs statusReportRuleConfigs, List<SUB_Base> subRules)
+            : base(statusReportRuleConfigs, subRules)
+        {
+        }
+
         #region Comparision parameter tags
 
         /// <summary>
@@ -37,9 +42,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
         public override TrafficLightColor CustomerColor { get; } = TrafficLightColor.Yellow;
         public override TrafficLightColor ServiceColor { get; } = TrafficLightColor.Yellow;
-        public override Alrinia.Common.General.Actuator.ProductType[] ValidProducts { get; } =
+        public override Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType[] ValidProducts { get; } =
         {
-            Alrinia.Common.General.Actuator.ProductType.Generic
+            Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Generic
         };
 
         #endregion

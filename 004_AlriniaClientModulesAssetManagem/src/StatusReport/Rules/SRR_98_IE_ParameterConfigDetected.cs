@@ -2,6 +2,7 @@
 
 using System.Collections.Generic;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 #endregion
 

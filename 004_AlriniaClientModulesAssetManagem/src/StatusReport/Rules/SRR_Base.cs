@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 #endregion
 

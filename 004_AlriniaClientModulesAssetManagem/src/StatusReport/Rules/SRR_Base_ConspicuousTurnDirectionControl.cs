@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alrinia.Client.Modules.Assetmanagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;

@@ -41,10 +41,10 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.EventlogFileNotAvailable);
             }
 
-            List<EventLog.Events.EventBase> eventList = this.EventsSub1;
+            List<Renlanix.EventLog.Events.EventBase> eventList = this.EventsSub1;
             // Only active bool events matching these two ids are examined; with none the rule is
             // OK.
-            List<EventLog.Events.EventBase> inconspicuousEvents = eventList.GetActiveBoolEvents(3, 1563).ToList(); // 0x0D-REMOTE-CW-CCW
+            List<Renlanix.EventLog.Events.EventBase> inconspicuousEvents = eventList.GetActiveBoolEvents(3, 1563).ToList(); // 0x0D-REMOTE-CW-CCW
 
             if (!inconspicuousEvents.Any())
             {
@@ -58,10 +58,10 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             TimeSpan fiveSec = new TimeSpan(0, 0, 5);
             TimeSpan oneHour = new TimeSpan(1, 0, 0);
 
-            foreach (EventLog.Events.EventBase eventBase in inconspicuousEvents)
+            foreach (Renlanix.EventLog.Events.EventBase eventBase in inconspicuousEvents)
             {
                 // Find all running bundle that overlap the current event and has a runningtime that is atleast more than one second
-                List<EventLog.Analysis.Models.RunBundle> runBundles = KpiDataSet.EventLogAnalysis.MotorAnalysis.RunBundleList.Where(x =>
+                List<Renlanix.EventLog.Analysis.Models.RunBundle> runBundles = KpiDataSet.EventLogAnalysis.MotorAnalysis.RunBundleList.Where(x =>
                     x.StartTimeStamp <= eventBase.TimeStamp && x.EndTimeStamp >= eventBase.TimeStamp && x.RunnigTime > oneSec).ToList();
 
                 // An event that no run bundle longer than one second spans cannot be conspicuous.
@@ -70,7 +70,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                     continue;
                 }
 
-                foreach (EventLog.Analysis.Models.RunBundle runBundle in runBundles)
+                foreach (Renlanix.EventLog.Analysis.Models.RunBundle runBundle in runBundles)
                 {
                     // Byte 27 - Summary characteristics - 2.Turn around
                     // Find all running bundles with different directions within 5 seconds before
@@ -82,7 +82,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
                     // Find all thermo errors within 1 hour
                     int count = eventList.Count(x => x.TimeStamp < eventBase.TimeStamp && x.TimeStamp >= eventBase.TimeStamp - oneHour 
-                                                     && RuleBase.IsThermoErrorEvt(x) && ((EventLog.Events.IValueEvent)x).Value == 1);
+                                                     && RuleBase.IsThermoErrorEvt(x) && ((Renlanix.EventLog.Events.IValueEvent)x).Value == 1);
 
                     // thermo will appear within 1 hour before event 
                     if (_atLeastOneThermoError && count <= 0 || !_atLeastOneThermoError && count != 0)

@@ -2,7 +2,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 {
     using System;
     using System.Collections.Generic;
-    using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
     /// <summary>
     /// Base for rules that check one internal error code, first in the configuration and then in

@@ -4,7 +4,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     using System.Collections.Generic;
     using EventLog;
     using Snapshot;
-    using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
     using KPI;
 
     /// <summary>

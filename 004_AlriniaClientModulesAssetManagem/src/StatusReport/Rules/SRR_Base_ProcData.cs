@@ -1,7 +1,7 @@
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
     using System.Collections.Generic;
-    using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
     /// <summary>
     /// Only checks that the process data object holds a nonzero value; the revision is ignored.
     /// </summary>

@@ -3,7 +3,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
     using System;
     using System.Collections.Generic;
     using Snapshot;
-    using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
     /// <summary>
     /// Flags the actual position warning when it is enabled while the positioner setting equals the

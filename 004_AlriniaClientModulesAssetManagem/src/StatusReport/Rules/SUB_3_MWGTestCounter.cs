@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DDBE = Alrinia.Common.DataDefinition.Base.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -67,13 +67,13 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
 			// The configured decimal is cut down to an int before it is compared.
 			var compVal = (int)GetVariable(CompValTag);
-			var turnMonValue = paraFile.GetNumericValue(164, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_166_TestInterval = paraFile.GetNumericValue(166, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_171_TestStep = paraFile.GetNumericValue(171, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_172_TurnAmount = paraFile.GetNumericValue(172, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_173_TestOvershoot = paraFile.GetNumericValue(173, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_174_TurnOvershoot = paraFile.GetNumericValue(174, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_175_TestAmount = paraFile.GetNumericValue(175, DDBE.DataObjects.DataObjectType.Real);
+			var turnMonValue = paraFile.GetNumericValue(164, DataObjectType.Real);
+			var PRM_166_TestInterval = paraFile.GetNumericValue(166, DataObjectType.Real);
+			var PRM_171_TestStep = paraFile.GetNumericValue(171, DataObjectType.Real);
+			var PRM_172_TurnAmount = paraFile.GetNumericValue(172, DataObjectType.Real);
+			var PRM_173_TestOvershoot = paraFile.GetNumericValue(173, DataObjectType.Real);
+			var PRM_174_TurnOvershoot = paraFile.GetNumericValue(174, DataObjectType.Real);
+			var PRM_175_TestAmount = paraFile.GetNumericValue(175, DataObjectType.Real);
 
 			// In this revision the same "x <= prm164" test is repeated in every condition, so all
 			// five checks are skipped whenever prm164 is below x or is missing.
@@ -140,13 +140,13 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 			}
 
 			var compVal = (int)GetVariable(CompValTag);
-			var PRM_164_TurnMonitoring = paraFile.GetNumericValue(164, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_166_TestInterval = paraFile.GetNumericValue(166, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_171_TestStep = paraFile.GetNumericValue(171, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_172_TurnAmount = paraFile.GetNumericValue(172, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_173_TestOvershoot = paraFile.GetNumericValue(173, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_174_TurnOvershoot = paraFile.GetNumericValue(174, DDBE.DataObjects.DataObjectType.Real);
-			var PRM_175_TestAmount = paraFile.GetNumericValue(175, DDBE.DataObjects.DataObjectType.Real);
+			var PRM_164_TurnMonitoring = paraFile.GetNumericValue(164, DataObjectType.Real);
+			var PRM_166_TestInterval = paraFile.GetNumericValue(166, DataObjectType.Real);
+			var PRM_171_TestStep = paraFile.GetNumericValue(171, DataObjectType.Real);
+			var PRM_172_TurnAmount = paraFile.GetNumericValue(172, DataObjectType.Real);
+			var PRM_173_TestOvershoot = paraFile.GetNumericValue(173, DataObjectType.Real);
+			var PRM_174_TurnOvershoot = paraFile.GetNumericValue(174, DataObjectType.Real);
+			var PRM_175_TestAmount = paraFile.GetNumericValue(175, DataObjectType.Real);
 
 			//prm164 + x >= prm172 + prm174
 			var PRM_174_Sum = PRM_172_TurnAmount + PRM_174_TurnOvershoot;

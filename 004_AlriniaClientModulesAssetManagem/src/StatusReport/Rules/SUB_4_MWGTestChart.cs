@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DDBE = Alrinia.Common.DataDefinition.Base.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -43,19 +43,19 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 				return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable, null, null);
 			}
 
-			UInt32? prm4897 = paraFile.GetNumericValue(4897, DDBE.DataObjects.DataObjectType.Real);
+			UInt32? prm4897 = paraFile.GetNumericValue(4897, DataObjectType.Real);
 			if (!prm4897.HasValue)
 			{
 				return new AnalyzationResult(AnalyzationResultType.MissingValues, "PRM_4897", null);
 			}
 
-			UInt32? prm4896 = paraFile.GetNumericValue(4896, DDBE.DataObjects.DataObjectType.Real);
+			UInt32? prm4896 = paraFile.GetNumericValue(4896, DataObjectType.Real);
 			if (!prm4896.HasValue)
 			{
 				return new AnalyzationResult(AnalyzationResultType.MissingValues, "PRM_4896", null);
 			}
 
-			UInt32? prm4032 = paraFile.GetNumericValue(4032, DDBE.DataObjects.DataObjectType.Real);
+			UInt32? prm4032 = paraFile.GetNumericValue(4032, DataObjectType.Real);
 			if (!prm4032.HasValue)
 			{
 				return new AnalyzationResult(AnalyzationResultType.MissingValues, "PRM_4032", null);

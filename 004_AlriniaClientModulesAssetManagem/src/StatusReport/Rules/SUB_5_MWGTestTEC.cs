@@ -2,7 +2,7 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using System;
 using System.Collections.Generic;
 
-using DDBE = Alrinia.Common.DataDefinition.Base.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules
 {
@@ -44,13 +44,13 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
 			// Both strings are required; a null value yields MissingValues, while an empty string
 			// simply fails the checks below.
-			String prm1884 = paraFile.GetStringValue(1884, DDBE.DataObjects.DataObjectType.Real);
+			String prm1884 = paraFile.GetStringValue(1884, DataObjectType.Real);
 			if (prm1884 == null)
 			{
 				return new AnalyzationResult(AnalyzationResultType.MissingValues, "PRM_1884", null);
 			}
 
-			String prm1875 = paraFile.GetStringValue(1875, DDBE.DataObjects.DataObjectType.Real);
+			String prm1875 = paraFile.GetStringValue(1875, DataObjectType.Real);
 			if (prm1875 == null)
 			{
 				return new AnalyzationResult(AnalyzationResultType.MissingValues, "PRM_1875", null);

@@ -1,12 +1,13 @@
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System.Linq;
 using System.Text;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events.System
 {
 	using Ac2EvtLogFile;
-	using System;
-	using System.Collections.Generic;
+	using global::System;
+	using global::System.Collections.Generic;
 
 	/// <summary>
 	/// Shows the name of the downloaded file, packed as two ASCII characters per parameter word.

@@ -1,4 +1,5 @@
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System.Globalization;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events.System

@@ -1,4 +1,5 @@
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Text;
 

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Xunit;
+
+namespace Alrinia.Tests.AssetManagement
+{
+    public class StatusReportRuleTests
+    {
+        private static SnapshotFile Snapshot(ProductType productType, int? variant, params (string Id, string Value)[] values)
+        {
+            var dataset = new FileDatasetRenlanix();
+            dataset.Parameter.AddRange(values.Where(v => v.Id.StartsWith("PRM_")).Select(v => new FileDataObjectValueRenlanix(v.Id, v.Value)));
+            dataset.ProcData.AddRange(values.Where(v => v.Id.StartsWith("PZD_")).Select(v => new FileDataObjectValueRenlanix(v.Id, v.Value)));
+            var config = new SnapshotDetailFileDeviceConfig("device.cdf", "SN1", "ORD1", productType, variant, DeviceIdentType.AC2, true, dataset);
+            return new SnapshotFile("snapshot.csf", "/tmp", string.Empty, config);
+        }
+
+        private static AnalyzationResultType Analyze(SRR_Base rule, SnapshotFile snapshot)
+        {
+            rule.UpdateFile(snapshot, null, "SA 07.2");
+            return rule.Analyze(1).ResultType;
+        }
+
+        [Theory]
+        [InlineData(ProductType.AC2, null, "06.11.09", AnalyzationResultType.ErrorPending)]
+        [InlineData(ProductType.AC2, null, "06.12.00", AnalyzationResultType.OK)]
+        [InlineData(ProductType.TIGRON, 2, "01.0.9", AnalyzationResultType.ErrorPending)]
+        [InlineData(ProductType.TIGRON, 1, "01.5.0", AnalyzationResultType.ErrorPending)]
+        [InlineData(ProductType.TIGRON, 2, "01.5.0", AnalyzationResultType.OK)]
+        [InlineData(ProductType.MEC3, null, "01.0.0", AnalyzationResultType.OK)]
+        public void SecurityImprovement_ComparesFirmwareWithTheVariantsMinimum(ProductType type, int? variant, string firmware, AnalyzationResultType expected)
+        {
+            var rule = new SRR_103_SecurityImprovementOpportunityDetected(null, new List<SUB_Base>());
+
+            Assert.Equal(expected, Analyze(rule, Snapshot(type, variant, ("PRM_1759", firmware))));
+        }
+
+        [Fact]
+        public void SecurityImprovement_WithoutConfigFile_ReportsMissingFile()
+        {
+            var rule = new SRR_103_SecurityImprovementOpportunityDetected(null, new List<SUB_Base>());
+
+            Assert.Equal(AnalyzationResultType.ConfigFileNotAvailable, Analyze(rule, new SnapshotFile("s.csf", "/tmp", string.Empty)));
+        }
+
+        [Theory]
+        [InlineData(null, AnalyzationResultType.ErrorPending)]
+        [InlineData(ParamID.PZD_1714, AnalyzationResultType.OK)]
+        [InlineData(ParamID.PZD_79, AnalyzationResultType.OK)]
+        public void Error_PendsOnlyWhenErrorSetAndNoKnownCauseIsActive(ParamID? cleared, AnalyzationResultType expected)
+        {
+            // PZD_79 (error) is set, every known cause is zero; the case sets one cause or clears
+            // the error itself.
+            var values = Enum.GetValues<ParamID>().Where(id => id.ToString().StartsWith("PZD_"))
+                .Select(id => (id.ToString(), (id == ParamID.PZD_79) != (id == cleared) ? "1" : "0")).ToArray();
+            var rule = new SRR_162_Error(null, new List<SUB_Base>());
+
+            Assert.Equal(expected, Analyze(rule, Snapshot(ProductType.AC2, null, values)));
+        }
+    }
+}
