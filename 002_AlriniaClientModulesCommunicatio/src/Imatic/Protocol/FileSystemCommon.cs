@@ -27,56 +27,83 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     static FileSystemCommonReflection() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat(
-            "CiFGaWxlU3lzdGVtL0ZpbGVTeXN0ZW1Db21tb24ucHJvdG8iDwoNRmlsZURh",
-            "dGFDaHVuayLxAgoRRmlsZVN5c3RlbVJlcXVlc3QSIwoJZGF0YUNodW5rGAEg",
-            "ASgLMg4uRmlsZURhdGFDaHVua0gAEiQKCHJlYWRGaWxlGAIgASgLMhAuUmVh",
-            "ZEZpbGVSZXF1ZXN0SAASMAoOcmVhZEZpbGVDYW5jZWwYAyABKAsyFi5SZWFk",
-            "RmlsZUNhbmNlbFJlcXVlc3RIABI8ChRyZWFkRmlsZVJlcGVhdENodW5rcxgE",
-            "IAEoCzIcLlJlYWRGaWxlUmVwZWF0Q2h1bmtzUmVxdWVzdEgAEiYKCXdyaXRl",
-            "RmlsZRgFIAEoCzIRLldyaXRlRmlsZVJlcXVlc3RIABI6ChN3cml0ZUZpbGVW",
-            "YWxpZGF0aW9uGAYgASgLMhsuV3JpdGVGaWxlVmFsaWRhdGlvblJlcXVlc3RI",
-            "ABIyCg93cml0ZUZpbGVDYW5jZWwYByABKAsyFy5Xcml0ZUZpbGVDYW5jZWxS",
-            "ZXF1ZXN0SABCCQoHcGF5bG9hZCLwAgoSRmlsZVN5c3RlbVJlc3BvbnNlEiMK",
-            "CWRhdGFDaHVuaxgBIAEoCzIOLkZpbGVEYXRhQ2h1bmtIABIlCghyZWFkRmls",
-            "ZRgCIAEoCzIRLlJlYWRGaWxlUmVzcG9uc2VIABIxCg5jYW5jZWxSZWFkRmls",
-            "ZRgDIAEoCzIXLlJlYWRGaWxlQ2FuY2VsUmVzcG9uc2VIABI1CgxyZXBlYXRD",
-            "aHVua3MYBCABKAsyHS5SZWFkRmlsZVJlcGVhdENodW5rc1Jlc3BvbnNlSAAS",
-            "JwoJd3JpdGVGaWxlGAUgASgLMhIuV3JpdGVGaWxlUmVzcG9uc2VIABI7ChN3",
-            "cml0ZUZpbGVWYWxpZGF0aW9uGAYgASgLMhwuV3JpdGVGaWxlVmFsaWRhdGlv",
-            "blJlc3BvbnNlSAASMwoPY2FuY2VsV3JpdGVGaWxlGAcgASgLMhguV3JpdGVG",
-            "aWxlQ2FuY2VsUmVzcG9uc2VIAEIJCgdwYXlsb2FkIhEKD1JlYWRGaWxlUmVx",
-            "dWVzdCIXChVSZWFkRmlsZUNhbmNlbFJlcXVlc3QiHQobUmVhZEZpbGVSZXBl",
-            "YXRDaHVua3NSZXF1ZXN0IhIKEFdyaXRlRmlsZVJlcXVlc3QiHAoaV3JpdGVG",
-            "aWxlVmFsaWRhdGlvblJlcXVlc3QiGAoWV3JpdGVGaWxlQ2FuY2VsUmVxdWVz",
-            "dCISChBSZWFkRmlsZVJlc3BvbnNlIhgKFlJlYWRGaWxlQ2FuY2VsUmVzcG9u",
-            "c2UiHgocUmVhZEZpbGVSZXBlYXRDaHVua3NSZXNwb25zZSITChFXcml0ZUZp",
-            "bGVSZXNwb25zZSIdChtXcml0ZUZpbGVWYWxpZGF0aW9uUmVzcG9uc2UiGQoX",
-            "V3JpdGVGaWxlQ2FuY2VsUmVzcG9uc2VCN6oCNEFscmluaWEuQ2xpZW50Lk1v",
-            "ZHVsZXMuQ29tbXVuaWNhdGlvbi5JbWF0aWMuUHJvdG9jb2xiBnByb3RvMw=="));
+            "CiFGaWxlU3lzdGVtL0ZpbGVTeXN0ZW1Db21tb24ucHJvdG8iLQoNRmlsZURh",
+            "dGFDaHVuaxIOCgZvZmZzZXQYASABKA0SDAoEZGF0YRgCIAEoDCLxAgoRRmls",
+            "ZVN5c3RlbVJlcXVlc3QSIwoJZGF0YUNodW5rGAEgASgLMg4uRmlsZURhdGFD",
+            "aHVua0gAEiQKCHJlYWRGaWxlGAIgASgLMhAuUmVhZEZpbGVSZXF1ZXN0SAAS",
+            "MAoOcmVhZEZpbGVDYW5jZWwYAyABKAsyFi5SZWFkRmlsZUNhbmNlbFJlcXVl",
+            "c3RIABI8ChRyZWFkRmlsZVJlcGVhdENodW5rcxgEIAEoCzIcLlJlYWRGaWxl",
+            "UmVwZWF0Q2h1bmtzUmVxdWVzdEgAEiYKCXdyaXRlRmlsZRgFIAEoCzIRLldy",
+            "aXRlRmlsZVJlcXVlc3RIABI6ChN3cml0ZUZpbGVWYWxpZGF0aW9uGAYgASgL",
+            "MhsuV3JpdGVGaWxlVmFsaWRhdGlvblJlcXVlc3RIABIyCg93cml0ZUZpbGVD",
+            "YW5jZWwYByABKAsyFy5Xcml0ZUZpbGVDYW5jZWxSZXF1ZXN0SABCCQoHcGF5",
+            "bG9hZCLwAgoSRmlsZVN5c3RlbVJlc3BvbnNlEiMKCWRhdGFDaHVuaxgBIAEo",
+            "CzIOLkZpbGVEYXRhQ2h1bmtIABIlCghyZWFkRmlsZRgCIAEoCzIRLlJlYWRG",
+            "aWxlUmVzcG9uc2VIABIxCg5jYW5jZWxSZWFkRmlsZRgDIAEoCzIXLlJlYWRG",
+            "aWxlQ2FuY2VsUmVzcG9uc2VIABI1CgxyZXBlYXRDaHVua3MYBCABKAsyHS5S",
+            "ZWFkRmlsZVJlcGVhdENodW5rc1Jlc3BvbnNlSAASJwoJd3JpdGVGaWxlGAUg",
+            "ASgLMhIuV3JpdGVGaWxlUmVzcG9uc2VIABI7ChN3cml0ZUZpbGVWYWxpZGF0",
+            "aW9uGAYgASgLMhwuV3JpdGVGaWxlVmFsaWRhdGlvblJlc3BvbnNlSAASMwoP",
+            "Y2FuY2VsV3JpdGVGaWxlGAcgASgLMhguV3JpdGVGaWxlQ2FuY2VsUmVzcG9u",
+            "c2VIAEIJCgdwYXlsb2FkIhEKD1JlYWRGaWxlUmVxdWVzdCIXChVSZWFkRmls",
+            "ZUNhbmNlbFJlcXVlc3QiHQobUmVhZEZpbGVSZXBlYXRDaHVua3NSZXF1ZXN0",
+            "IjYKEFdyaXRlRmlsZVJlcXVlc3QSEAoIZmlsZU5hbWUYASABKAkSEAoIZmls",
+            "ZVNpemUYAiABKA0iKQoaV3JpdGVGaWxlVmFsaWRhdGlvblJlcXVlc3QSCwoD",
+            "Y3JjGAEgASgNIhgKFldyaXRlRmlsZUNhbmNlbFJlcXVlc3QiEgoQUmVhZEZp",
+            "bGVSZXNwb25zZSIYChZSZWFkRmlsZUNhbmNlbFJlc3BvbnNlIh4KHFJlYWRG",
+            "aWxlUmVwZWF0Q2h1bmtzUmVzcG9uc2UiSgoRV3JpdGVGaWxlUmVzcG9uc2US",
+            "JQoEY29kZRgBIAEoDjIXLkZpbGVTeXN0ZW1SZXNwb25zZUNvZGUSDgoGb2Zm",
+            "c2V0GAIgASgNIkQKG1dyaXRlRmlsZVZhbGlkYXRpb25SZXNwb25zZRIlCgRj",
+            "b2RlGAEgASgOMhcuRmlsZVN5c3RlbVJlc3BvbnNlQ29kZSIZChdXcml0ZUZp",
+            "bGVDYW5jZWxSZXNwb25zZSqzAgoWRmlsZVN5c3RlbVJlc3BvbnNlQ29kZRIi",
+            "Ch5GaWxlU3lzdGVtUmVzcG9uc2VDb2RlX1N1Y2Nlc3MQABIqCiZGaWxlU3lz",
+            "dGVtUmVzcG9uc2VDb2RlX0ludmFsaWRGaWxlTmFtZRABEicKI0ZpbGVTeXN0",
+            "ZW1SZXNwb25zZUNvZGVfRmlsZVRvb0xhcmdlEAISLAooRmlsZVN5c3RlbVJl",
+            "c3BvbnNlQ29kZV9Ob1dyaXRlSW5Qcm9ncmVzcxADEigKJEZpbGVTeXN0ZW1S",
+            "ZXNwb25zZUNvZGVfSW52YWxpZE9mZnNldBAEEiYKIkZpbGVTeXN0ZW1SZXNw",
+            "b25zZUNvZGVfQ3JjTWlzbWF0Y2gQBRIgChxGaWxlU3lzdGVtUmVzcG9uc2VD",
+            "b2RlX0Vycm9yEAZCN6oCNEFscmluaWEuQ2xpZW50Lk1vZHVsZXMuQ29tbXVu",
+            "aWNhdGlvbi5JbWF0aWMuUHJvdG9jb2xiBnByb3RvMw=="));
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
           new pbr::FileDescriptor[] { },
-          new pbr::GeneratedClrTypeInfo(null, null, new pbr::GeneratedClrTypeInfo[] {
-            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileDataChunk), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileDataChunk.Parser, null, null, null, null, null),
+          new pbr::GeneratedClrTypeInfo(new[] {typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode), }, null, new pbr::GeneratedClrTypeInfo[] {
+            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileDataChunk), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileDataChunk.Parser, new[]{ "Offset", "Data" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemRequest.Parser, new[]{ "DataChunk", "ReadFile", "ReadFileCancel", "ReadFileRepeatChunks", "WriteFile", "WriteFileValidation", "WriteFileCancel" }, new[]{ "Payload" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponse.Parser, new[]{ "DataChunk", "ReadFile", "CancelReadFile", "RepeatChunks", "WriteFile", "WriteFileValidation", "CancelWriteFile" }, new[]{ "Payload" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileRequest.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileCancelRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileCancelRequest.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileRepeatChunksRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileRepeatChunksRequest.Parser, null, null, null, null, null),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileRequest.Parser, null, null, null, null, null),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationRequest.Parser, null, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileRequest.Parser, new[]{ "FileName", "FileSize" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationRequest.Parser, new[]{ "Crc" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileCancelRequest), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileCancelRequest.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileResponse.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileCancelResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileCancelResponse.Parser, null, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileRepeatChunksResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.ReadFileRepeatChunksResponse.Parser, null, null, null, null, null),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileResponse.Parser, null, null, null, null, null),
-            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationResponse.Parser, null, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileResponse.Parser, new[]{ "Code", "Offset" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileValidationResponse.Parser, new[]{ "Code" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileCancelResponse), global::Alrinia.Client.Modules.Communication.Imatic.Protocol.WriteFileCancelResponse.Parser, null, null, null, null, null)
           }));
     }
     #endregion
 
   }
+  #region Enums
+  public enum FileSystemResponseCode {
+    [pbr::OriginalName("FileSystemResponseCode_Success")] Success = 0,
+    [pbr::OriginalName("FileSystemResponseCode_InvalidFileName")] InvalidFileName = 1,
+    [pbr::OriginalName("FileSystemResponseCode_FileTooLarge")] FileTooLarge = 2,
+    [pbr::OriginalName("FileSystemResponseCode_NoWriteInProgress")] NoWriteInProgress = 3,
+    [pbr::OriginalName("FileSystemResponseCode_InvalidOffset")] InvalidOffset = 4,
+    [pbr::OriginalName("FileSystemResponseCode_CrcMismatch")] CrcMismatch = 5,
+    [pbr::OriginalName("FileSystemResponseCode_Error")] Error = 6,
+  }
+
+  #endregion
+
   #region Messages
+  /// <summary>
+  /// One piece of a file: the bytes starting at offset (byte position in the file).
+  /// </summary>
   [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
   public sealed partial class FileDataChunk : pb::IMessage<FileDataChunk>
   #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
@@ -112,6 +139,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public FileDataChunk(FileDataChunk other) : this() {
+      offset_ = other.offset_;
+      data_ = other.data_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -119,6 +148,30 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public FileDataChunk Clone() {
       return new FileDataChunk(this);
+    }
+
+    /// <summary>Field number for the "offset" field.</summary>
+    public const int OffsetFieldNumber = 1;
+    private uint offset_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public uint Offset {
+      get { return offset_; }
+      set {
+        offset_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "data" field.</summary>
+    public const int DataFieldNumber = 2;
+    private pb::ByteString data_ = pb::ByteString.Empty;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public pb::ByteString Data {
+      get { return data_; }
+      set {
+        data_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -136,6 +189,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (Offset != other.Offset) return false;
+      if (Data != other.Data) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -143,6 +198,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (Offset != 0) hash ^= Offset.GetHashCode();
+      if (Data.Length != 0) hash ^= Data.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -161,6 +218,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
+      if (Offset != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(Offset);
+      }
+      if (Data.Length != 0) {
+        output.WriteRawTag(18);
+        output.WriteBytes(Data);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -171,6 +236,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (Offset != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(Offset);
+      }
+      if (Data.Length != 0) {
+        output.WriteRawTag(18);
+        output.WriteBytes(Data);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -181,6 +254,12 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (Offset != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Offset);
+      }
+      if (Data.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeBytesSize(Data);
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -192,6 +271,12 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     public void MergeFrom(FileDataChunk other) {
       if (other == null) {
         return;
+      }
+      if (other.Offset != 0) {
+        Offset = other.Offset;
+      }
+      if (other.Data.Length != 0) {
+        Data = other.Data;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -212,6 +297,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
+          case 8: {
+            Offset = input.ReadUInt32();
+            break;
+          }
+          case 18: {
+            Data = input.ReadBytes();
+            break;
+          }
         }
       }
     #endif
@@ -231,14 +324,20 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 8: {
+            Offset = input.ReadUInt32();
+            break;
+          }
+          case 18: {
+            Data = input.ReadBytes();
+            break;
+          }
         }
       }
     }
     #endif
 
   }
-
-
 
   [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
   public sealed partial class ReadFileRequest : pb::IMessage<ReadFileRequest>
@@ -723,6 +822,9 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
 
   }
 
+  /// <summary>
+  /// Opens a file on the device for writing; fileSize is the whole file's length in bytes.
+  /// </summary>
   [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
   public sealed partial class WriteFileRequest : pb::IMessage<WriteFileRequest>
   #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
@@ -758,6 +860,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileRequest(WriteFileRequest other) : this() {
+      fileName_ = other.fileName_;
+      fileSize_ = other.fileSize_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -765,6 +869,30 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileRequest Clone() {
       return new WriteFileRequest(this);
+    }
+
+    /// <summary>Field number for the "fileName" field.</summary>
+    public const int FileNameFieldNumber = 1;
+    private string fileName_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public string FileName {
+      get { return fileName_; }
+      set {
+        fileName_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    /// <summary>Field number for the "fileSize" field.</summary>
+    public const int FileSizeFieldNumber = 2;
+    private uint fileSize_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public uint FileSize {
+      get { return fileSize_; }
+      set {
+        fileSize_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -782,6 +910,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (FileName != other.FileName) return false;
+      if (FileSize != other.FileSize) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -789,6 +919,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (FileName.Length != 0) hash ^= FileName.GetHashCode();
+      if (FileSize != 0) hash ^= FileSize.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -807,6 +939,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
+      if (FileName.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(FileName);
+      }
+      if (FileSize != 0) {
+        output.WriteRawTag(16);
+        output.WriteUInt32(FileSize);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -817,6 +957,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (FileName.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(FileName);
+      }
+      if (FileSize != 0) {
+        output.WriteRawTag(16);
+        output.WriteUInt32(FileSize);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -827,6 +975,12 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (FileName.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(FileName);
+      }
+      if (FileSize != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(FileSize);
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -838,6 +992,12 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     public void MergeFrom(WriteFileRequest other) {
       if (other == null) {
         return;
+      }
+      if (other.FileName.Length != 0) {
+        FileName = other.FileName;
+      }
+      if (other.FileSize != 0) {
+        FileSize = other.FileSize;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -858,6 +1018,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
+          case 10: {
+            FileName = input.ReadString();
+            break;
+          }
+          case 16: {
+            FileSize = input.ReadUInt32();
+            break;
+          }
         }
       }
     #endif
@@ -877,6 +1045,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 10: {
+            FileName = input.ReadString();
+            break;
+          }
+          case 16: {
+            FileSize = input.ReadUInt32();
+            break;
+          }
         }
       }
     }
@@ -884,6 +1060,9 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
 
   }
 
+  /// <summary>
+  /// Closes the written file; crc is the Crc16 of the whole file (zero-padded to whole 16-bit words).
+  /// </summary>
   [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
   public sealed partial class WriteFileValidationRequest : pb::IMessage<WriteFileValidationRequest>
   #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
@@ -919,6 +1098,7 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileValidationRequest(WriteFileValidationRequest other) : this() {
+      crc_ = other.crc_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -926,6 +1106,18 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileValidationRequest Clone() {
       return new WriteFileValidationRequest(this);
+    }
+
+    /// <summary>Field number for the "crc" field.</summary>
+    public const int CrcFieldNumber = 1;
+    private uint crc_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public uint Crc {
+      get { return crc_; }
+      set {
+        crc_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -943,6 +1135,7 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (Crc != other.Crc) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -950,6 +1143,7 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (Crc != 0) hash ^= Crc.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -968,6 +1162,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
+      if (Crc != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(Crc);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -978,6 +1176,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (Crc != 0) {
+        output.WriteRawTag(8);
+        output.WriteUInt32(Crc);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -988,6 +1190,9 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (Crc != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Crc);
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -999,6 +1204,9 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     public void MergeFrom(WriteFileValidationRequest other) {
       if (other == null) {
         return;
+      }
+      if (other.Crc != 0) {
+        Crc = other.Crc;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -1019,6 +1227,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
+          case 8: {
+            Crc = input.ReadUInt32();
+            break;
+          }
         }
       }
     #endif
@@ -1038,6 +1250,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 8: {
+            Crc = input.ReadUInt32();
+            break;
+          }
         }
       }
     }
@@ -1689,6 +1905,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
 
   }
 
+  /// <summary>
+  /// Answer to a WriteFileRequest and to each data chunk of the file being written;
+  /// offset is the number of bytes the device has stored so far.
+  /// </summary>
   [global::System.Diagnostics.DebuggerDisplayAttribute("{ToString(),nq}")]
   public sealed partial class WriteFileResponse : pb::IMessage<WriteFileResponse>
   #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
@@ -1724,6 +1944,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileResponse(WriteFileResponse other) : this() {
+      code_ = other.code_;
+      offset_ = other.offset_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -1731,6 +1953,30 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileResponse Clone() {
       return new WriteFileResponse(this);
+    }
+
+    /// <summary>Field number for the "code" field.</summary>
+    public const int CodeFieldNumber = 1;
+    private global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode code_ = global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode Code {
+      get { return code_; }
+      set {
+        code_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "offset" field.</summary>
+    public const int OffsetFieldNumber = 2;
+    private uint offset_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public uint Offset {
+      get { return offset_; }
+      set {
+        offset_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -1748,6 +1994,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (Code != other.Code) return false;
+      if (Offset != other.Offset) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -1755,6 +2003,8 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) hash ^= Code.GetHashCode();
+      if (Offset != 0) hash ^= Offset.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -1773,6 +2023,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) Code);
+      }
+      if (Offset != 0) {
+        output.WriteRawTag(16);
+        output.WriteUInt32(Offset);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -1783,6 +2041,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) Code);
+      }
+      if (Offset != 0) {
+        output.WriteRawTag(16);
+        output.WriteUInt32(Offset);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -1793,6 +2059,12 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Code);
+      }
+      if (Offset != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeUInt32Size(Offset);
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -1804,6 +2076,12 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     public void MergeFrom(WriteFileResponse other) {
       if (other == null) {
         return;
+      }
+      if (other.Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        Code = other.Code;
+      }
+      if (other.Offset != 0) {
+        Offset = other.Offset;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -1824,6 +2102,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
+          case 8: {
+            Code = (global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode) input.ReadEnum();
+            break;
+          }
+          case 16: {
+            Offset = input.ReadUInt32();
+            break;
+          }
         }
       }
     #endif
@@ -1843,6 +2129,14 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 8: {
+            Code = (global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode) input.ReadEnum();
+            break;
+          }
+          case 16: {
+            Offset = input.ReadUInt32();
+            break;
+          }
         }
       }
     }
@@ -1885,6 +2179,7 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileValidationResponse(WriteFileValidationResponse other) : this() {
+      code_ = other.code_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
@@ -1892,6 +2187,18 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public WriteFileValidationResponse Clone() {
       return new WriteFileValidationResponse(this);
+    }
+
+    /// <summary>Field number for the "code" field.</summary>
+    public const int CodeFieldNumber = 1;
+    private global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode code_ = global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
+    public global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode Code {
+      get { return code_; }
+      set {
+        code_ = value;
+      }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -1909,6 +2216,7 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
       if (ReferenceEquals(other, this)) {
         return true;
       }
+      if (Code != other.Code) return false;
       return Equals(_unknownFields, other._unknownFields);
     }
 
@@ -1916,6 +2224,7 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) hash ^= Code.GetHashCode();
       if (_unknownFields != null) {
         hash ^= _unknownFields.GetHashCode();
       }
@@ -1934,6 +2243,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     #if !GOOGLE_PROTOBUF_REFSTRUCT_COMPATIBILITY_MODE
       output.WriteRawMessage(this);
     #else
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) Code);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(output);
       }
@@ -1944,6 +2257,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        output.WriteRawTag(8);
+        output.WriteEnum((int) Code);
+      }
       if (_unknownFields != null) {
         _unknownFields.WriteTo(ref output);
       }
@@ -1954,6 +2271,9 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
     public int CalculateSize() {
       int size = 0;
+      if (Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Code);
+      }
       if (_unknownFields != null) {
         size += _unknownFields.CalculateSize();
       }
@@ -1965,6 +2285,9 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
     public void MergeFrom(WriteFileValidationResponse other) {
       if (other == null) {
         return;
+      }
+      if (other.Code != global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode.Success) {
+        Code = other.Code;
       }
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
@@ -1985,6 +2308,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
             break;
+          case 8: {
+            Code = (global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode) input.ReadEnum();
+            break;
+          }
         }
       }
     #endif
@@ -2004,6 +2331,10 @@ namespace Alrinia.Client.Modules.Communication.Imatic.Protocol {
           default:
             _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
             break;
+          case 8: {
+            Code = (global::Alrinia.Client.Modules.Communication.Imatic.Protocol.FileSystemResponseCode) input.ReadEnum();
+            break;
+          }
         }
       }
     }
