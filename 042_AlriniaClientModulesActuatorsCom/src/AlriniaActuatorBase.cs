@@ -122,14 +122,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             Diagnostics = new RenlanixDiagnostics(deviceStatusService, dataDefinitionService, this, facade);
             var fieldbusPzd =
                 (DataObjectRenlanix<DataObjectValueEnum>) DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.Get(
-                    DataObjectHelper.GetIdentifier(ParameterId.Field_bus_type_PZD));
+                    DataObjectHelper.GetIdentifier(ParameterId.PRM_181_SollFieldbus));
 
             // A missing fieldbus type value maps to None. Replay(1) with RefCount shares one
             // factory-created fieldbus among all subscribers, and late subscribers get the latest
             // one. When the last subscriber leaves, the source is disposed, and the next
             // subscriber builds the chain again.
             Fieldbus =
-                fieldbusPzd.Value.ValueObs.Select(x =>
+                fieldbusPzd.Value.ValueObs.GetSubject().Select(x =>
                         !x.HasValue ? RenlanixFieldbusType.None : (RenlanixFieldbusType)x.Value)
                     .Select(x => FieldbusFactory.Create(x, DataDefinitionServiceRenlanix))
                     .Replay(1)
@@ -138,7 +138,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             // Any communication error triggers a disconnect on the main thread. The returned task
             // is not awaited. DisconnectAsync completes synchronously, so no awaited work is lost.
             _errorSub = CommunicationManager.CommunicationErrorObs
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Subscribe(_ =>
                 {
                     DisconnectAsync();
@@ -170,9 +170,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             // parameter instead. This relies on DisplayValue already being current when ValueObs
             // emits. No metadata is produced until all three parameters have emitted.
             ActuatorMetadata = Observable.Create<RenlanixActuatorMetadata>(observer => Observable.CombineLatest(
-                DataDefinitionFacade.DeviceNamePrm.Value.ValueObs,
-                DataDefinitionFacade.ControlSerialNumberRenlanixPrm.Value.ValueObs,
-                DataDefinitionFacade.ControlOrderNumberRenlanixPrm.Value.ValueObs,
+                DataDefinitionFacade.DeviceNamePrm.Value.ValueObs.GetSubject(),
+                DataDefinitionFacade.ControlSerialNumberRenlanixPrm.Value.ValueObs.GetSubject(),
+                DataDefinitionFacade.ControlOrderNumberRenlanixPrm.Value.ValueObs.GetSubject(),
                 (name, serial, order) => new RenlanixActuatorMetadata(DataDefinitionFacade.DeviceNamePrm.Value.DisplayValue, DataDefinitionFacade.ControlSerialNumberRenlanixPrm.Value.DisplayValue, DataDefinitionFacade.ControlOrderNumberRenlanixPrm.Value.DisplayValue))
                 .Subscribe(observer))
                 .Replay(1)
@@ -312,18 +312,18 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
         /// </summary>
         public IObservable<bool?> AlriniaErrorStream => DataDefinitionFacade.AlriniaErrorPzd
             .Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.AlriniaErrorPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
         public IObservable<bool?> AlriniaWarningStream => DataDefinitionFacade.AlriniaWarningPzd
             .Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.AlriniaWarningPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
         public IObservable<bool?> AlriniaNotReadyRemoteStream => DataDefinitionFacade.NotReadyRemotePzd.Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.NotReadyRemotePzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
@@ -333,25 +333,25 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
 
         public IObservable<bool?> NamurFailureStream => DataDefinitionFacade.NamurFailurePzd
             .Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.NamurFailurePzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
         public IObservable<bool?> NamurFunctionControlStream => DataDefinitionFacade.NamurFunctionControlPzd
             .Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.NamurFunctionControlPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
         public IObservable<bool?> NamurMaintenanceRequirementStream => DataDefinitionFacade.NamurMaintenanceRequirementPzd
             .Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.NamurMaintenanceRequirementPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
         public IObservable<bool?> NamurOutOfSpecStream => DataDefinitionFacade.NamurOutOfSpecPzd
             .Value
-            .ValueBaseObs
+            .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
             .CombineLatest(DataDefinitionFacade.NamurOutOfSpecPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
 
@@ -400,24 +400,24 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
                            if (alriniaWarning.HasValue && alriniaWarning.Value)
                                return DiagnosisStatus.AlriniaWarning;
 
-                           return DiagnosisStatus.NoDiagnosis;
+                           return DiagnosisStatus.Ok;
                        case DiagnosticClassificationType.Namur:
                            // Namur priority is Failure, then OutOfSpec, then MaintenanceRequired,
                            // then FunctionControl. For example, failure=true together with
                            // outOfSpec=true reports Failure.
                            if (namurFailure.HasValue && namurFailure.Value)
-                               return DiagnosisStatus.Failure;
+                               return DiagnosisStatus.NamurFailure;
 
                            if (namurOutOfSpec.HasValue && namurOutOfSpec.Value)
-                               return DiagnosisStatus.OutOfSpec;
+                               return DiagnosisStatus.NamurOutOfSpec;
 
                            if (namurMaintenanceRequired.HasValue && namurMaintenanceRequired.Value)
-                               return DiagnosisStatus.MaintenanceRequired;
+                               return DiagnosisStatus.NamurMaintenanceRequired;
 
                            if (namurFunctionControl.HasValue && namurFunctionControl.Value)
-                               return DiagnosisStatus.FunctionControl;
+                               return DiagnosisStatus.NamurFunctionControl;
 
-                           return DiagnosisStatus.NoDiagnosis;
+                           return DiagnosisStatus.Ok;
                        default:
                            throw new ArgumentOutOfRangeException(nameof(diagnosticClassificationType), diagnosticClassificationType, null);
                    }
@@ -469,7 +469,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
         /// default status instead of throwing.
         /// </summary>
         public IObservable<DiagnosticClassificationType> DiagnosticClassificationTypeObs =>
-            DataDefinitionFacade!.DiagnosticClassificationPrm.Value.ValueBaseObs!.Select(x => x.HasValue ? (DiagnosticClassificationType) x.Value : DiagnosticClassificationType.Undefined);
+            DataDefinitionFacade!.DiagnosticClassificationPrm.Value.ValueBaseObs!.GetSubject().Select(x => x.HasValue ? (DiagnosticClassificationType) x.Value : DiagnosticClassificationType.Undefined);
 
         /// <summary>
         /// Will be used for getting simulation configuration data from the actuator (via Pzd's).

@@ -53,7 +53,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
                 facade,
                 authorization,
                 features,
-                ProductType.P173)
+                ProductType.TIGRON)
         {
             // Faceplate.
             this.Faceplate = new P173Faceplate(

@@ -54,7 +54,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             [NotNull] RenlanixActuatorAuthorizationP178 actuatorAuthorization,
             ActuatorFeaturesP178 features)
             : base(
-                ProductType.P178,
+                ProductType.PROFOX,
                 deviceService,
                 dataDefinitionService,
                 deviceStatusService,

@@ -59,7 +59,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
                 facade,
                 authorization,
                 features,
-                ProductType.P56)
+                ProductType.AC2)
         {
             // Stored before the faceplate is built; Init relies on this field being non-null.
             _facade = facade;

@@ -109,6 +109,41 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix
             return operation;
         }
 
+        /// <summary>
+        /// Writes the given data objects one request after the other, reporting the share done
+        /// (0 to 1) after each. Every request gets an answer in DataObjects: the device's, or one
+        /// with Timeout when none came; a failed write does not stop the others.
+        /// </summary>
+        public WriteDataObjectsOperation WriteDataObjects(List<RequestWriteDataObject> requests, Action<double> progress = null)
+        {
+            var operation = new WriteDataObjectsOperation();
+            var list = requests ?? new List<RequestWriteDataObject>();
+            _ = Task.Run(async () =>
+            {
+                try
+                {
+                    for (int i = 0; i < list.Count; i++)
+                    {
+                        var response = await WriteDataObjectAsync(list[i]).ConfigureAwait(false)
+                                       ?? new ResponseWriteDataObject { ErrorId = CommunicationError.Timeout };
+                        // The answer belongs to this request; a refusal names only the kind ("PRM").
+                        response.Identifier = list[i].Identifier;
+                        lock (operation.DataObjects)
+                        {
+                            operation.DataObjects.Add(response);
+                        }
+
+                        progress?.Invoke((i + 1) / (double)list.Count);
+                    }
+                }
+                finally
+                {
+                    operation.Complete();
+                }
+            });
+            return operation;
+        }
+
         private static async Task RunAsync(ReadDataObjectsOperation operation, Func<Task> work)
         {
             try
@@ -248,5 +283,21 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix
             _progress.OnCompleted();
             _completed.TrySetResult(!HasError);
         }
+    }
+
+    /// <summary>
+    /// A running write of many data objects: the answers collected so far; Completed finishes when
+    /// every request has been answered.
+    /// </summary>
+    public class WriteDataObjectsOperation
+    {
+        private readonly TaskCompletionSource<bool> _completed =
+            new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+        public Task Completed => _completed.Task;
+
+        public List<ResponseWriteDataObject> DataObjects { get; } = new List<ResponseWriteDataObject>();
+
+        internal void Complete() => _completed.TrySetResult(true);
     }
 }

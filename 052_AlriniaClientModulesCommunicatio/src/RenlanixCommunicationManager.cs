@@ -73,11 +73,63 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix
         public IObservable<RequestedResponse> RequestedResponseReceived => _requestedResponseController.AsObservable();
 
         /// <summary>
-        /// Sends the request when subscribed and emits its response (the file services of the base
-        /// part send through this).
+        /// Sends the request when subscribed and emits every answer to it (the file services of the
+        /// base part send through this): pending answers, then the answer, or for a file transfer
+        /// each chunk until the one that completes it. No answer within the response timeout emits
+        /// null and ends the sequence, as SendAsync returns null then.
         /// </summary>
         public IObservable<Response> SendObservable(Request request) =>
-            Observable.FromAsync(ct => SendAsync(request, ct));
+            Observable.Create<Response>(observer =>
+            {
+                var timeout = request.PreferredResponseTimeout > 0
+                    ? TimeSpan.FromMilliseconds(request.PreferredResponseTimeout)
+                    : TimeSpan.FromSeconds(ResponseTimeout);
+                bool written = false;
+                var writeSub = WriteInfo.Where(x => ReferenceEquals(x.Request, request)).Subscribe(_ => written = true);
+                var responseSub = ResponseReceived
+                    .Where(r => written && r.ResponseId == (request.CommandId & 0xFF))
+                    .Timeout(timeout)
+                    .Subscribe(r =>
+                        {
+                            observer.OnNext(r);
+                            if (IsLastAnswer(r))
+                            {
+                                request.CompletedEvent.Set();
+                                _requestedResponseController.OnNext(new RequestedResponse(request, r));
+                                observer.OnCompleted();
+                            }
+                        },
+                        ex =>
+                        {
+                            request.CompletedEvent.Set();
+                            if (ex is TimeoutException)
+                            {
+                                _requestedResponseController.OnNext(new RequestedResponse(request, null));
+                                observer.OnNext(null);
+                                observer.OnCompleted();
+                            }
+                            else
+                            {
+                                observer.OnError(ex);
+                            }
+                        });
+
+                Send(request);
+                // The sender waits for CompletedEvent before the next request goes out, so it is
+                // also set when the subscriber leaves early.
+                return new System.Reactive.Disposables.CompositeDisposable(writeSub, responseSub,
+                    System.Reactive.Disposables.Disposable.Create(() => request.CompletedEvent.Set()));
+            });
+
+        private static bool IsLastAnswer(Response response)
+        {
+            if (response is ResponsePending || response is ResponseNewPending || response.IsPending)
+            {
+                return false;
+            }
+
+            return !(response is ResponseChunkOfData chunk && chunk.Info?.InfoFtp != null && !chunk.Info.InfoFtp.IsCompleted);
+        }
 
         public override async Task<Response> SendAsync(Request request, CancellationToken ct = default)
         {

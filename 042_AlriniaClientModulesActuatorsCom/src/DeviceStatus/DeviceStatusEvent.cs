@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using System.Collections.ObjectModel;
 using System.Reactive;
 using System.Reactive.Disposables;
@@ -6,7 +7,6 @@ using System.Reactive.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Client.Modules.Utils.Common.Logic.Events;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Linq;
@@ -135,7 +135,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
             // Value changes are moved to the UI scheduler because State raises property change
             // notifications that bound views consume.
             DataObject.ValueAbstract.ValueObs.GetSubject(".ctor")
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Subscribe(_ => OnDataObjectValueChanged())
                 .DisposeWith(CompositeDisposable);
         }

@@ -1,3 +1,4 @@
+using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus;
 using System;
 using System.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;

@@ -1,3 +1,4 @@
+using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +49,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
                 DataObjectRenlanix item;
                 if (!isSelected)
                 {
-                    item = DataObjectFactoryRenlanix.CreateDummyBool(string.Empty, DataObjectType.Normal);
+                    item = DataObjectFactoryRenlanix.CreateDummyBool(string.Empty, DataObjectType.Parameter);
                 }
                 else
                 {

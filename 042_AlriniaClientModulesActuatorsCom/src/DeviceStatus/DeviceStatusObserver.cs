@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
-using Alrinia.Client.Modules.Utils.Common.Logic.Events;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
 {
@@ -84,7 +83,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
             var deviceStatusEvent = _deviceStatusEventContainer.Find(statusProcData);
             if (deviceStatusEvent == null)
             {
-                throw new System.ArgumentException($"Process Data {statusProcData} not found: DeviceIdent: {_dataDefinitionService.DeviceIdentType} FW: {_dataDefinitionService.FirmwareVersion}");
+                throw new System.ArgumentException($"Process Data {statusProcData} not found: DeviceIdent: {_dataDefinitionService.ProductType} FW: {_dataDefinitionService.LoadedVersion}");
             }
 
             if (IsDummyProcData(deviceStatusEvent))

@@ -1,3 +1,4 @@
+using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,7 +9,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
-using MoreLinq.Extensions;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
 {

@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade;
@@ -53,8 +54,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Diagnostics
 
             if (dataDefinitionService == null) throw new ArgumentNullException(nameof(dataDefinitionService));
             
-            DiagnosticsFolder = dataDefinitionService.MenuRepositoryRenlanix.Get(DataObjectHelper.GetIdentifier(MenuId.Diagnose)) as MenuItemFolder;
-            AssetManagementFolder = dataDefinitionService.MenuRepositoryRenlanix.Get(DataObjectHelper.GetIdentifier(MenuId.AssetManagement)) as MenuItemFolder;
+            DiagnosticsFolder = dataDefinitionService.MenuRepositoryRenlanix.Get(DataObjectHelper.GetIdentifier(MenuId.DIS_22_DiagnosticsMenuItem)) as MenuItemFolder;
+            AssetManagementFolder = dataDefinitionService.MenuRepositoryRenlanix.Get(DataObjectHelper.GetIdentifier(MenuId.DIS_1231_AssetManagementMenuItem)) as MenuItemFolder;
 
             // Emits the service's IsRunning once on subscribe, then after every Started or Stopped
             // event. Replay(1) with RefCount shares one event subscription and hands late

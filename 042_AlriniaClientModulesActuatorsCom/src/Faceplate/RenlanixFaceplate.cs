@@ -50,11 +50,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate
             {
                 switch (x.Value)
                 {
-                    case 0: return ValveClosingDirections.Clockwise;
-                    case 1: return ValveClosingDirections.Counterclockwise;
+                    case 0: return ValveClosingDirections.Right;
+                    case 1: return ValveClosingDirections.Left;
                 }
             }
-            return ValveClosingDirections.None;
+            return ValveClosingDirections.Undefined;
         });
 
         /// <summary>
@@ -69,10 +69,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate
                     return DriveDirection.Close;
                 if (runningOpen.HasValue && runningOpen.Value)
                     return DriveDirection.Open;
-                return DriveDirection.None;
+                return DriveDirection.Undefined;
             })
             .Where(x => x == DriveDirection.Open || x == DriveDirection.Close)
-            .StartWith(DriveDirection.None);
+            .StartWith(DriveDirection.Undefined);
 
         public RemoteControlState State { get; protected set; }
 

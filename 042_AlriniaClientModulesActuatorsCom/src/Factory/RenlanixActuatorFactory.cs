@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.DataObjects;
@@ -120,7 +121,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory
             // authorization type.
             switch (info.DeviceIdentType.MapToProductType())
             {
-                case ProductType.A:
+                case ProductType.AC2:
                     var actuatorFeatures = new ActuatorFeaturesP56(info);
                     var dataDefinitionFacade = new DataDefinitionFacadeP56(dataDefinitionService);
                     var authorization = new RenlanixActuatorAuthorizationP56(communicationManager, userInfoManager,
@@ -128,7 +129,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory
                     actuator = new P56Actuator(communicationManager, dataDefinitionService, deviceStatusService,
                         simulationService, connection, info, dataDefinitionFacade, authorization, actuatorFeatures);
                     break;
-                case ProductType.NonIP:
+                case ProductType.PROFOX:
                     var actuatorFeaturesP178 = new ActuatorFeaturesP178(info);
                     var dataDefinitionFacadeP178 = new DataDefinitionFacadeP178(dataDefinitionService);
                     var authorizationP178 = new RenlanixActuatorAuthorizationP178(communicationManager, userInfoManager,
@@ -136,10 +137,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory
                     actuator = new P178Actuator(communicationManager, dataDefinitionService, deviceStatusService,
                         simulationService, connection, info, dataDefinitionFacadeP178, authorizationP178, actuatorFeaturesP178);
                     break;
-                case ProductType.IP:
+                case ProductType.TIGRON:
                     // The cast gives the conditional expression a common type for the two
                     // variants.
-                    var actuatorFeaturesP173 = info.DeviceIdentType == DeviceIdentType.P173S || info.DeviceIdentType == DeviceIdentType.P243S
+                    var actuatorFeaturesP173 = info.DeviceIdentType == DeviceIdentType.TIGRON_Safety || info.DeviceIdentType == DeviceIdentType.TIGRON_Safety_AI
                         ? (ActuatorFeaturesP173Base)new ActuatorFeaturesP173S(info)
                         : new ActuatorFeaturesP173(info);
                     var dataDefinitionFacadeP173 = new DataDefinitionFacadeP173(dataDefinitionService);

@@ -33,9 +33,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory
             var productType = info.DeviceIdentType.MapToProductType();
             switch (productType)
             {
-                case ProductType.A:
-                case ProductType.NonIP:
-                case ProductType.IP:
+                case ProductType.AC2:
+                case ProductType.PROFOX:
+                case ProductType.TIGRON:
                     return true;
             }
 

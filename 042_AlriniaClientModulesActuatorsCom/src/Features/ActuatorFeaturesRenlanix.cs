@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.ActuatorInfoService;
 using EmbeddedVersion = Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.EmbeddedVersion;
@@ -32,6 +36,21 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features
             ActuatorInfo.EmbeddedVersion.FirmwareVersion >= ParameterSubscriptionSupportedVersion;
 
         public ActuatorInfo ActuatorInfo { get; }
+
+        private List<FeatureType> _supportedFeatureTypes;
+
+        /// <summary>
+        /// Whether the family's feature table lists the feature for this embedded firmware version.
+        /// The table is built on first use from the product type of the device ident (an AC2 is
+        /// looked up as the standard variant).
+        /// </summary>
+        protected bool SupportsFeature(FeatureType featureType)
+        {
+            _supportedFeatureTypes ??= new ActuatorFeatureServiceFactory()
+                .Create(EmbeddedVersion, ActuatorInfo.DeviceIdentType.MapToProductType())
+                .GetSupportedTypes();
+            return _supportedFeatureTypes.Contains(featureType);
+        }
 
         public abstract bool CanChangeUserLevelPassword { get; }
 

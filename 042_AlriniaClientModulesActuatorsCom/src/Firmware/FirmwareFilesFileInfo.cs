@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Firmware;
 using Alrinia.Common.General.Firmware;
 using System;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -131,14 +132,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
             foreach (var fiLine in _firmwareFilesVersInfoParser.FILines)
             {
                 var fileInfo = CreateFirmwareFilesFileInfo(rootPath, fiLine);
-                if (fileInfo.FileType == FirmwareFileType.Controller
-                    || fileInfo.FileType == FirmwareFileType.Digital
-                    || fileInfo.FileType == FirmwareFileType.Analog)
+                if (fileInfo.FirmwareFileType == FirmwareFileType.Controller
+                    || fileInfo.FirmwareFileType == FirmwareFileType.Digital
+                    || fileInfo.FirmwareFileType == FirmwareFileType.Analog)
                 {
                     continue;
                 }
 
-                if (fileInfo.FileType == FirmwareFileType.Logic)
+                if (fileInfo.FirmwareFileType == FirmwareFileType.Logic)
                 {
                     foreach (var viLine in _firmwareFilesVersInfoParser.VILines)
                     {
@@ -163,7 +164,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
                     continue;
                 }
 
-                if (fileInfo.FileType == FirmwareFileType.Language)
+                if (fileInfo.FirmwareFileType == FirmwareFileType.Language)
                 {
                     // Language files are named like "TEXT<n>"; int.Parse throws on any other name,
                     // e.g. "TEXT07" gives 7 but "TEXTEN" throws.
@@ -195,7 +196,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
         /// </summary>
         private static FirmwareFilesFileInfo CreateFirmwareFilesFileInfo(string rootPath, FirmwareFilesVersInfoParser.FILine fiLine)
         {
-            var fileInfo = new FirmwareFilesFileInfo(fiLine.FileType, fiLine.FileNameRelativePath)
+            var fileInfo = new FirmwareFilesFileInfo((FirmwareFileType)fiLine.Id, fiLine.FileNameRelativePath)
             {
                 Number = fiLine.Number,
                 LineIndex = fiLine.LineIndex,

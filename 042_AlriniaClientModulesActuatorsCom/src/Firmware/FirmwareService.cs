@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -9,7 +10,6 @@ using System.Threading;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem;
 using Alrinia.Client.Modules.Utils.Common.Logic.Results;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using DynamicData;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
@@ -19,12 +19,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
     /// every async method catches exceptions and reports them as a failed result instead of
     /// throwing.
     /// </summary>
-    public class FirmwareDeviceService : IFirmwareDeviceService
+    public partial class FirmwareDeviceService : IFirmwareDeviceService
     {
         private readonly AlriniaActuatorBase _actuator;
         public string SerialNumber => _actuator.SerialNumber ?? string.Empty;
         public bool IsConnected => _actuator.Connected;
-        public Alrinia.Common.General.Actuator.Renlanix.DeviceIdentType DeviceIdentType =>
+        public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.DeviceIdentType DeviceIdentType =>
             _actuator.ActuatorInfo.DeviceIdentType;
         public string DataDefinitionVersion => _actuator.ActuatorInfo.DataDefinitionVersion;
 
@@ -250,7 +250,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
                     return new FirmwareDirectoryInfoResult(null, false,
                         "FileManager is not available on the actuator.");
 
-                var observable = _actuator.FileManager.WriteFile(data, deviceFilePath);
+                // The file managers send a local file, so the data goes through a temporary file
+                // that is removed once the upload has ended.
+                var localFilePath = System.IO.Path.GetTempFileName();
+                System.IO.File.WriteAllBytes(localFilePath, data);
+                var observable = _actuator.FileManager.WriteFile(localFilePath, deviceFilePath)
+                    .Finally(() => System.IO.File.Delete(localFilePath));
                 var tcs = new TaskCompletionSource<bool>();
                 // Cancelling moves the task to the canceled state, so the await throws
                 // OperationCanceledException and the catch below turns it into a "cancelled"
@@ -289,7 +294,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
     /// <summary>
     /// Result of a directory listing; DirectoryInfo is set only when the listing succeeded.
     /// </summary>
-    public class FirmwareDirectoryInfoResult : CommonResult
+    public partial class FirmwareDirectoryInfoResult : CommonResult
     {
         public DirectoryInfo DirectoryInfo { get; }
 

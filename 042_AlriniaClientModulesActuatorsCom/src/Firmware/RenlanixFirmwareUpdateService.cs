@@ -1,11 +1,12 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Language;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
 using Alrinia.Client.Modules.Utils.Common.Logic.Results;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.General.Firmware;
 using System;
 using System.Collections.Generic;
@@ -34,7 +35,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
         /// is used only to decide whether a fieldbus module entry is added for fieldbus types 3 and
         /// 4.
         /// </summary>
-        private bool IsAc2Gen1 => _firmwareDeviceService.DeviceIdentType.MapToProductType() == ProductType.AB_AC2 && _firmwareDeviceService.DeviceIdentType.GetGeneration() == EGeneration.Gen1;
+        private bool IsAc2Gen1 => _firmwareDeviceService.DeviceIdentType.MapToProductType() == ProductType.AC2 && _firmwareDeviceService.DeviceIdentType.GetGeneration() == EGeneration.Gen1;
 
         #endregion
 

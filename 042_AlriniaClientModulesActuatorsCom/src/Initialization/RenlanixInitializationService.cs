@@ -1,5 +1,6 @@
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Initialization
 {
+    using System.Reactive.Disposables.Fluent;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -11,9 +12,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Initialization
 
     using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
     using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Services.ServiceContext;
-    using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Events;
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
-    using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Managers;
     using Alrinia.Client.Modules.Logger.Common.Logic;
     using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 

@@ -6,6 +6,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Language
 
     using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
     using Alrinia.Client.Modules.Utils.Common.Logic.Language;
+    using Alrinia.Common.Service.Renlanix.Language;
 
     /// <summary>
     /// Maps RenlanixLanguageType values to cultures via their CultureNameAttribute, and culture
@@ -13,12 +14,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Language
     /// </summary>
     public static class RenlanixLanguageTypeHelper
     {
-        public static bool IsDefined(int languageTypeValue)
+        public static bool IsDefined(this int languageTypeValue)
         {
             return Enum.IsDefined(typeof(RenlanixLanguageType), languageTypeValue);
         }
 
-        public static CultureInfo GetCultureInfo(int languageTypeValue)
+        public static CultureInfo GetCultureInfo(this int languageTypeValue)
         {
             // Undefined values are rejected before the cast, so an out-of-range int never reaches
             // the enum overload.

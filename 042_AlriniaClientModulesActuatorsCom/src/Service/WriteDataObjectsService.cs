@@ -135,8 +135,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service
                     if (data != null && dataObject != null && !data.HasError)
                     {
                         // The local value is taken from the sent bytes, not from the reply.
-                        dataObject.ValueAbstract.SetValueBase(o.Value, OriginOfValue.ActuatorSet);
-                        dataObject.ValueAbstract.ReadWriteState = ReadWriteState.Successful;
+                        dataObject.ValueAbstract.SetValueBase(o.Value, OriginOfValue.Actuator);
+                        dataObject.ValueAbstract.ReadWriteState = ReadWriteState.OK;
                     }
                     else
                     {

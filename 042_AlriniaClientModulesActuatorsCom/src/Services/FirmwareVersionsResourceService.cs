@@ -1,3 +1,5 @@
+using Alrinia.Common.General.Actuator;
+using Alrinia.Common.General.Firmware;
 using System;
 using System.Collections.Generic;
 using System.IO;

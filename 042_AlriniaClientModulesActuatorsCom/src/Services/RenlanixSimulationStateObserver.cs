@@ -8,7 +8,6 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Responses;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Services;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Services

@@ -42,38 +42,34 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
             // Switches to the scaled base value of whichever object is referenced now. It emits
             // null when there is none or it is not a DataObjectValueScaled. RefCount shares one
             // upstream subscription among all subscribers.
-            RawValue = ReferencedDataObjectObs
+            RawValue = Observable.Switch(ReferencedDataObjectObs
                 .GetSubject(nameof(RenlanixAnalogDevicePortInfo))
                 .Select(x => x?.ValueAbstract is DataObjectValueScaled dataObject ? dataObject.ValueBaseObs
                     .GetSubject()
-                    .Select(y => y) : Observable.Return((decimal?)null))
-                .Switch()
+                    .Select(y => y) : Observable.Return((decimal?)null)))
                 .ReusableReplay()
                 .RefCount();
 
             // The min scale point is the same stream as the raw min. UiValueMin is taken once for
             // each referenced object, so later changes to it are only seen when the reference
             // changes.
-            RawMinValue = RawMinScalePoint = ReferencedDataObjectObs
+            RawMinValue = RawMinScalePoint = Observable.Switch(ReferencedDataObjectObs
                 .GetSubject(nameof(RenlanixAnalogDevicePortInfo))
                 .Select(x => x?.ValueAbstract is IDecimalUnitValue dataObject ? Observable.Return(dataObject.UiValueMin) :
-                    Observable.Return((decimal?)null))
-                .Switch()
+                    Observable.Return((decimal?)null)))
                 .ReusableReplay()
                 .RefCount();
             // This mirrors the min stream. The max scale point and the raw max share one
             // observable.
-            RawMaxValue = RawMaxScalePoint = ReferencedDataObjectObs
+            RawMaxValue = RawMaxScalePoint = Observable.Switch(ReferencedDataObjectObs
                 .GetSubject(nameof(RenlanixAnalogDevicePortInfo))
                 .Select(x => x?.ValueAbstract is IDecimalUnitValue dataObject ? Observable.Return(dataObject.UiValueMax) :
-                    Observable.Return((decimal?)null))
-                .Switch()
+                    Observable.Return((decimal?)null)))
                 .ReusableReplay()
                 .RefCount();
-            EuUnit = ReferencedDataObjectObs
+            EuUnit = Observable.Switch(ReferencedDataObjectObs
                 .GetSubject(nameof(RenlanixAnalogDevicePortInfo))
-                .Select(x => x?.ValueAbstract is IUnitValue dataObject ? Observable.Return(dataObject.UnitString) : Observable.Return((string)null))
-                .Switch()
+                .Select(x => x?.ValueAbstract is IUnitValue dataObject ? Observable.Return(dataObject.UnitString) : Observable.Return((string)null)))
                 .ReusableReplay()
                 .RefCount();
         }
@@ -87,7 +83,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
             if (ReferencedDataObject == null)
                 return false;
             // The scaled error object is refused with false rather than an exception.
-            if (ReferencedDataObject.ID == DataObjectHelper.GetIdentifier(ProcDataId.ActuatorScaledError))
+            if (ReferencedDataObject.ID == DataObjectHelper.GetIdentifier(ProcDataId.PZD_0_ActuatorScaledError))
                 return false;
             // Unlike the missing-object case, disabled simulation throws instead of returning
             // false.

@@ -76,10 +76,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
             {
                 // Built lazily and cached. Switch follows only the current object, and the stream
                 // yields false while no object is referenced.
-                return _simulationEnabled ??= _referencedDataObjectSubject
+                return _simulationEnabled ??= Observable.Switch(_referencedDataObjectSubject
                     .GetSubject(nameof(SimulationEnabled))
-                    .Select(x => x?.WhenAnyValue(y => y.SimulationEnabled) ?? Observable.Return(false))
-                    .Switch();
+                    .Select(x => x?.WhenAnyValueUnsafe(y => y.SimulationEnabled) ?? Observable.Return(false)));
             }
         }
 

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using System;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
@@ -50,9 +51,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
 
             // Switch follows the value stream of whichever data object is currently referenced;
             // while none is referenced the value is null rather than stale.
-            Value = ReferencedDataObjectObs.GetSubject(nameof(RenlanixDigitalDevicePortInfo))
-                                           .Select(x => x != null ? ((DataObjectValueBool) x.ValueAbstract).ValueBaseObs.GetSubject() : Observable.Return<bool?>(null))
-                                           .Switch()
+            Value = Observable.Switch(ReferencedDataObjectObs.GetSubject(nameof(RenlanixDigitalDevicePortInfo))
+                                           .Select(x => x != null ? ((DataObjectValueBool) x.ValueAbstract).ValueBaseObs.GetSubject() : Observable.Return<bool?>(null)))
                                            .ReusableReplay(1)
                                            .RefCount();
         }
@@ -95,7 +95,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
 	            throw new InvalidOperationException(ReferencedDataObject.ID + " simulation is not enabled");
 	        }
 
-	        ((DataObjectValueBool) ReferencedDataObject.ValueAbstract).SetValue(value);
+	        ((DataObjectValueBool) ReferencedDataObject.ValueAbstract).SetValue(value, OriginOfValue.UserInput);
 
 	        return await ReferencedDataObject.SimulateDataObjectValueAsync();
 	    }

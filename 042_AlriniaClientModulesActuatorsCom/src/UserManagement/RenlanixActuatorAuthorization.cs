@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -80,7 +81,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.UserManagement
             // Any successful user-level response, whether from login, logout or a query, updates
             // the current level; all updates are marshalled onto the UI thread.
             _sub = _communicationManager.ResponseReceived
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Where(x => x.HasError == false && x is ResponseUserLevel)
                 .Select(x => (ResponseUserLevel)x)
                 .Select(x => userInfoManager.Find(x.UserLevel))
@@ -89,7 +90,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.UserManagement
             // Queries the current level once at construction; the result arrives through the
             // response subscription above, not through this observable.
             Observable.FromAsync(this.UpdateCurrentUserLevelAsync)
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Subscribe();
         }
 

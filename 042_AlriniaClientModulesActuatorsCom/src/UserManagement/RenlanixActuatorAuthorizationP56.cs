@@ -28,7 +28,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.UserManagement
         {
             // Switch drops the previous mode watch whenever the user level changes, so only the
             // current level decides logout.
-            this._logoutSub = CurrentUserLevelObs
+            this._logoutSub = Observable.Switch(CurrentUserLevelObs
                 .Select(x =>
                 {
                     // Most special case actuators have only one configuration level. We don't need to log out at all.
@@ -37,13 +37,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.UserManagement
                     {
                         // Mode value 3 is treated as remote control; while a mid-level user is
                         // logged in, every emission of 3 triggers a logout.
-                        return Facade.OperationModeSwitchPzd.Value.ValueObs.Select(a => a == 3);
+                        return Facade.OperationModeSwitchPzd.Value.ValueObs.GetSubject().Select(a => a == 3);
                     }
 
                     // If we are an administrator, we don't need to automatically log out.
                     return Observable.Return<bool>(false);
-                })
-                .Switch()
+                }))
                 .Subscribe(async shouldLogout =>
                 {
                     // The async void handler means logout failures are not observed here.

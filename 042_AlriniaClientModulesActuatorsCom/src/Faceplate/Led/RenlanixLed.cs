@@ -95,10 +95,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led
 
             // Switch drops the previous object's values once a new one is chosen, so the state
             // never shows a stale source.
-            Active = refDo
-                .Select(x => x.Value.ValueObs.GetSubject())
-                .Switch()
-                .ObserveOn(ReactiveUI.RxApp.MainThreadScheduler)
+            Active = Observable.Switch(refDo
+                .Select(x => x.Value.ValueObs.GetSubject()))
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Select(x => x);
 
             // Shares the same pipeline, so each subscriber here also runs the monitoring side

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,7 +9,6 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate.OperationMode;
-using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Features;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
@@ -45,7 +45,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Opera
             // Maps each selected value list item to an OperationModeItem on the main thread so UI
             // bindings can consume it. A null selection produces a null item rather than an error.
             CurrentItem = _operationModeSwitchDataObject.Value.SelectedValueObs.GetSubject()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Select(x => ToOperationMode(x?.ValueListItem));
 
             // Built once at construction. Entries with Value 0 or below are left out, so later

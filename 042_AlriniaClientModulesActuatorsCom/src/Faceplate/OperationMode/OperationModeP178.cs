@@ -35,7 +35,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Opera
         /// </summary>
         public override Task<bool> ChangeModeAsync(uint? value)
         {
-            _facadeP178.VirtualOperationModePrm.Value.SetValue(value, OriginOfValue.User);
+            _facadeP178.VirtualOperationModePrm.Value.SetValue(value, OriginOfValue.UserInput);
             return _facadeP178.VirtualOperationModePrm.WriteValueAsync();
         }
     }

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features;
 using System;
 using System.Threading.Tasks;
@@ -63,7 +64,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
 
             // Handlers are marshalled to the UI thread, so calculator inputs are changed from a
             // single thread.
-            Facade.ClosingRotationPrm.Value.ValueBaseObs.GetSubject().ObserveOn(RxApp.MainThreadScheduler)
+            Facade.ClosingRotationPrm.Value.ValueBaseObs.GetSubject().ObserveOn(MainThreadHelper.MainThreadScheduler)
                   .Subscribe(x =>
                    {
                        var rotation = EnumConverter<Rotation>.ConvertFromNullableUInt(x);
@@ -83,7 +84,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                    });
 
             Facade.MaxStrokePrm?.Value.ValueBaseObs.GetSubject()
-                  .ObserveOn(RxApp.MainThreadScheduler)
+                  .ObserveOn(MainThreadHelper.MainThreadScheduler)
                   .Subscribe(x =>
                    {
                        // A null stroke is passed through as null instead of being replaced by a
@@ -92,14 +93,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                    });
 
             Facade.AbsoluteValueEndpositionCurrentPositionPzd.Value.ValueBaseObs.GetSubject()
-                  .ObserveOn(RxApp.MainThreadScheduler)
+                  .ObserveOn(MainThreadHelper.MainThreadScheduler)
                   .Subscribe(x =>
                    {
                        PositionCalculator.Inputs.IncrementsActual = (uint?)x;
                    });
 
             Facade.AbsoluteValueEndpositionClosePrm.Value.ValueBaseObs.GetSubject()
-                  .ObserveOn(RxApp.MainThreadScheduler)
+                  .ObserveOn(MainThreadHelper.MainThreadScheduler)
                   .Subscribe(x =>
                    {
                        // The unswapped value is always stored first, so a later change of rotation
@@ -124,7 +125,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                            PositionCalculator.Inputs.IncrementsClose = PositionCalculator.Inputs.OriginalIncrementsOpen;
                    });
 
-            CurrentPosition.ObserveOn(RxApp.MainThreadScheduler)
+            CurrentPosition.ObserveOn(MainThreadHelper.MainThreadScheduler)
                            .Subscribe(x => PositionCalculator.Inputs.ActualControlPercentagePosition = x == null ? null : Convert.ToDouble(x));
             // The overflow position comes from the calculator's increment-based output, not from
             // CurrentPosition. It can therefore fall outside the 0–100 limits published below.
@@ -239,9 +240,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
         private static ValveClosingDirections ToValveClosingDirection(uint? x)
         {
             if (x == null)
-                return ValveClosingDirections.Unknown;
+                return ValveClosingDirections.Undefined;
 
-            return x.Value == 0 ? ValveClosingDirections.Clockwise : ValveClosingDirections.CounterClockwise;
+            return x.Value == 0 ? ValveClosingDirections.Right : ValveClosingDirections.Left;
         }
 
         /// <summary>
@@ -346,29 +347,25 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
         /// </summary>
         public async Task<bool> EnableSetEndpointOpenAsync()
         {
-            var resTask = _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.ActivateSetEndPositionOpenCommand));
-            await resTask.Completed;
+            var resTask = await Task.Run(() => _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.PRM_4852_SetAdjustEndPositionOpen)));
             return !resTask.HasError;
         }
 
         public async Task<bool> SetEndPointOpenAsync()
         {
-            var resTask = _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.SetEndPositionOpenCommand));
-            await resTask.Completed;
+            var resTask = await Task.Run(() => _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.PRM_4853_SetEndPositionOpen)));
             return !resTask.HasError;
         }
 
         public async Task<bool> EnableSetEndpointCloseAsync()
         {
-            var resTask = _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.ActivateSetEndPositionCloseCommand));
-            await resTask.Completed;
+            var resTask = await Task.Run(() => _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.PRM_4847_SetAdjustEndPositionClose)));
             return !resTask.HasError;
         }
 
         public async Task<bool> SetEndPointCloseAsync()
         {
-            var resTask = _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.SetEndPositionCloseCommand));
-            await resTask.Completed;
+            var resTask = await Task.Run(() => _deviceService.WriteCommandParameter(DataObjectHelper.GetIdentifier(ParameterId.PRM_4851_SetEndPositionClose)));
             return !resTask.HasError;
         }
 
@@ -381,7 +378,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
         /// </summary>
         private static Task<bool> CancelSetEndpointAsync(DataObjectRenlanix<DataObjectValueScaled> @do)
         {
-            @do.Value.SetValue(2, OriginOfValue.User);
+            @do.Value.SetValue(2, OriginOfValue.UserInput);
             return @do.WriteValueAsync();
         }
 

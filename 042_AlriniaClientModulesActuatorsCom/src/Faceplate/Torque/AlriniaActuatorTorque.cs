@@ -1,4 +1,6 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Faceplate.Torque;
+using TorqueUnit = Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Faceplate.Torque.TorqueUnit;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate.Torque;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.TrippingTorques;
@@ -140,7 +142,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Torqu
         public Task<bool> WriteTrippingTorqueCloseAsync(int value)
         {
             var prm = _facade.TrippingTorqueClosePrm;
-            prm.Value.SetValue(value);
+            prm.Value.SetValue(value, OriginOfValue.UserInput);
             return prm.WriteValueAsync();
         }
 
@@ -151,7 +153,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Torqu
         public Task<bool> WriteTrippingTorqueOpenAsync(int value)
         {
             var prm = _facade.TrippingTorqueOpenPrm;
-            prm.Value.SetValue(value);
+            prm.Value.SetValue(value, OriginOfValue.UserInput);
             return prm.WriteValueAsync();
         }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Models;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.General.Firmware;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services

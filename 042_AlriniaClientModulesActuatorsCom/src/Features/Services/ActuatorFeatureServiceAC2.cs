@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Models;
 using Alrinia.Common.DataDefinition.Renlanix;
-using Alrinia.Common.General.Actuator.Renlanix;
-using ProductVariantAC2 = Alrinia.Common.General.Actuator.Renlanix.ProductVariantAC2;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using ProductVariantAC2 = Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.ProductVariantAC2;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services;
 
@@ -49,22 +49,22 @@ public class ActuatorFeatureServiceAC2 : ActuatorFeatureService
             case ProductVariantAC2.Hydraulic:
                 AddHydraulicFeatures(featureInfos);
                 break;
-            case ProductVariantAC2.Mpv:
+            case ProductVariantAC2.MPV:
                 AddMpvFeatures(featureInfos);
                 break;
-            case ProductVariantAC2.Lpv:
+            case ProductVariantAC2.LPV:
                 AddLpvFeatures(featureInfos);
                 break;
-            case ProductVariantAC2.Sarv:
+            case ProductVariantAC2.SARV:
                 AddSarvFeatures(featureInfos);
                 break;
-            case ProductVariantAC2.SarvMpV:
+            case ProductVariantAC2.SARV_MPV:
                 AddSarvMpvFeatures(featureInfos);
                 break;
-            case ProductVariantAC2.SarvSrf:
+            case ProductVariantAC2.SARV_SRF:
                 AddSarvSrfFeatures(featureInfos);
                 break;
-            case ProductVariantAC2.Srf:
+            case ProductVariantAC2.SRF:
                 AddSrfFeatures(featureInfos);
                 break;
             default:

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Models;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services
 {

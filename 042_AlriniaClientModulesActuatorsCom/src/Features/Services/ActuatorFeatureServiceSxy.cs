@@ -4,7 +4,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Servic
 
     using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
     using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Models;
-    using Alrinia.Common.General.Actuator.Renlanix;
+    using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
     /// <summary>
     /// Feature table for the Sxy controller type. It has several features that the RSTX100 table

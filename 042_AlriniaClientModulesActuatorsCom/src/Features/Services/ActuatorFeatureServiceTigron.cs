@@ -1,6 +1,6 @@
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Models;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.FieldBus;
-using Alrinia.Client.Modules.Common.Logic;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using System;

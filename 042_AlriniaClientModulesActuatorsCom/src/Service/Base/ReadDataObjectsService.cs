@@ -1,3 +1,4 @@
+using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -222,8 +223,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
                 else
                 {
                     DataObjectsSuccess.Add(dataObject);
-                    dataObject.ValueAbstract.SetValueBase(valueOrigin: OriginOfValue.WasRead, value: rrdo.Value);
-                    dataObject.ValueAbstract.ReadWriteState = ReadWriteState.Success;
+                    dataObject.ValueAbstract.SetValueBase(rrdo.Value, OriginOfValue.Actuator);
+                    dataObject.ValueAbstract.ReadWriteState = ReadWriteState.OK;
                 }
 
                 DataObjectsAll.Add(dataObject);

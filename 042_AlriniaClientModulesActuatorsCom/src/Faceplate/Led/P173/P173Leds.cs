@@ -9,6 +9,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.P173;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate.Led;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.Utils.Common.Logic;
@@ -122,7 +123,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
 				if (dataObject == null)
 				{
 					throw new InvalidOperationException(
-						$"dataObject is null: FW-Version: {_dataDefinitionService.FirmwareVersion}");
+						$"dataObject is null: FW-Version: {_dataDefinitionService.LoadedVersion}");
 				}
 
 				//There is no need to monitor in normal RegisterMode.
@@ -188,7 +189,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
 				_dataObjectsMonitored.Add(dortaNixColorDataObject);
 			}
 
-			return ledsConfiguration.Value.ValueObs.GetSubject($"{nameof(CreateLedObservable)}")
+			return Observable.Switch(ledsConfiguration.Value.ValueObs.GetSubject($"{nameof(CreateLedObservable)}")
 				.Select(x =>
 				{
 					switch (x)
@@ -200,7 +201,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
 							if (colorDataObject == null)
 							{
 								throw new InvalidOperationException(
-									$"{nameof(colorDataObject)} is Null, but {nameof(ledsConfiguration)} has value of {x}; FW-Version: {_dataDefinitionService.FirmwareVersion}");
+									$"{nameof(colorDataObject)} is Null, but {nameof(ledsConfiguration)} has value of {x}; FW-Version: {_dataDefinitionService.LoadedVersion}");
 							}
 
 							return colorDataObject.Value.ValueObs.GetSubject($"{nameof(CreateLedObservable)}")
@@ -209,7 +210,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
 							if (dortaNixColorDataObject == null)
 							{
 								throw new InvalidOperationException(
-									$"{nameof(dortaNixColorDataObject)} is Null, but {nameof(ledsConfiguration)} has value of {x}; FW-Version: {_dataDefinitionService.FirmwareVersion}");
+									$"{nameof(dortaNixColorDataObject)} is Null, but {nameof(ledsConfiguration)} has value of {x}; FW-Version: {_dataDefinitionService.LoadedVersion}");
 							}
 
 							return dortaNixColorDataObject.Value.ValueObs.GetSubject(
@@ -218,8 +219,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
 					}
 
 					return Observable.Return(ActuatorLedColor.None);
-				})
-				.Switch()
+				}))
 				.ReusableReplay(1)
 				.RefCount();
 		}

@@ -99,7 +99,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
                 {
                     // A null entry means the facade lacks a parameter for this firmware; the
                     // version is put in the message for diagnosis.
-                    throw new InvalidOperationException($"dataObject is null: FW-Version: {_dataDefinitionService.FirmwareVersion}");
+                    throw new InvalidOperationException($"dataObject is null: FW-Version: {_dataDefinitionService.LoadedVersion}");
                 }
 
                 if (dataObject.DataObjectType != DataObjectType.Parameter || _features.IsParameterSubscriptionSupported)
@@ -156,7 +156,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
             {
                 _dataObjectsMonitored.Add(colorDataObject);
             }
-            return ledsConfiguration.Value.ValueObs.GetSubject().Select<uint?, IObservable<ActuatorLedColor>>(x =>
+            return Observable.Switch(ledsConfiguration.Value.ValueObs.GetSubject().Select<uint?, IObservable<ActuatorLedColor>>(x =>
                 {
                     // 0 selects the standard table, 1 the regional table, 2 the per-light colour
                     // parameter; any other value, including null, gives black.
@@ -171,14 +171,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Led.P
                         case 2:
                             if (colorDataObject == null)
                             {
-                                throw new InvalidOperationException($"{nameof(colorDataObject)} is Null, but {nameof(ledsConfiguration)} has value of {x}; FW-Version: {_dataDefinitionService.FirmwareVersion}");
+                                throw new InvalidOperationException($"{nameof(colorDataObject)} is Null, but {nameof(ledsConfiguration)} has value of {x}; FW-Version: {_dataDefinitionService.LoadedVersion}");
                             }
                             return  colorDataObject.Value.ValueObs.GetSubject().Select<uint?, ActuatorLedColor>(converter);
                         default:
                             return Observable.Return(ActuatorLedColor.Black);
                     }
-                })
-                .Switch<ActuatorLedColor>()
+                }))
                 .ReusableReplay(1)
                 .RefCount();
              
