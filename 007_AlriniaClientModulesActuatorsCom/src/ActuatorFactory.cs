@@ -21,15 +21,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Factory
 
             switch (deviceType)
             {
-                case ProductType.RenlanixBoard:
-                case ProductType.RenlanixAmBoard:
-                case ProductType.BaseModbusCBoard:
-                case ProductType.CustomModbusCBoard:
-                    // The four board types share the Renlanix family; the trailing arguments are
-                    // passed as null here.
+                case ProductType.AC2:
+                case ProductType.PROFOX:
+                case ProductType.TIGRON:
+                    // The Renlanix board types (those RenlanixActuatorFactory builds) share the
+                    // Renlanix family; the trailing arguments are passed as null here.
                     return await RenlanixActuatorFactory.CreateAsync(info, connection, null, null, null);
 
-                case ProductType.ImaticBoard:
+                case ProductType.iMatic:
                     return await ImaticActuatorFactory.CreateAsync(info, connection, null);
                 
                 default:

@@ -1,4 +1,3 @@
-using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Logging;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.Utils.Common.Logic.XML;
 

@@ -93,6 +93,15 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to The application could not be started. The settings file $FILENAME$ is blocked by another process..
+        /// </summary>
+        public static string T_ApplicationCouldNotBeStartedSettingsFileIsBlockedByAnotherProcess {
+            get {
+                return ResourceManager.GetString("T_ApplicationCouldNotBeStartedSettingsFileIsBlockedByAnotherProcess", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to File is corrupt and will be deleted?.
         /// </summary>
         public static string T_SettingsFileIsCorruptAndWillBeDeleted {

@@ -78,6 +78,7 @@ namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
                     newItem = new S30DataTypeExtension();
                     break;
                 case DataType.S40:
+                case DataType.String:
                     newItem = new S40DataTypeExtension();
                     break;
                 case DataType.Bool:
@@ -128,17 +129,17 @@ namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
                 case DataType.Bs64:
                     newItem = new Bs64DataTypeExtension();
                     break;
-                case DataType.MMss:
-                    // MMss is served by the Mmss01 converter.
+                case DataType.Mmss01:
                     newItem = new Mmss01DataTypeExtension();
                     break;
                 case DataType.Ewc:
                     newItem = new EwcDataTypeExtension();
                     break;
-                case DataType.Ipv4:
+                case DataType.IPv4:
                     newItem = new Ipv4DataTypeExtension();
                     break;
                 case DataType.U8:
+                case DataType.Int8:
                     newItem = new U8DataTypeExtension();
                     break;
                 case DataType.Hhmm:
@@ -146,7 +147,7 @@ namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
                     break;
                 // NotSet and any unlisted value return null and are never cached, so each such
                 // call runs the switch again. Callers must handle null.
-                case DataType.NotSet:
+                case DataType.Invalid:
                 default:
                     return null; //No data type.
             }

@@ -18,7 +18,7 @@ namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
         public Mmss01DataTypeExtension()
         {
             // Set only here; BinFileSize and ProtocolSize look up their size through this value.
-            DataTypeRenlanix = DataTypeRenlanix.MMss;
+            DataTypeRenlanix = DataTypeRenlanix.Mmss01;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp

@@ -1,3 +1,5 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Common.Service.Renlanix.Ftp.Commands;
 using Alrinia.Common.Service.Renlanix.Ftp.Fsm;
@@ -53,7 +55,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
         public event EventHandler<ServiceEventArgs> GetFileCompleted;
         public event EventHandler<ProgressChangedEventArgs> FileInProgress;
 
-        public FtpService(RenlanixService renlanixService, Device device, ProductType product = ProductType.Actuator)
+        public FtpService(RenlanixService renlanixService, Device device, ProductType product = ProductType.AC2)
         {
             RenlanixService = renlanixService;
             // Must run before the command manager is built, because the manager takes its state
@@ -305,7 +307,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
                             Owner = fileInfo.Owner,
                             Size = fileInfo.Size,
                             UserPerm = fileInfo.UserPerm,
-                            Type = DirectoryObjectInfoType.Folder
+                            Type = DirectoryObjectInfoType.Directory
                         };
                         contents.Add(fInfo);
                     }
@@ -623,7 +625,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
             }
         }
 
-        private void CreateObexCom(RenlanixService renlanixService, Device device, ProductType product = ProductType.Actuator)
+        private void CreateObexCom(RenlanixService renlanixService, Device device, ProductType product = ProductType.AC2)
         {
             if (_obxCom != null)
             {

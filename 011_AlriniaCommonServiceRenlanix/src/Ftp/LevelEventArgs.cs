@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using System;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp

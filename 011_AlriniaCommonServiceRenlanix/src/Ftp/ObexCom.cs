@@ -1,3 +1,5 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using System;
 using Alrinia.Client.Modules.Localization.Common.Logic;
 using Alrinia.Client.Modules.Logger.Common.Logic;
@@ -6,7 +8,6 @@ using Alrinia.Common.Service.Renlanix.Ftp.Fsm;
 using Alrinia.Common.Service.Renlanix.Ftp.Telegram;
 using Alrinia.Common.Service.Renlanix.Services;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.Common.Service.Services;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp
@@ -172,7 +173,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
         /// <summary>
         ///     Gets whether the device supports directory download.
         /// </summary>
-        public bool SupportsDownloadDir => _product == ProductType.Sgm
+        public bool SupportsDownloadDir => _product == ProductType.SGx
             ? _preFwGesamtversion >= SgmFwVersionWithCopyDownload
             : _preFwGesamtversion >= Ac2FwVersionWithCopyDownload;
 
@@ -197,11 +198,11 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
         {
             ushort maxLen;
 
-            if (connectionType == ConnectionType.SerialDevPortV1)
+            if (connectionType == ConnectionType.ProfibusDPv1)
             {
                 maxLen = DpV1PaketLen;
             }
-            else if (connectionType == ConnectionType.Modbus)
+            else if (connectionType == ConnectionType.ModbusCom)
             {
                 maxLen = ModbusPaketLen;
             }
@@ -209,11 +210,11 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
             {
                 maxLen = ModbusTcpPaketLen;
             }
-            else if (connectionType == ConnectionType.Modbustcp_01)
+            else if (connectionType == ConnectionType.ModbusTCP)
             {
                 maxLen = ModbusTcpPaketLen;
             }
-            else if (connectionType == ConnectionType.Rs232)
+            else if (connectionType == ConnectionType.Serial)
             {
                 maxLen = Rs232PaketLen;
             }
@@ -225,11 +226,11 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
 
             ushort fwMaxPacketLength;
 
-            if (_product == ProductType.Ac2)
+            if (_product == ProductType.AC2)
             {
                 fwMaxPacketLength = GetFirmwareMaxPacketLengthAc2(btAddr);
             }
-            else if (_product == ProductType.Sgm)
+            else if (_product == ProductType.SGx)
             {
                 fwMaxPacketLength = GetFirmwareMaxPacketLengthSgm();
             }
@@ -294,7 +295,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
 
         private bool IsZipPossible()
         {
-            if (_product == ProductType.Sgm)
+            if (_product == ProductType.SGx)
             {
                 return _preFwGesamtversion >= SgmFwVersionZip;
             }

@@ -1,3 +1,4 @@
+using FtpCmdCode = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands.FtpCmdCode;
 namespace Alrinia.Common.Service.Renlanix.Ftp
 {
     /// <summary>

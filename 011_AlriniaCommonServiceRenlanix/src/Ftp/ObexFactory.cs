@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using System;
 using Alrinia.Common.Service.Renlanix.Ftp.Commands;
 using Alrinia.Common.Service.Renlanix.Ftp.Fsm;

@@ -1,3 +1,4 @@
+using ObxResponseCode = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses.ObxResponseCode;
 using System;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Communication.Renlanix.ObexFtp;
 using System;
 using System.ComponentModel;
 using Alrinia.Common.Service.Renlanix.Ftp.Objects;

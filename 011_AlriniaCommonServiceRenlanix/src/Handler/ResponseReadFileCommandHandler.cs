@@ -1,4 +1,3 @@
-using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.File;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Logging;
 

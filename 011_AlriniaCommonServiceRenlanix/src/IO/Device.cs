@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

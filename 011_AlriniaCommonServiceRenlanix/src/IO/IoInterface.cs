@@ -1,8 +1,7 @@
 using System;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Interfaces;
-using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection.Measurement;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
+using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
@@ -19,6 +18,8 @@ using System.Threading.Tasks;
 
 namespace Alrinia.Common.Service.Renlanix.IO
 {
+    using Alrinia.Common.Service.Renlanix.Setting;
+
     public abstract class IoInterface : IIoInterface, ICommInterface, ICommProtocolInterface, IConnectionInfo
     {
         private static int _uncnt;
@@ -107,7 +108,7 @@ namespace Alrinia.Common.Service.Renlanix.IO
         /// </summary>
         public IoInterface()
         {
-            ConnectionType = ConnectionType.NoConnectionType;
+            ConnectionType = ConnectionType.Unknown;
             // Captures the creating thread's context, which is used later to raise events there.
             // It is null when the interface is created without one.
             MainContext = SynchronizationContext.Current;
@@ -243,9 +244,9 @@ namespace Alrinia.Common.Service.Renlanix.IO
         /// NoConnectionType returns the live static list itself. A filtered call returns a new
         /// list.
         /// </summary>
-        public static List<IoInterface> GetAllInterfaces(ConnectionType ct = ConnectionType.NoConnectionType)
+        public static List<IoInterface> GetAllInterfaces(ConnectionType ct = ConnectionType.Unknown)
         {
-            if (ct == ConnectionType.NoConnectionType)
+            if (ct == ConnectionType.Unknown)
             {
                 return AllInterfaces;
             }
@@ -253,9 +254,9 @@ namespace Alrinia.Common.Service.Renlanix.IO
             return AllInterfaces.FindAll((intf) => intf.ConnectionType == ct);
         }
 
-        public static List<IoInterface> GetAllConnectedInterfaces(ConnectionType ct = ConnectionType.NoConnectionType)
+        public static List<IoInterface> GetAllConnectedInterfaces(ConnectionType ct = ConnectionType.Unknown)
         {
-            if (ct == ConnectionType.NoConnectionType)
+            if (ct == ConnectionType.Unknown)
             {
                 return AllInterfaces.FindAll((intf) => intf.IsConnected);
             }
@@ -287,7 +288,7 @@ namespace Alrinia.Common.Service.Renlanix.IO
                 case "modbustcp":
                     return ConnectionType.ModbusTCP;
                 case "test":
-                    return ConnectionType.Test;
+                    return ConnectionType.TestConnection;
                 default:
                     throw new ArgumentOutOfRangeException(strType, "Es wurde kein passendes Kommunikations-Interface ausgesucht: " + strType);
             }
@@ -406,9 +407,9 @@ namespace Alrinia.Common.Service.Renlanix.IO
         /// Unlike the static versions, the default here means this interface's own connection type,
         /// not all types.
         /// </summary>
-        public List<IoInterface> GetConnectedInterfaces(ConnectionType ct = ConnectionType.NoConnectionType)
+        public List<IoInterface> GetConnectedInterfaces(ConnectionType ct = ConnectionType.Unknown)
         {
-            if (ct == ConnectionType.NoConnectionType)
+            if (ct == ConnectionType.Unknown)
             {
                 ct = this.ConnectionType;
             }
@@ -416,9 +417,9 @@ namespace Alrinia.Common.Service.Renlanix.IO
             return GetAllConnectedInterfaces(ct);
         }
 
-        public List<IoInterface> GetInterfaces(ConnectionType ct = ConnectionType.NoConnectionType)
+        public List<IoInterface> GetInterfaces(ConnectionType ct = ConnectionType.Unknown)
         {
-            if (ct == ConnectionType.NoConnectionType)
+            if (ct == ConnectionType.Unknown)
             {
                 ct = this.ConnectionType;
             }
@@ -1143,8 +1144,8 @@ namespace Alrinia.Common.Service.Renlanix.IO
 
             switch (dataType)
             {
-                case DataTypeRenlanix.Uint16:
-                case DataTypeRenlanix.Int16:
+                case DataTypeRenlanix.U16:
+                case DataTypeRenlanix.I16:
                     return U16M(valueBytes, offset).ToString();
                 // Other types are copied into their own len-byte array and converted by the
                 // extension for the mapped type.
@@ -1152,7 +1153,7 @@ namespace Alrinia.Common.Service.Renlanix.IO
                     byte[] data = new byte[len];
                     Array.Copy(valueBytes, offset, data, 0, len);
 
-                    return DataTypeExtensionsRepository.GetExtension(dataType.Map())
+                    return DataTypeExtensionsRepository.GetExtension((Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType)dataType.Map())
                         .ConvertToString(data);
             }
         }

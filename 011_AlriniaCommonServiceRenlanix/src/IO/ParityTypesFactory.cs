@@ -1,3 +1,4 @@
+using System.IO.Ports;
 using System.Collections.Generic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Common.Service.Renlanix.IO.COM;

@@ -6,7 +6,7 @@ namespace Alrinia.Common.Service.Renlanix.Monitoring
   using System.Threading.Tasks;
 
   using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
-  using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+  using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
   using Alrinia.Common.Service.Renlanix.Services.Device;
 
   /// <summary>Data object monitor service</summary>

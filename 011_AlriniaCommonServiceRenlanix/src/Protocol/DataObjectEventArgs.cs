@@ -8,7 +8,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
     public class DataObjectEventArgs : EventArgs
     {
         public string Id { get; set; }
-        public DataDefinition.Base.Enums.DataObjects.DataObjectType DataObjectType { get; set; }
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObjectType { get; set; }
         public int DataType { get; set; }
         public byte[] Value { get; set; }
     }

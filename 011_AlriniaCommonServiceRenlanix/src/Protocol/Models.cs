@@ -11,7 +11,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
         public RenlanixProtocol.ServiceIdent Id { get; private set; }
         public byte[] Header { get; private set; }
         public byte[] Data { get; private set; }
-        public DataDefinition.Base.Enums.DataObjects.DataObjectType ObjectType { get; private set; }
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType ObjectType { get; private set; }
 
         public int ObjectIdIndex { get; private set; }
         public int ResultIndex { get;  set; }
@@ -28,7 +28,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
         public Action<Google.Protobuf.IMessage> ProtobufMessage { get; private set; }
         public Action<IRenlanixProtocol> CreateResponseValue { get; private set; }
 
-        public ServiceIdContext(RenlanixProtocol.ServiceIdent serviceId, int resultIndex, int resultOk, int statusIndex = 0, int statusOk = 0x80, DataDefinition.Base.Enums.DataObjects.DataObjectType objType = 0, int objIdIndex = 0, params ReqVal[] values)
+        public ServiceIdContext(RenlanixProtocol.ServiceIdent serviceId, int resultIndex, int resultOk, int statusIndex = 0, int statusOk = 0x80, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType objType = 0, int objIdIndex = 0, params ReqVal[] values)
         {
             
             Init(serviceId,resultIndex,resultOk,statusIndex, statusOk, objType, objIdIndex, values);
@@ -39,7 +39,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
             Init(serviceId, resultIndex, resultOk, statusIndex, statusOk, 0, 0, values);
         }
 
-        private void Init(RenlanixProtocol.ServiceIdent serviceId, int resultIndex = 0, int resultOk = 0, int statusIndex = 0, int statusOk = 0x80, DataDefinition.Base.Enums.DataObjects.DataObjectType objType = 0, int objIdIndex =0,  params ReqVal[] values)
+        private void Init(RenlanixProtocol.ServiceIdent serviceId, int resultIndex = 0, int resultOk = 0, int statusIndex = 0, int statusOk = 0x80, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType objType = 0, int objIdIndex =0,  params ReqVal[] values)
         {
             Id = serviceId;
             ResultIndex = resultIndex;
@@ -80,7 +80,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
             Type = type;
             // The length is the byte size of the mapped data type.
             Length =(int) (Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataTypeRenlanixExtension.GetDataTypeSize(
-                Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataTypeHelper.Map(type)));
+                Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataTypeHelper.Map((Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataType)type)));
             SpecialType = 0;
         }
 

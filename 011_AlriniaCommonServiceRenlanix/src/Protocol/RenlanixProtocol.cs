@@ -4,8 +4,8 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Logger;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+using Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
 using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
@@ -255,7 +255,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
         public void Init()
         {
             if (Messages == null)
-                Messages = new();
+                Messages = new List<string>();
             else
                 Messages.Clear();
             ErrorMessage = null;
@@ -274,7 +274,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
         {
 
             if (Messages == null)
-                Messages = new();
+                Messages = new List<string>();
             else
                 Messages.Clear();
             ErrorMessage = null;
@@ -852,7 +852,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
                 }
                 if (valueBytes != null && valueBytes.Length > 0)
                 {
-                    var dtype = DataObject.DataType;
+                    var dtype = (DataType)DataObject.DataType;
                     ResponseValue = GetString(dtype, valueBytes, 0, 0);
                 }
                 if (!HasError)
@@ -865,8 +865,8 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
                         if (Error != ServiceError.TimeoutOccured)
                             SetError(ServiceError.UnknownResponseData, msg);
                     }
-                    else if (string.IsNullOrWhiteSpace(ResponseValue) && !(dataObj.DataType == DataType.Text
-                        || dataObj.DataType == DataType.DateTime || dataObj.DataType == DataType.DateTimeFunction || dataObj.DataType == DataType.DateTimeCalibration))
+                    else if (string.IsNullOrWhiteSpace(ResponseValue) && !((DataType)dataObj.DataType == DataType.Text
+                        || (DataType)dataObj.DataType == DataType.DateTime || (DataType)dataObj.DataType == DataType.DateTimeFunction || (DataType)dataObj.DataType == DataType.DateTimeCalibration))
                     {
                         // An empty value is accepted only for text and date/time types.
                         SetError(ServiceError.UnknownResponseData, msg);
@@ -1107,7 +1107,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
                                             {
                                                 if ( !HasDataObject )
                                                     continue;
-                                                rsValType = DataObject.DataType;
+                                                rsValType = (DataType)DataObject.DataType;
                                                 rsValLen = GetResponseDataLength(val, objType);
                                             }
                                             // A failed conversion is recorded with AddError but

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Common.Service.Renlanix.Protocol;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
-using Alrinia.Common.Service.Renlanix.Services.DataObjects;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 
 namespace Alrinia.Common.Service.Renlanix.Services

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
 using Alrinia.Common.Service.Renlanix.Protocol;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
-using Alrinia.Common.Service.Renlanix.Services.Attachments.File;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 
 namespace Alrinia.Common.Service.Renlanix.Services

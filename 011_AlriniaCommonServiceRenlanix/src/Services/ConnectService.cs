@@ -1,20 +1,16 @@
+using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
-using Alrinia.Common.General.Actuator.Renlanix;
-using Alrinia.Common.Service.Renlanix.Interface;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Protocol;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
-using Alrinia.Common.Service.Renlanix.Services.Attachments.File;
-using Alrinia.Common.Service.Renlanix.Services.Attachments.Special;
-using Alrinia.Common.Service.Renlanix.Services.DataObjects;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 
 namespace Alrinia.Common.Service.Renlanix.Services
@@ -132,7 +128,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                 //=======================================================================
                 if (service.ProtocolVersionNumber < 200)
                 {
-                    if (service.ConnectionType == ConnectionType.Fieldbus)
+                    if (service.IsFieldbusConnection)
                     {
                         response.Error = true;
                         response.ServiceProtocol.SetError(ServiceError.ConnectionError, SoftwareTexts.T_Fieldbus_NetworkConnectionError);
@@ -193,10 +189,8 @@ namespace Alrinia.Common.Service.Renlanix.Services
                 {
                     service.DataDefinitionService = new Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataDefinitionServiceRenlanix(
                             service.CurrentDeviceValues.IdentCode.MapToDeviceIdentType().MapToProductType(),
-                                 service.CurrentDeviceValues.FirmwareVersion,
-                                 service.UserInfoManager,
-                                 service.CurrentDeviceValues.IdentCode.MapToDeviceIdentType(),
-                                 service.CurrentDeviceValues.ProductModel.MapToProductVariantAC2());
+                                 (int)service.CurrentDeviceValues.ProductModel.MapToProductVariantAC2(),
+                                 service.UserInfoManager);
 
                 }
                 var dataDefService = service.DataDefinitionService;
@@ -240,7 +234,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                             // differs from the device. The version comparison below then reports
                             // the difference.
                             loadInternal = false;
-                            await dataDefService.LoadFromXmlFileAsync(fileName, false);
+                            await dataDefService.LoadFromXmlFileAsync(fileName);
                         }
                         else
                         {
@@ -259,7 +253,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                             await service.DataDefinitionService.LoadFromStreamProviderAsync(
                                 new ResourceStreamProviderDataDefinition(service.DataDefinitionService.ProductType,
                                                                          service.DataDefinitionService.ProductVariant.Variant,
-                                                                         service.DeviceIdentType.GetGeneration()), dataDefVersionDevice, true);
+                                                                         service.DeviceIdentType.GetGeneration()), dataDefVersionDevice);
                         }
                         catch (Exception ex)
                         {
@@ -270,7 +264,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
 #pragma warning disable SA1118
                                 await service.DataDefinitionService.LoadFromStreamProviderAsync(
                                     new ResourceStreamProviderDataDefinition(service.DataDefinitionService.ProductType, service.DataDefinitionService.ProductVariant.Variant, service.DeviceIdentType.GetGeneration()),
-                                    null, true);
+                                    null);
 
                             }
                             catch (Exception ex2)
@@ -307,7 +301,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                 //=================================================================
                 if (service.EnableCheckDeviceFileSystem)
                 {
-                    AppResponse response2 = await CheckDeviceFileSystem(service, service.CreateProtocol(newApp: new AppResponse()));
+                    AppResponse response2 = await CheckDeviceFileSystem(service, service.CreateProtocol(new AppResponse()));
                     response.UpdateFrom(response2);
                     // After this disconnect the method does not return. response.Error is checked
                     // next and the final MustBreak runs as well.

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using System;
 using System.IO;
 using System.Linq;
@@ -6,7 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 
 namespace Alrinia.Common.Service.Renlanix.Services

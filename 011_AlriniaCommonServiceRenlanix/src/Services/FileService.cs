@@ -14,6 +14,7 @@ using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Google.Protobuf;
 using DirectoryInfo = Alrinia.Client.Modules.Utils.Common.Logic.Directories.DirectoryInfo;
+using DateTime = System.DateTime;
 
 namespace Alrinia.Common.Service.Renlanix.Services {
     /// <summary>

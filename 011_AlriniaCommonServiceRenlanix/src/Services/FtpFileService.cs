@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection.Measurement;
-using Alrinia.Client.Modules.Utils.Common.Logic.Converter;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
 using Alrinia.Common.Service.Renlanix.Ftp;
 using Alrinia.Common.Service.Renlanix.Protocol;

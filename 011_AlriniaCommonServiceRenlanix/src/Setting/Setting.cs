@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Alrinia.Common.Service.Renlanix.Setting
 {
@@ -10,9 +11,34 @@ namespace Alrinia.Common.Service.Renlanix.Setting
             set => base.Value = value;
         }
 
+        /// <summary>
+        /// The values the setting offers for selection (empty when any value is allowed).
+        /// </summary>
+        public List<T> Values { get; } = new List<T>();
+
+        /// <summary>
+        /// Units shown beside the value.
+        /// </summary>
+        public List<string> Units { get; } = new List<string>();
+
         public Setting()
         {
             ValueType = typeof(T);
+        }
+
+        /// <summary>
+        /// A setting with a name, the values to select from and its default (which is also its
+        /// first value).
+        /// </summary>
+        public Setting(string name, List<T> values, T defaultValue, List<string> units = null)
+            : this()
+        {
+            Name = name;
+            if (values != null)
+                Values.AddRange(values);
+            if (units != null)
+                Units.AddRange(units);
+            DefaultValue = defaultValue;
         }
 
         /// <summary>

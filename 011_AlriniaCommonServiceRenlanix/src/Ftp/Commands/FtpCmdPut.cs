@@ -1,3 +1,4 @@
+using FtpCmdCode = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands.FtpCmdCode;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

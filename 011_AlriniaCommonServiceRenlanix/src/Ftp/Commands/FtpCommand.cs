@@ -1,10 +1,9 @@
+using FtpCmdCode = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands.FtpCmdCode;
 using System;
 using System.ComponentModel;
 using System.Threading;
-using Alrinia.Common.DataDefinition.Actuator;
 using Alrinia.Common.Service.Renlanix.Ftp.Fsm;
 using Timer = System.Timers.Timer;
-using Alrinia.Common.General.CrossCutting;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
 {

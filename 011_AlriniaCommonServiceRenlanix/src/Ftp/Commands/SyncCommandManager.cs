@@ -1,4 +1,3 @@
-using Alrinia.Common.General.CrossCutting;
 using Alrinia.Common.Service.Renlanix.Ftp.Fsm;
 
 namespace Alrinia.Common.Service.Renlanix.Ftp.Commands

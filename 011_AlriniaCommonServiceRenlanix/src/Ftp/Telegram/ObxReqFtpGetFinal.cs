@@ -1,3 +1,4 @@
+using ObxOpcodeEnum = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands.ObxOpcodeEnum;
 namespace Alrinia.Common.Service.Renlanix.Ftp.Telegram
 {
     internal class ObxReqFtpGetFinal : ObxReqTelegram

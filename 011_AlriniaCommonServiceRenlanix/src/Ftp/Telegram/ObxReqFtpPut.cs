@@ -1,3 +1,4 @@
+using ObxOpcodeEnum = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands.ObxOpcodeEnum;
 using System.Collections.Generic;
 using Alrinia.Common.Service.Renlanix.Ftp.Headers;
 

@@ -1,3 +1,4 @@
+using ObxResponseCode = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses.ObxResponseCode;
 namespace Alrinia.Common.Service.Renlanix.Ftp.Telegram
 {
     internal class ObxRspFtpAbort : ObxRspTelegram

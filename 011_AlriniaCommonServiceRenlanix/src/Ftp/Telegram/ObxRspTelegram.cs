@@ -1,3 +1,4 @@
+using ObxResponseCode = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses.ObxResponseCode;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
 using Alrinia.Common.Service.Renlanix.Ftp.Headers;

@@ -1,3 +1,4 @@
+using System.IO.Ports;
 namespace Alrinia.Common.Service.Renlanix.IO.COM
 {
     /// <summary>

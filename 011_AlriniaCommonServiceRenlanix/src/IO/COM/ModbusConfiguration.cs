@@ -1,3 +1,4 @@
+using System.IO.Ports;
 using System.Net;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 
@@ -32,9 +33,9 @@ namespace Alrinia.Common.Service.Renlanix.IO.COM
             // other type returns the serial port name.
             switch (ConnectionType)
             {
-                case ConnectionType.TCPIP:
+                case ConnectionType.ModbusTcp:
                     return this.TcpIpAddress.ToString();
-                case ConnectionType.WLAN:
+                case ConnectionType.SimaTunneling:
                     return this.SimaTcpIpAddress.ToString();
                 default:
                     return Port;

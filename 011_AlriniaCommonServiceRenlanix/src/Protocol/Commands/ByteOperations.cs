@@ -6,7 +6,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Commands
   /// <summary>
   /// Both helpers return a new array and leave the input array untouched.
   /// </summary>
-  internal class ByteOperations
+  internal static class ByteOperations
   {
     /// <summary>Removes the first byte.</summary>
     /// <param name="data">The data.</param>
@@ -37,7 +37,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Commands
     /// <returns>.</returns>
     /// <exception cref="ArgumentNullException"></exception>
     /// <exception cref="ArgumentOutOfRangeException">Invalid Telegramm => telegramm too short</exception>
-    public static byte[] RemoveBytes([NotNull] byte[] data, int numberOfBytesToRemove)
+    public static byte[] RemoveBytes([NotNull] this byte[] data, int numberOfBytesToRemove)
     {
       if (data == null)
         throw new ArgumentNullException(nameof(data));

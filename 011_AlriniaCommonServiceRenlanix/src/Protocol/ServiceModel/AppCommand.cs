@@ -43,7 +43,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
 
     public class AppCommandReadDataObject : AppDataObjectCommand
     {
-        public AppCommandReadDataObject(string dataObjectId, DataDefinition.Base.Enums.DataObjects.DataObjectType type)
+        public AppCommandReadDataObject(string dataObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType type)
         {
             DataObjectId = dataObjectId;
             DataObjectType = type;
@@ -69,7 +69,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
 
     public class AppCommandStartMonitoring: AppDataObjectCommand
     {
-        public AppCommandStartMonitoring(string dataObjectId, DataDefinition.Base.Enums.DataObjects.DataObjectType type)
+        public AppCommandStartMonitoring(string dataObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType type)
         {
             DataObjectId = dataObjectId;
             DataObjectType = type;
@@ -82,7 +82,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
 
     public class AppCommandStopMonitoring: AppDataObjectCommand
     {
-        public AppCommandStopMonitoring(string dataObjectId, DataDefinition.Base.Enums.DataObjects.DataObjectType type)
+        public AppCommandStopMonitoring(string dataObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType type)
         {
             DataObjectId = dataObjectId;
             DataObjectType = type;
@@ -91,7 +91,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
 
     public class AppCommandWriteDataObject : AppDataObjectCommand
     {
-        public AppCommandWriteDataObject(string dataObjectId, DataDefinition.Base.Enums.DataObjects.DataObjectType type)
+        public AppCommandWriteDataObject(string dataObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType type)
         {
             DataObjectId = dataObjectId;
             DataObjectType = type;
@@ -105,7 +105,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
     /// </summary>
     public class AppCommandWriteDataObjectRawValue : AppCommandWriteDataObject
     {
-        public AppCommandWriteDataObjectRawValue(string dataObjectId, DataDefinition.Base.Enums.DataObjects.DataObjectType type):
+        public AppCommandWriteDataObjectRawValue(string dataObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType type):
             base(dataObjectId, type)
         {
         }
@@ -124,6 +124,6 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
         {
         }
         public string DataObjectId { get; set; }
-        public  DataDefinition.Base.Enums.DataObjects.DataObjectType DataObjectType { get; set; }
+        public  Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObjectType { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
     {
         public int DataObjectIdNum { get; set; }
         public string DataObjectId { get; set; }
-        public DataDefinition.Base.Enums.DataObjects.DataObjectType DataObjectType { get; set; }
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObjectType { get; set; }
         public DateTime? UpdateTime { get; set; }
         public string ErrorDetails { get; set; }
     }

@@ -135,7 +135,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
         /// The member names are spelled DataObectType and DataObectsCount, and binding by name must
         /// use them as they stand.
         /// </summary>
-        public DataDefinition.Base.Enums.DataObjects.DataObjectType DataObectType { get; set; }
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObectType { get; set; }
         public int DataDefinitionVersionLow { get; set; }
         public int DataDefinitionVersionHigh { get; set; }
         public int DataObectsCount { get; set; }
@@ -262,7 +262,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
 
     public class AppResponseWriteDataObjects : AppResponse
     {
-        public DataDefinition.Base.Enums.DataObjects.DataObjectType DataObjectType { get; set; }
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObjectType { get; set; }
         public System.Collections.Generic.List<Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.DataObjectRenlanix> ErrorDataObjects { get; set; }
         /// <summary>
         /// Spelled SavedUserlevel here but SavedUserLevel in AppResponseWriteDataObject, so

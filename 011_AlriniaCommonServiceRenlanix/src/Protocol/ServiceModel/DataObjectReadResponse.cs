@@ -1,4 +1,4 @@
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.Common.Service.Renlanix.Protocol.ServiceModel
 {

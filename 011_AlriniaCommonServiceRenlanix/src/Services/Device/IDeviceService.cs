@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;

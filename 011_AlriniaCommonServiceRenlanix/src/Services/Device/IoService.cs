@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -9,7 +10,8 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
+using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection.Measurement;
+using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
@@ -17,15 +19,13 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
-using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection.Measurement;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.Logger.Common.Logic;
-using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
 using Alrinia.Common.Compilation.Service.Device;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Actuator.Renlanix;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol;
@@ -119,7 +119,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             {
                 // Without an interface the type reads as Usb. This also affects IsModbusConnection
                 // and the Modbus block-size rule in Init.
-                return Interface?.ConnectionType ?? ConnectionType.Usb;
+                return Interface?.ConnectionType ?? ConnectionType.USB;
             }
         }
 
@@ -412,11 +412,10 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         public bool IsFieldbusConnection => IsModbusConnection
                                             || ConnectionType == ConnectionType.Profibus
                                             || ConnectionType == ConnectionType.Profinet
-                                            || ConnectionType == ConnectionType.EthernetIpUdp;
+                                            || ConnectionType == ConnectionType.EthernetIp;
 
         public bool IsModbusConnection => ConnectionType == ConnectionType.ModbusTcp
-                                            || ConnectionType == ConnectionType.ModbusTcpUdp
-                                            || ConnectionType == ConnectionType.Modbus;
+                                            || ConnectionType == ConnectionType.ModbusCom;
         public bool IsSerialConnection => ConnectionType == ConnectionType.Serial;
 
         /// <summary>
@@ -433,7 +432,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 }
 
                 var type = (DeviceIdentType)CurrentDeviceValues.IdentCode;
-                return DeviceIdentType.IdentSGP == type || DeviceIdentType.IdentMEC3 == type;
+                return DeviceIdentType.SGx == type || DeviceIdentType.MEC3 == type;
             }
         }
 
@@ -448,11 +447,12 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             // gives true.
             return idType switch
             {
-                DeviceIdentType.Ident1 => false,
-                DeviceIdentType.Ident102 => false,
-                DeviceIdentType.Ident2 => false,
-                DeviceIdentType.Ident016 => false,
-                DeviceIdentType.Ident015 => false,
+                // Ident codes 1, 102, 2, 16 and 15.
+                DeviceIdentType.AC2 => false,
+                (DeviceIdentType)102 => false,
+                DeviceIdentType.SGx => false,
+                DeviceIdentType.MEC3 => false,
+                DeviceIdentType.TIGRON => false,
                 _ => true,
             };
         }
@@ -1190,7 +1190,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             UserInfoManager = userInfoManager;
             // ConnectionType depends on Interface, so this must come after Interface is assigned.
             // Modbus block reads are capped at 20 objects instead of 200.
-            if (ConnectionType == ConnectionType.Modbus)
+            if (ConnectionType == ConnectionType.ModbusCom)
             {
                 MaxNumberOfDataObjectsInBlockRead = 20;
             }
@@ -1533,7 +1533,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             {
                 type = DataObjectHelper.GetDataObjectType(dataObjectId);
             }
-            else if (type != DataObjectType.DataObjectTypeNull)
+            else if (type != DataObjectType.Invalid)
             {
                 int.TryParse(dataObjectId, out int id);
                 dataObjectId = DataObjectHelper.GetIdentifier(type, id);
@@ -1543,7 +1543,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
 
         public virtual DataObjectRenlanix GetDataObject(
             string dataObjectId, 
-            DataObjectType type = DataObjectType.DataObjectTypeNull,
+            DataObjectType type = DataObjectType.Invalid,
             ServiceProtocol protocol = null)
         {
             DataObjectRenlanix dataObject = null;
@@ -1554,7 +1554,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 return null;
             }
 
-            if (type == DataObjectType.DataObjectTypeNull &&
+            if (type == DataObjectType.Invalid &&
                 string.IsNullOrEmpty(dataObjectId))
             {
                 return null;
@@ -1580,7 +1580,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         {
             // Returns an empty list, never null, when no definition is loaded or the type is
             // unset.
-            if (DataDefinitionService == null || !DataDefinitionService.IsLoaded || objType == DataObjectType.DataObjectTypeNull)
+            if (DataDefinitionService == null || !DataDefinitionService.IsLoaded || objType == DataObjectType.Invalid)
             {
                 return new List<DataObject>();
             }
@@ -1647,8 +1647,8 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
 
             DataObjectAboManager.AddUnreqestedResponse(((DataObject)protocol.DataObject).ID);
             if ((protocol.DataObject != null)
-                && ((DataObject)protocol.DataObject).DataObjectType == DataObjectType.DataObjectTypeParameter
-                && protocol.DataObject.ObjectIdNumber == (uint) ParameterId.FunctionBlockChangeIndicationBit)
+                && ((DataObject)protocol.DataObject).DataObjectType == DataObjectType.Parameter
+                && protocol.DataObject.ObjectIdNumber == unchecked((uint) ParameterId.FunctionBlockChangeIndicationBit))
             {
                 // A move request is on only for the exact value "1"; null or anything else means
                 // off.
@@ -2997,7 +2997,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         /// <summary>
         /// Create service protocol instance
         /// </summary>
-        protected virtual ServiceProtocol CreateProtocol(ServiceProtocol protocol = null)
+        protected internal virtual ServiceProtocol CreateProtocol(ServiceProtocol protocol = null)
         {
             // The base class cannot build protocols, so derived services must override this.
             // Otherwise every ExecuteService call without a protocol throws here.
@@ -3013,7 +3013,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         /// <summary>
         /// Create service protocol instance with response instance interface AppApplResponse
         /// </summary>
-        protected virtual ServiceProtocol CreateProtocol(AppResponse response)
+        protected internal virtual ServiceProtocol CreateProtocol(AppResponse response)
         {
             var ret = CreateProtocol((ServiceProtocol)null);
             response?.UpdateProtocol(ret);
@@ -3514,7 +3514,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         {
             return await ExecuteService<AppResponse>(
                 () => WriteAsyncNative(header, applData),
-                null,
+                protocol: null,
                 checkConnection: true,
                 checkBusy: true
                 );

@@ -1,7 +1,8 @@
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+using DataType = Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Services.DeviceInfo;

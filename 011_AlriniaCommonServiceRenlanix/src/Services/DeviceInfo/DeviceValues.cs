@@ -1,7 +1,8 @@
 using System;
 using System.Text;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.Common.Service.Renlanix.Services.DeviceInfo
 {
@@ -102,10 +103,10 @@ namespace Alrinia.Common.Service.Renlanix.Services.DeviceInfo
         public string ToStringLine()
         {
             DeviceValues item = this;
-            // Product models not defined in ProductVariantAC2 show as NotDefined.
+            // Product models not defined in ProductVariantAC2 show as Undefined.
             ProductVariantAC2 productModelType = Enum.IsDefined(typeof(ProductVariantAC2), item.ProductModel)
                                                                      ? (ProductVariantAC2)item.ProductModel
-                                                                     : ProductVariantAC2.NotDefined ;
+                                                                     : ProductVariantAC2.Undefined ;
             // PBI prints at least four hex digits, e.g. 171 gives 0x00AB.
             return $"Device Values: DIT={item.IdentCode} | DDV={item.DataDefinitionVersion} | TAG={item.DeviceTag} | FWV={item.FirmwareVersion} | SNR={item.SerialNumber} | ONR={item.OrderNumer} | PMO={item.ProductModel}:{productModelType} | PBI=0x{item.ProfibusIdentNumber:X4} | Failed={item.FailedReadingList}";
         }
@@ -118,7 +119,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.DeviceInfo
             ProductType productType = item.IdentCode.MapToDeviceIdentType().MapToProductType();
             ProductVariantAC2 productModelType = Enum.IsDefined(typeof(ProductVariantAC2), item.ProductModel)
                                                                 ? (ProductVariantAC2)item.ProductModel
-                                                                : ProductVariantAC2.NotDefined;
+                                                                : ProductVariantAC2.Undefined;
 
             string productTypeStr;
             // If the display name lookup throws, the summary shows "Unknown" instead of failing.

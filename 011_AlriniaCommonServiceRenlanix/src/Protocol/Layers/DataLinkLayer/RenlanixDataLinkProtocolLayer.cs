@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
-using Alrinia.Common.Service.Renlanix.Exceptions;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;

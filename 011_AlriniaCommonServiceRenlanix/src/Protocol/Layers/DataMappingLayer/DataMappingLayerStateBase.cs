@@ -1,6 +1,5 @@
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Common.Service.Renlanix.Logging;
-using Alrinia.Common.Service.Renlanix.Logging.Extension;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 using Alrinia.Common.Service.Renlanix.Protocol.States;

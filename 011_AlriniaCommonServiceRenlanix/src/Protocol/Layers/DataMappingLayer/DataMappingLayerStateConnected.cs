@@ -1,7 +1,6 @@
 using System;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Common.Service.Renlanix.Logging;
-using Alrinia.Common.Service.Renlanix.Logging.Extension;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.FtpMessageHandler;

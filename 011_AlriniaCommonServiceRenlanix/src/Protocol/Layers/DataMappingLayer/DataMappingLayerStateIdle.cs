@@ -1,5 +1,4 @@
 using Alrinia.Common.Service.Renlanix.Logging;
-using Alrinia.Common.Service.Renlanix.Logging.Extension;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 

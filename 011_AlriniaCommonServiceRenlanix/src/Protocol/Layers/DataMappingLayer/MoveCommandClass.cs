@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Logging;
-using Alrinia.Common.Service.Renlanix.Logging.Extension;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ProtocolParts;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ResponseMapper;

@@ -1,5 +1,5 @@
 using System;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ResponseMapper;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ResponseMapper;
 using System.Linq;
 using System.Reflection;
 

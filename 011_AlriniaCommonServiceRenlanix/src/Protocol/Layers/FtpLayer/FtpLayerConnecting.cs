@@ -4,11 +4,9 @@ using System;
 using System.Collections.Generic;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
-using Alrinia.Common.Service.Renlanix.Protocol.Exceptions;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses;
-using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Obex_Ftp_Commands;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 
 #endregion
@@ -82,7 +80,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
                     _errorNumber++;
                     // Each new Connecting state starts with a zero count, so every connect attempt
                     // from Idle or Disconnecting gets one retry.
-                    var connectCmd = ObexFtpTelegramBuilder.CreateConnectRequest(max_obex_packet_length: BluetoothLongPaketLen); // try with bluetooth packet size
+                    var connectCmd = ObexFtpTelegramBuilder.CreateConnectRequest(BluetoothLongPaketLen); // try with bluetooth packet size
                     PutDown(connectCmd);
                 }
                 else

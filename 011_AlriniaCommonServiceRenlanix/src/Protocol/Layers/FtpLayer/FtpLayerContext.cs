@@ -1,6 +1,5 @@
 #region Using Directives
 
-using Alrinia.Common.DataDefinition.General.Core.Device;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 

@@ -3,7 +3,6 @@
 using System;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
-using Alrinia.Common.Service.Renlanix.Protocol.Exceptions;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.CmdChain;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers;

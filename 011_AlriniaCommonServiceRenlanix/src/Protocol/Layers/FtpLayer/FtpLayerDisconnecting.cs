@@ -1,7 +1,6 @@
 #region Using Directives
 
 using Alrinia.Common.Service.Renlanix.Logging;
-using Alrinia.Common.Service.Renlanix.Protocol.Exceptions;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 
@@ -60,7 +59,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
                 this.ChangeState(new FtpLayerConnecting(this.ProtocolContext, this.Context));
 
                 // send OBEX FTP CONNECT Request
-                var connectCmd = ObexFtpTelegramBuilder.CreateConnectRequest(max_obex_packet_length: BluetoothLongPaketLen); // try with bluetooth packet size
+                var connectCmd = ObexFtpTelegramBuilder.CreateConnectRequest(BluetoothLongPaketLen); // try with bluetooth packet size
                 this.PutDown(connectCmd);
 
                 return;

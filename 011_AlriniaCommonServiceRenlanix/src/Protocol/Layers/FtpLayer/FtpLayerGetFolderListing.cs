@@ -4,13 +4,11 @@ using System;
 using System.Collections.Generic;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
-using Alrinia.Common.Service.Renlanix.Protocol.Exceptions;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.CmdChain;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.ResponseBuilder;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Handler;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers;
-using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Obex_Ftp_Commands;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 

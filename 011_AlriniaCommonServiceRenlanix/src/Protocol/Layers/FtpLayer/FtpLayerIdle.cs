@@ -3,11 +3,8 @@
 using System;
 using Alrinia.Common.Service.Renlanix.Logging;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
-using Alrinia.Common.Service.Renlanix.Protocol.Exceptions;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
-using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Obex_Ftp_Commands;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Responses;
-using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Service;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 
 #endregion
@@ -61,7 +58,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
                 // minimum of it and the device's value.
                 this.Context.ApplicationMaxPacketLength = BluetoothLongPaketLen;
                 this.ChangeState(new FtpLayerConnecting(ProtocolContext, Context));
-                var connectCmd = ObexFtpTelegramBuilder.CreateConnectRequest(max_obex_packet_length: BluetoothLongPaketLen); // try with bluetooth packet size
+                var connectCmd = ObexFtpTelegramBuilder.CreateConnectRequest(BluetoothLongPaketLen); // try with bluetooth packet size
                 PutDown(connectCmd);
             }
             else

@@ -25,7 +25,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
             optionalHeaders.Add(new ObexHeaderName { Data = directoryName });
             var setPath = new ObxReqFtpSetPath { OptionalHeaders = optionalHeaders };
             // Clearing DontCreate lets the device create the named folder if it does not exist.
-            setPath.Flags &= ~ObxReqFtpSetPath.SetPathFlag.DontCreate;
+            setPath.Flags &= ~ObxReqFtpSetPath.SetPathFlag.NoCreate;
             return CreateFtpProtocolMessage(CreateFtpRequest(setPath));
         }
 
@@ -53,7 +53,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
         public static ProtocolMessage CreateSetRootCommando()
         {
             var setPathCmd = new ObxReqFtpSetPath();
-            setPathCmd.Flags &= ~ObxReqFtpSetPath.SetPathFlag.DontCreate;
+            setPathCmd.Flags &= ~ObxReqFtpSetPath.SetPathFlag.NoCreate;
             setPathCmd.Flags |= ObxReqFtpSetPath.SetPathFlag.Backup;
 
             return CreateFtpProtocolMessage(CreateFtpRequest(setPathCmd));

@@ -58,7 +58,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer
             CurrentUserLevel = (RenlanixUserLevel)userlevelByte;
             if (CurrentUserLevel != RenlanixUserLevel.Alrinia)
             {
-                if (CurrentUserLevel > RenlanixUserLevel.Up)
+                if (CurrentUserLevel > RenlanixUserLevel.Observer)
                 {
                     ChangeState(new UserLevelLayerChanged(ProtocolContext) { CurrentUserLevel = CurrentUserLevel });
                 }

@@ -1,4 +1,3 @@
-using Alrinia.Client.Modules.Localization.Common.Logic.Service.TextId;
 
 namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ResponseMapper
 {

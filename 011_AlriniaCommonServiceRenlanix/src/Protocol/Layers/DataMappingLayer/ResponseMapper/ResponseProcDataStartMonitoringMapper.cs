@@ -1,6 +1,6 @@
 using System;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 

@@ -1,7 +1,7 @@
 #region
 
 using System;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Protocol.Commands;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;

@@ -11,7 +11,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Handler
     /// <summary>
     /// Response-Handler (FTP-Command failed)
     /// </summary>
-    class CommandFailedResponseHandler : ResponseHandler
+    partial class CommandFailedResponseHandler : ResponseHandler
     {
         private readonly ILogger _logger = LoggerManager.GetLogger(nameof(CommandFailedResponseHandler));
 
@@ -46,7 +46,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Handler
             {
                 var cmd = command.Tag as IAppFtpCommand;
                 var ftpCommandResponse = RenlanixFtpCommandResponseBuilder.CreateResponse(cmd,
-                    isNonRecoverableError: true);
+                    error: true);
 
                 PutUp(ftpCommandResponse);
                 return FtpCommandStatus.Nok;

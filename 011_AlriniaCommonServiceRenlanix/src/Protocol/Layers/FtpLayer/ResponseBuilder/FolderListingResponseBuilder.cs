@@ -102,7 +102,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.ResponseBuild
 						Owner = fi.Owner,
 						Size = fi.Size,
 						UserPerm = fi.UserPerm,
-						Type = DirectoryObjectInfoType.Folder
+						Type = DirectoryObjectInfoType.Directory
 						};
 					directories.Add(obj);
 					}

@@ -1,0 +1,36 @@
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
+
+namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
+{
+    /// <summary>
+    ///     Provides the functions for convertation from and to Alrinia S10 values (text of up to 10 characters).
+    /// </summary>
+    public class S10DataTypeExtension : StringValueConverterBase
+    {
+        /// <summary>
+        ///     Constructor.
+        /// </summary>
+        public S10DataTypeExtension()
+        {
+            DataTypeRenlanix = DataTypeRenlanix.S10;
+        }
+
+        /// <summary>
+        ///     The maximum number of characters.
+        /// </summary>
+        protected override int MaxLength => 10;
+
+        /// <summary>
+        ///     The Renlanix data type for this converter.
+        /// </summary>
+        public sealed override DataTypeRenlanix DataTypeRenlanix { get; }
+
+        /// <summary>
+        ///     A description of this converter.
+        /// </summary>
+        public override string Description
+        {
+            get { return "S10"; }
+        }
+    }
+}

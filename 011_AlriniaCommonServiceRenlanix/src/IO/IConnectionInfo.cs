@@ -1,0 +1,6 @@
+namespace Alrinia.Common.Service.Renlanix.IO
+{
+    public interface IConnectionInfo
+    {
+    }
+}

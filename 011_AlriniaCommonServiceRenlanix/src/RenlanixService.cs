@@ -1,0 +1,555 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
+using Alrinia.Common.Service.Renlanix.Ftp;
+using Alrinia.Common.Service.Renlanix.IO;
+using Alrinia.Common.Service.Renlanix.Protocol;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
+using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
+using Alrinia.Common.Service.Renlanix.Services;
+using Alrinia.Common.Service.Renlanix.Services.Device;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+
+namespace Alrinia.Common.Service.Renlanix
+{
+    /// <summary>
+    /// The service for Renlanix devices: the IoService with the Renlanix protocol. Requests are
+    /// framed by RenlanixProtocol (header, handle, service id, data, checksum); replies are cut out
+    /// of the received byte stream, telegrams the device sends on its own (handle 0, type 0x55) go
+    /// to the unrequested-protocol handling, all others to the frame buffer a request reads from.
+    /// </summary>
+    public partial class RenlanixService : IoService
+    {
+        /// <summary>
+        /// Where a data definition file (EnableAutoLoadDataDefinitionFile) is looked for:
+        /// DataDefinitionFilePath when set, else DataDefinitionSubFolder below
+        /// DataDefinitionFolderBase (My Documents when empty). The file is named
+        /// DataDefinitionFileBase + DeviceProductProjectName + ".xml".
+        /// </summary>
+        public static string DataDefinitionFolderBase { get; set; } = string.Empty;
+        public static string DataDefinitionFilePath { get; set; } = string.Empty;
+        public static string DataDefinitionSubFolder { get; set; } = string.Empty;
+        public static string DataDefinitionFileBase { get; set; } = string.Empty;
+
+        private byte _handle;
+        private FtpService _ftpService;
+
+        public RenlanixService(IIoInterface ioInterface, IUserInfoManager userInfoManager = null, IDeviceTimerFactory deviceTimerFactory = null)
+            : base(ioInterface, userInfoManager, deviceTimerFactory)
+        {
+        }
+
+        #region Device
+
+        /// <summary>
+        /// Ident type of the connected device, from its ident code (Unknown before the device
+        /// values are read).
+        /// </summary>
+        public DeviceIdentType DeviceIdentType => (CurrentDeviceValues?.IdentCode ?? -1).MapToDeviceIdentType();
+
+        public ProductType DeviceProductType => DeviceIdentType.MapToProductType();
+
+        /// <summary>
+        /// Name of the device's data definition project, part of the data definition file name.
+        /// </summary>
+        public string DeviceProductProjectName => DeviceProductType.ToString();
+
+        /// <summary>
+        /// The OBEX file transfer of this service, created on first use for the current device.
+        /// </summary>
+        internal FtpService FtpService => _ftpService ??= new FtpService(this, CurrentDevice, DeviceProductType);
+
+        #endregion
+
+        #region Move
+
+        /// <summary>
+        /// Last move command in force (None, MoveStop, MoveOpen or MoveClose) of the repeated move
+        /// writings.
+        /// </summary>
+        public RenlanixProtocol.ServiceIdent CurrentMoveStatus { get; set; } = RenlanixProtocol.ServiceIdent.None;
+
+        /// <summary>
+        /// The loop that repeats the current move command, null or completed when none runs.
+        /// </summary>
+        public Task CurrentMoveTask { get; set; }
+
+        public int WriteMoveRepetitionRate { get; set; }
+        public int WriteMoveForcedDelay { get; set; }
+        public int WriteMoveTimeout { get; set; }
+        public bool WriteMoveNonStream { get; set; }
+
+        #endregion
+
+        #region Protocol
+
+        protected internal override RenlanixProtocol CreateProtocol(ServiceProtocol protocol = null)
+        {
+            var renlanixProtocol = protocol as RenlanixProtocol ?? new RenlanixProtocol();
+            base.CreateProtocol(renlanixProtocol);
+            renlanixProtocol.DataDefinitionService ??= DataDefinitionService;
+            return renlanixProtocol;
+        }
+
+        protected internal override RenlanixProtocol CreateProtocol(AppResponse response)
+        {
+            var protocol = CreateProtocol((ServiceProtocol)null);
+            response?.UpdateProtocol(protocol);
+            return protocol;
+        }
+
+        /// <summary>
+        /// Next request handle, 1 to 255; 0 is kept for telegrams the device sends on its own.
+        /// </summary>
+        private byte NextHandle()
+        {
+            _handle = (byte)(_handle >= 255 ? 1 : _handle + 1);
+            return _handle;
+        }
+
+        /// <summary>
+        /// Builds the request telegram of the service (with header, if given, and data) and sends
+        /// it. Returns false when writing failed (recorded on the protocol).
+        /// </summary>
+        public async Task<bool> WriteProtocolInternAsync(ServiceProtocol protocol, byte[] register, byte[] context, RenlanixProtocol.ServiceIdent serviceId)
+        {
+            var renlanixProtocol = (RenlanixProtocol)protocol;
+            renlanixProtocol.IoService ??= this;
+            renlanixProtocol.DataDefinitionService ??= DataDefinitionService;
+            renlanixProtocol.RequestData = new RenlanixProtocol(register, context, NextHandle(), serviceId).RequestData;
+            renlanixProtocol.AlriniaServiceId = serviceId;
+            renlanixProtocol.ResponseValue = null;
+            return await WriteProtocolAsync(renlanixProtocol);
+        }
+
+        /// <summary>
+        /// Reads the reply of the last request and checks it. Pending replies (the device is still
+        /// working) and replies to other requests (another handle) are skipped.
+        /// </summary>
+        public async Task<bool> ReadProtocolInternAsync(ServiceProtocol protocol)
+        {
+            var renlanixProtocol = (RenlanixProtocol)protocol;
+            for (var skipped = 0; ; skipped++)
+            {
+                if (!await ReadProtocolAsync(renlanixProtocol))
+                {
+                    return false;
+                }
+
+                if (renlanixProtocol.CheckIfPendingProtocol())
+                {
+                    InvokePendingProtocolReceived();
+                    continue;
+                }
+
+                if (renlanixProtocol.CheckIfAsynchronResponseProtocol(out var msg) && skipped < TriesToSendMax)
+                {
+                    DebugWriteLine($"Response of another request skipped ({msg})");
+                    continue;
+                }
+
+                break;
+            }
+
+            return renlanixProtocol.UpdateResultByResponse();
+        }
+
+        /// <summary>
+        /// Sends a service request and reads its reply; a service without reply (negative result
+        /// index) only sends. On a timeout the request is repeated up to TriesToSendMax times.
+        /// </summary>
+        public async Task<bool> ServiceExecute(RenlanixProtocol protocol, RenlanixProtocol.ServiceIdent serviceId, byte[] header = null, byte[] data = null)
+        {
+            var tries = Math.Max(1, TriesToSendMax);
+            for (var sendCount = 1; ; sendCount++)
+            {
+                if (!await WriteProtocolInternAsync(protocol, header, data, serviceId))
+                {
+                    return false;
+                }
+
+                if (!protocol.ServiceIdContext.HasResponse)
+                {
+                    return true;
+                }
+
+                if (await ReadProtocolInternAsync(protocol))
+                {
+                    return true;
+                }
+
+                if (protocol.Error != ServiceError.TimeoutOccured || sendCount >= tries || !ConfirmRetryProtocol(protocol, sendCount) || !IsConnected)
+                {
+                    return false;
+                }
+
+                DebugWriteLine($"Timeout: request {serviceId} repeated ({sendCount + 1}/{tries})");
+                protocol.Error = ServiceError.NoError;
+                protocol.ErrorMessage = null;
+            }
+        }
+
+        /// <summary>
+        /// Cuts the received bytes into telegrams. Bytes before a header byte are dropped; a
+        /// telegram with a wrong checksum is dropped as a whole.
+        /// </summary>
+        protected override async Task CheckInputDataAsync()
+        {
+            if (!(CommInterface is ICommProtocolInterface reader))
+            {
+                await base.CheckInputDataAsync();
+                return;
+            }
+
+            while (CommInterface.IsInputDataAvailable)
+            {
+                var first = (await reader.ReadAsync(1)).Data;
+                if (first == null || first.Length < 1)
+                {
+                    return;
+                }
+
+                if (first[0] != 0x00 && first[0] != 0x01 && first[0] != 0xFE)
+                {
+                    continue;
+                }
+
+                var length = (await reader.ReadAsync(2)).Data;
+                if (length == null || length.Length < 2)
+                {
+                    CommInterface.ClearInputStream();
+                    return;
+                }
+
+                var dataLength = first[0] == 0xFE ? length[0] | (length[1] << 8) : length[1];
+                var rest = (await reader.ReadAsync(2 + dataLength + 2)).Data;
+                if (rest == null || rest.Length < 2 + dataLength + 2)
+                {
+                    CommInterface.ClearInputStream();
+                    return;
+                }
+
+                var frame = new List<byte>(first) { length[0], length[1] };
+                frame.AddRange(rest);
+                var telegram = frame.ToArray();
+                LogProtocol(telegram, true);
+                if (!CrcCalc.Check(telegram))
+                {
+                    DebugWriteLine($"Telegram with wrong checksum dropped: {BitConverter.ToString(telegram)}");
+                    continue;
+                }
+
+                if (RenlanixProtocol.CheckIfUnrequestedProtocol(telegram))
+                {
+                    LastUnrequestedProtocolTime = DateTime.Now;
+                    var unrequested = await RenlanixProtocol.CreateUnrequestedProtocol(this, telegram, LastUnrequestedProtocolTime);
+                    InvokeUnrequestedProtocolReceived(unrequested);
+                    continue;
+                }
+
+                FrameBuffer.Enqueue(telegram);
+            }
+        }
+
+        #endregion
+
+        #region Connect
+
+        protected override Task<AppResponseConnected> ConnectDeviceAsyncNative(CancellationToken cancellationToken)
+        {
+            return ConnectService.ConnectDeviceAsync(this, cancellationToken, (RenlanixProtocol)ServiceProtocol);
+        }
+
+        protected override Task<AppResponseDisconnected> DisconnectDeviceAsyncNative()
+        {
+            return ConnectService.DisconnectDeviceAsync(this, (RenlanixProtocol)ServiceProtocol);
+        }
+
+        protected override async Task<AppResponse> WriteAsyncNative(byte[] header, byte[] applData)
+        {
+            return await BaseService.WriteAsync(this, header, applData, (RenlanixProtocol)ServiceProtocol);
+        }
+
+        #endregion
+
+        #region Data objects
+
+        public override Task<AppResponseReadDataObject> ReadDataObjectAsync(int id, DataObjectType objType)
+        {
+            var protocol = CreateProtocol(new AppResponseReadDataObject());
+            return ExecuteService<AppResponseReadDataObject>(
+                () => DataObjectService.ReadDataObjectAsync(this, id, objType, protocol),
+                $"ReadDataObjectAsync({objType}, {id})", protocol);
+        }
+
+        public override Task<AppResponseReadDataObject> ReadDataObjectAsync(string dataObjectId)
+        {
+            return ReadDataObjectAsync(DataObjectHelper.GetDataObjectId(dataObjectId), DataObjectHelper.GetDataObjectType(dataObjectId));
+        }
+
+        public override Task<AppResponseReadDataObject> ReadDataObjectAsync(DataObject dataObject)
+        {
+            return ReadDataObjectAsync(dataObject.ID);
+        }
+
+        /// <summary>
+        /// The loaded data definition of the connected device (same as DataDefinitionService).
+        /// </summary>
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataDefinitionServiceRenlanix DataDefinitionServiceRenlanix => DataDefinitionService;
+
+        /// <summary>
+        /// Reads a data object and converts its value to T. On cancellation, a failed read or a
+        /// value that does not convert, defaultValue is returned; the result tells which. A data
+        /// object counts as defined unless a loaded data definition lacks it.
+        /// </summary>
+        public async Task<(ReadResponseResult, T)> ReadDataObjectAndCheckAsync<T>(int id, DataObjectType objType, T defaultValue, CancellationToken cancellationToken = default)
+        {
+            if (cancellationToken.IsCancellationRequested)
+                return (new ReadResponseResult(true), defaultValue);
+
+            var defined = DataDefinitionService == null || !DataDefinitionService.IsLoaded ||
+                          GetDataObject(id.ToString(), objType) != null;
+            var response = await ReadDataObjectAsync(id, objType);
+            if (cancellationToken.IsCancellationRequested)
+                return (new ReadResponseResult(true, defined), defaultValue);
+
+            if (response == null || response.Error)
+            {
+                var error = response?.ServiceProtocol?.Error ?? ServiceError.ReadError;
+                return (new ReadResponseResult(false, defined, error == ServiceError.OK ? ServiceError.ReadError : error), defaultValue);
+            }
+
+            try
+            {
+                var value = (T)Convert.ChangeType(response.Value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+                return (new ReadResponseResult(false, defined, ServiceError.OK), value);
+            }
+            catch (Exception)
+            {
+                return (new ReadResponseResult(false, defined, ServiceError.ReadError), defaultValue);
+            }
+        }
+
+        /// <summary>
+        /// Reads a data object from the device and stores the value read in it. A null data object
+        /// is not read (not defined).
+        /// </summary>
+        public async Task<ReadResponseResult> ReadDataObjectAndCheckAsync(DataObject dataObject, CancellationToken cancellationToken = default)
+        {
+            if (cancellationToken.IsCancellationRequested)
+                return new ReadResponseResult(true);
+            if (dataObject == null)
+                return new ReadResponseResult(false, false);
+
+            var response = await ReadDataObjectAsync(dataObject);
+            if (cancellationToken.IsCancellationRequested)
+                return new ReadResponseResult(true, true);
+            if (response == null || response.Error)
+            {
+                var error = response?.ServiceProtocol?.Error ?? ServiceError.ReadError;
+                return new ReadResponseResult(false, true, error == ServiceError.OK ? ServiceError.ReadError : error);
+            }
+
+            var stored = dataObject.ValueAbstract.SetValueBase(response.Value, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Actuator);
+            return new ReadResponseResult(false, true, stored ? ServiceError.OK : ServiceError.ReadError);
+        }
+
+        /// <summary>
+        /// Reads a data object without an entry in the service log (cyclic reads).
+        /// </summary>
+        public Task<AppResponseReadDataObject> ReadDataObjectSilentAsync(string dataObjectId)
+        {
+            var protocol = CreateProtocol(new AppResponseReadDataObject());
+            var id = DataObjectHelper.GetDataObjectId(dataObjectId);
+            var objType = DataObjectHelper.GetDataObjectType(dataObjectId);
+            return ExecuteService<AppResponseReadDataObject>(
+                () => DataObjectService.ReadDataObjectAsync(this, id, objType, protocol),
+                $"ReadDataObjectSilent({objType}, {id})", protocol);
+        }
+
+        public override Task<AppResponseWriteDataObject> WriteDataObjectAsync(int id, DataObjectType objType, string value, int userLevel = 0, string password = null)
+        {
+            var protocol = CreateProtocol(new AppResponseWriteDataObject());
+            return ExecuteService<AppResponseWriteDataObject>(async () =>
+                {
+                    // A given user level is entered for the write and left again afterwards.
+                    var savedLevel = UserLevel;
+                    if (userLevel > 0 && userLevel != savedLevel)
+                    {
+                        var level = await SecurityService.WriteUserLevelAsync(this, (byte)userLevel, password, CreateProtocol(new AppResponseUserLevel()));
+                        if (level.Error)
+                        {
+                            protocol.SetError(level.ServiceProtocol.Error, level.ErrorMessage);
+                            return;
+                        }
+                    }
+
+                    var response = await DataObjectService.WriteDataObjectAsync(this, id, objType, value, protocol);
+                    response.SavedUserLevel = savedLevel;
+                    if (userLevel > 0 && userLevel != savedLevel)
+                    {
+                        await SecurityService.ResetUserLevelAsync(this, CreateProtocol(new AppResponseUserLevel()));
+                    }
+                },
+                $"WriteDataObjectAsync({objType}, {id})", protocol);
+        }
+
+        public override Task<AppResponseWriteDataObject> WriteDataObjectAsync(DataObject dataObject)
+        {
+            return WriteDataObjectAsync(DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType,
+                dataObject.ValueAbstract.GetValueAsString());
+        }
+
+        public override Task<AppResponse> WriteMonitoringAsync(int id, DataObjectType objType, bool enable)
+        {
+            var protocol = CreateProtocol(new AppResponse());
+            return ExecuteService<AppResponse>(async () =>
+                {
+                    var response = await DataObjectService.WriteMonitoringAsync(this, id, objType, enable, protocol);
+                    if (!response.Error)
+                    {
+                        var identifier = DataObjectHelper.GetIdentifier(objType, id);
+                        if (enable)
+                        {
+                            DataObjectAboManager.Add(identifier);
+                        }
+                        else
+                        {
+                            DataObjectAboManager.Items.Remove(identifier);
+                        }
+                    }
+                },
+                $"WriteMonitoringAsync({objType}, {id}, {enable})", protocol);
+        }
+
+        public override Task<AppResponse> WriteMonitoringAsync(string dataObjectId, bool enable)
+        {
+            return WriteMonitoringAsync(DataObjectHelper.GetDataObjectId(dataObjectId), DataObjectHelper.GetDataObjectType(dataObjectId), enable);
+        }
+
+        public override Task<AppResponseReadDeviceValues> ReadDeviceValuesAsync()
+        {
+            var protocol = CreateProtocol(new AppResponseReadDeviceValues());
+            return ExecuteService<AppResponseReadDeviceValues>(
+                () => DataObjectService.ReadDeviceValuesAsync(this, protocol), "ReadDeviceValuesAsync", protocol);
+        }
+
+        #endregion
+
+        #region User level
+
+        public override Task<AppResponseUserLevel> ReadUserLevelAsync()
+        {
+            var protocol = CreateProtocol(new AppResponseUserLevel());
+            return ExecuteService<AppResponseUserLevel>(
+                () => SecurityService.ReadUserLevelAsync(this, protocol), "ReadUserLevelAsync", protocol);
+        }
+
+        public override Task<AppResponseUserLevel> WriteUserLevelAsync(byte userLevel, string password)
+        {
+            var protocol = CreateProtocol(new AppResponseUserLevel());
+            return ExecuteService<AppResponseUserLevel>(
+                () => SecurityService.WriteUserLevelAsync(this, userLevel, password, protocol), $"WriteUserLevelAsync({userLevel})", protocol);
+        }
+
+        public override Task<AppResponseUserLevel> WriteLowestUserLevelAsync()
+        {
+            var protocol = CreateProtocol(new AppResponseUserLevel());
+            return ExecuteService<AppResponseUserLevel>(
+                () => SecurityService.ResetUserLevelAsync(this, protocol), "WriteLowestUserLevelAsync", protocol);
+        }
+
+        public override Task<AppResponseUserLevel> WriteUserLevelPasswordAsync(byte userLevel, string currentActivePassword, string newPassword)
+        {
+            var protocol = CreateProtocol(new AppResponseUserLevel());
+            return ExecuteService<AppResponseUserLevel>(
+                () => SecurityService.WriteUserLevelPasswordAsync(this, userLevel, currentActivePassword, newPassword, protocol),
+                $"WriteUserLevelPasswordAsync({userLevel})", protocol);
+        }
+
+        #endregion
+
+        #region Move, clock, device functions
+
+        private Task<T> Execute<T>(Func<RenlanixProtocol, Task> function, string description) where T : AppResponse, new()
+        {
+            var protocol = CreateProtocol(new T());
+            return ExecuteService<T>(() => function(protocol), description, protocol);
+        }
+
+        public override Task<AppResponseMoveCommand> WriteMoveRequestAsync() =>
+            Execute<AppResponseMoveCommand>(p => MoveCommandService.WriteMoveRequestAsync(this, p), "WriteMoveRequestAsync");
+
+        public override Task<AppResponseMoveCommand> WriteMoveReleaseAsync() =>
+            Execute<AppResponseMoveCommand>(p => MoveCommandService.WriteMoveReleaseAsync(this, p), "WriteMoveReleaseAsync");
+
+        public override Task<AppResponseMoveCommand> WriteMoveOpenAsync() =>
+            Execute<AppResponseMoveCommand>(p => MoveCommandService.WriteMoveOpenAsync(this, p), "WriteMoveOpenAsync");
+
+        public override Task<AppResponseMoveCommand> WriteMoveCloseAsync() =>
+            Execute<AppResponseMoveCommand>(p => MoveCommandService.WriteMoveCloseAsync(this, p), "WriteMoveCloseAsync");
+
+        public override Task<AppResponseMoveCommand> WriteMoveStopAsync() =>
+            Execute<AppResponseMoveCommand>(p => MoveCommandService.WriteMoveStopAsync(this, p), "WriteMoveStopAsync");
+
+        public override Task<AppResponseMoveCommand> WriteMoveResetAsync() =>
+            Execute<AppResponseMoveCommand>(p => MoveCommandService.WriteMoveResetAsync(this, p), "WriteMoveResetAsync");
+
+        public override Task<AppResponseReadRtc> ReadRealTimeClockAsync() =>
+            Execute<AppResponseReadRtc>(p => SpecialService.ReadRealTimeClockAsync(this, p), "ReadRealTimeClockAsync");
+
+        public override Task<AppResponse> WriteRealTimeClockAsync(DateTime rtcValue) =>
+            Execute<AppResponse>(p => SpecialService.WriteRealTimeClockAsync(this, rtcValue, p), "WriteRealTimeClockAsync");
+
+        public override Task<AppResponse> WriteFunctionBlockResetAsync(uint fbId) =>
+            Execute<AppResponse>(p => SpecialService.WriteFunctionBlockResetAsync(this, fbId, p), $"WriteFunctionBlockResetAsync({fbId})");
+
+        public override Task<AppResponse> WriteConnectionMonitoringAsync(bool enable) =>
+            Execute<AppResponse>(p => SpecialService.WriteConnectionMonitoringAsync(this, enable, p), $"WriteConnectionMonitoringAsync({enable})");
+
+        public override Task<AppResponse> WriteCopyDownloadAsync() =>
+            Execute<AppResponse>(p => SpecialService.WriteCopyDownloadAsync(this, p), "WriteCopyDownloadAsync");
+
+        public override Task<AppResponse> WriteResetAsync() =>
+            Execute<AppResponse>(p => SpecialService.WriteResetAsync(this, p), "WriteResetAsync");
+
+        #endregion
+
+        #region Files
+
+        public override Task<AppResponseGetFolderListining> DirOrFileExistAsync(string path) =>
+            Execute<AppResponseGetFolderListining>(p => FileService.DirOrFileExistAsync(this, path, p), $"DirOrFileExistAsync({path})");
+
+        public override Task<AppResponseGetFolderListining> ReadDirectoryInfoAsync(string dirPath = "", bool recursiveInfo = false) =>
+            Execute<AppResponseGetFolderListining>(p => FileService.ReadDirectoryInfoAsync(this, dirPath, recursiveInfo, p), $"ReadDirectoryInfoAsync({dirPath})");
+
+        public override Task<AppResponseReadFileCrc> ReadFileCrcAsync(string path) =>
+            Execute<AppResponseReadFileCrc>(p => FileService.ReadFileCrcAsync(this, path, p), $"ReadFileCrcAsync({path})");
+
+        public override Task<AppResponseDeleteFile> WriteDeleteFileAsync(string filePath) =>
+            Execute<AppResponseDeleteFile>(p => FileService.WriteDeleteFileAsync(this, filePath, p), $"WriteDeleteFileAsync({filePath})");
+
+        public override Task<AppResponseDeleteDirectory> WriteDeleteDirectoryAsync(string dirPath) =>
+            Execute<AppResponseDeleteDirectory>(p => FileService.WriteDeleteDirectoryAsync(this, dirPath, p), $"WriteDeleteDirectoryAsync({dirPath})");
+
+        public override Task<AppResponseReadFile> ReadFileAsync(string path, CancellationToken cancellationToken, int fileSize = -1) =>
+            Execute<AppResponseReadFile>(p => FileService.ReadFileAsync(this, path, cancellationToken, null, p), $"ReadFileAsync({path})");
+
+        #endregion
+
+        public override void Dispose()
+        {
+            _ftpService?.Dispose();
+            _ftpService = null;
+            base.Dispose();
+        }
+    }
+}

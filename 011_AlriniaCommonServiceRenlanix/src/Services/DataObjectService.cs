@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Google.Protobuf;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
+using Alrinia.Common.Service.Renlanix.DataTypeConverter;
+using Alrinia.Common.Service.Renlanix.Protocol;
+using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
+using Alrinia.Common.Service.Renlanix.Services.Device;
+using Alrinia.Common.Service.Renlanix.Services.DeviceInfo;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+using ProtocolDataType = Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType;
+
+namespace Alrinia.Common.Service.Renlanix.Services
+{
+    /// <summary>
+    /// Schnittstelle zum Service 'Data objects' eines RENLANIX: reading and writing values of
+    /// parameters, process values and channels, switching their monitoring, and reading the
+    /// device values. Requests of the old protocol carry the object number as two bytes (low byte
+    /// first) followed by the value; the new protocol (version 200 and up) sends a data-object
+    /// message.
+    /// </summary>
+    internal static class DataObjectService
+    {
+        private const byte FnCodeRead = 0x01;
+        private const byte FnCodeWrite = 0x02;
+        private const byte FnCodeMonitorOnV2 = 10;
+        private const byte FnCodeMonitorOffV2 = 11;
+        private const byte FnCodeMonitorOnV1 = 15;
+        private const byte FnCodeMonitorOffV1 = 16;
+
+        /// <summary>
+        /// Reads the value of a data object. With a data definition the value is decoded with the
+        /// object's type and passed to the object; without one, the raw value bytes are returned as
+        /// hex text.
+        /// </summary>
+        internal static async Task<AppResponseReadDataObject> ReadDataObjectAsync(RenlanixService service, int id, DataObjectType objType, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseReadDataObject, RenlanixProtocol>(ref protocol, out AppResponseReadDataObject response);
+            response.DataObjectIdNum = id;
+            response.DataObjectType = objType;
+            response.DataObjectId = DataObjectHelper.GetIdentifier(objType, id);
+            protocol.DataObject = FindDataObject(service, response.DataObjectId);
+
+            var serviceId = RenlanixProtocol.GetAlriniaServiceIdOfDataObject(objType, FnCodeRead, service.ProtocolVersionNumber);
+            await service.ServiceExecute(protocol, serviceId, null, CreateRequest(protocol, (uint)id));
+
+            if (!protocol.HasError)
+            {
+                var valueBytes = GetValueBytes(protocol);
+                if (protocol.DataObject != null)
+                {
+                    if (protocol.IsProtobufUsed || protocol.ResponseValue != null)
+                    {
+                        protocol.UpdateResponseValueByDataObject(false);
+                    }
+                }
+                else
+                {
+                    protocol.ResponseValue = valueBytes != null ? BitConverter.ToString(valueBytes).Replace("-", string.Empty) : null;
+                }
+
+                response.Value = protocol.ResponseValue;
+                response.UpdateTime = protocol.ResponseTime;
+            }
+            else
+            {
+                response.ErrorDetails = protocol.ErrorMessage;
+            }
+
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Writes a value to a parameter. The value is converted with the object's data type (the
+        /// data definition must be loaded); the device's acceptance is checked by the result byte.
+        /// </summary>
+        internal static async Task<AppResponseWriteDataObject> WriteDataObjectAsync(RenlanixService service, int id, DataObjectType objType, string value, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseWriteDataObject, RenlanixProtocol>(ref protocol, out AppResponseWriteDataObject response);
+            response.DataObjectIdNum = id;
+            response.DataObjectType = objType;
+            response.DataObjectId = DataObjectHelper.GetIdentifier(objType, id);
+            response.Value = value;
+
+            var dataObject = FindDataObject(service, response.DataObjectId);
+            protocol.DataObject = dataObject;
+            if (dataObject == null)
+            {
+                protocol.SetError(ServiceError.InvalidDataObject, $"DataObject not defined: {response.DataObjectId}");
+                response.UpdateProtocol();
+                return response;
+            }
+
+            byte[] valueBytes;
+            try
+            {
+                var converter = DataTypeExtensionsRepository.GetExtension((ProtocolDataType)dataObject.DataType);
+                if (converter == null)
+                {
+                    throw new NotSupportedException($"No converter for data type {dataObject.DataType}");
+                }
+                valueBytes = converter.ConvertToByteArray(value);
+            }
+            catch (Exception ex)
+            {
+                protocol.SetError(ServiceError.OperationNotAllowed, $"<{response.DataObjectId}>: {ex.Message}");
+                response.UpdateProtocol();
+                return response;
+            }
+
+            var serviceId = RenlanixProtocol.GetAlriniaServiceIdOfDataObject(objType, FnCodeWrite, service.ProtocolVersionNumber);
+            await service.ServiceExecute(protocol, serviceId, null, CreateRequest(protocol, (uint)id, valueBytes));
+            if (!protocol.HasError)
+            {
+                dataObject.ValueAbstract.SetValueBase(value, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.ReadAfterWrite);
+                protocol.ResponseValue = value;
+            }
+            else
+            {
+                response.ErrorDetails = protocol.ErrorMessage;
+            }
+
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Reads one parameter; errors are passed on to the given response as well.
+        /// </summary>
+        internal static async Task<AppResponseReadDataObject> ReadPrm(RenlanixService service, ParameterId parameterId, AppResponse response, RenlanixProtocol protocol, string name)
+        {
+            var prmResponse = await ReadDataObjectAsync(service, (int)parameterId, DataObjectType.Parameter, service.CreateProtocol(new AppResponseReadDataObject()));
+            if (prmResponse.Error)
+            {
+                service.LogWarning($"Reading {name} ({(int)parameterId}) failed: {prmResponse.ErrorMessage}");
+            }
+            response?.UpdateFrom(prmResponse);
+            return prmResponse;
+        }
+
+        /// <summary>
+        /// Switches the monitoring (unrequested updates) of a data object on or off.
+        /// </summary>
+        internal static async Task<AppResponse> WriteMonitoringAsync(RenlanixService service, int dataObjectId, DataObjectType dataObjectType, bool enable, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponse, RenlanixProtocol>(ref protocol, out AppResponse response);
+            var isV2 = service.ProtocolVersionNumber >= 200;
+            var fnCode = enable ? (isV2 ? FnCodeMonitorOnV2 : FnCodeMonitorOnV1) : (isV2 ? FnCodeMonitorOffV2 : FnCodeMonitorOffV1);
+            var serviceId = RenlanixProtocol.GetAlriniaServiceIdOfDataObject(dataObjectType, fnCode, service.ProtocolVersionNumber);
+            await service.ServiceExecute(protocol, serviceId, null, CreateRequest(protocol, (uint)dataObjectId));
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Switches off the monitoring of every subscribed data object; the first failure stops.
+        /// </summary>
+        internal static async Task<AppResponse> WriteMonitoringToDisableAllAsync(RenlanixService service, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponse, RenlanixProtocol>(ref protocol, out AppResponse response);
+            foreach (var identifier in service.DataObjectAboManager.Items.Keys.ToList())
+            {
+                var result = await WriteMonitoringAsync(service, DataObjectHelper.GetDataObjectId(identifier),
+                    DataObjectHelper.GetDataObjectType(identifier), false, service.CreateProtocol(new AppResponse()));
+                response.UpdateFrom(result);
+                if (result.Error)
+                {
+                    break;
+                }
+            }
+
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Reads the values that identify the device. They are read by number, so no data
+        /// definition is needed; a value that cannot be read is listed in FailedReadingList.
+        /// </summary>
+        internal static async Task<AppResponseReadDeviceValues> ReadDeviceValuesAsync(RenlanixService service, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseReadDeviceValues, RenlanixProtocol>(ref protocol, out AppResponseReadDeviceValues response);
+            var values = new DeviceValues();
+            var failed = new List<string>();
+
+            async Task<byte[]> Read(ParameterId id)
+            {
+                var p = service.CreateProtocol(new AppResponseReadDataObject());
+                await service.ServiceExecute(p, RenlanixProtocol.GetAlriniaServiceIdOfDataObject(DataObjectType.Parameter, FnCodeRead, service.ProtocolVersionNumber),
+                    null, CreateRequest(p, (uint)id));
+                if (p.HasError)
+                {
+                    failed.Add(id.ToString());
+                    response.UpdateFrom(p.ResponseObject);
+                    return null;
+                }
+                return GetValueBytes(p);
+            }
+
+            string Text(byte[] bytes) => bytes == null ? string.Empty : ServiceProtocol.GetString(ProtocolDataType.String, bytes);
+            int Number(byte[] bytes) => bytes == null || bytes.Length == 0 ? -1
+                : bytes.Length == 1 ? bytes[0]
+                : bytes.Length < 4 ? BitConverter.ToUInt16(bytes, 0)
+                : (int)BitConverter.ToUInt32(bytes, 0);
+
+            values.IdentCode = Number(await Read(ParameterId.PRM_3633_DeviceIdentcode));
+            values.DataDefinitionVersion = Text(await Read(ParameterId.PRM_2761_DataDefinitionVersion));
+            values.FirmwareVersion = Text(await Read(ParameterId.PRM_1759_FirmwareVersion));
+            values.SerialNumber = Text(await Read(ParameterId.PRM_1762_SerialNumber));
+            values.OrderNumer = Text(await Read(ParameterId.PRM_1760_OrderNumber));
+            values.DeviceTag = Text(await Read(ParameterId.PRM_1165_DeviceTag));
+            if (service.IsFieldbusConnection)
+            {
+                values.ProfibusIdentNumber = Math.Max(0, Number(await Read(ParameterId.PRM_3006_ProfibusIdentNumber)));
+            }
+            values.FailedReadingList = string.Join(",", failed);
+
+            service.CurrentDeviceValues?.CopyFrom(values);
+            response.DeviceValues = values;
+            response.UpdateProtocol();
+            return response;
+        }
+
+        private static DataObjectRenlanix FindDataObject(RenlanixService service, string identifier)
+        {
+            var definition = service.DataDefinitionService;
+            return definition != null && definition.IsLoaded ? definition.DataObjectRepositoryRenlanix.GetRenlanix(identifier) : null;
+        }
+
+        /// <summary>
+        /// Request data of a data-object service: a data-object message (new protocol), else the
+        /// object number low byte first followed by the value bytes.
+        /// </summary>
+        private static byte[] CreateRequest(RenlanixProtocol protocol, uint id, byte[] valueBytes = null)
+        {
+            if (protocol.IsProtobufUsed)
+            {
+                return RenlanixProtocol.CreateMessageForDataObject(id, valueBytes).ToByteArray();
+            }
+
+            var data = new List<byte> { (byte)(id & 0xff), (byte)((id >> 8) & 0xff) };
+            if (valueBytes != null)
+            {
+                data.AddRange(valueBytes);
+            }
+            return data.ToArray();
+        }
+
+        /// <summary>
+        /// The value bytes of a read reply: the data-object message's value (new protocol), else the
+        /// bytes from the value position of the service up to the checksum.
+        /// </summary>
+        private static byte[] GetValueBytes(RenlanixProtocol protocol)
+        {
+            if (protocol.IsProtobufUsed)
+            {
+                return protocol.GetProtobufDoMessage()?.Value?.ToByteArray();
+            }
+
+            var rsp = protocol.ResponseData;
+            var index = protocol.ServiceIdContext?.Values?.FirstOrDefault().Index ?? 0;
+            if (rsp == null || index <= 0 || rsp.Length < index + 2)
+            {
+                return null;
+            }
+
+            return rsp.Skip(index).Take(rsp.Length - index - 2).ToArray();
+        }
+    }
+}

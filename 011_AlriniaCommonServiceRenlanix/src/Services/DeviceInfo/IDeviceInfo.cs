@@ -1,0 +1,6 @@
+namespace Alrinia.Common.Service.Renlanix.Services.DeviceInfo
+{
+    public interface IDeviceInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Alrinia.Common.Service.Renlanix.Setting
+{
+    public interface ISettings
+    {
+    }
+}
