@@ -31,7 +31,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.Logic
         public ActuatorConnectorBuilderFX AddBluetoothLowEnergySupport()
         {
             var connectionAgent = new ConnectionAgentBluetoothUwpLe();
-            _agentContainer.AddAgent(ConnectionType.BluetoothLe, connectionAgent);
+            _agentContainer.AddAgent(ConnectionType.BluetoothLE, connectionAgent);
             return this;
         }
 

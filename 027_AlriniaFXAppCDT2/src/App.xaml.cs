@@ -25,15 +25,14 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Info;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.ApplicationError;
 using Alrinia.Common.General.Crypto;
-using Alrinia.Common.General.Logger;
+using Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Statistics.Models;
-using Alrinia.FX.App.Common.Ui;
 using Alrinia.FX.App.Common.Ui.Settings;
 using Alrinia.FX.App.Common.Ui.UserControls.SplashScreen;
 using Alrinia.FX.App.Common.Ui.Window.Base;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using Alrinia.FX.App.CDT2.Ui;
-using Alrinia.FX.App.CDT2.Ui.Common.Crypto;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using DevExpress.Xpf.Core;
@@ -43,6 +42,7 @@ using ReactiveUI;
 using ReactiveUI.Builder;
 using SciChart.Charting.Visuals;
 using Sentry;
+using LogFilesService = Alrinia.FX.App.CDT2.Ui.Common.Services.LogFilesService;
 
 namespace Alrinia.FX.App.CDT2
 {
@@ -129,8 +129,8 @@ namespace Alrinia.FX.App.CDT2
 
             RxAppBuilder.CreateReactiveUIBuilder()
                 .WithWpf()
-                .WithMainThreadScheduler(DispatcherScheduler.Current)
-                .WithTaskPoolScheduler(TaskPoolScheduler.Default)
+                .WithMainThreadScheduler(new ReactiveUI.Primitives.Concurrency.SynchronizationContextSequencer(new DispatcherSynchronizationContext(Dispatcher)))
+                .WithTaskPoolScheduler(ReactiveUI.Primitives.Concurrency.TaskPoolSequencer.Default)
                 .BuildApp();
 
             SplashScreenWindowViewModel splash = SplashScreenControllerSingleton.Instance.ViewModel;
@@ -191,9 +191,9 @@ namespace Alrinia.FX.App.CDT2
             // language-changed handler added above, rely on Log tolerating use before Init.
             Log.Init(SpecialFolders.AppDocumentsPathLogs, new CryptoManager("PublicASMKey_VerboseLog.xml"), LogLevel.Info);
             Log.Info("Application started (V {version})", ApplicationWideSettings.Instance.ApplicationInfoVersion);
-            // ActivationData is set only for ClickOnce-style activation; otherwise the normal
-            // command-line arguments are used.
-            string[] startArgs = AppDomain.CurrentDomain.SetupInformation?.ActivationArguments?.ActivationData;
+            // ActivationData existed only for ClickOnce-style activation, which .NET 10 does not
+            // have; the normal command-line arguments are used.
+            string[] startArgs = null;
             if (startArgs == null || startArgs.Length == 0)
             {
                 startArgs = e.Args;
@@ -595,7 +595,7 @@ namespace Alrinia.FX.App.CDT2
             {
                 MessageBox.Show(
                     messageBoxText: message,
-                    caption: SoftwareTexts.Error,
+                    caption: SoftwareTexts.T_Error,
                     button: MessageBoxButton.OK,
                     icon: MessageBoxImage.Error);
                 action?.Invoke();
