@@ -317,7 +317,16 @@ namespace Alrinia.Common.Service.Renlanix
 
             var defined = DataDefinitionService == null || !DataDefinitionService.IsLoaded ||
                           GetDataObject(id.ToString(), objType) != null;
-            var response = await ReadDataObjectAsync(id, objType);
+            AppResponseReadDataObject response;
+            try
+            {
+                response = await ReadDataObjectAsync(id, objType);
+            }
+            catch (ServiceException ex)
+            {
+                // A refused read is reported in the result, not thrown.
+                return (new ReadResponseResult(cancellationToken.IsCancellationRequested, defined, ReadErrorOf(ex)), defaultValue);
+            }
             if (cancellationToken.IsCancellationRequested)
                 return (new ReadResponseResult(true, defined), defaultValue);
 
@@ -338,6 +347,12 @@ namespace Alrinia.Common.Service.Renlanix
             }
         }
 
+        private static ServiceError ReadErrorOf(ServiceException ex)
+        {
+            var error = ex.Protocol?.Error ?? ServiceError.ReadError;
+            return error == ServiceError.OK ? ServiceError.ReadError : error;
+        }
+
         /// <summary>
         /// Reads a data object from the device and stores the value read in it. A null data object
         /// is not read (not defined).
@@ -349,7 +364,15 @@ namespace Alrinia.Common.Service.Renlanix
             if (dataObject == null)
                 return new ReadResponseResult(false, false);
 
-            var response = await ReadDataObjectAsync(dataObject);
+            AppResponseReadDataObject response;
+            try
+            {
+                response = await ReadDataObjectAsync(dataObject);
+            }
+            catch (ServiceException ex)
+            {
+                return new ReadResponseResult(cancellationToken.IsCancellationRequested, true, ReadErrorOf(ex));
+            }
             if (cancellationToken.IsCancellationRequested)
                 return new ReadResponseResult(true, true);
             if (response == null || response.Error)

@@ -78,9 +78,9 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
         {
             Index = index;
             Type = type;
-            // The length is the byte size of the mapped data type.
-            Length =(int) (Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataTypeRenlanixExtension.GetDataTypeSize(
-                Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataTypeHelper.Map((Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataType)type)));
+            // The length is the protocol size of the type's converter; the protocol's own names
+            // (Int8, UInt16, ...) have no definition type to map, but a converter of their size.
+            Length = (int)(DataTypeConverter.DataTypeExtensionsRepository.GetExtension(type)?.ProtocolSize ?? 0);
             SpecialType = 0;
         }
 
