@@ -27,7 +27,7 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
             // definition and never on shared state.
             using (var dataDef = new DataDefinitionServiceRenlanix(null))
             {
-                await dataDef.LoadFromXmlFileAsync(dataDefinitionFilePath, false);
+                await dataDef.LoadFromXmlFileAsync(dataDefinitionFilePath);
                 // Defaults must be set before the imported values, so parameters absent from the
                 // input keep their defaults and are still checked and reported.
                 dataDef.SetDefaultValues();
@@ -40,11 +40,11 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
                     {
                         // Keys unknown to the definition get a result of their own here and are
                         // never applied to any data object.
-                        importResults.Add(new DataObjectValueResult(parameter.Key, "n\\a", parameter.Value, ValueSetState.ValueMissing, "Data Object missing in Data Definition"));
+                        importResults.Add(new DataObjectValueResult(parameter.Key, "n\\a", parameter.Value, ValueSetState.NotSet, "Data Object missing in Data Definition"));
                         continue;
                     }
 
-                    (dataObject).ValueAbstract.SetValueBase(parameter.Value, OriginOfValue.Import);
+                    (dataObject).ValueAbstract.SetValueBase(parameter.Value, OriginOfValue.ERP);
                 }
 
                 // Only the parameters the bin file generator would write are reported, so accepted
@@ -53,17 +53,17 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
 
                 foreach (var parameterResult in relevantParameterList)
                 {
-                    var valueResult = ValueSetState.ValueValid;
+                    var valueResult = ValueSetState.OK;
                     // Read for every parameter, so ignored and valid results can also carry the
                     // last validation text.
                     var errorMessage = parameterResult.DataObjectRenlanix!.ValueAbstract!.GetLastValidationErrorText();
-                    if (parameterResult.Ignored)
+                    if (parameterResult.InvalidIgnored)
                     {
-                        valueResult = ValueSetState.ValueIgnored;
+                        valueResult = ValueSetState.Ignored;
                     }
                     else if (!parameterResult.DataObjectRenlanix!.ValueAbstract!.IsValid)
                     {
-                        valueResult = ValueSetState.ValueInvalid;
+                        valueResult = ValueSetState.Error;
                         errorMessage = AddDetailedErrorMessage(errorMessage, parameterResult.DataObjectRenlanix);
                     }
 
@@ -85,7 +85,7 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
         {
             // Only a data type error gets the generic range or format text; any other error keeps
             // the original text.
-            errorMessage = dataObject.ValueAbstract.LastValidationError == ValidationError.Invalid_DataType ? "Value could not be set because it is out of data type range or has invalid format." : errorMessage; 
+            errorMessage = dataObject.ValueAbstract.LastValidationError == ValidationError.ValueIsNullOrEmpty ? "Value could not be set because it is out of data type range or has invalid format." : errorMessage; 
             return errorMessage;
         }
     }

@@ -20,6 +20,7 @@ using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Comparers;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Common.General.Firmware;
 using Alrinia.FX.App.Common.DataService.Firmware.Exceptions;
 using Alrinia.FX.App.Common.DataService.Firmware.Models;
@@ -176,7 +177,7 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
                     logFile.WriteLine();
                     // Erroneous values are those the bin file generator would write that are not
                     // ignored and whose value fails validation.
-                    var errorParameters = new PRMFACTBinFileGenerator(dataDefinitionServiceRenlanix).GetRelevantParametersToWrite().Where(x => !x.Ignored && !x.DataObjectRenlanix.ValueAbstract.IsValid).Select(x => x.DataObjectRenlanix).ToList();
+                    var errorParameters = new PRMFACTBinFileGenerator(dataDefinitionServiceRenlanix).GetRelevantParametersToWrite(false).Where(x => !x.InvalidIgnored && !x.DataObjectRenlanix.ValueAbstract.IsValid).Select(x => x.DataObjectRenlanix).ToList();
                     if (errorParameters.Any())
                     {
                         foreach (var dataObject in errorParameters.OrderBy(x => x.ID, comparer))
@@ -192,11 +193,11 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
                             .AppendFormat("{0, -50}", dataObject.DisplayName)
                             .Append("# Raw Value: ")
                             .AppendFormat("{0, -30}", rawValue)
-                            .Append("# Error: " + LocalizationService.Instance.GetDataObjectText(dataObject.ID, Alrinia.Common.General.Text.TextType.ShortText, TextHelper.GetAlternativeTextType(_productType)) + " ");
+                            .Append("# Error: " + LocalizationService.Instance.GetDataObjectText(dataObject.ID, Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.Software, TextHelper.GetAlternativeTextType(_productType)) + " ");
 
                             // A parse failure leaves no meaningful display value, so only a fixed
                             // message is written for it.
-                            if (dataObject.ValueAbstract.LastValidationError == ValidationError.ParseValueFailed)
+                            if (dataObject.ValueAbstract.LastValidationError == ValidationError.ValueIsNullOrEmpty)
                                 sb.Append("- Value could not be set because it is out of data type range or has invalid format.");
                             else
                                 sb.Append("= " + dataObject.ValueAbstract.DisplayValue + " - " + dataObject.ValueAbstract.GetLastValidationErrorText());
@@ -235,7 +236,7 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
                     logFile.WriteLine("Parameter nicht in Datendefinition:");
                     logFile.WriteLine("=============================");
                     logFile.WriteLine();
-                    foreach (var param in overriddenParameters.Where(x => x.ValueSetState == ValueSetState.NotPresent).OrderBy(x => x.DataObjectId, comparer))
+                    foreach (var param in overriddenParameters.Where(x => x.ValueSetState == ValueSetState.NotSet).OrderBy(x => x.DataObjectId, comparer))
                     {
                         sb.AppendFormat("{0, -10}", param.DataObjectId)
                         .Append("# Raw Value: ")
@@ -401,7 +402,7 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
             }
 
             var overriddenList = new List<ParameterOverrideResult>();
-            var allParameters = definitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Parameter);
+            var allParameters = definitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.Parameter);
 
             void SetValueToParameterList(string paramId, string value)
             {
@@ -414,7 +415,7 @@ namespace Alrinia.FX.App.Common.DataService.Firmware
                 var valueSetState = ValueSetState.Set;
 
                 if (dataObj != null) dataObj.ValueAbstract.SetValueBase(value);
-                else valueSetState = ValueSetState.NotPresent;
+                else valueSetState = ValueSetState.NotSet;
 
                 overriddenList.Add(new ParameterOverrideResult(dataObj?.Name ?? (paramId), paramId, value, valueSetState));
             }
