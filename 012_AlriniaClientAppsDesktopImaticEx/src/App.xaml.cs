@@ -1,3 +1,4 @@
+using Alrinia.FX.App.Common.Ui.UserControls.SplashScreen;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -23,7 +24,6 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Resources;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Settings;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.SplashScreen;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Theme;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3
@@ -110,9 +110,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3
             base.OnStartup(e);
 
             SplashScreenControllerSingleton.Instance.ViewModel.SetProgress(60);
-            // ActivationData is set only when the app is started through ClickOnce activation.
-            // Otherwise the command-line arguments are used.
-            MainViewModel.Instance.StartupArgs = AppDomain.CurrentDomain.SetupInformation?.ActivationArguments?.ActivationData ?? e.Args;
+            // ClickOnce activation data does not exist on .NET 10, so the command-line arguments are used.
+            MainViewModel.Instance.StartupArgs = e.Args;
             Log.Info(@"Startups Args: {0}", MainViewModel.Instance.StartupArgs != null ? string.Join("; ", MainViewModel.Instance.StartupArgs) : String.Empty);
 
             var mainWindow = new MainWindow();
@@ -194,7 +193,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3
 
         private static void SetThemeColors()
         {
-            ThemeColors.Init(ThemeType.Light);
+            ThemeColors.Init(ThemeType.PRIDATRA);
         }
 
         private void CurrentDomainOnUnhandledException(object sender, UnhandledExceptionEventArgs e)

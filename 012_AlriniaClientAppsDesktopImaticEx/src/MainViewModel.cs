@@ -1,9 +1,11 @@
+using Alrinia.Client.Apps.Desktop.ImaticExplorer3.StatusBar;
+using Alrinia.FX.App.Common.Ui.UserControls.SplashScreen;
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.Actuator;
-using Alrinia.Client.Apps.Desktop.ImaticExplorer3.StatusBar;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Connector;
 using Alrinia.Client.Modules.Actuators.FX.Logic;
 using Alrinia.Client.Modules.Actuators.FX.View;
@@ -16,13 +18,11 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Portable.Service.Resources.Imatic;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Center;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Status;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.SplashScreen;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using ReactiveUI;
 using System;
@@ -146,7 +146,7 @@ public class MainViewModel : MainViewModelBase, ICancelableBusy, IBusy
                                                                           .ConnectingCancelledObs.GetSubject(),
                                                                       (connecting, connectingCancelled) =>
                                                                           connecting && !connectingCancelled)
-                                                                  .ObserveOn(RxApp.MainThreadScheduler))
+                                                                  .ObserveOn(MainThreadHelper.MainThreadScheduler))
                                              .DisposeWith(CompositeDisposable);
 
         actuatorConnectorViewModel.CurrentConnection.GetSubject()

@@ -1,3 +1,4 @@
+using Alrinia.FX.App.Common.Ui.UserControls.SplashScreen;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.InternetConnection;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
@@ -12,7 +13,6 @@ using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Settings;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.SplashScreen;
 using DevExpress.Xpf.Core.Native;
 using System;
 using System.CodeDom.Compiler;

@@ -98,7 +98,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                                                                                .Switch(),
                                                                              (connected, userLevel) => connected && userLevel.Level > 1)
                                                     .Do(x => { })
-                                                    .ObserveOn(RxApp.MainThreadScheduler));
+                                                    .ObserveOn(MainThreadHelper.MainThreadScheduler));
 
             // Parameterisation needs only a connection. User level and operation mode are not
             // checked when the document opens.
@@ -169,7 +169,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                                                                                   .Switch(),
                                                                                 (connected, userLevel) => connected)
                                                     .Do(x => { })
-                                                    .ObserveOn(RxApp.MainThreadScheduler));
+                                                    .ObserveOn(MainThreadHelper.MainThreadScheduler));
 
             StartCommissioningCommand = ReactiveCommand.Create(() =>
                 {
@@ -198,7 +198,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                                     _actuatorViewModel.Actuator.Faceplate.OperationMode.CanChangeMode,
                                                     (connected, userLevel, canChangeMode) => connected && userLevel.Level > 1 && canChangeMode)
                                      .Do(x => { })
-                                     .ObserveOn(RxApp.MainThreadScheduler));
+                                     .ObserveOn(MainThreadHelper.MainThreadScheduler));
 
             // Opens at most one process data monitor per panel.
             StartProcessDataCommand = ReactiveCommand.Create(() =>
@@ -292,7 +292,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                                                       .Switch(),
                                                     (connected, userLevel) => connected)
                                      .Do(x => { })
-                                     .ObserveOn(RxApp.MainThreadScheduler));
+                                     .ObserveOn(MainThreadHelper.MainThreadScheduler));
 
             // Applies only to Imatic actuators and does nothing for other types. The resume or
             // interrupt task is started but not awaited, so the command completes at once and any
@@ -310,7 +310,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                      .CombineLatest(_actuatorViewModel.ActuatorSubject.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
                                                     (connected, userLevel) => connected)
                                      .Do(x => { })
-                                     .ObserveOn(RxApp.MainThreadScheduler));
+                                     .ObserveOn(MainThreadHelper.MainThreadScheduler));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -7,7 +8,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows;
-using Alrinia.Client.Apps.Desktop.ImaticExplorer3.AppExtensions;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
@@ -185,7 +185,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 //output with delay of 300 ms after last ColumnSizeChangedEvent was fired
                 .Throttle(TimeSpan.FromMilliseconds(300))
                 .DistinctUntilChanged()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Subscribe(UpdateGridSizeSetting);
 
             //Init recent connections
@@ -419,7 +419,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 return (LanguageType)settingsValue;
             }
 
-            return LanguageType.EN;
+            return LanguageType.English;
         }
 
 

@@ -10,7 +10,6 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Converter;
 using Environment = System.Environment;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 

@@ -1,14 +1,11 @@
+using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.Parameterisation;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
-using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
-using Alrinia.Client.Modules.Logger.Common.Logic.Base.Logger;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Center;
-using Resource = Alrinia.Client.Apps.Desktop.ImaticExplorer3.Properties.Resource;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
 {

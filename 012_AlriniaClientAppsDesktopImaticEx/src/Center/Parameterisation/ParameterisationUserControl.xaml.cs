@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Print;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 

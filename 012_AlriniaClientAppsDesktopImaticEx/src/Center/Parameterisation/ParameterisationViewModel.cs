@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -25,7 +26,6 @@ using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEncoder
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic.GUID;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
-using Alrinia.Client.Modules.Core.Common.Logic.PDF.PDF;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
@@ -38,7 +38,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition.Persistence;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade;
 using Alrinia.Client.Modules.DataDefinition.FX.View.Compare;
-using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using Alrinia.Client.Modules.DataDefinition.FX.View.Menu.Search;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -50,7 +49,6 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Client.Modules.Utils.Common.Logic.XML;
 using Alrinia.Client.Modules.Utils.FX.Logic.Printing;
-using Alrinia.Client.Modules.Utils.FX.Logic.Resources;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions;
@@ -58,8 +56,6 @@ using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 using Alrinia.Client.Modules.ViewTemplates.FX.View;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.LanguageSelection;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Print;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
@@ -352,7 +348,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
         {
             DataDefinitionViewModel = dataDefinitionViewModel;
             DataDefinitionViewModel.DataDefinitionServiceObs.GetSubject(".ctor")
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)
                 .Subscribe(_ =>
                 {
                     UpdateMenu();

@@ -3,8 +3,6 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.StatusInterface;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.StatusInterface;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.StatusInterface;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
 {

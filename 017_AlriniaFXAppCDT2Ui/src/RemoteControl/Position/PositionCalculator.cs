@@ -4,6 +4,7 @@ using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Position.Calculator;
 
 namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
 {

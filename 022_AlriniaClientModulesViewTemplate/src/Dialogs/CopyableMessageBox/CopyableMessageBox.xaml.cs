@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using JetBrains.Annotations;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
+using NotifyPropertyChangedInvocatorAttribute = JetBrains.Annotations.NotifyPropertyChangedInvocatorAttribute;
 using Alrinia.Client.Modules.Utils.Common.Logic.Handler;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using ReactiveUI;

@@ -10,6 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Shapes;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
+using NotifyPropertyChangedInvocatorAttribute = JetBrains.Annotations.NotifyPropertyChangedInvocatorAttribute;
 using Binding = System.Windows.Data.Binding;
 using Color = System.Windows.Media.Color;
 using Point = System.Windows.Point;

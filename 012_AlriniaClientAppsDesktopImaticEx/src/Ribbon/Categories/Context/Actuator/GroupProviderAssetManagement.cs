@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Reactive;
 using System.Reactive.Linq;
@@ -74,7 +76,7 @@ public class GroupProviderAssetManagement(CenterPanelActuator centerPanelActuato
                         .Switch(),
                     (connected, userLevel) => connected)
                 .Do(x => { })
-                .ObserveOn(RxApp.MainThreadScheduler)),
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)),
             Drawings.PackIcon(PackIconKind.UploadAccessNetwork));
 
 
@@ -105,7 +107,7 @@ public class GroupProviderAssetManagement(CenterPanelActuator centerPanelActuato
                         .Switch(),
                     (connected, userLevel) => connected)
                 .Do(x => { })
-                .ObserveOn(RxApp.MainThreadScheduler)),
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)),
             Drawings.PackIcon(PackIconKind.DownloadNetwork));
 
         return [_parameterizationButton, _parameterUploadButton, _parameterDownloadButton];

@@ -1,14 +1,12 @@
+using System.Collections.Generic;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
-using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.View.StatusInterface;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade.Variables;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Resources;
 using MaterialDesignThemes.Wpf;
-using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.ViewModels.Custom;
 using ReactiveUI;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.Actuator;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;

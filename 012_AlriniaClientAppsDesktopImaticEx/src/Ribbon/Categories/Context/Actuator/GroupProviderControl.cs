@@ -1,9 +1,8 @@
+using System.Collections.Generic;
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System.Reactive.Linq;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
-using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.View.ManualMode;
-using Alrinia.Client.Modules.Actuators.Common.Logic.RemoteControlCore;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Facade.Variables;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
@@ -69,7 +68,7 @@ public class GroupProviderControl(CenterPanelActuator centerPanelActuator) : Gro
                 .Do(x =>
                 {
                 })
-                .ObserveOn(RxApp.MainThreadScheduler)),
+                .ObserveOn(MainThreadHelper.MainThreadScheduler)),
             Drawings.PackIcon(PackIconKind.ErrorRemoveOne));
 
         return _faultAcknowledgeItemButton;

@@ -1,7 +1,6 @@
+using System.Collections.Generic;
 using System.Reactive.Disposables;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
-using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Authorization;
-using Alrinia.Client.Modules.Actuators.FX.View.Controls.DeviceLevel;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
 

@@ -1,8 +1,5 @@
+using System.Collections.Generic;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.Monitoring.StatusInterface;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Monitoring.DetailedEvents;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Monitoring.ProcessData;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Monitoring.StatusInterface;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;

@@ -1,3 +1,4 @@
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,7 +91,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                         .CombineLatest(ActuatorViewModel.ActuatorSubject.Select(x => x.Authorization.CurrentUserLevelObs)
                                 .Switch(), (connected, userLevel) => connected)
                         .Do(_ => { })
-                        .ObserveOn(RxApp.MainThreadScheduler), null),
+                        .ObserveOn(MainThreadHelper.MainThreadScheduler), null),
                     Drawings
                         .PackIcon(PackIconKind.Hammer));
 
@@ -125,7 +126,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                         .CombineLatest(ActuatorViewModel.ActuatorSubject.Select(x => x.Authorization.CurrentUserLevelObs)
                                 .Switch(), (connected, userLevel) => connected)
                         .Do(_ => { })
-                        .ObserveOn(RxApp.MainThreadScheduler), null),
+                        .ObserveOn(MainThreadHelper.MainThreadScheduler), null),
                     Drawings
                         .PackIcon(PackIconKind.ReceiveConfigurationChains));
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Resources;
 using MaterialDesignThemes.Wpf;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FeatureFilter;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using ReactiveUI;
 

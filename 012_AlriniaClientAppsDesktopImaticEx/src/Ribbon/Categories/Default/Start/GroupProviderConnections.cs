@@ -121,7 +121,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                         acVm.ConnectingObs.GetSubject().OnNext(true);
                         MainViewModel.Instance.BusyMessage = SoftwareTexts.T_ConnectionIsBeingEstablished.Replace("$NAME$", selectedRecentConnection.Name);
                         IDeviceConnection connection;
-                        if (selectedRecentConnection.ConnectionType == ConnectionType.LowEnergy)
+                        if (selectedRecentConnection.ConnectionType == ConnectionType.BluetoothLE)
                         {
                             connection = await acVm.ConnectBtDeviceAsync(selectedRecentConnection.Address, selectedRecentConnection.IsLowEnergy, selectedRecentConnection.Name);
                         }
@@ -143,7 +143,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                         await acVm.ConnectToDevice(connection);
                         // The connection is recorded as recent only after ConnectToDevice has
                         // succeeded, so failed attempts never reach the recent list.
-                        if (selectedRecentConnection.ConnectionType == ConnectionType.LowEnergy)
+                        if (selectedRecentConnection.ConnectionType == ConnectionType.BluetoothLE)
                         {
                             RecentConnectionService.Instance.AddBtConnectionToRecentConnections(selectedRecentConnection.Address, selectedRecentConnection.IsLowEnergy, selectedRecentConnection.Name);
                         }
@@ -165,7 +165,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                         // A PlatformNotSupportedException on a LowEnergy connection gets a
                         // dedicated Bluetooth message. Every other error, including one thrown
                         // before an entry was read, goes to the copyable message box.
-                        if (ex is PlatformNotSupportedException && selectedRecentConnection != null && selectedRecentConnection.ConnectionType == ConnectionType.LowEnergy)
+                        if (ex is PlatformNotSupportedException && selectedRecentConnection != null && selectedRecentConnection.ConnectionType == ConnectionType.BluetoothLE)
                         {
                             MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_DeviceDiscovery_BluetoothNotFoundMessage, SoftwareTexts.T_DeviceDiscovery_BluetoothNotFoundTitle, MessageBoxButton.OK, MessageBoxImage.Hand);
                         }

@@ -1,10 +1,10 @@
+using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic.GUID;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
-using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Resources;

@@ -14,7 +14,6 @@ using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.ProgressForm;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;

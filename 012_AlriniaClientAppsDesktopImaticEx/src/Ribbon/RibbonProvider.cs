@@ -1,0 +1,27 @@
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;
+
+namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon
+{
+    /// <summary>
+    /// The main window's ribbon: the default category with the Start page. Context categories
+    /// (actuator, event view, parameterisation) are added by the main view model as their panels
+    /// open. No app menu and no help menu are used.
+    /// </summary>
+    public class RibbonProvider : RibbonProviderBase
+    {
+        protected override CategoriesProviderBase CreateCategoriesProvider()
+        {
+            return new CategoriesProvider();
+        }
+
+        protected override AppMenuProviderBase CreateAppMenuProvider()
+        {
+            return null;
+        }
+
+        protected override HelpMenuProviderBase CreateHelpMenuProvider()
+        {
+            return null;
+        }
+    }
+}
