@@ -8,9 +8,9 @@ using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Bluetooth.Discovery;
-using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Common.Discovery;
 using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Connection;
 using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Discovery;
+using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Common.Discovery;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Common.Service.Renlanix.IO;
 using EDiscoveringStatus = Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery.EDiscoveringStatus;
@@ -199,7 +199,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
                 
                 // The cache is reset only after discovery has stopped, and the agent is then
                 // rebuilt on the next discovery.
-                await _windowsDiscoveryAgent.ResetCacheAsync();
+                await _windowsDiscoveryAgent.ResetCacheAsync(CancellationToken.None);
                 DisposeDiscoveryObjects();
             }
         }

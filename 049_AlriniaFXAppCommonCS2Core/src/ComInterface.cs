@@ -8,7 +8,9 @@ using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.IO.COM;
+using System.IO.Ports;
 using Alrinia.FX.App.Common.CS2.Core.Com;
+using Device = Alrinia.Common.Service.Renlanix.IO.Device;
 
 #endregion Using Directives
 
@@ -28,11 +30,20 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
 		#region Properties
 
-		public Alrinia.Common.Service.Renlanix.Setting.Setting<int> SettingBaudrate { get; set; }
-		public Alrinia.Common.Service.Renlanix.Setting.Setting<Parity> SettingParity { get; set; }
-		public Alrinia.Common.Service.Renlanix.Setting.Setting<StopBits> SettingStopBits { get; set; }
+		public Alrinia.Common.Service.Renlanix.Setting.Setting<int> SettingBaudrate { get; set; } = new Alrinia.Common.Service.Renlanix.Setting.Setting<int>(Modbus.COM.ApplicationConstants.Settings.BaudrateSetting, new List<int>() { 115200, 57600, 38400, 19200, 9600 }, 19200);
+		public Alrinia.Common.Service.Renlanix.Setting.Setting<Parity> SettingParity { get; set; } = new Alrinia.Common.Service.Renlanix.Setting.Setting<Parity>(Modbus.COM.ApplicationConstants.Settings.ParitySetting, new List<Parity>() { Parity.None, Parity.Even, Parity.Odd }, Parity.None);
+		public Alrinia.Common.Service.Renlanix.Setting.Setting<StopBits> SettingStopBits { get; set; } = new Alrinia.Common.Service.Renlanix.Setting.Setting<StopBits>(Modbus.COM.ApplicationConstants.Settings.StopBitSetting, new List<StopBits>() { StopBits.One, StopBits.Two }, StopBits.One);
 
 		private ComDriver Com { get; set; }
+
+		/// <summary>
+		/// The serial driver writes what it receives into this interface's input buffer.
+		/// </summary>
+		public ComInterface()
+		{
+			ConnectionType = ConnectionType.Serial;
+			Com = new ComDriver(DataInput);
+		}
 
 		#endregion Properties
 

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
-using Alrinia.Common.General.Util.Conversion;
 using Alrinia.Common.Service.Renlanix.IO;
 
 #endregion Using Directives
@@ -23,17 +22,17 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
 		public EthernetIpInterface()
 		{
-			ConnectionType = ConnectionType.Ethernet;
+			ConnectionType = ConnectionType.EthernetIp;
 
 			// The flag decides whether the driver comes from the factory or from Fieldbus.Create;
 			// both ask for EtherNet/IP CIP.
 			if (Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.UseStaticFieldbusLibraries)
 			{
-				_fieldbus = Alrinia.Client.Modules.Fieldbus.Common.Logic.FieldbusFactory.Instance.Create(FieldbusType.EtherNetIP_Cip);
+				_fieldbus = Alrinia.Client.Modules.Fieldbus.Common.Logic.FieldbusFactory.Instance.Create(FieldbusType.EthernetIp);
 			}
 			else
 			{
-				_fieldbus = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.Create(FieldbusType.EtherNetIP_Cip);
+				_fieldbus = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.Create(FieldbusType.EthernetIp);
 			}
 			Fieldbus = _fieldbus;
 
@@ -71,7 +70,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 			// empty.
 			foreach (var a in _fieldbus.Adapters)
 			{
-				Adapters.Add(new Adapter { Name = a.Name, Description = a.Description, DriverAdapter = a, ConnectionType = ConnectionType.Ethernet });
+				Adapters.Add(new Adapter { Name = a.Name, Description = a.Description, DriverAdapter = a, ConnectionType = ConnectionType.EthernetIp });
 			}
 
 			return lstAdapters;
@@ -168,7 +167,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
 			// Connect means switching the fieldbus device into the active cyclic state with output
 			// init.
-			await fDev.ChangeCyclicStateAsync(CyclicState.CyclicActiveOutputInit);
+			await fDev.ChangeCyclicStateAsync(CyclicState.Operate);
 
 			return true;
 		}
@@ -180,7 +179,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 				return false;
 			}
 
-			await fDev.ChangeCyclicStateAsync(CyclicState.Disconnecting);
+			await fDev.ChangeCyclicStateAsync(CyclicState.Off);
 
 			return true;
 		}

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus;
-using Alrinia.Common.General.Util.Conversion;
 using Alrinia.Common.Service.Renlanix.IO;
 
 #endregion Using Directives

@@ -1,5 +1,6 @@
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.IO.COM;
+using System.IO.Ports;
 using Alrinia.Common.Service.Renlanix.Setting;
 
 namespace Alrinia.FX.App.Common.CS2.Core

@@ -21,9 +21,9 @@ namespace Alrinia.FX.App.Common.CS2.Core
 			switch (type)
 			{
 				case ConnectionType.Bluetooth:
-				case ConnectionType.BluetoothSmart:
-				case ConnectionType.BluetoothOpenDesk:
-				case ConnectionType.BluetoothSmartOpenDesk:
+				case ConnectionType.BluetoothLE:
+				case ConnectionType.BluetoothWt11:
+				case ConnectionType.BluetoothClassic:
 					// All four Bluetooth variants share one class choice: the UWP implementation
 					// on a capable Windows 10, the classic one otherwise.
 					return IsRequiredWindows10Version() ? (IIoInterface)new BluetoothInterfaceUwp() : new BluetoothInterface();
@@ -37,16 +37,16 @@ namespace Alrinia.FX.App.Common.CS2.Core
 				case ConnectionType.Profinet:
 					return new ProfinetInterface();
 
-				case ConnectionType.Ethernet:
+				case ConnectionType.EthernetIp:
 					return new EthernetIpInterface();
 
-				case ConnectionType.Modbus:
+				case ConnectionType.ModbusCom:
 					return new ModbusComInterface();
 
 				case ConnectionType.ModbusTcp:
 					return new ModbusTcpInterface();
 
-				case ConnectionType.Test:
+				case ConnectionType.TestConnection:
 					return new TestInterface();
 
 				case ConnectionType.SimaTunneling:
@@ -83,7 +83,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 				case "modbuscom":
 				case "modbusrtu":
 				case "modbus":
-					return Create(ConnectionType.Modbus);
+					return Create(ConnectionType.ModbusCom);
 
 				case "modbustcp":
 					return Create(ConnectionType.ModbusTcp);
@@ -92,7 +92,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 					return Create(ConnectionType.SimaTunneling);
 
 				case "test":
-					return Create(ConnectionType.Test);
+					return Create(ConnectionType.TestConnection);
 
 				default:
 					// Here the type string itself is passed as the parameter name argument.

@@ -1,10 +1,10 @@
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Services.DeviceInfo;
 using Alrinia.Common.Service.Renlanix.Setting;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
-using Alrinia.FX.App.Common.CS2.Core.Profibus;
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -14,6 +14,8 @@ using System.Threading.Tasks;
 
 namespace Alrinia.FX.App.Common.CS2.Core
 {
+    using Alrinia.FX.App.Common.CS2.Core.Profibus;
+
     public class ProfibusInterface : IoInterface, IProfibusInterface
     {
         private ProfibusServices _pbServ;
@@ -44,7 +46,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
         public bool KeepInOperation { get; set; }
         public int  ProcessImageInputNumber { get; set; }
         public int  ProcessImageOutputNumber { get; set; }
-        public ProfibusOperationMode ProcessImageOperationMode { get; set; }
+        public ProfibusOperationMode ProcessImageOperationMode { get; set; } = ProfibusOperationMode.Undefined;
 
         // Parameters for bus settings
         public Setting<ProfibusBaudrate> SettingBaudrate { get; set; }
@@ -56,6 +58,26 @@ namespace Alrinia.FX.App.Common.CS2.Core
         public Setting<int> SettingGapUpdateFactor { get; set; }
         public Setting<int> SettingHighestStationAddress { get; set; }
         public Setting<int> SettingMaxRetryLimit { get; set; }
+
+        /// <summary>
+        /// Bus parameters start at the PROFIBUS DP values for 1.5 MBit/s (times in bit times);
+        /// callers overwrite them from the adapter settings before connecting.
+        /// </summary>
+        public ProfibusInterface()
+        {
+            ConnectionType = Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection.ConnectionType.Profibus;
+            _pbServ = new ProfibusServices();
+
+            SettingBaudrate = new Setting<ProfibusBaudrate>("Baudrate", Enum.GetValues(typeof(ProfibusBaudrate)).Cast<ProfibusBaudrate>().ToList(), ProfibusBaudrate.Baud1500000);
+            SettingSlotTime = new Setting<int>("SlotTime", null, 300);
+            SettingMinStationDelay = new Setting<int>("MinStationDelay", null, 11);
+            SettingMaxStationDelay = new Setting<int>("MaxStationDelay", null, 150);
+            SettingSetupTime = new Setting<int>("SetupTime", null, 1);
+            SettingTargetRotationTime = new Setting<int>("TargetRotationTime", null, 10000);
+            SettingGapUpdateFactor = new Setting<int>("GapUpdateFactor", null, 10);
+            SettingHighestStationAddress = new Setting<int>("HighestStationAddress", null, 126);
+            SettingMaxRetryLimit = new Setting<int>("MaxRetryLimit", null, 1);
+        }
 
         #endregion
 
@@ -910,7 +932,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
             // above, and each case handles entry into nextMode from the current mode. A step that
             // does not reach a legal next mode returns false, which ends the loop and tears the
             // stack down through FinishOperation.
-            while (ok && EnumHelper.GetNext(ProcessImageOperationMode, forward, ref nextMode) && (ProcessImageOperationMode != targetMode))
+            while (ok && EnumHelper.GetNext(ProcessImageOperationMode, forward, out nextMode) && (ProcessImageOperationMode != targetMode))
             {
                 DebugWriteLine($" ... next operation mode = {ProcessImageOperationMode} -> {nextMode}");
 
@@ -1274,7 +1296,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
         {
             ReceiveBlock receiveBlock;
 
-            byte[] data = SettingData;
+            byte[] data = (byte[])SettingData;
 
             _pbDownloadReq.area_code = _connectedDeviceAddr;
             _pbDownloadReq.data_len = (UInt16)data.Length;
@@ -1374,7 +1396,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
             {
                 string devAddr = addressList[i].ToString();
 
-                if (CreateDevice(devAddr, ref device))
+                if (CreateDevice(devAddr, out device))
                 {
                     device.Name = "Device " + devAddr;
                     device.DiscoveringStatus = Client.Modules.DeviceConnection.Common.Logic.Base.Discovery.EDiscoveringStatus.DiscoveringDone;
@@ -1504,7 +1526,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
         {
             ReceiveBlock receiveBlock;
 
-            byte[] data = SettingData;
+            byte[] data = (byte[])SettingData;
 
             DebugWriteLine($"LOCAL = [{data.Length}]: {BitConverter.ToString(data)}");
             _pbDownloadReq.area_code = (byte)devAddr;

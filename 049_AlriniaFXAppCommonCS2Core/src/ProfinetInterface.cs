@@ -7,7 +7,6 @@ namespace Alrinia.FX.App.Common.CS2.Core
 	using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 	using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus;
 	using Alrinia.Common.Service.Renlanix.IO;
-	using Alrinia.Common.Service.Renlanix.IO.DataLogger;
 	using Alrinia.Common.Service.Renlanix.Protocol;
 	using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
 	using Alrinia.Common.Service.Renlanix.Setting;
@@ -32,18 +31,18 @@ namespace Alrinia.FX.App.Common.CS2.Core
 		{
 			// The base class reads this type for adapters created through CreateAdapter, so it is
 			// set before anything else.
-			this.ConnectionType = ConnectionType.FieldBusProfinetUdr;
+			this.ConnectionType = ConnectionType.Profinet;
 
 			// Fieldbus und Ethernet Settings
 			if (Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.UseStaticFieldbusLibraries)
 			{
 				// The static-library switch only picks which factory builds the Profinet UDR
 				// fieldbus; both paths yield an IFieldbus kept for disposal.
-				_fieldbus = Client.Modules.Fieldbus.Common.Logic.FieldbusFactory.Instance.Create(Client.Modules.Fieldbus.Common.Logic.Fieldbus.FieldbusType.ProfinetUdr); // Fieldbus Instanzieren
+				_fieldbus = Client.Modules.Fieldbus.Common.Logic.FieldbusFactory.Instance.Create(Client.Modules.Fieldbus.Common.Logic.Fieldbus.FieldbusType.Profinet); // Fieldbus Instanzieren
 			}
 			else
 			{
-				_fieldbus = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.Create(Client.Modules.Fieldbus.Common.Logic.Fieldbus.FieldbusType.ProfinetUdr); // Fieldbus Instanzieren
+				_fieldbus = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.Create(Client.Modules.Fieldbus.Common.Logic.Fieldbus.FieldbusType.Profinet); // Fieldbus Instanzieren
 			}
 
 			// The base class reaches the bus through Fieldbus, while this class keeps its own
@@ -97,7 +96,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 					Name = adapter.Name,
 					Description = adapter.Description,
 					DriverAdapter = adapter,
-					ConnectionType = ConnectionType.FieldBusProfinetUdr,
+					ConnectionType = ConnectionType.Profinet,
 				};
 				// Adds to the base Adapters collection, so a caller reading the return value
 				// always sees an empty collection.
@@ -235,7 +234,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
 			// Connecting switches the device to acyclic exchange, which service telegrams and
 			// parameter reads use.
-			await device.ChangeCyclicStateAsync(CyclicState.Acyclic);
+			await device.ChangeCyclicStateAsync(CyclicState.AcyclicOnly);
 
 			return true;
 		}

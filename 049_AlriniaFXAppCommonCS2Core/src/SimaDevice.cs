@@ -1,7 +1,6 @@
 using Alrinia.Common.DataDefinition;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
-using Alrinia.Common.Service.Renlanix.IO.DataLogger;
 using Alrinia.Common.Service.Renlanix.Protocol;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
 using Alrinia.Common.Service.Renlanix.Setting;

@@ -1041,5 +1041,14 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
                 return ResourceManager.GetString("T_RemoteControlDialogViewModel_BecauseOfIncompatibleConfigNoEndPosSettingsPossible", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Device (name prefix of a found bus device).
+        /// </summary>
+        public static string Device {
+            get {
+                return ResourceManager.GetString("Device", resourceCulture);
+            }
+        }
     }
 }

@@ -2,6 +2,7 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -13,7 +14,6 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Connector;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.UserManagement;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -213,7 +213,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
             // state.
             CancelReconnectionCommand = ReactiveUI.ReactiveCommand.Create(CancelReconnect, ConnectingObs.GetSubject(
                 ".ctor").CombineLatest(ConnectingCancelledObs, (connecting, connectingCancelled) =>
-                connecting && !connectingCancelled).ObserveOn(ReactiveUI.RxApp.MainThreadScheduler)).DisposeWith(
+                connecting && !connectingCancelled).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)).DisposeWith(
                 CompositeDisposable);
 
 
@@ -417,14 +417,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
                     _actuatorCompositeDisposable = new CompositeDisposable();
                     if (actuator is not null)
                     {
-                        actuator.IsConnected.ObserveOn(ReactiveUI.RxApp.MainThreadScheduler)
+                        actuator.IsConnected.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                             .Subscribe(IsConnectedObs.GetSubject(nameof(CreateProperties)))
                             .DisposeWith(_actuatorCompositeDisposable);
                     }
 
                     if (actuator is not null)
                     {
-                        actuator.ActuatorMetadata.ObserveOn(ReactiveUI.RxApp.MainThreadScheduler)
+                        actuator.ActuatorMetadata.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                             .Select(x => {
                                 var selectedTabTitle = SettingsManager.Instance.GetSetting(SettingType.DeviceTabTitle) as EnumUiSetting;
                                 // The device name is shown only when the setting exists and its
@@ -441,7 +441,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
 
                     if (actuator is not null)
                     {
-                        actuator.ActuatorMetadata.ObserveOn(ReactiveUI.RxApp.MainThreadScheduler)
+                        actuator.ActuatorMetadata.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                             .Select(x => x.SerialNumber)
                             .Subscribe(SerialNumberObs.GetSubject(nameof(CreateProperties)))
                             .DisposeWith(_actuatorCompositeDisposable);

@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.Factory;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Connector;

@@ -88,5 +88,38 @@ public enum DataTypeRenlanix
     [DataTypeSize(4)] BS32 = Bs32,
     [DataTypeSize(8)] BS64 = Bs64,
     [DataTypeSize(4)] IPV4 = IPv4,
-    [DataTypeSize(4)] Ipv4 = IPv4
+    [DataTypeSize(4)] Ipv4 = IPv4,
+
+    // HART names of the same codes (field device data of the HART service, 049 HartDefTypes).
+    [DataTypeSize(1)] UINT8 = U8,
+    [DataTypeSize(2)] INT16 = I16,
+    [DataTypeSize(2)] UINT16 = U16,
+    [DataTypeSize(4)] INT32 = I32,
+    [DataTypeSize(4)] UINT32 = U32,
+    [DataTypeSize(2)] BITFIELD_16 = Bs16,
+    [DataTypeSize(4)] BITFIELD_32 = Bs32,
+    [DataTypeSize(2)] BITENUM_16 = Enum,
+    [DataTypeSize(12)] VisibleString8 = S10,
+    [DataTypeSize(22)] VisibleString16 = S20,
+    [DataTypeSize(32)] VisibleString24 = S30,
+    [DataTypeSize(42)] VisibleString32 = S40,
+    [DataTypeSize(4)] FLOAT = Float,
+    [DataTypeSize(2)] TIME16 = Mmss01,
+    [DataTypeSize(4)] TIME32 = Hhmm,
+    [DataTypeSize(16)] OCTETSTRING16 = Os16,
+    [DataTypeSize(24)] OCTETSTRING24 = Os24,
+    [DataTypeSize(32)] OCTETSTRING32 = Os32,
+    [DataTypeSize(48)] OCTETSTRING48 = Os48,
+    [DataTypeSize(64)] OCTETSTRING64 = Os64,
+    [DataTypeSize(128)] OCTETSTRING128 = Os128,
+    [DataTypeSize(4)] IP_ADDRESS = IPv4,
+
+    // HART types with no code of their own above.
+    [DataTypeSize(4)] BITENUM_32 = 33,
+    [DataTypeSize(8)] TIME48 = 34,
+    [DataTypeSize(8)] CONSTAINTLESS = 35,
+    [DataTypeSize(4)] BITENUM = 36,
+
+    // Name the PROFIBUS interface (049) gives octet-string parameters of unknown length.
+    [DataTypeSize(4)] OctetString = Os4
 }

@@ -10,9 +10,9 @@ using Alrinia.Common.Service.Renlanix.IO.COM;
 using System.Management;
 using System.Text;
 using System.Threading;
-using DEBUG = Alrinia.Common.General.DebugMessage;
-using Parity = Alrinia.Common.Service.Renlanix.IO.COM.Parity;
-using StopBits = Alrinia.Common.Service.Renlanix.IO.COM.StopBits;
+using DEBUG = Alrinia.FX.App.Common.CS2.Core.DEBUG;
+using Parity = System.IO.Ports.Parity;
+using StopBits = System.IO.Ports.StopBits;
 
 namespace Alrinia.FX.App.Common.CS2.Core.Com
 {

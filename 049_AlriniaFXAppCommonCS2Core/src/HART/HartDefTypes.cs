@@ -15,8 +15,8 @@ using Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.DataDefinition.Renlanix;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using DataObject = Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.DataObject;
 using System.Globalization;
@@ -414,7 +414,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
 
             ObservableCollection<PbInSign> myResult = new ObservableCollection<PbInSign>();
 
-            foreach(var dataObject in backend.DataObjectRepositoryRenlanix.GetAllRenlanix(DataObjectType.PROC_DATA).Where(param => param.Name.StartsWith(prefix)).ToList())
+            foreach(var dataObject in backend.DataObjectRepositoryRenlanix.GetAllRenlanix(DataObjectType.ProcData).Where(param => param.Name.StartsWith(prefix)).ToList())
             {
                 PbInSign pbSign = new PbInSign();
 
@@ -588,7 +588,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
 
             // The description is localised before any check of ObjectId, and it uses the current
             // description as the fallback text.
-            dataObject.Description = LocalizationService.Instance.GetDataObjectText(dataObject.ObjectId, TextType.CHANNEL, AlternativeTextType.UNSET, dataObject.Description);
+            dataObject.Description = LocalizationService.Instance.GetDataObjectText(dataObject.ObjectId, TextType.Description, AlternativeTextType.None, dataObject.Description);
 
             DataObjectRenlanix aumDataObject = null;
 
@@ -640,7 +640,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 {
                     // ElementType holds the numeric DataTypeRenlanix value and is cast back to that
                     // type for every conversion below.
-                    dataObject.ElementType = (ushort)DataTypeExtensionsRepository.GetExtension(aumDataObject.DataType).DataTypeRenlanix;
+                    dataObject.ElementType = (ushort)DataTypeExtensionsRepository.GetExtension((Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType)aumDataObject.DataType).DataTypeRenlanix;
                     dataObject.DataType = aumDataObject.DataType.ToString();
 
                     DataObjectValue vb = aumDataObject.ValueAbstract;

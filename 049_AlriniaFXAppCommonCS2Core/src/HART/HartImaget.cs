@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.FX.App.Common.CS2.Core.HART
 {
@@ -106,7 +106,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                             var text = bitText1.StartsWith("T_HART")
                                 ? LocalizationService.Instance.GetText(bitText1)
                                 : LocalizationService.Instance.GetDataObjectText(bitText.TextId,
-                                    TextType.Description);
+                                    TextType.Description, AlternativeTextType.None);
                             bitText.Text = text;
                         }
                     }

@@ -13,7 +13,8 @@ using Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.FX.App.Common.CS2.Core.HART
 {
@@ -24,7 +25,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
     public class HartService
     {
 
-        public ProductType ProductType { get; set; } = ProductType.ProfibusDP;
+        public ProductType ProductType { get; set; } = ProductType.Bus;
         
         public HartImage InputImage { get; set; }
         public HartImage OutputImage { get; set; }
@@ -107,7 +108,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
         public async Task<bool> ConnectAsync(int comPort, byte deviceAddress, byte retries = 2)
         {
 
-            var res = Result.HartError;
+            var res = Result.ServiceComError;
 
             // An existing connection is reused and none of the handlers are registered again.
             if (HartApi.IsConnected)
@@ -115,7 +116,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 return true;
             }
 
-            WriteLog(SoftwareTexts.Connect + @"...");
+            WriteLog(SoftwareTexts.T_ToolStrip_Connect_38 + @"...");
             // Reset so that the wait below blocks until the connection handler calls Set. On
             // success this happens after the data definition and data objects are set up; on
             // failure it happens at once.
@@ -142,6 +143,19 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
 
         // -------------------------------- Private Methods ----------------------------
 
+        /// <summary>
+        /// Maps a product name (the ProductType name, any case) to its product type; a name that
+        /// is no product type gives Unknown. The name carries no generation, so it stays null.
+        /// </summary>
+        private static void MapToProductType(string productName, out ProductType productType, out int? generation)
+        {
+            generation = null;
+            if (!Enum.TryParse(productName?.Trim(), true, out productType) || int.TryParse(productName, out _))
+            {
+                productType = ProductType.Unknown;
+            }
+        }
+
         private void CreateDataDefinitionService(DeviceIdentType? identType = null, string productName = null, DataDefinitionServiceRenlanix dataDefinitionService = null)
         {
             DataDefinitionService = dataDefinitionService ?? new DataDefinitionServiceRenlanix(userInfoManager: _userInfoManager);
@@ -158,12 +172,15 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 // A value of -1 marks the ident type as unknown when the service is created from a
                 // product name.
                 DeviceIdentType = (DeviceIdentType)(-1); //Unknown
-                DataDefinitionService.MapToProductType(productName, out var productType, out var generation);
+                MapToProductType(productName, out var productType, out var generation);
                 ProductVariant = new ProductVariant(productType, generation);
                 ProductType = productType;
             }
             
-            DataDefinitionService.ProductVariant = ProductVariant;
+            if (dataDefinitionService == null)
+            {
+                DataDefinitionService = new DataDefinitionServiceRenlanix(ProductVariant.ProductType, ProductVariant.Variant, _userInfoManager);
+            }
 
             //Load complete data definition from embedded stream provider synchronous because this method is not async
             var dataDefinitionStreamProvider = new Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider.ResourceStreamProviderDataDefinition(ProductType, null);
@@ -180,7 +197,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
             CreateDataDefinitionService(identType, productName, dataDefinitionService);
 
             //Liste aller PRZ-Variablen aus der Datendefinition holen
-            var dataObjects = DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.PRZ);
+            var dataObjects = DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.PZD);
             var pwInSignA = HartDefTypes.GetListOfPbInSign(DataDefinitionService);
 
             // Now go through pwInSignA and create a DataObject for each element
@@ -226,7 +243,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
 
             var connectionInfo = HartApi.ConnectionInfo;
             
-            if (connectionInfo.Result == Result.Success && connectionInfo.Status == ConnectionStatus.Connected)
+            if (connectionInfo.Result == Result.Ok && connectionInfo.Status == ConnectionStatus.IsConnected)
             {
                 sb.Append(SoftwareTexts.T_HartMainViewModel_ConnectionEstablishedWith + @" ");
                 sb.Append($@"Manufactory-ID: {connectionInfo.ManufacturerId}, Device-ID: {connectionInfo.DeviceId} ");
@@ -282,7 +299,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
             var commandInfo = HartApi.CommandInfo;
 
             // Any HART or response error ends the connection instead of processing the result.
-            if (commandInfo.Result == Result.HartError || commandInfo.Result == Result.ResponseError)
+            if (commandInfo.Result == Result.ServiceComError || commandInfo.Result == Result.ResponseError)
             {
                 await CloseConnectionAsync();
                 return;
@@ -387,7 +404,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
             }
 
             var appErr = false;
-            if (res != Result.Success)
+            if (res != Result.Ok)
             {
                 appErr = true;
             }
@@ -456,12 +473,12 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 // before the lists are read.
                 if (DataDefinitionService == null)
                 {
-                    DataDefinitionService = new DataDefinitionServiceRenlanix();
+                    DataDefinitionService = new DataDefinitionServiceRenlanix(ProductType, userInfoManager: _userInfoManager);
                     var dataDefinitionStreamProvider = new Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider.ResourceStreamProviderDataDefinition(ProductType);
                     DataDefinitionService.LoadFromStreamProviderAsync(dataDefinitionStreamProvider).Wait();
                 }
-                ParameterList = DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.PRM);
-                ProcDataList = DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.PRZ);
+                ParameterList = DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.PRM);
+                ProcDataList = DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.PZD);
             });
         }
         /// <summary>

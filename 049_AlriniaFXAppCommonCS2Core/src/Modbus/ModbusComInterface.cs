@@ -1,6 +1,7 @@
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.IO.COM;
+using System.IO.Ports;
 using Alrinia.Common.Service.Renlanix.Setting;
 using Alrinia.FX.App.Common.CS2.Core.Com;
 using Alrinia.FX.App.Common.CS2.Core.Modbus.COM;
@@ -16,6 +17,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
     using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
     using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
     using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
+    using Device = Alrinia.Common.Service.Renlanix.IO.Device;
 
     /// <summary>
     /// Class for modbus communication.
@@ -30,6 +32,15 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
         /// Delay in milliseconds before each write, set in OpenPort from the baud rate.
         /// </summary>
         private int _waitTimeWriteRTU;
+
+        /// <summary>
+        /// The serial driver writes what it receives into this interface's input buffer.
+        /// </summary>
+        public ModbusComInterface()
+        {
+            ConnectionType = ConnectionType.ModbusCom;
+            _comDriver = new ComDriver(DataInput);
+        }
         #region public inherited properties
 
         /// <summary>

@@ -1,5 +1,6 @@
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Setting;
 using Alrinia.FX.App.Common.CS2.Core.Modbus.Tcp;
@@ -15,6 +16,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using ConnectionType = Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection.ConnectionType;
+using Device = Alrinia.Common.Service.Renlanix.IO.Device;
 
 namespace Alrinia.FX.App.Common.CS2.Core.Modbus
 {
@@ -28,8 +30,18 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
     {
         public event EventHandler<ProgressChangedEventArgs> Progress;
 
-        public Setting<int> SettingPortnumber { get; set; }
+        public Setting<int> SettingPortnumber { get; set; } = new Setting<int>
+        {
+            Name = "Portnumber",
+            Description = "TCP-Port",
+            DefaultValue = 502
+        };
         protected override bool IsTcp => true;
+
+        public ModbusSimaTunnelingInterface()
+        {
+            ConnectionType = ConnectionType.SimaTunneling;
+        }
 
         private TcpDriver TcpPort { get; set; }
 
@@ -63,7 +75,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
         {
 
             Collection<Adapter> adapterList = new Collection<Adapter>();
-            var anAdapter = new Adapter { Name = "10.110.33.240", Description = "SIMA", ConnectionType = ConnectionType.ACT_CON_Tunneling };
+            var anAdapter = new Adapter { Name = "10.110.33.240", Description = "SIMA", ConnectionType = ConnectionType.SimaTunneling };
             adapterList.Add(anAdapter);
             return adapterList;
         }
@@ -429,7 +441,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
                 // Undefined, are skipped.
                 var productType = GetProductType(total); //ProductType
 
-                if (productType != ProductType.AcExeNt && productType != ProductType.Profox && productType != ProductType.Tigron)
+                if (productType != ProductType.AC2 && productType != ProductType.PROFOX && productType != ProductType.TIGRON)
                 {
                     DebugWriteLine($"Device type not supported {total}");
                     ClearInputStream();
@@ -469,7 +481,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
                     ProductType = productType,
                     Address = simaInstance + "-" + deviceAddr,
                     Name = description,
-                    ConnectionType = ConnectionType.ACT_CON_Tunneling,
+                    ConnectionType = ConnectionType.SimaTunneling,
                     OrderNo = _orderNo,
                     SerialNo = _serialNo,
                     FwVersion = _fwVersion,

@@ -1,4 +1,5 @@
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.Common.CS2.Core.Modbus {
 
@@ -14,19 +15,19 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus {
             switch (deviceType)
             {
                 case eDeviceType.RENLANIX2:
-                    productType = ProductType.AcExeNt;
+                    productType = ProductType.AC2;
                     break;
                 case eDeviceType.SGM:
-                    productType = ProductType.Sgd;
+                    productType = ProductType.SGx;
                     break;
                 case eDeviceType.FQM:
-                    productType = ProductType.AcExeNt;
+                    productType = ProductType.AC2;
                     break;
                 case eDeviceType.PROFOX:
-                    productType = ProductType.Profox;
+                    productType = ProductType.PROFOX;
                     break;
                 case eDeviceType.TIGRON:
-                    productType = ProductType.Profox;
+                    productType = ProductType.PROFOX;
                     break;
             }
             return productType;

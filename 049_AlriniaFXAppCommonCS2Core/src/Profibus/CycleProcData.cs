@@ -2,6 +2,8 @@ using System;
 using System.Windows.Threading;
 using System.Windows;
 
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api;
+
 namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 {
     public class ProcDataInfo : EventArgs

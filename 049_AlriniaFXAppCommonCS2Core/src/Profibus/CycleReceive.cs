@@ -2,6 +2,8 @@ using System;
 using System.Threading;
 using Alrinia.FX.App.Common.CS2.Core.Profibus;
 
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api;
+
 namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 {
     /// <summary>

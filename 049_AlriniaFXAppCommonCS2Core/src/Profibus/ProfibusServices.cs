@@ -3,6 +3,8 @@ using System.Runtime.InteropServices;
 using Alrinia.FX.App.Common.CS2.Core.Profibus.Softing.Structs;
 using Alrinia.FX.App.Common.CS2.Core.Profibus;
 
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api;
+
 namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 {
     /// <summary>
@@ -89,8 +91,8 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
                 {
                     switch (rcv.Sdb.service)
                     {
-                        case (byte)Constants.Service.SLAVE_DIAG:
-                        case (byte)Constants.Service.DP_GET_DIAG:
+                        case (byte)Softing.Definitions.DpDefs.DP_SLAVE_DIAG:
+                        case (byte)Softing.Definitions.DpDefs.DP_GET_SLAVE_DIAG:
                             OnSlaveDiagEvent(new SlaveDiagEventArgs(rcv));
                             break;
 

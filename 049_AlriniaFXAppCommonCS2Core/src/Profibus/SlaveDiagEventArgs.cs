@@ -1,5 +1,7 @@
 using System;
 using Alrinia.FX.App.Common.CS2.Core.Profibus.Softing.Structs;
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api;
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api.Softing.Structs;
 
 namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 {
@@ -33,7 +35,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             // The two services use different struct layouts, so each gets its own parser;
             // DiagEntries exists only in the get-diagnosis reply.
-            if (receiveBlock.Sdb.service == (uint)Constants.Service.SLAVE_DIAG)
+            if (receiveBlock.Sdb.service == (uint)Softing.Definitions.DpDefs.DP_SLAVE_DIAG)
             {
                 var diag = new DpSlaveDiagCon(receiveBlock.Data);
                 this.Status = diag.status;
@@ -47,7 +49,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
                 IdentNumber = diag.diag_data.ident_number;
             }
 
-            if (receiveBlock.Sdb.service == (uint)Constants.Service.DP_GET_DIAG)
+            if (receiveBlock.Sdb.service == (uint)Softing.Definitions.DpDefs.DP_GET_SLAVE_DIAG)
             {
                 var diag = new DpGetSlaveDiagCon(receiveBlock.Data);
                 this.Status = diag.status;

@@ -1,6 +1,8 @@
 using System;
 using Alrinia.FX.App.Common.CS2.Core.Profibus;
 
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api;
+
 namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 {
     /// <summary>

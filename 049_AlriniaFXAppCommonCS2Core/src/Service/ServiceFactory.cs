@@ -6,7 +6,6 @@ namespace Alrinia.FX.App.Common.CS2.Core.Service
 	using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
 	using Alrinia.Common.Service.Renlanix;
 	using Alrinia.Common.Service.Renlanix.IO;
-	using Alrinia.Common.Service.Renlanix.IO.DataLogger;
 	using Alrinia.Common.Service.Renlanix.Services.Device;
 	using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 

@@ -5,9 +5,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Common.DataDefinition;
 using Alrinia.Common.Service.Renlanix.IO;
-using Alrinia.Common.Service.Renlanix.IO.DataLogger;
 using Alrinia.Common.Service.Renlanix.Setting;
 using Alrinia.FX.App.Common.CS2.Core.Profibus;
+using Status = Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api.Status;
 
 namespace Alrinia.FX.App.Common.CS2.Core.Test
 {
@@ -107,7 +107,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Test
 		/// <summary>
 		/// Einstellungen für Profibus
 		/// </summary>
-		public ISettings PbSettings => this.PbInterface.Settings;
+		public Settings PbSettings => this.PbInterface.Settings;
 
 		/// <summary>
 		/// Gefundene Geräte an Profibus

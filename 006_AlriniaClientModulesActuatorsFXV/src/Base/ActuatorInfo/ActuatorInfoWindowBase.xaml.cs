@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Windows;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
@@ -24,7 +25,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 			// Every new actuator value rebuilds the list on the UI thread, so the collection is
 			// only touched from that thread.
 			actuatorObs.GetSubject()
-				.ObserveOn(RxApp.MainThreadScheduler)
+				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.Do(async x => {
 					InfoItems.Clear();
 					var infoItems = ActuatorInfoItemsFactory.Create(x);

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
@@ -42,7 +43,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 		/// </summary>
 		public InfoItemViewModel(IObservable<string> value) {
 			_value = value
-				.ObserveOn(RxApp.MainThreadScheduler)
+				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.ToProperty(this, x => x.Value)
 				.DisposeWith(CompositeDisposable);
 		}
@@ -50,7 +51,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 			// Switch follows only the value of the latest data object, dropping the subscription
 			// to the previous one.
 			_value = stringDataObject.Select(x => x.ValueObs.GetSubject()).Switch().Select(x => x)
-				.ObserveOn(RxApp.MainThreadScheduler)
+				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.ToProperty(this, x => x.Value)
 				.DisposeWith(CompositeDisposable);
 		}
@@ -63,7 +64,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 			_value = enumDataObject
 				.Select(x => x.SelectedValue)
 				.Select(x => LocalizationService.Instance.GetDataObjectText(x.ValueListItem.ID))
-				.ObserveOn(RxApp.MainThreadScheduler)
+				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.ToProperty(this, x => x.Value)
 				.DisposeWith(CompositeDisposable);
 		}

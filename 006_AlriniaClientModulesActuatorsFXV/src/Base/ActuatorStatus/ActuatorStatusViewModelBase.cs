@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -79,11 +80,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 			// Switch follows the user level of the current actuator only, dropping the
 			// subscription to any replaced actuator's authorization.
 			_currentUserLevel = ActuatorViewModel.ActuatorObs.Select(x => x.Authorization.CurrentUserLevelObs).Switch()
-				.ObserveOn(RxApp.MainThreadScheduler).ToProperty(this,
+				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).ToProperty(this,
 					x => x.CurrentUserLevel,
 					false).DisposeWith(CompositeDisposable);
 
-			_isConnecting = ActuatorViewModel.ConnectingObs.GetSubject().ObserveOn(RxApp.MainThreadScheduler)
+			_isConnecting = ActuatorViewModel.ConnectingObs.GetSubject().ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.ToProperty(this, x => x.IsConnecting, false).DisposeWith(CompositeDisposable);
 
 			// Busy combines connecting, disconnecting, the reconnection delay and the busy state
@@ -126,7 +127,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 
 						return false;
 					})
-				.ObserveOn(RxApp.MainThreadScheduler)
+				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.ToProperty(this, x => x.IsBusy, false)
 				.DisposeWith(CompositeDisposable);
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Reactive.Threading.Tasks;
@@ -10,7 +11,6 @@ using System.Windows;
 using System.Windows.Media;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus;
-using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl.Positioner;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl.Torque;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base;
@@ -32,18 +32,18 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ActuatorStatus
             // For a non-Imatic actuator these helpers stay null, and reading IsCommunicationError
             // or IsCommunicationPaused would then throw.
             _isCommunicationErrorObservableAsPropertyHelper = (actuatorViewModel.Actuator as ImaticActuator)?.IsCommunicationError
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(IsCommunicationError), false)
                 .DisposeWith(CompositeDisposable);
 
             _isCommunicationPausedObservableAsPropertyHelper = (actuatorViewModel.Actuator as ImaticActuator)?.IsCommunicationPaused
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(IsCommunicationPaused), false)
                 .DisposeWith(CompositeDisposable);
 
             // The command is enabled only while the actuator reports a communication error. For a
             // non-Imatic actuator the canExecute argument is null.
-            ResumeCommunicationCommand = ReactiveCommand.CreateFromTask(ResumeCommunication, (_actuatorViewModel.Actuator as ImaticActuator)?.IsCommunicationError.ObserveOn(RxApp.MainThreadScheduler))
+            ResumeCommunicationCommand = ReactiveCommand.CreateFromTask(ResumeCommunication, (_actuatorViewModel.Actuator as ImaticActuator)?.IsCommunicationError.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler))
                 .DisposeWith(CompositeDisposable);
         }
 

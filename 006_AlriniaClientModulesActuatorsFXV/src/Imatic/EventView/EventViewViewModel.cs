@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Text;
 using System.Threading;
@@ -18,7 +19,6 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Base;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
-using Alrinia.Client.Modules.Core.Common.Logic.Base.Version;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Models;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
@@ -121,7 +121,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.EventView
             // async lambda inside Do is not awaited by the pipeline, so errors are caught by the
             // method itself.
             _actuatorViewModel.ActuatorObs
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .Do(async x =>
                 {
                     await ReadEventLogFromActuatorAsync(EventCountItemNumeric.Value);

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -429,7 +430,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 cm, _deviceConnection, targetUpdaters);
             // Journal messages are marshalled to the UI thread. Any message type other than Info,
             // Warning or Error throws.
-            fum.ToUserInterfaceLoggedObs.ObserveOn(RxApp.MainThreadScheduler)
+            fum.ToUserInterfaceLoggedObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 //---------------------------------------------------------
                 .Do(x =>
                 //-------
@@ -505,7 +506,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 // are ignored here because the await below handles them.
                 updateProgressObs
                     .Sample(TimeSpan.FromMilliseconds(250))
-                    .ObserveOn(RxApp.MainThreadScheduler)
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                     .Subscribe(x =>
                     {
                         // Below 2 % no estimate of the total is shown. After that, total = elapsed

@@ -7,11 +7,13 @@ using System.IO;
 using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
+using DataObject = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.DataObject;
 using System.Windows.Input;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base.ActuatorMetaData;
@@ -218,7 +220,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
 
             //update hw information
             _updateHwInfoDisposable = _actuatorViewModel.ActuatorObs
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .Do(x => UpdateHardwareInformation())
                 .Timeout(TimeSpan.FromSeconds(UpdateHwInfoTimeout))
                 .Catch((Exception e) =>
@@ -238,7 +240,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
             // Journal messages from the update manager are switched to the UI thread because
             // JournalViewModel feeds a bound list. A message type outside the three known ones
             // throws inside the Do.
-            actuatorFirmwareUpdate.ToUserInterfaceLoggedObs.ObserveOn(RxApp.MainThreadScheduler).Do(x =>
+            actuatorFirmwareUpdate.ToUserInterfaceLoggedObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).Do(x =>
             {
                 switch (x.MessageType)
                 {
@@ -357,7 +359,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                         firmwareSet.FwType, _cts.Token, simulate);
                     // Progress is sampled every 250 ms so the UI thread is not flooded with one
                     // update per transferred block.
-                    observable.Sample(TimeSpan.FromMilliseconds(250)).ObserveOn(RxApp.MainThreadScheduler).Subscribe(
+                    observable.Sample(TimeSpan.FromMilliseconds(250)).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).Subscribe(
                         x =>
                         {
                             // Update journal with percent value
@@ -441,7 +443,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     _cts = new CancellationTokenSource();
                     //update hw information
                     _updateHwInfoDisposable = _actuatorViewModel.ActuatorObs
-                        .ObserveOn(RxApp.MainThreadScheduler)
+                        .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                         .Do(x => UpdateHardwareInformation(true))
                         .Timeout(TimeSpan.FromSeconds(UpdateHwInfoTimeout))
                         .Catch((Exception e) =>

@@ -9,7 +9,6 @@ using System.Windows.Input;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic.TorqueDefaultCalibrations;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
-using Alrinia.Client.Modules.Communication.Common.Logic.Base.Crc;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -22,8 +21,6 @@ using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.ListSelection;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.TextInput;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.Journal;
@@ -88,7 +85,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                         _actuatorViewModel.ActuatorSubject.GetSubject()
                             .Select(x => x.Authorization.CurrentUserLevelObs).Switch(), (connected, userLevel) => connected)
                     .Do(x => { })
-                    .ObserveOn(RxApp.MainThreadScheduler)));
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)));
 
         public ICommand StoreToFileCmd =>
             _storeToFileCmd ?? (_storeToFileCmd =
@@ -109,7 +106,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                         _actuatorViewModel.ActuatorSubject.GetSubject()
                             .Select(x => x.Authorization.CurrentUserLevelObs).Switch(), (connected, userLevel) => connected)
                     .Do(x => { })
-                    .ObserveOn(RxApp.MainThreadScheduler)));
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)));
 
         public ICommand ChangeValueCmd =>
             _changeValueCmd ?? (_changeValueCmd =

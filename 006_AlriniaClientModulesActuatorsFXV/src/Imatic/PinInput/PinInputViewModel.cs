@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;

@@ -6,7 +6,7 @@ using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using Alrinia.Client.Modules.Actuators.FX.View.Annotations;
+using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ProcessData;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;

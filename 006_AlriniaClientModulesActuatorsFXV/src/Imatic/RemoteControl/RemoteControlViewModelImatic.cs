@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Windows.Media;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
@@ -38,7 +39,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl
             .Select(x => x.Authorization.CurrentUserLevelObs)
             .Switch(),
           (connected, canOperate, authorization) => connected && canOperate && authorization.Level > 1)
-        .ObserveOn(RxApp.MainThreadScheduler);
+        .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
       // The actuator is read when the command runs, not when it is built, so a swapped actuator
       // receives the command.

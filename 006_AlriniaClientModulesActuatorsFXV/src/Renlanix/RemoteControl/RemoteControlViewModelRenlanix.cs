@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reactive;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
@@ -60,7 +61,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                                                                        canGetRemoteControl ==
                                                                        CanGetRemoteControl.Yes && 
                                                                        authorization.Level > 1)
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .DistinctUntilChanged()
                 .Do(async canExecute =>
                 {
@@ -89,7 +90,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
                         return false;
                     })
-                .ObserveOn(RxApp.MainThreadScheduler);
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             ReleaseRemoteControlCommand = ReactiveCommand.CreateFromTask(async () =>
             {
@@ -119,7 +120,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                     actuatorObs.GetSubject().Select(x => x.Faceplate.CanOperate).Switch(),
                     actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
                     (connected, canOperate, authorization) => connected & canOperate && authorization.Level > 1)
-                .ObserveOn(RxApp.MainThreadScheduler);
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             OpenCommand = ReactiveCommand.CreateFromTask(async () =>
             {

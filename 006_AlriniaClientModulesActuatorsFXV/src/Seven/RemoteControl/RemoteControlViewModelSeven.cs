@@ -33,7 +33,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven.RemoteControl
                .CombineLatest(actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.CanOperate).Switch()
                , actuatorObs.GetSubject(".ctor").Select(x => x.Authorization.CurrentUserLevelObs).Switch()
                , (connected, canOperate, authorization) => connected && canOperate && authorization.Level > 1)
-               .ObserveOn(RxApp.MainThreadScheduler);
+               .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             // The actuator is read when the command runs, so the command acts on the current one.
             OpenCommand = ReactiveCommand.CreateFromTask(() => actuatorObs.GetSubject(".ctor").Value.Faceplate.OpenAsync(), canExecute);

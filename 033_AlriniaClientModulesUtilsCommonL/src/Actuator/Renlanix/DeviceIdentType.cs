@@ -2,7 +2,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
 {
     /// <summary>
     /// Numeric values come from the device and are cast directly from int, so existing numbers must
-    /// not change; 22, 26 and 28 to 74 are unused.
+    /// not change; 22, 26 and 36 to 74 are unused.
     /// </summary>
     public enum DeviceIdentType
     {
@@ -34,6 +34,20 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
         AC2_Facelift = 24,
         AC2_Facelift_FQM = 25,
         TIGRON_Safety_AI = 27,
+        // Actuator series a PROFIBUS slave reports by its PROFIBUS ident number (049
+        // ProfibusInterface maps 3151/3261, 3191, 4420/4421, 4422, 1485 and 1842 to these).
+        Sa = 28,
+        [System.Obsolete("Replaced by SqExC/SqExI.")]
+        SaExC = 29,
+        [System.Obsolete("Replaced by SqExC/SqExI.")]
+        SaExCBasic = 30,
+        SqExI = 31,
+        SqExC = 32,
+        [System.Obsolete("Old type 3 operating device.")]
+        Type3Op = 33,
+        [System.Obsolete("Replaced by SarSeries.")]
+        SamSeries = 34,
+        SarSeries = 35,
         AM_01_00 = 75,
         AM_01_0x = 90,
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
@@ -39,8 +40,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
                                                                 .CombineLatest(
                                                                     LocalizationService.Instance
                                                                                        .WhenLanguageChanged()
-                                                                                       .ObserveOn(RxApp
-                                                                                           .MainThreadScheduler),
+                                                                                       .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
                                                                     (operationMode, language) => operationMode)
                                                                 .Select(x => x != null && x.Value.HasValue
                                                                                  ? LocalizationService.Instance.GetText(x.TextId)
@@ -92,12 +92,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
             // and the selection differs from the current mode. A null current mode counts as
             // different from any selected value.
             Observable.CombineLatest(
-                          _actuatorViewModel.IsConnectedObs.ObserveOn(RxApp.MainThreadScheduler),
+                          _actuatorViewModel.IsConnectedObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
                           _actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem).Switch()
-                                            .ObserveOn(RxApp.MainThreadScheduler),
+                                            .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
                           _actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CanChangeMode).Switch()
-                                            .ObserveOn(RxApp.MainThreadScheduler),
-                          SelectedOperationModeItemSubjectObs.ObserveOn(RxApp.MainThreadScheduler),
+                                            .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
+                          SelectedOperationModeItemSubjectObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
                           (connected, currentMode, canChangeMode, selectedMode) => connected && canChangeMode &&
                               selectedMode != null && selectedMode.Value != currentMode?.Value)
                       .Subscribe(x => CanExecuteCloseOk = x)

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.UserControls.Torque;
@@ -37,11 +38,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl.
 
                                 return false;
                               })
-                             .ObserveOn(RxApp.MainThreadScheduler);
+                             .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
       // Busy starts as true immediately, before any torque data arrives, then follows the inverse
       // of initialized.
       IsBusyObservable = Observable.Merge(Observable.Return(true), InitializedObservable.Select(x => !x))
-                                   .ObserveOn(RxApp.MainThreadScheduler);
+                                   .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
       _isBusy = IsBusyObservable
                .ToProperty(this, nameof(IsBusy))
                .DisposeWith(CompositeDisposable);

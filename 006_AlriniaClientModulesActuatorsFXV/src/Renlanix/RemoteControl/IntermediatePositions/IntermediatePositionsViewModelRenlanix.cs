@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate;
@@ -24,7 +25,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
             // A null faceplate or a faceplate that is not an RenlanixFaceplate yields null here,
             // and the subscriber reads its Positions.
             _intermediatePositionsSub = actuatorObs.GetSubject().Select(x => (x.Faceplate as RenlanixFaceplate)?.IntermediatePositions)
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .Subscribe(x =>
                 {
                     // Each actuator emission rebuilds the whole list, disposing the old child view
@@ -77,11 +78,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
             // Maps the raw number to on/off: null stays null (unknown), 0 is off, and any value of
             // 1 or more is on, e.g. 2 gives true.
             _state = intermediatePosition.StateDataObject.Value.ValueObs.GetSubject().Select(x => (x ==null)? (bool?)null : (x>=(uint)1))
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, x => x.State).DisposeWith(CompositeDisposable);
 
             _value = intermediatePosition.ValueDataObject.Value.ValueObs.GetSubject()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, x => x.Value).DisposeWith(CompositeDisposable);
         }
     }

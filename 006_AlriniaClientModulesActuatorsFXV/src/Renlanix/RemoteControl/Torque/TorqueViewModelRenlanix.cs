@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
@@ -20,7 +21,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
             // only the current actuator's unit is shown.
             _currentTorqueUnit = actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.TrippingTorqueService.Unit)
                 .Switch()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .Select(torqueUnit =>
                 {
                     switch (torqueUnit)
@@ -58,11 +59,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                       }
 
                       return false;
-                  }).ObserveOn(RxApp.MainThreadScheduler);
+                  }).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             // Starts with true so the screen is busy before the first combined value arrives; each
             // later value flips it to the inverse of initialized.
-            IsBusyObservable = Observable.Return(true).Merge(InitializedObservable.Select(x => !x)).ObserveOn(RxApp.MainThreadScheduler);
+            IsBusyObservable = Observable.Return(true).Merge(InitializedObservable.Select(x => !x)).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
             _isBusy = IsBusyObservable.ToProperty(this, x => x.IsBusy).DisposeWith(CompositeDisposable);
         }
     }

@@ -1,3 +1,5 @@
+using Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api.Softing.Structs;
+
 namespace Alrinia.FX.App.Common.CS2.Core.Profibus.Softing.Structs
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Media;
@@ -34,17 +35,17 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             // Active stays null until the device reports a state, which counts as not yet
             // initialized.
             _activeObservableAsPropertyHelper = ActuatorLed.Active
-                   .ObserveOn(RxApp.MainThreadScheduler).ToProperty(this, nameof(Active)).DisposeWith(CompositeDisposable);
+                   .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).ToProperty(this, nameof(Active)).DisposeWith(CompositeDisposable);
 
             _onColorObservableAsPropertyHelper = ActuatorLed.Color
                   .Select(LedBrushFactory.Create)
-                  .ObserveOn(RxApp.MainThreadScheduler).ToProperty(this, nameof(OnColor)).DisposeWith(CompositeDisposable);
+                  .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).ToProperty(this, nameof(OnColor)).DisposeWith(CompositeDisposable);
 
             // The text ID is combined with language changes so the tooltip is looked up again
             // whenever the language switches.
             var textObservable = ActuatorLed.DescriptionTextId.CombineLatest(LocalizationService.Instance.WhenLanguageChanged(), (textId, _) => textId)
                    .Select(textId => LocalizationService.Instance.GetText(textId))
-                   .ObserveOn(RxApp.MainThreadScheduler);
+                   .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             _toolTipObservableAsPropertyHelper = textObservable.ToProperty(this, nameof(ToolTip)).DisposeWith(CompositeDisposable);
 
@@ -54,7 +55,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
 
             // The leading true marks the light busy until all three sources have emitted and
             // passed the check.
-            IsBusyObservable = Observable.Return(true).Merge(InitializedObservable.Select(x => !x)).ObserveOn(RxApp.MainThreadScheduler); 
+            IsBusyObservable = Observable.Return(true).Merge(InitializedObservable.Select(x => !x)).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler); 
             _isBusy = IsBusyObservable.ToProperty(this, nameof(IsBusy)).DisposeWith(CompositeDisposable);
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Windows.Media;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
@@ -31,7 +32,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
         
             // Each new actuator replaces the whole list on the UI thread; old view models are
             // disposed first so their subscriptions stop feeding the view.
-            actuatorObs.GetSubject().ObserveOn(RxApp.MainThreadScheduler).Do(x =>
+            actuatorObs.GetSubject().ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).Do(x =>
             {
                 foreach (var led in Leds)
                 {
@@ -52,10 +53,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
 
             // Leds is enumerated once here, when it is still empty, so lights added later by the
             // actuator subscription are not part of this combination.
-            InitializedObservable = Leds.Select(x => x.InitializedObservable).CombineLatest(leds => leds.All(initialized => initialized)).ObserveOn(RxApp.MainThreadScheduler);
+            InitializedObservable = Leds.Select(x => x.InitializedObservable).CombineLatest(leds => leds.All(initialized => initialized)).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
             // The leading true makes IsBusy report busy from the first subscription, before any
             // light state arrives.
-            IsBusyObservable = Observable.Return(true).Merge(InitializedObservable.Select(x => !x)).ObserveOn(RxApp.MainThreadScheduler);
+            IsBusyObservable = Observable.Return(true).Merge(InitializedObservable.Select(x => !x)).ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
             // The initial value false applies only until the leading true from IsBusyObservable is
             // delivered.
             _isBusy = IsBusyObservable.ToProperty(this, nameof(IsBusy), false).DisposeWith(CompositeDisposable);

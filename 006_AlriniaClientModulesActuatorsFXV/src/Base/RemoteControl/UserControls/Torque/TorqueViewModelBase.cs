@@ -2,6 +2,7 @@ using System;
 using System.Reactive;
 using System.Reactive.Concurrency;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -106,14 +107,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
                 .Select(x => x.Faceplate.Torque.TrippingTorqueCloseMax)
                 .Switch()
                 .Select(x => x * TorqueOverflowFactor)
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TorqueCloseMax))
                 .DisposeWith(CompositeDisposable);
 
             _trippingTorqueClose = actuatorObs.GetSubject(".ctor")
                 .Select(x => x.Faceplate.Torque.TrippingTorqueClose)
                 .Switch()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TrippingTorqueClose))
                 .DisposeWith(CompositeDisposable);
 
@@ -121,28 +122,28 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
                 .Select(x => x.Faceplate.Torque.TrippingTorqueOpenMax)
                 .Switch()
                 .Select(x => x * TorqueOverflowFactor)
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TorqueOpenMax))
                 .DisposeWith(CompositeDisposable);
 
             _trippingTorqueOpen = actuatorObs.GetSubject(".ctor")
                 .Select(x => x.Faceplate.Torque.TrippingTorqueOpen)
                 .Switch()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TrippingTorqueOpen))
                 .DisposeWith(CompositeDisposable);
 
             _currentTorqueClose = actuatorObs.GetSubject(".ctor")
                 .Select(x => x.Faceplate.Torque.CurrentTorqueClose)
                 .Switch()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(CurrentTorqueClose))
                 .DisposeWith(CompositeDisposable);
 
             _currentTorqueOpen = actuatorObs.GetSubject(".ctor")
                 .Select(x => x.Faceplate.Torque.CurrentTorqueOpen)
                 .Switch()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(CurrentTorqueOpen))
                 .DisposeWith(CompositeDisposable);
 
@@ -163,13 +164,13 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
                         : tClose is > 0 && tOpen is <= 0 or null ? tClose :
                         tOpen is > 0 && tClose is <= 0 or null ? tOpen :
                         tOpen is > 0 && tClose is > 0 ? (decimal?) null : 0)
-                .ObserveOn(RxApp.MainThreadScheduler);
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             // A second ObserveOn on the main thread sits on a source that is already observed
             // there. The helper is tied to CompositeDisposable, but CurrentTorqueObservable itself
             // is exposed unsubscribed for other consumers.
             _currentTorque = CurrentTorqueObservable
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(CurrentTorque))
                 .DisposeWith(CompositeDisposable);
         }

@@ -1,0 +1,14 @@
+namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Common.Discovery
+{
+    /// <summary>
+    /// Name, address ("AA:BB:CC:DD:EE:FF") and description of the local Bluetooth adapter.
+    /// </summary>
+    public class AdapterInfo
+    {
+        public string Name { get; set; }
+
+        public string Address { get; set; }
+
+        public string Description { get; set; }
+    }
+}
