@@ -90,14 +90,14 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
 
         public ObservableCollection<LedSimulation> LedColorSimulations { get; }
 
-        public Alrinia.Common.General.Actuator.ProductType ProductType { get; }
+        public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType { get; }
 
         /// <summary>
         /// The same product types decide both lamps and display.
         /// </summary>
-        public bool ShowLeds => ProductType is Alrinia.Common.General.Actuator.ProductType.AC or Alrinia.Common.General.Actuator.ProductType.AC_PRO_DUO;
+        public bool ShowLeds => ProductType is Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC or Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC_PRO_DUO;
 
-        public bool HasDisplay => ProductType is Alrinia.Common.General.Actuator.ProductType.AC or Alrinia.Common.General.Actuator.ProductType.AC_PRO_DUO;
+        public bool HasDisplay => ProductType is Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC or Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC_PRO_DUO;
 
         public bool IsSimulationActive => _physicalDeviceViewModel.RenlanixService?.IsAnyGlobalSimulationActive == true;
 
@@ -218,7 +218,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
                 new TranslatableValueDisplayItem<BacklightMode>(BacklightMode.WhiteAndRed, new TranslatableString(SoftwareTexts.T_ActuatorSignalSimulation_WhiteAndRed))
             };
 
-            if (ProductType != Alrinia.Common.General.Actuator.ProductType.AC_PRO_DUO)
+            if (ProductType != Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC_PRO_DUO)
             {
                 // Index 3 places Red between White and WhiteAndRed. AC_PRO_DUO gets no Red-only
                 // option.
@@ -459,7 +459,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
             {
                 var ledConfiguration = DataObjectRawValueParser<LedConfiguration>.ConvertIntStringToEnum((await _physicalDeviceViewModel.RenlanixService.ReadDataObjectAsync(_prmLedConfiguration)).Value);
                 
-                if (ProductType == Alrinia.Common.General.Actuator.ProductType.AC)
+                if (ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC)
                 {
                     _ledParameters = new LedParametersP56();
 
@@ -473,7 +473,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
 
                     await LoadLedColors(colorLookupTables, CanConfigLedColors);
                 }
-                else if (ProductType == Alrinia.Common.General.Actuator.ProductType.AC_PRO_DUO)
+                else if (ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC_PRO_DUO)
                 {
                     // AC_PRO_DUO always offers colour configuration. The LED configuration only
                     // picks the parameter set and lookup tables.

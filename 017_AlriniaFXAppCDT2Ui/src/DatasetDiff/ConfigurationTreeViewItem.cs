@@ -1,6 +1,7 @@
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.TreeView;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
 {

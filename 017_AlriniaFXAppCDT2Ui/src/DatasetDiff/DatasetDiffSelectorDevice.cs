@@ -1,6 +1,7 @@
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Services.Device;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using System.Collections.Generic;
 
 namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
 {

@@ -10,6 +10,7 @@ using System.Windows.Threading;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
+using NotNullAttribute = Alrinia.Client.Modules.Utils.Common.Logic.Attributes.NotNullAttribute;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;

@@ -26,6 +26,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using DevExpress.Xpf.Charts;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 #endregion
 

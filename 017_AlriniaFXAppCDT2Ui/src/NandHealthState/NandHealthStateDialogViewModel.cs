@@ -4,6 +4,7 @@ using Alrinia.FX.App.Common.Ui.Window.Base;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.NandHealthState
 {

@@ -10,7 +10,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
     /// </summary>
     public class RemoteControlWindowViewModel : Common.Ui.Window.Base.BaseWindowViewModel
     {
-        public Alrinia.Common.General.Actuator.ProductType ProductType { get; }
+        public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType { get; }
 
         public string DeviceName { get; }
 
@@ -41,9 +41,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
                 RotationalSpeedViewModel = new RotationalSpeed.RotationalSpeedViewModel(physicalDeviceViewModel);
             }
 
-            if (physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.Ac2 ||
-                physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.Tigron ||
-                physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.Profox)
+            if (physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Ac2 ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Tigron ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Profox)
             {
                 TorqueViewModel = new Torque.TorqueViewModel(physicalDeviceViewModel);
             }

@@ -11,7 +11,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
     /// </summary>
     public class SetEndPositionsWindowViewModel : Common.Ui.Window.Base.BaseWindowViewModel
     {
-        public Alrinia.Common.General.Actuator.ProductType ProductType { get; }
+        public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType { get; }
 
         public string DeviceName { get; }
 
@@ -45,9 +45,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
 
             // Torque is only shown for these three product types. The end-position adjuster is
             // nested inside this check, so any other product type never gets one.
-            if (physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.Ac2 ||
-                physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.Tigron ||
-                physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.Profox)
+            if (physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Ac2 ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Tigron ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Profox)
             {
                 TorqueViewModel = new Torque.TorqueViewModel(physicalDeviceViewModel);
 
@@ -57,13 +57,13 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
                     // the default branch throws only if that check and these cases stop matching.
                     switch (ProductType)
                     {
-                        case Alrinia.Common.General.Actuator.ProductType.Ac2:
+                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Ac2:
                             AdjustEndPositionsViewModel = new AdjustEndPositions.AdjustEndPositionsAc2ViewModel(physicalDeviceViewModel, PositionViewModel, DriveCommandViewModel, TakeControlViewModel);
                             break;
-                        case Alrinia.Common.General.Actuator.ProductType.Tigron:
+                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Tigron:
                             AdjustEndPositionsViewModel = new AdjustEndPositions.AdjustEndPositionsTigronViewModel(physicalDeviceViewModel, PositionViewModel, DriveCommandViewModel, TakeControlViewModel);
                             break;
-                        case Alrinia.Common.General.Actuator.ProductType.Profox:
+                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Profox:
                             AdjustEndPositionsViewModel = new AdjustEndPositions.AdjustEndPositionsProfoxViewModel(physicalDeviceViewModel, PositionViewModel, DriveCommandViewModel, TakeControlViewModel);
                             break;
                         default:

@@ -42,7 +42,7 @@ using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Interface.Models.Lif
 using Alrinia.Common.Service.Renlanix.Services.Device.Interface;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Info;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;

@@ -163,8 +163,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
                 // create a translatable Item
                 retVal.Add(new TranslatableValueDisplayItem<FileTransferStatus>(item: status,
                                                                               translatableString: new TranslatableString(textId: textId.TxtId,
-                                                                                                                         type: Alrinia.Common.General.Text.TextType.Software,
-                                                                                                                         substituteTextType: Alrinia.Common.General.Text.AlternativeTextType.None),
+                                                                                                                         type: Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.Software,
+                                                                                                                         substituteTextType: Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType.None),
                                                                               subsetItem: null, subSetTranslatableString: null, canModify: false, useUiCulture: true));
             }
 

@@ -24,7 +24,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Folder;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer.SetFileName;
@@ -176,7 +176,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
             {
                 foreach (var cfgFile in cfgFiles)
                 {
-                    var embeddedVersion = new Alrinia.Common.General.Actuator.Renlanix.EmbeddedVersion(
+                    var embeddedVersion = new Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.EmbeddedVersion(
                         cfgFile.ConfigFileInfo.FirmwareVersion,
                         cfgFile.ConfigFileInfo.DataDefinitionVersion);
 

@@ -36,12 +36,12 @@ public class FirmwarePackageProxy : DisposableReactiveObject
 {
     #region Fields
 
-    private Alrinia.Common.General.Actuator.ProductType _productType;
+    private Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType _productType;
     private string _firmwareVersionString;
     private long? _sizeInBytes;
     private DateTime _timestamp;
     private FirmwarePackageStatus _firmwarePackageStatus;
-    private Alrinia.Common.General.Actuator.Renlanix.EmbeddedVersion _version;
+    private Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.EmbeddedVersion _version;
 
     #endregion
 
@@ -54,7 +54,7 @@ public class FirmwarePackageProxy : DisposableReactiveObject
         FullPackageBasePath = fullPackageBasePath;
     }
 
-    public Alrinia.Common.General.Actuator.ProductType ProductType
+    public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType
     {
         get
         {
@@ -164,7 +164,7 @@ public class FirmwarePackageProxy : DisposableReactiveObject
         }
     }
 
-    public Alrinia.Common.General.Actuator.Renlanix.EmbeddedVersion Version
+    public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.EmbeddedVersion Version
     {
         get { return _version; }
 

@@ -7,10 +7,11 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Base;
 using ReactiveUI;
 using System.Runtime.CompilerServices;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
 {

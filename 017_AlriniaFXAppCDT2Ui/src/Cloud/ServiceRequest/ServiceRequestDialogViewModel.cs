@@ -36,6 +36,7 @@ using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using ReactiveUI.Fody.Helpers;
+using Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service.Models;
 using AttachmentFile = Alrinia.Client.Modules.Utils.Common.Logic.Files.AttachmentFile;
 
 namespace Alrinia.FX.App.CDT2.Ui.Cloud.ServiceRequest;

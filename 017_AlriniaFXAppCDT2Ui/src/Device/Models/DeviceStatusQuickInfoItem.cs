@@ -1,5 +1,5 @@
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Models
 {

@@ -1,5 +1,7 @@
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums;
+using System;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Models
 {

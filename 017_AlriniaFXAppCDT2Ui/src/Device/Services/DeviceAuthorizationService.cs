@@ -17,7 +17,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
@@ -25,6 +25,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Device.Views;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 {

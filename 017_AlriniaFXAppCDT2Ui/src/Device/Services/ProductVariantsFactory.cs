@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 {

@@ -9,7 +9,7 @@ using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2;
@@ -22,6 +22,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 {
@@ -939,7 +940,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// Creates the device info service for a loaded data definition service.
         /// </summary>
         /// <param name="dataDefinitionService">The loaded data definition service of the device.</param>
-        public static RenlanixDeviceInfoService Create(DataDefinitionServiceRenlanix dataDefinitionService, global::Alrinia.Common.General.Actuator.Renlanix.EmbeddedVersion embeddedVersion = null)
+        public static RenlanixDeviceInfoService Create(DataDefinitionServiceRenlanix dataDefinitionService, global::Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.EmbeddedVersion embeddedVersion = null)
         {
             // Create is the only place that assigns DefinitionService, so every instance handed
             // out here shares the caller's definition service and later disposes it.

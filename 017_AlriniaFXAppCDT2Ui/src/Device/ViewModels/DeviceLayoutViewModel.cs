@@ -7,7 +7,7 @@ using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Settings;
@@ -37,6 +37,7 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {

@@ -41,7 +41,7 @@ using Alrinia.Client.Modules.Core.Common.Logic.ModelView;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Service.Renlanix.Services.DataObjectRecording.Device;
 using Alrinia.Common.Statistics.Events;

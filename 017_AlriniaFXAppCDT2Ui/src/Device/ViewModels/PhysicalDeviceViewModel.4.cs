@@ -16,7 +16,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services;
 using Alrinia.Common.Service.Renlanix.Services.Device;

@@ -260,7 +260,7 @@ public PhysicalDeviceViewModel(Alrinia.Common.Service.Renlanix.IO.Device device,
     ShowConfigFileTransferDialogCommand = new RelayCommand(ShowConfigFileTransferDialog, () => IsReady && RenlanixDeviceInfoService.IsClickerConfigFileTransferSupported);
     // Memory cleanup is offered only for the Clicker product type; no device feature flag is
     // checked.
-    DoMemoryCleanupCommand = new RelayCommand(DoMemoryCleanup, () => IsReady && ProductType == Alrinia.Common.General.Actuator.ProductType.Clicker);
+    DoMemoryCleanupCommand = new RelayCommand(DoMemoryCleanup, () => IsReady && ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Clicker);
     OpenProcessControllerDialogCmd = new RelayCommand(OpenProcessControllerDialog, () => IsReady && RenlanixDeviceInfoService.IsProcessControllerSupported);
     // Resetting operational and maintenance data needs Administration level, the highest level
     // checked here.

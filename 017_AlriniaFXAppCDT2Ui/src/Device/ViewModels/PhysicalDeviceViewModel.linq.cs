@@ -9,7 +9,7 @@ using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.CommandWpf;
 
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 
@@ -34,6 +34,7 @@ using Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer;
 using Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation;
 using Alrinia.FX.App.CDT2.Ui.FileSystemCheck;
 using Alrinia.FX.App.CDT2.Ui.NandHealthState;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 #endregion
 

@@ -11,7 +11,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using SciChart.Core.Extensions;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {

@@ -28,8 +28,9 @@ using Alrinia.FX.App.CDT2.Ui.Device.Views;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Info;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using MoreLinq;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {

@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.Common.Ui.Window.Base;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {

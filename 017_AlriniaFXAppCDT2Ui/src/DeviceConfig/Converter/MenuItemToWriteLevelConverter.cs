@@ -1,3 +1,7 @@
+using System;
+using System.Globalization;
+using System.Windows.Markup;
+using System.Windows.Data;
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Converter;
 
 /// <summary>

@@ -1,6 +1,10 @@
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.FX.App.CDT2.Ui.Common.Resources.Colors;
 using System.Windows.Media;
+using System;
+using System.Globalization;
+using System.Windows.Markup;
+using System.Windows.Data;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Converter;
 

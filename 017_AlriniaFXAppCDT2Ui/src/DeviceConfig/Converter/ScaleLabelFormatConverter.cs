@@ -1,5 +1,8 @@
 using System.Globalization;
 using System.Windows;
+using System;
+using System.Windows.Markup;
+using System.Windows.Data;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Converter;
 

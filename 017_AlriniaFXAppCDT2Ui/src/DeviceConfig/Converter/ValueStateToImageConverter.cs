@@ -3,6 +3,10 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Resources;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Theme;
 using MaterialDesignThemes.Wpf;
+using System;
+using System.Globalization;
+using System.Windows.Markup;
+using System.Windows.Data;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Converter;
 

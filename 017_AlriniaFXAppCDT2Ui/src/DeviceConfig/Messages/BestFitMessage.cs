@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.Messaging;
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;
 
 /// <summary>

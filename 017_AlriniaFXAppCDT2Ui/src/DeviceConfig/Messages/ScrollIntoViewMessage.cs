@@ -1,3 +1,5 @@
+using System.Windows.Controls;
+using GalaSoft.MvvmLight.Messaging;
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;
 
 /// <summary>

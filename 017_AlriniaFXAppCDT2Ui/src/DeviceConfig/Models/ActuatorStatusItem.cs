@@ -9,7 +9,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Handler;
 using Alrinia.Client.Modules.Utils.Common.Logic.TreeView;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus;
 using MoreLinq;

@@ -76,6 +76,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Xceed.Wpf.Toolkit;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 {

@@ -10,8 +10,8 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Common.General.Actuator.Renlanix;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Models;
 using Alrinia.FX.App.Common.Ui.Window.Base;
@@ -20,6 +20,7 @@ using System;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows;
+using DataObject = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.DataObject;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 {

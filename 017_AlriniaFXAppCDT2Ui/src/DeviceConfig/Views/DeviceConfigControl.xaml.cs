@@ -19,6 +19,7 @@ using DevExpress.Xpf.Grid.TreeList;
 using DevExpress.Xpf.Grid.TreeList.Native;
 using DevExpress.Xpf.Printing;
 using GalaSoft.MvvmLight.Messaging;
+using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;
 using MenuItem = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems.MenuItem;
 using Size = System.Windows.Size;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.ERP.Common.Logic.Model;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.FX.App.Common.DataService.Firmware;
 using GalaSoft.MvvmLight;

@@ -11,7 +11,8 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Services;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using System.Globalization;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.ERP.Helper;
 

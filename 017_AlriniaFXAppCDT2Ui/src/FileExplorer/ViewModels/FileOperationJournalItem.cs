@@ -5,6 +5,7 @@ using Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Base;
 using Alrinia.FX.App.CDT2.Ui.FileExplorer.Queue;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels;
 

@@ -22,7 +22,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.ViewModel;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.Common.Converter;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
@@ -31,6 +31,7 @@ using Alrinia.FX.App.Common.Ui.Window.Base;
 using DynamicData;
 using GalaSoft.MvvmLight.CommandWpf;
 using MoreLinq;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
 {

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Src.Client.Common;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using DynamicData;
 using DynamicData.Binding;
 

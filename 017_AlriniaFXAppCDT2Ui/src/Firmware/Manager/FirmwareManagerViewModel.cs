@@ -29,7 +29,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.General.Firmware;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Statistics.Enums;

@@ -36,7 +36,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.FX.App.Common.DataService.Firmware;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using Alrinia.FX.App.CDT2.Ui.Common.DockLayout;

@@ -25,7 +25,7 @@ using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.FX.App.CDT2.Ui.Journal;
@@ -550,7 +550,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             switch (FbusDevice.Fieldbus.FieldbusType)
             {
                 case FieldbusType.Profibus:
-                    if (ProductType == Alrinia.Common.General.Actuator.ProductType.MatrixDriveController 
+                    if (ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.MatrixDriveController 
                         && 
                         ParentViewModel.FieldbusSettings is ProfibusSettings profibusSettings)
                     {
@@ -563,7 +563,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 case FieldbusType.ModbusTcp:
                 case FieldbusType.ModbusRTU:
                     ModbusDeviceValues mbDevValues = FbusDevice.DeviceValues as ModbusDeviceValues;
-                    if ((ProductType == Alrinia.Common.General.Actuator.ProductType.MatrixDriveController) || 
+                    if ((ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.MatrixDriveController) || 
                             (mbDevValues?.IsModbusVariantAM ?? false))
                     {
                         if ((ParentViewModel.FieldbusSettings is ModbusRtuSettings modSet && modSet.AM0To100.Value == true) ||
@@ -928,8 +928,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             set { Set(ref _deviceName, value); }
         }
 
-        private Alrinia.Common.General.Actuator.ProductType _productType;
-        public Alrinia.Common.General.Actuator.ProductType ProductType
+        private Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType _productType;
+        public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType
         {
             get { return _productType; }
             set { Set(ref _productType, value);

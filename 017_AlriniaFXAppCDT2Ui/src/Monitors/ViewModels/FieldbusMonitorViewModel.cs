@@ -110,7 +110,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 id = AlternativeTextIds[id];
             }
 
-            var textValue = Alrinia.Client.Modules.Localization.Common.Logic.Service.LocalizationService.Instance.GetText(id, Alrinia.Common.General.Text.TextType.Soft);
+            var textValue = Alrinia.Client.Modules.Localization.Common.Logic.Service.LocalizationService.Instance.GetText(id, Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.Soft);
             if (!string.IsNullOrEmpty(textValue))
             {
                 if (textValue == "?")
@@ -1243,10 +1243,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             }
             else
             {
-                ddServ = new DataDefinitionServiceRenlanix(Alrinia.Common.General.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToProductType(Alrinia.Common.General.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToDeviceIdentType(identCode)), _userInfoManager);
+                ddServ = new DataDefinitionServiceRenlanix(Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToProductType(Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToDeviceIdentType(identCode)), _userInfoManager);
 
                 // Hier: MakroActuator = false (auch wenn am Gerät evtl. mehrere Versionen bereitstehen)
-                await ddServ.LoadFromStreamProviderAsync(new Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider.ResourceStreamProviderDataDefinition(Alrinia.Common.General.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToProductType(Alrinia.Common.General.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToDeviceIdentType(identCode))), dataDefinitionVersion, false);
+                await ddServ.LoadFromStreamProviderAsync(new Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider.ResourceStreamProviderDataDefinition(Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToProductType(Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.DeviceIdentTypeExtensions.MapToDeviceIdentType(identCode))), dataDefinitionVersion, false);
                 dataDefinitionVersion = ddServ.LoadedVersion;
 
                 version = $"{identCode}-{dataDefinitionVersion}";

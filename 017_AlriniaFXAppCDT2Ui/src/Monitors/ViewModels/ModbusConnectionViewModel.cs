@@ -5,6 +5,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.Service.Renlanix.IO.COM;
+using System.IO.Ports;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.Common.Service.Renlanix.IO.COM;
+using System.IO.Ports;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 {

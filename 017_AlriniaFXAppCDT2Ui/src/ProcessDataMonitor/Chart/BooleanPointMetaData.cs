@@ -1,4 +1,4 @@
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart

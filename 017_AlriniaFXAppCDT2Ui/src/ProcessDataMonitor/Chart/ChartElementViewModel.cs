@@ -35,6 +35,7 @@ using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Charting.ViewportManagers;
 using SciChart.Core.Framework;
 using SciChart.Data.Model;
+using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
 {

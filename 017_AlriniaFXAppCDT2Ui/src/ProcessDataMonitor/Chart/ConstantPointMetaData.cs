@@ -8,7 +8,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Common.DataDefinition.Renlanix;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls;

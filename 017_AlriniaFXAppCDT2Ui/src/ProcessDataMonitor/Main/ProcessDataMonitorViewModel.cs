@@ -53,6 +53,7 @@ using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;

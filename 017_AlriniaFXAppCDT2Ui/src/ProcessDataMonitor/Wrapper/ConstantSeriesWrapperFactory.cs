@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;

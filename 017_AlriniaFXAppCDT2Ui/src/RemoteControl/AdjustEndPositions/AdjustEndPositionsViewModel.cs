@@ -24,6 +24,8 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
 using System.Windows;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.Models;
 using DataObjectHelper = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.DataObjectHelper;
 using ParameterId = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId;
 

@@ -23,6 +23,7 @@ using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using ReactiveUI;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand
 {

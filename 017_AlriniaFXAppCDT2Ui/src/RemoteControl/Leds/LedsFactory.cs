@@ -6,7 +6,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
     using System.Windows.Media;
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
     using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-    using Alrinia.Common.General.Text;
+    using Alrinia.Client.Modules.Utils.Common.Logic.Text;
     using CDT2.Ui.RemoteControl.Helper;
 
     /// <summary>

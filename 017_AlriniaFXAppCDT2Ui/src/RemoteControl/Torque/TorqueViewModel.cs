@@ -91,7 +91,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
             // NPosIoPro devices read calmed values, and high-resolution ones where the device
             // reports support. Other devices fall back to raw values when calmed process data is
             // not supported.
-            if (_physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.NPosIoPro)
+            if (_physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.NPosIoPro)
             {
                 if (_physicalDeviceViewModel.RenlanixDeviceInfoService.IsProfoxHighResolutionTorqueDataObjectsSupported)
                 {
@@ -449,7 +449,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
 
             // This follows the same product test as the branch above. It sets one decimal place
             // instead of none in the display text.
-            IsHighPrecisionTorqueSupported = physicalDeviceViewModel.ProductType == Alrinia.Common.General.Actuator.ProductType.NPosIoPro;
+            IsHighPrecisionTorqueSupported = physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.NPosIoPro;
 
             // The display string is rebuilt from the unit, the current value and the percent. The
             // subscription is disposed with the view model.

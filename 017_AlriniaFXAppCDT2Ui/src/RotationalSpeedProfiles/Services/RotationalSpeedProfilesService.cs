@@ -14,7 +14,7 @@ using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Models;
 using MoreLinq;

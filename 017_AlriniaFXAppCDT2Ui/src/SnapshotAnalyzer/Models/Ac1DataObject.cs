@@ -1,4 +1,5 @@
 using GalaSoft.MvvmLight;
+using System.Windows;
 
 namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.Models
 {

@@ -1,9 +1,10 @@
 using System;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using GalaSoft.MvvmLight;
+using System.Windows;
 
 namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.Models
 {

@@ -37,8 +37,8 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
@@ -62,6 +62,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using GalaSoft.MvvmLight.CommandWpf;
 using MaterialDesignThemes.Wpf;
 using Microsoft.Win32;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using IDataObject = Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.Models.IDataObject;
 
 namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels

@@ -3,7 +3,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Common.DataDefinition.Base;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

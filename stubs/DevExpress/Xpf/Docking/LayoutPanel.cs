@@ -116,5 +116,15 @@ namespace DevExpress.Xpf.Docking
         {
             DefaultStyleKeyProperty.OverrideMetadata(typeof(DocumentPanel), new FrameworkPropertyMetadata(typeof(DocumentPanel)));
         }
+
+        public static readonly DependencyProperty CaptionTemplateProperty =
+            DependencyProperty.Register(nameof(CaptionTemplate), typeof(DataTemplate), typeof(DocumentPanel), new PropertyMetadata(null));
+
+        /// <summary>The template that shows the Caption in the document's tab.</summary>
+        public DataTemplate CaptionTemplate
+        {
+            get => (DataTemplate)GetValue(CaptionTemplateProperty);
+            set => SetValue(CaptionTemplateProperty, value);
+        }
     }
 }

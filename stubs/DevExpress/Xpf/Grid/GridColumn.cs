@@ -101,7 +101,7 @@ namespace DevExpress.Xpf.Grid
     }
 
     /// <summary>A column showing the row data's FieldName (a property path).</summary>
-    public class GridColumn : BaseColumn
+    public partial class GridColumn : BaseColumn
     {
         public static readonly DependencyProperty FieldNameProperty =
             DependencyProperty.Register(nameof(FieldName), typeof(string), typeof(GridColumn),

@@ -9,7 +9,7 @@ using DevExpress.Data.Filtering;
 
 namespace DevExpress.Xpf.Grid
 {
-    public class GridControl : Decorator
+    public partial class GridControl : Decorator
     {
         public static readonly DependencyProperty ItemsSourceProperty =
             DependencyProperty.Register(nameof(ItemsSource), typeof(IEnumerable), typeof(GridControl),

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace DevExpress.Xpf.Grid
 {
     /// <summary>A view of a GridControl: the table that shows its rows.</summary>
-    public abstract class DataViewBase : DataGrid
+    public abstract partial class DataViewBase : DataGrid
     {
         protected DataViewBase()
         {
@@ -19,12 +19,12 @@ namespace DevExpress.Xpf.Grid
     }
 
     /// <summary>A flat table of rows.</summary>
-    public class TableView : DataViewBase
+    public partial class TableView : DataViewBase
     {
     }
 
     /// <summary>A table of rows with parent/child nodes.</summary>
-    public class TreeListView : DataViewBase
+    public partial class TreeListView : DataViewBase
     {
     }
 }

@@ -7,6 +7,7 @@ using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus;
 

@@ -7,6 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
+using Alrinia.FX.App.Common.Ui.UserControls.EditableTextBlock;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views.Helper
 {

@@ -10,7 +10,7 @@ using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.LifeCycle;
 using Alrinia.Client.Modules.ViewTemplates.FX.View;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor;
 using GalaSoft.MvvmLight.CommandWpf;

@@ -6,7 +6,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataAccess;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using GalaSoft.MvvmLight.CommandWpf;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels

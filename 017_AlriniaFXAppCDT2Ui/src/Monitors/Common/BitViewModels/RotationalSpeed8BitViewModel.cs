@@ -9,7 +9,7 @@ using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataAccess;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helpers;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
 {

@@ -2,7 +2,7 @@ using System;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using GalaSoft.MvvmLight.CommandWpf;
 

@@ -1,6 +1,6 @@
 using System;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 

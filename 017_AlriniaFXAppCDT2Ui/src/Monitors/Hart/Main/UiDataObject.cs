@@ -9,7 +9,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.BitString;
@@ -18,6 +18,8 @@ using Alrinia.FX.App.Common.WPF.Ui.UserControls.Decimal;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.Enumeration;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.Float;
 using GalaSoft.MvvmLight;
+using DataType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataType;
+using CommonDataType = Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType;
 
 #endregion
 
@@ -45,16 +47,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             // None and BitString both get a UInteger32 editor, so DataType never holds BitString
             // here and the bit-string branches below only run if another type counts as a bit
             // string for DataTypeHelper.
-            DataType = _dataElement.DataType == DataType.None || _dataElement.DataType == DataType.BitString
-                ? DataType.UInteger32
+            DataType = _dataElement.DataType == DataType.Invalid || _dataElement.DataType.IsBitStringDataType()
+                ? DataType.U32
                 : _dataElement.DataType;
             // Both editors are built from InternalDataType, so it has to be set before either
             // factory call.
             InternalDataType = DataType;
-            ReadViewModel = DataObjectUserControlFactory.GetViewModel(InternalDataType);
+            ReadViewModel = DataObjectUserControlFactory.GetViewModel((CommonDataType)InternalDataType);
             // Only the read editor is locked; the write editor stays editable.
             ReadViewModel.IsReadOnly = true;
-            WriteViewModel = DataObjectUserControlFactory.GetViewModel(InternalDataType);
+            WriteViewModel = DataObjectUserControlFactory.GetViewModel((CommonDataType)InternalDataType);
 
             // Scaled values are assumed to get a DecimalViewModel from the factory; any other
             // editor type makes the casts below throw.
@@ -140,7 +142,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
         }
 
 
-        public string DataTypeString => DataTypeConverter.DataTypeExtensionsRepository.GetExtension(DataType)
+        public string DataTypeString => DataTypeConverter.DataTypeExtensionsRepository.GetExtension((CommonDataType)DataType)
             .Description;
 
         public string? Unit => (_dataElement.ValueAbstract as DataObjectValueScaled)?.UnitString;

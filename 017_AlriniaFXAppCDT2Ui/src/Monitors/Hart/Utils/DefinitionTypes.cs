@@ -18,6 +18,7 @@ using Alrinia.Common.DataDefinition.Renlanix;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
+using Alrinia.FX.App.Common.CS2.Core.HART;
 
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
@@ -445,7 +446,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
             // If the object or the repository is missing, the object is left exactly as it is.
             if (dataObject == null || backend?.DataObjectRepositoryRenlanix == null)
                 return;
-            dataObject.Description = LocalizationService.Instance.GetDataObjectText(dataObject.ObjectId, Alrinia.Common.General.Text.TextType.Name, Alrinia.Common.General.Text.AlternativeTextType.None, dataObject.Description);
+            dataObject.Description = LocalizationService.Instance.GetDataObjectText(dataObject.ObjectId, Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.Name, Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType.None, dataObject.Description);
             DataObjectRenlanix targetDataObject = null;
             if (string.IsNullOrEmpty(dataObject.ObjectId))
                 return;

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using GalaSoft.MvvmLight;
 using Alrinia.Automation.Sima2.Fieldbus;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
+using Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Modbus;
 
 namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
 {

@@ -1,6 +1,7 @@
 using System;
 using Alrinia.Automation.Sima2.Fieldbus;
 using GalaSoft.MvvmLight;
+using Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Modbus;
 
 namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
 {

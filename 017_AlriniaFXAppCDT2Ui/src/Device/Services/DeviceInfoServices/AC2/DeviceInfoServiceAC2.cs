@@ -2,7 +2,8 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Services;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using System.Collections.Generic;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
 {

@@ -1,4 +1,4 @@
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
 {

@@ -1,0 +1,51 @@
+// Stand-in for DevExpress.Xpf.Ribbon: ribbon page categories, pages and page groups (items controls of bar items).
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Ribbon
+{
+    /// <summary>A captioned items control: the common part of categories, pages and groups.</summary>
+    public abstract class RibbonCaptionedItemsControl : ItemsControl
+    {
+        public static readonly DependencyProperty CaptionProperty =
+            DependencyProperty.Register(nameof(Caption), typeof(object), typeof(RibbonCaptionedItemsControl), new PropertyMetadata(null));
+
+        public object Caption
+        {
+            get => GetValue(CaptionProperty);
+            set => SetValue(CaptionProperty, value);
+        }
+    }
+
+    /// <summary>A category of ribbon pages (contextual tabs).</summary>
+    public class RibbonPageCategory : RibbonCaptionedItemsControl
+    {
+    }
+
+    /// <summary>The category holding the ribbon's always-shown pages.</summary>
+    public class RibbonDefaultPageCategory : RibbonPageCategory
+    {
+    }
+
+    /// <summary>One tab of the ribbon, holding page groups.</summary>
+    public class RibbonPage : RibbonCaptionedItemsControl
+    {
+        static RibbonPage()
+        {
+            var panel = new FrameworkElementFactory(typeof(StackPanel));
+            panel.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            ItemsPanelProperty.OverrideMetadata(typeof(RibbonPage), new FrameworkPropertyMetadata(new ItemsPanelTemplate(panel)));
+        }
+    }
+
+    /// <summary>A captioned group of bar items within a page.</summary>
+    public class RibbonPageGroup : RibbonCaptionedItemsControl
+    {
+        static RibbonPageGroup()
+        {
+            var panel = new FrameworkElementFactory(typeof(StackPanel));
+            panel.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            ItemsPanelProperty.OverrideMetadata(typeof(RibbonPageGroup), new FrameworkPropertyMetadata(new ItemsPanelTemplate(panel)));
+        }
+    }
+}
