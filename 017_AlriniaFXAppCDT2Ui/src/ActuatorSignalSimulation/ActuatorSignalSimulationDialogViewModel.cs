@@ -9,8 +9,6 @@ using System.Windows.Input;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Interfaces;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Properties;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;

@@ -36,6 +36,7 @@ using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using ReactiveUI.Fody.Helpers;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using DataObjectType = Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType;
 
 namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor

@@ -1,4 +1,3 @@
-using Alrinia.Client.Modules.Communication.Common.Logic.Base.Services.Device;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using System.Collections.Generic;

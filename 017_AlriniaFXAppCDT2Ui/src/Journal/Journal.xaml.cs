@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Handler;
-using Alrinia.Client.Modules.Utils.FX.Logic.DateTime;
 using Alrinia.FX.App.CDT2.Ui.Common.DockLayout;
 using DevExpress.Data.Filtering;
 using GalaSoft.MvvmLight;

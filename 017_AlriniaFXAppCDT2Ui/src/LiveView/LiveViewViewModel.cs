@@ -15,13 +15,11 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.Extensions;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.FX.App.CDT2.Ui.Common.Converter;
 using Alrinia.FX.App.CDT2.Ui.Common.RecentFiles;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
@@ -35,6 +33,7 @@ using SciChart.Charting.Visuals.Annotations;
 using SciChart.Charting.Visuals.PointMarkers;
 using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Data.Model;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Logger = Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor.Logger;
 
 namespace Alrinia.FX.App.CDT2.Ui.LiveView

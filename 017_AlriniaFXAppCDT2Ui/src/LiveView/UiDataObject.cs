@@ -10,7 +10,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using GalaSoft.MvvmLight;
 

@@ -8,7 +8,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
     /// Plain remote control window. It builds the same child view models as the end-position
     /// window, without the end-position adjuster.
     /// </summary>
-    public class RemoteControlWindowViewModel : Common.Ui.Window.Base.BaseWindowViewModel
+    public class RemoteControlWindowViewModel : Alrinia.FX.App.Common.Ui.Window.Base.BaseWindowViewModel
     {
         public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType { get; }
 

@@ -9,7 +9,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
     /// view models as the plain remote control window, plus an end-position adjuster where the
     /// product type and device allow it.
     /// </summary>
-    public class SetEndPositionsWindowViewModel : Common.Ui.Window.Base.BaseWindowViewModel
+    public class SetEndPositionsWindowViewModel : Alrinia.FX.App.Common.Ui.Window.Base.BaseWindowViewModel
     {
         public Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType ProductType { get; }
 

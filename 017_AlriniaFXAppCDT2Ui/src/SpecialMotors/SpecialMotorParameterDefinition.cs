@@ -4,7 +4,7 @@ using GalaSoft.MvvmLight;
 
 using System;
 
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 
 namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors

@@ -1,10 +1,7 @@
 using Alrinia.Client.Modules.Cloud.Common.Logic.User.Enums;
 using Alrinia.Client.Modules.Cloud.Common.Logic.User.Models;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
-using Alrinia.Client.Modules.Fieldbus.FX.View.Views.FieldbusViews;
 using Alrinia.FX.App.CDT2.Ui.Account.Models;
-using Alrinia.FX.App.CDT2.Ui.Account.View.Dialogs;
-using Alrinia.FX.App.CDT2.Ui.Common.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,4 @@
-using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink.Extensions;
 using Alrinia.Client.Modules.Cloud.Common.Logic.User.Models;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.WpfControls;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;

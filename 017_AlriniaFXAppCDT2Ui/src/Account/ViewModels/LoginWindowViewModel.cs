@@ -1,9 +1,7 @@
-using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink.Extensions;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.FX.App.CDT2.Ui.Account.Models;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.CDT2.Ui.Account.Views;
-using Alrinia.FX.App.CDT2.Ui.Common.Enums;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;

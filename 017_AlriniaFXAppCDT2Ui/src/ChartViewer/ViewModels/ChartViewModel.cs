@@ -13,7 +13,6 @@ using SciChart.Charting.Visuals.Annotations;
 using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Data.Model;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Models;
-using Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Helpers;
 using Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Models;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;

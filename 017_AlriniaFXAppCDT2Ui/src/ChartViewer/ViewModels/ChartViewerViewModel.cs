@@ -11,7 +11,6 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Printing;
 using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Models;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Settings;
-using Alrinia.FX.App.CDT2.Ui.ChartViewer.Views;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.Common.Ui;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Export;

@@ -1,8 +1,6 @@
-using Alrinia.Client.Modules.Localization.Common.Logic.Localization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alrinia.Client.Modules.Localization.Common.Logic.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;

@@ -14,8 +14,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;
-using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink.Extensions;
 using Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service;
 using Alrinia.Client.Modules.ERP.Common.Logic;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;

@@ -1,5 +1,6 @@
 using Alrinia.FX.App.CDT2.Ui.Common.Helper;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 namespace Alrinia.FX.App.CDT2.Ui.Common.Helper
 {
     /// <summary>

@@ -12,7 +12,6 @@ using System.Windows.Markup;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
-using Alrinia.FX.App.Common.WPF.Controls.Dialogs;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Services

@@ -8,7 +8,6 @@ using System.Windows;
 using System.Windows.Media.Imaging;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
-using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 

@@ -6,7 +6,7 @@ using System.Windows.Input;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Journal;
 using DevExpress.Xpf.Ribbon;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;

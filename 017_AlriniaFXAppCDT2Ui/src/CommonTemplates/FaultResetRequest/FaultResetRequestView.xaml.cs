@@ -1,4 +1,3 @@
-using Alrinia.FX.App.CDT.Settings.Connection.View;
 using GalaSoft.MvvmLight.Messaging;
 using System;
 

@@ -1,5 +1,3 @@
-using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Extensions;
-using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Factories;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;

@@ -1,6 +1,5 @@
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware;
 using Alrinia.Client.Modules.Cloud.Common.Logic.User;
-using Alrinia.Client.Modules.Fieldbus.FX.View.ViewModels.Fieldbus;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Statistics.Common.Logic;

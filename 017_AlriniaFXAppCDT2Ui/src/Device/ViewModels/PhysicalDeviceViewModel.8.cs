@@ -7,33 +7,19 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
-using Alrinia.Client.Local.Common.Logic.Settings.Device;
-using Alrinia.Client.Modules.FieldbusEnum;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Client.Modules.Logger.Common.Export;
 using Alrinia.Client.Modules.Logger.Common.Logic;
-using Alrinia.Client.Modules.Statistics.Common.Export;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
-using Alrinia.Client.Modules.Utils.Common.Export;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
-using Alrinia.Client.Modules.Utils.Common.Logic.Windows;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.StaticControls;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
-using Alrinia.Common.Cloud.Coralink.DataService.Firmware.WpfCommon.Export.Enums;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.Service.Renlanix.Protocol.Entities.DeviceValues;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.FX.App.CDT2.Ui.Common.CloudIntegration.DataService.Firmware;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
-using Alrinia.FX.App.CDT2.Ui.Device.Views.Dialogs;
 using Alrinia.FX.App.Common.CS2.Core;
-using Alrinia.FX.App.Common.CS2.Core.Data;
-using Alrinia.FX.App.Common.CS2.Core.Data.Device;
 using Alrinia.FX.App.Common.CS2.Core.Modbus;
 using Alrinia.FX.App.Common.CS2.Core.Service;
-using Alrinia.FX.App.Common.CS2.Core.Service.Authorization;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {

@@ -5,19 +5,16 @@ using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Common.Service.Renlanix;
-using Alrinia.Common.Service.Renlanix.IO.TransferRate;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer;
 using Alrinia.FX.App.CDT2.Ui.Common.RecentFiles;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
-using Alrinia.FX.App.CDT2.Ui.Common.Ui.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.Views;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
-using Alrinia.FX.App.CDT2.Ui.Uploader.IO;
 using GalaSoft.MvvmLight.CommandWpf;
 using ReactiveUI.Fody.Helpers;
 using System;
@@ -34,14 +31,8 @@ using System.Windows.Input;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.FX.App.CDT2.Ui.Account.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.Common.Protocols.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
-using Alrinia.FX.App.CDT2.Ui.DeviceHistory.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.ERP.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.ServiceRequest.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.Simulation.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.TorquePivotPoints.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.UserBFastWifi.ViewModels;
 
 #endregion
 

@@ -6,7 +6,6 @@ using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Docking.VisualElements;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Views
 {

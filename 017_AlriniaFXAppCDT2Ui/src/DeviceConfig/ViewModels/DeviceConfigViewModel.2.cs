@@ -20,13 +20,10 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
     using Alrinia.FX.App.CDT2.Ui.Common.Services;
     using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
     using Alrinia.FX.App.CDT2.Ui.ConsistencyCheck.ViewModels;
-    using Alrinia.FX.App.CDT2.Ui.Device.Entities;
     using Alrinia.FX.App.CDT2.Ui.Device.Services;
     using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
     using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Models;
     using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views;
-    using Alrinia.FX.App.CDT2.Ui.Journal.Entities;
-    using Alrinia.FX.App.CDT2.Ui.LogViewer.Views;
     using Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels;
     using Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Views;
     using Alrinia.FX.App.Common.Ui.Settings;

@@ -14,8 +14,6 @@ using System.Windows.Threading;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Structs;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Structs.EphPCC;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
@@ -26,29 +24,20 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.DataDefinition.Base.FieldbusInterface;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.FileParser;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
-using Alrinia.FX.App.Common.CS2.Core.Device;
 using Alrinia.FX.App.Common.DataService.Firmware;
 using Alrinia.FX.App.CDT2.Ui.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Helper;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Models;
-using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Models.MenuItemViewModel;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views;
-using Alrinia.FX.App.CDT2.Ui.ProfiNetDeviceSettings;
-using Alrinia.FX.App.CDT2.Ui.Service;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
-using Alrinia.Common.Statistics.Support;
-using Alrinia.Client.Modules.Core.Common.Logic.Helper;
-using Alrinia.Client.Modules.ViewTemplates.FX.View.ViewModels.DataBinding.Model.Models;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 {

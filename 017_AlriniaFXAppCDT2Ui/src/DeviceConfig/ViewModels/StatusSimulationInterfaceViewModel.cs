@@ -13,7 +13,6 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
-using Alrinia.FX.App.CDT2.Ui.Device.ViewModelCollections;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 
 #endregion

@@ -16,7 +16,6 @@ using Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.MaintenanceInfo;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Grid.TreeList;
-using DevExpress.Xpf.Grid.TreeList.Native;
 using DevExpress.Xpf.Printing;
 using GalaSoft.MvvmLight.Messaging;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Dto;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;

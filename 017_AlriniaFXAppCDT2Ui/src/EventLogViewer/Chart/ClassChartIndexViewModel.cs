@@ -13,7 +13,6 @@ using SciChart.Charting.Common.Extensions;
 using SciChart.Core.Extensions;
 using GalaSoft.MvvmLight.Messaging;
 
-using Alrinia.FX.App.CDT2.Ui.EventLogViewer.Legend;
 
 namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
 {

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Events;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Interface;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.FX.App.CDT2.Ui.EventLogViewer.Main;

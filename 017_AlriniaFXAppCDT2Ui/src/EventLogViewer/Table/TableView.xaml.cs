@@ -17,10 +17,8 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Printing;
 using Alrinia.FX.App.CDT2.Ui;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Native;
-using DevExpress.Xpf.Editors.Filtering;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Printing;
-using DevExpress.XtraPrinting;
 using SciChart.Core.Extensions;
 
 namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Table

@@ -13,7 +13,6 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Base;
 using Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Local;
 using GalaSoft.MvvmLight.CommandWpf;
-using Syroot.Windows.IO;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels;
 

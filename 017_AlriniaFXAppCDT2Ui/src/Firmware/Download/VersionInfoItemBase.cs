@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Serialization;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware;
-using Alrinia.Client.Modules.AssetManagement.Common.Logic.Src.Client.Common;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using DynamicData;

@@ -16,7 +16,6 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart.LabelProvider;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart.SeriesOverview;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart.ValueRange;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;

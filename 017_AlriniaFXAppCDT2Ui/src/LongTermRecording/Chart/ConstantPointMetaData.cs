@@ -7,7 +7,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Common.DataDefinition.Renlanix;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls;
 

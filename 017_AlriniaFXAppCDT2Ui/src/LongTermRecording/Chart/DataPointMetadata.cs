@@ -2,7 +2,7 @@ using System;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;

@@ -3,7 +3,7 @@ using System.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart

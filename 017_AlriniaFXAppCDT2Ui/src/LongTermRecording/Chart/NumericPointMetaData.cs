@@ -1,5 +1,5 @@
 using System.Globalization;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart

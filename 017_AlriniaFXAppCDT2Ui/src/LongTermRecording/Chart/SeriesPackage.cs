@@ -4,7 +4,7 @@ using SciChart.Charting.Visuals.RenderableSeries;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using SciChart.Charting.ChartModifiers;
 using SciChart.Charting.Model.DataSeries;
 using System.Windows;

@@ -6,7 +6,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using GalaSoft.MvvmLight;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration;

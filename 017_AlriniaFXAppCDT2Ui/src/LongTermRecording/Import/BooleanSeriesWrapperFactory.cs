@@ -6,11 +6,12 @@ using System.Windows.Media;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Common.General.Actuator;
-using Alrinia.Common.General.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main;
 using SciChart.Charting.Model.DataSeries;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import
 {

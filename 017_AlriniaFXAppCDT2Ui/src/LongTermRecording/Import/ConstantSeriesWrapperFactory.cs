@@ -10,6 +10,7 @@ using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main;
 using SciChart.Charting.Model.DataSeries;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import
 {

@@ -1,23 +1,15 @@
-using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;
 using Alrinia.Client.Modules.Cloud.Common.Logic.User;
 using Alrinia.Client.Modules.Core.Common.Logic.Excel.Excel;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Service;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Licensing;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.ProductVariant;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.ProductVariant.Utils;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
-using Alrinia.Client.Modules.Utils.Common.Logic.DeepCopy;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
-using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Configuration;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
@@ -41,7 +33,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Xceed.Wpf.Toolkit;
-using Xceed.Wpf.Toolkit.Core;
 
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import

@@ -38,7 +38,6 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
-using Alrinia.FX.App.CDT2.Ui.Common.Views.Utils;
 using Alrinia.FX.App.CDT2.Ui.Journal;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Common;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels;

@@ -21,7 +21,6 @@ using DragEventArgs = System.Windows.DragEventArgs;
 using DataFormats = System.Windows.DataFormats;
 using WindowLayoutManager = Alrinia.FX.App.Common.Ui.Window.Layout.WindowLayoutManager;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
-using DevExpress.Xpf.AutomationPeers;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Views
 {

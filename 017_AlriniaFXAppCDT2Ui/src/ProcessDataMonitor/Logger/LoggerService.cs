@@ -7,7 +7,6 @@ using System.Timers;
 using System.Windows.Threading;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
-using Alrinia.Client.Modules.Utils.FX.Logic.DateTime;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;

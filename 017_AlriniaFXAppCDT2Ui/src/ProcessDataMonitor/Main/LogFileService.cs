@@ -10,7 +10,6 @@ using System.Timers;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
-using Alrinia.Client.Modules.Utils.FX.Logic.DateTime;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Timer = System.Timers.Timer;

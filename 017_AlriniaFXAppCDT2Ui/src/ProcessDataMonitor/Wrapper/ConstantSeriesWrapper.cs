@@ -4,7 +4,6 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;
-using DevExpress.Data.Extensions;
 using SciChart.Charting.Model.DataSeries;
 
 

@@ -12,9 +12,9 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 {
     public class DoubleSeriesWrapper : SeriesWrapper
     {
-        private readonly Common.General.Text.AlternativeTextType _alternativeTextType;
+        private readonly Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType _alternativeTextType;
 
-        public DoubleSeriesWrapper(UiDataObject dataObject, Common.General.Text.AlternativeTextType alternativeTextType)
+        public DoubleSeriesWrapper(UiDataObject dataObject, Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType alternativeTextType)
             : base(dataObject)
         {
             _alternativeTextType = alternativeTextType;

@@ -14,7 +14,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 {
     public class DoubleSeriesWrapperFactory
     {
-        public static SeriesWrapper Create(UiDataObject dataObject, Common.General.Text.AlternativeTextType alternativeTextType, DateTime minDateTime, DateTime maxDateTime)
+        public static SeriesWrapper Create(UiDataObject dataObject, Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType alternativeTextType, DateTime minDateTime, DateTime maxDateTime)
         {
             var uiSeries = new DoubleSeriesWrapper(dataObject, alternativeTextType)
             {

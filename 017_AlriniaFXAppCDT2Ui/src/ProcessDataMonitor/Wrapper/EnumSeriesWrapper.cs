@@ -11,9 +11,9 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 {
     public class EnumSeriesWrapper : SeriesWrapper
     {
-        private readonly Common.General.Text.AlternativeTextType _alternativeTextType;
+        private readonly Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType _alternativeTextType;
 
-        public EnumSeriesWrapper(UiDataObject dataObject, Common.General.Text.AlternativeTextType alternativeTextType)
+        public EnumSeriesWrapper(UiDataObject dataObject, Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType alternativeTextType)
             : base(dataObject)
         {
             _alternativeTextType = alternativeTextType;

@@ -10,7 +10,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
         /// Builds the wrapper for the plot type. Updates on the data object are suspended while the
         /// series is filled from DataPoints.
         /// </summary>
-        public static SeriesWrapper Create(UiDataObject dataObject, Common.General.Text.AlternativeTextType alternativeTextType, DateTime minDateTime, DateTime maxDateTime)
+        public static SeriesWrapper Create(UiDataObject dataObject, Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType alternativeTextType, DateTime minDateTime, DateTime maxDateTime)
         {
             dataObject.Suspend();
 

@@ -4,7 +4,6 @@ using Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Position;
-using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Linq;

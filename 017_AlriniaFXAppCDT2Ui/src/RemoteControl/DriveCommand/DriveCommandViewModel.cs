@@ -21,7 +21,6 @@ using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
-using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using ReactiveUI;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 

@@ -3,7 +3,6 @@ using System.Reactive.Concurrency;
 using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Attributes;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Enums;

@@ -1,7 +1,6 @@
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Enums;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Models;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.BaseDataObjects;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Models;
 using Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Services;
@@ -20,7 +19,6 @@ using System.Windows.Media;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
-using Alrinia.FX.App.Common.General.Utilities.Library;
 using Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Views;
 using SciChart.Data.Model.DoubleValues;
 

@@ -7,7 +7,6 @@ using System.Windows;
 
 
 using Alrinia.FX.App.CDT2.Ui.SpecialMotors.View.Ribbon;
-using Alrinia.FX.App.CDT2.Ui.View;
 
 namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.View
 {

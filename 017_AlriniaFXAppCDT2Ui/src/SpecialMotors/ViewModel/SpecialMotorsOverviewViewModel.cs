@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Deployment.Application;
 using System.IO;
 using System.Linq;
 using System.Reactive.Disposables.Fluent;
@@ -17,7 +16,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
-using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
@@ -27,7 +25,6 @@ using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
-using Alrinia.FX.App.Common.DataService.Firmware.SpecialMotors;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;

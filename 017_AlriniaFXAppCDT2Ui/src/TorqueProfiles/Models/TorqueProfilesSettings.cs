@@ -1,7 +1,6 @@
 #region Using directives
 
 using System.Linq;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Settings;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;

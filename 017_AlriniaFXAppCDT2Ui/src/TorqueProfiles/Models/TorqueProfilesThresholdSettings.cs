@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Attributes;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Settings;
 using GalaSoft.MvvmLight;
 

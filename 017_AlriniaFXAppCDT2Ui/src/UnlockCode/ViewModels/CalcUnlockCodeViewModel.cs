@@ -14,8 +14,6 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
-using Alrinia.FX.App.CDT2.Ui.UnlockCode.Models;
-using Alrinia.FX.App.CDT2.Ui.UnlockCode.Services;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using MoreLinq;

@@ -20,8 +20,6 @@ using Alrinia.FX.App.CDT2.Ui.Cloud.ServiceRequest;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
-using Alrinia.FX.App.CDT2.Ui.UnlockCode.Models;
-using Alrinia.FX.App.CDT2.Ui.UnlockCode.Services;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using System.Linq;

@@ -11,7 +11,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
-using Alrinia.Client.Modules.Utils.Common.Logic.Values.Interfaces;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.Models;
 using ReactiveUI;

@@ -1,4 +1,3 @@
-using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink.Extensions;
 using Alrinia.Common.Cloud.Provider.Results;
 
 namespace Alrinia.FX.App.CDT2.Ui.Cloud.Manager.ViewModels;

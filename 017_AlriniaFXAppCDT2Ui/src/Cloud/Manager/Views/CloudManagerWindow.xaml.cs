@@ -1,5 +1,4 @@
 using System.Windows;
-using Alrinia.Client.Modules.Core.Common.Logic.Image;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.FX.App.CDT2.Ui.Cloud.Manager.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;

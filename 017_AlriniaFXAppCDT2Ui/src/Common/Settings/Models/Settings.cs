@@ -9,6 +9,7 @@ using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.Common.Ui.Window.Layout;
 using GalaSoft.MvvmLight;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Settings.Models
 {

@@ -10,7 +10,6 @@ using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Info;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
-using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
@@ -26,6 +25,7 @@ using Alrinia.FX.App.Common.Ui.Settings;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.ApplicationError;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Service.Renlanix.IO;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Settings.ViewModels
 {

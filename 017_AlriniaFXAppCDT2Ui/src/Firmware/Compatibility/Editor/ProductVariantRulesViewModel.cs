@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using Alrinia.Common.DataDefinition.Base.Enums.UserManagement;
 using System.Threading.Tasks;
 
 namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor;

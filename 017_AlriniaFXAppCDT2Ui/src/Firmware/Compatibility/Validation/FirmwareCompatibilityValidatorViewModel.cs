@@ -7,7 +7,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
 using Alrinia.Client.Modules.Logger.Common.Logic;
-using Alrinia.Client.Modules.Utils.Common.Logic.LifeCycle;
 using Alrinia.Client.Modules.ViewTemplates.FX.View;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;

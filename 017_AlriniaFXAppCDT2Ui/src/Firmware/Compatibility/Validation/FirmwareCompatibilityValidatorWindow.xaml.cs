@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
-using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix.Device.Factory;
 using DevExpress.Xpf.Editors;
 using TextBox = System.Windows.Controls.TextBox;
 

@@ -13,7 +13,6 @@ using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor.OldSchema;
 
 using MoreLinq;
-using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Configuration;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor

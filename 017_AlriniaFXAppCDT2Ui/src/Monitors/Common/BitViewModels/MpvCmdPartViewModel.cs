@@ -5,7 +5,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Client.Modules.Utils.Common.Logic.DataAccess;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using GalaSoft.MvvmLight.CommandWpf;
 

@@ -7,8 +7,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Client.Modules.Utils.Common.Logic.DataAccess;
-using Alrinia.Client.Modules.Utils.Common.Logic.Helpers;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels

@@ -26,7 +26,6 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main.Messaging;
-using Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Settings;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls.BitViewModels;

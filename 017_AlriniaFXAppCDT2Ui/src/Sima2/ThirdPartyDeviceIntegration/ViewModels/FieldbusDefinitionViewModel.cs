@@ -16,7 +16,6 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
-using Alrinia.Client.Modules.Utils.Common.Logic.Text.Localization;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels.SelectionDialog;
 

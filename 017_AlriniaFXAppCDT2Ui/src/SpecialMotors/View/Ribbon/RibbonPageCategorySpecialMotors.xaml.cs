@@ -1,6 +1,5 @@
 using Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel;
 
-using Alrinia.FX.App.CDT2.Ui.View;
 
 using System.Windows;
 using DevExpress.Xpf.Ribbon;

@@ -6,8 +6,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
-using Alrinia.Common.General.Text;
-using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Configuration;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using GalaSoft.MvvmLight;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import

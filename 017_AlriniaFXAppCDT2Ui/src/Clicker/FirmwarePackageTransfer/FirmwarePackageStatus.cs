@@ -1,0 +1,9 @@
+namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
+{
+    public enum FirmwarePackageStatus
+    {
+        Valid,
+        VersInfoNotFound,
+        Error,
+    }
+}

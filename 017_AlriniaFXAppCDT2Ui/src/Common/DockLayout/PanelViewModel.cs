@@ -1,0 +1,17 @@
+namespace Alrinia.FX.App.CDT2.Ui.Common.DockLayout
+{
+    /// <summary>
+    /// A docking panel that lives in a PanelViewModelCollection. TargetName names the layout host
+    /// the panel is docked into; Parent is the collection that opened it.
+    /// </summary>
+    public abstract class PanelViewModel : DockLayoutViewModel
+    {
+        public virtual string TargetName { get; set; }
+
+        public virtual PanelViewModelCollection Parent
+        {
+            get => GetProperty(() => Parent);
+            set => SetProperty(() => Parent, value);
+        }
+    }
+}

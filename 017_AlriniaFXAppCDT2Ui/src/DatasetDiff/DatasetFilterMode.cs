@@ -1,0 +1,9 @@
+namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
+{
+    public enum DatasetFilterMode
+    {
+        All,
+        EqualEntries,
+        DifferentEntries,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Alrinia.FX.App.CDT2.Ui.Device.Models
+{
+    public enum DevicePortType
+    {
+        None,
+        Digital,
+        Analog,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
+{
+    public enum SnapshotCollectorError
+    {
+        NoError,
+        ConnectionFailed,
+    }
+}
