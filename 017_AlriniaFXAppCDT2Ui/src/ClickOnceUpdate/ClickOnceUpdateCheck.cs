@@ -1,5 +1,4 @@
 using System;
-using System.Deployment.Application;
 using System.Threading.Tasks;
 using System.Windows;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;

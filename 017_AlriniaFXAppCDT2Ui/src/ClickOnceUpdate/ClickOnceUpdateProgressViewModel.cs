@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Deployment.Application;
 using System.Windows;
 using System.Windows.Threading;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;

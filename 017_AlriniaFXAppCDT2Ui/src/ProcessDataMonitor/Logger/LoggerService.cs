@@ -70,6 +70,52 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Logger
         public PhysicalDeviceViewModel PhysicalDeviceViewModel
         {
             get { return _physicalDeviceViewModel; }
+            set
+            {
+                if (ReferenceEquals(_physicalDeviceViewModel, value))
+                {
+                    return;
+                }
+
+                // Handlers follow the device: detached from the old one, attached to the new one.
+                DetachDevice();
+                _physicalDeviceViewModel = value;
+                if (_physicalDeviceViewModel != null)
+                {
+                    _physicalDeviceViewModel.PropertyChanged += PhysicalDeviceViewModelOnPropertyChanged;
+                    if (_physicalDeviceViewModel.RenlanixService != null)
+                    {
+                        _physicalDeviceViewModel.RenlanixService.UnrequestedProtocolReceived += RenlanixServiceOnUnrequestedProtocolReceived;
+                    }
+                }
+            }
+        }
+
+        private void DetachDevice()
+        {
+            if (_physicalDeviceViewModel == null)
+            {
+                return;
+            }
+
+            _physicalDeviceViewModel.PropertyChanged -= PhysicalDeviceViewModelOnPropertyChanged;
+            if (_physicalDeviceViewModel.RenlanixService != null)
+            {
+                _physicalDeviceViewModel.RenlanixService.UnrequestedProtocolReceived -= RenlanixServiceOnUnrequestedProtocolReceived;
+            }
+        }
+
+        /// <summary>
+        /// Stops the timer and detaches from the device at once, without waiting for monitoring to
+        /// be switched off.
+        /// </summary>
+        public void Dispose()
+        {
+            _timer.Elapsed -= TimerOnElapsed;
+            _timer.Stop();
+            _timer.Dispose();
+            DetachDevice();
+            _subscribedDataObjects.Clear();
         }
 
         /// <summary>

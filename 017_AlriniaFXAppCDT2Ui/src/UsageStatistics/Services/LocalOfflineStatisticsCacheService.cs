@@ -40,6 +40,11 @@ namespace Alrinia.FX.App.CDT2.Ui.UsageStatistics.Services
 
         #region public methods
 
+        // The interface (003) is synchronous; these complete at once, so their results are taken directly.
+        bool ILocalOfflineStatisticsCacheService.AddToCache(IdentifiableEvent eventToCache) => AddToCache(eventToCache).Result;
+        bool ILocalOfflineStatisticsCacheService.RemoveFromCache(List<string> guidsOfEventsToRemove) => RemoveFromCache(guidsOfEventsToRemove).Result;
+        List<IdentifiableEvent> ILocalOfflineStatisticsCacheService.GetAllCachedEvents() => GetAllCachedEvents().Result;
+
         /// <summary>
         /// Serialisation happens outside the write lock to keep the lock short. Appending creates
         /// the file if it is missing.

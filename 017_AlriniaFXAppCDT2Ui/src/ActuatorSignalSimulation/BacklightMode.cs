@@ -1,0 +1,11 @@
+namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
+{
+    public enum BacklightMode
+    {
+        Default,
+        Off,
+        White,
+        Red,
+        WhiteAndRed,
+    }
+}
