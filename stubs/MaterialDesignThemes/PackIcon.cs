@@ -11,7 +11,11 @@ namespace MaterialDesignThemes.Wpf
         File,
         MemoryArrowDown,
         Warehouse,
-        Worker
+        Worker,
+        ArrowExpandVertical,
+        ChevronUp,
+        ChevronDown,
+        ArrowCollapseVertical
     }
 
     /// <summary>

@@ -926,5 +926,23 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
                 return ResourceManager.GetString("T_AppValveInformationIsNotFoundOrNoRight", resourceCulture);
             }
         }
+        
+        public static string ConnectionDisconnectInProgress {
+            get {
+                return ResourceManager.GetString("ConnectionDisconnectInProgress", resourceCulture);
+            }
+        }
+        
+        public static string T_ActionOnlyInOperationModeOff {
+            get {
+                return ResourceManager.GetString("T_ActionOnlyInOperationModeOff", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorConnectorViewModel_ConnectionWithAtLeastOneDeviceCouldNotBeEstablished {
+            get {
+                return ResourceManager.GetString("T_ActuatorConnectorViewModel_ConnectionWithAtLeastOneDeviceCouldNotBeEstablished", resourceCulture);
+            }
+        }
     }
 }

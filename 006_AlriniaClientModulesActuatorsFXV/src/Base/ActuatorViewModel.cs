@@ -25,6 +25,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.Journal;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
 {
@@ -193,7 +194,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
         #endregion
 
         #region Commands
-        public ReactiveUI.ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> CancelReconnectionCommand { get; }
+        public ReactiveUI.ReactiveCommand<RxVoid, RxVoid> CancelReconnectionCommand { get; }
         #endregion
 
         #region Constructor
@@ -218,7 +219,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
 
 
             AuthorizationViewModel =
-                new AuthorizationViewModelFX(ActuatorSubject.GetSubject(".ctor")).DisposeWith(CompositeDisposable);
+                new AuthorizationViewModel(ActuatorSubject.GetSubject(".ctor")).DisposeWith(CompositeDisposable);
 
             ActuatorStatusViewModel = ActuatorStatusViewModelFactory.Create(this).DisposeWith(CompositeDisposable);
 

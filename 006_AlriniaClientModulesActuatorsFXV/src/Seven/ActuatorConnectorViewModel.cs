@@ -23,6 +23,7 @@ using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
 {
@@ -58,11 +59,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
         public ObservableCollection<ActuatorViewModel> Actuators { get; } = new ObservableCollection<ActuatorViewModel>();
 
         private readonly ActuatorConnector _actuatorConnector;
-        private ReactiveCommand<Unit, Unit> _discoverCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _discoverCmd;
         /// <summary>
         /// Created on first access and disposed with the view model's CompositeDisposable.
         /// </summary>
-        public ReactiveCommand<Unit, Unit> DiscoverCmd => _discoverCmd ?? (_discoverCmd = ReactiveCommand.CreateFromTask(async () =>
+        public ReactiveCommand<RxVoid, RxVoid> DiscoverCmd => _discoverCmd ?? (_discoverCmd = ReactiveCommand.CreateFromTask(async () =>
         {
             try
             {

@@ -63,6 +63,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox
 
 		public static MessageBoxResult ShowInfo(string text) => ShowInfo(System.Windows.Application.Current.MainWindow, text);
 
+		public static MessageBoxResult ShowQuestion(string text) => ShowQuestion(text, string.Empty);
+
 		public static MessageBoxResult ShowQuestion(string text, string caption, MessageBoxResult defaultButton = MessageBoxResult.No) => ShowQuestion(System.Windows.Application.Current.MainWindow, text, caption, defaultButton);
 
 		/// <summary>

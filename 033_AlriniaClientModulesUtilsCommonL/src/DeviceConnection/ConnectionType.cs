@@ -24,6 +24,9 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection
         USB = 14,
         CAN = 15,
         ProfibusDPv1 = 16,
+        // Kinds the device views name but never offer: a local socket and a virtual (simulated) device.
+        LocalSocket = 17,
+        Virtual = 18,
         // Other names for the same kinds, used by the device connection views.
         Undefined = Unknown,
         BluetoothUwp = BluetoothLE,

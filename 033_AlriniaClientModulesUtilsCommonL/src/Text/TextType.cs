@@ -10,6 +10,8 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Text
         Description,
         Normal,
         Defined,
+        // Technical texts (units and similar fixed terms).
+        Technical,
 
         Name = Software,
         Header = Software,

@@ -53,7 +53,7 @@ public static class XmlFileSerializer
         return (T)new XmlSerializer(typeof(T)).Deserialize(stream);
     }
 
-    public static string SerializeToBase64String<T>(T obj)
+    public static string SerializeToBase64String<T>(this T obj)
     {
         using (var stream = new MemoryStream())
         {
@@ -65,7 +65,7 @@ public static class XmlFileSerializer
     /// <summary>
     /// A null or empty string gives default(T), so callers can fall back with ??.
     /// </summary>
-    public static T DeserializeBase64String<T>(string base64)
+    public static T DeserializeBase64String<T>(this string base64)
     {
         if (string.IsNullOrEmpty(base64))
         {

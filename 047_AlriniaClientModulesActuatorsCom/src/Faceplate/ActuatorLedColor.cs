@@ -22,6 +22,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Faceplate
         Black,
         Turquoise,
         LightBlue,
-        Gray
+        Gray,
+        // Names the device views use: Lila (purple), Flashing (drawn orange), Off (an LED that is off).
+        Lila,
+        Flashing,
+        Off = None
     }
 }

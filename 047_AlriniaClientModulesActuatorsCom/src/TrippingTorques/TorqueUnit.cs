@@ -8,6 +8,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.TrippingTorques
         Invalid,
         Metric_Nm,
         Imperial_LB_FT,
-        Metric_deca_Nm
+        Metric_deca_Nm,
+        Imperial_LB_IN
     }
 }

@@ -28,7 +28,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 				}
 
 				_title = value;
-				RaisePropertyChanged(nameof(Title));
+				this.RaisePropertyChanged(nameof(Title));
 			}
 		}
 
@@ -50,7 +50,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 		public InfoItemViewModel(IObservable<DataObjectValueString> stringDataObject) {
 			// Switch follows only the value of the latest data object, dropping the subscription
 			// to the previous one.
-			_value = stringDataObject.Select(x => x.ValueObs.GetSubject()).Switch().Select(x => x)
+			_value = Observable.Switch(stringDataObject.Select(x => x.ValueObs.GetSubject())).Select(x => x)
 				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
 				.ToProperty(this, x => x.Value)
 				.DisposeWith(CompositeDisposable);

@@ -18,6 +18,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using MoreEnumerable = MoreLinq.MoreEnumerable;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 	/// <summary>
 	///   Implements the logic for the representation of electric actuators
@@ -73,13 +74,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 			//Wait a moment to show not busy state, because of quick reconnection.
 			var reconnectionTimeoutObservable = Observable.Merge(
 				Observable.Return(false),
-				actuatorViewModel.ConnectingObs.GetSubject()
-					.Select(x => !x ? Observable.Return(true).Delay(TimeSpan.FromSeconds(1)) : Observable.Return(false))
-					.Switch());
+				Observable.Switch(actuatorViewModel.ConnectingObs.GetSubject()
+					.Select(x => !x ? Observable.Return(true).Delay(TimeSpan.FromSeconds(1)) : Observable.Return(false))));
 
 			// Switch follows the user level of the current actuator only, dropping the
 			// subscription to any replaced actuator's authorization.
-			_currentUserLevel = ActuatorViewModel.ActuatorObs.Select(x => x.Authorization.CurrentUserLevelObs).Switch()
+			_currentUserLevel = Observable.Switch(ActuatorViewModel.ActuatorObs.Select(x => x.Authorization.CurrentUserLevelObs))
 				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).ToProperty(this,
 					x => x.CurrentUserLevel,
 					false).DisposeWith(CompositeDisposable);
@@ -115,7 +115,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 						// The cancel button is shown only while connecting, because it is bound to
 						// the reconnection cancel command.
 						ShowCancelButton = connecting;
-						CancelButtonTitle = SoftwareTexts.Cancel;
+						CancelButtonTitle = SoftwareTexts.T_Cancel;
 
 						if (connecting || torqueBusy || positionBusy || ledsBusy) {
 							// The $NAME$ placeholder in the text is replaced with the actuator's
@@ -163,7 +163,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 		public PositionViewModel PositionViewModel { get; }
 		public TorqueViewModelBase TorqueViewModel { get; }
 		public bool IsConnected => _isConnected.Value;
-		public ReactiveCommand<Unit, Unit> ShowActuatorInfoCommand { get; }
+		public ReactiveCommand<RxVoid, RxVoid> ShowActuatorInfoCommand { get; }
 
 		public bool IsBusy => _isBusy.Value;
 
@@ -177,7 +177,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 				}
 
 				this.RaiseAndSetIfChanged(ref _busyMessage, value);
-				RaisePropertyChanged(nameof(BusyMessage));
+				this.RaisePropertyChanged(nameof(BusyMessage));
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 				}
 
 				this.RaiseAndSetIfChanged(ref _showCancelButton, value);
-				RaisePropertyChanged(nameof(ShowCancelButton));
+				this.RaisePropertyChanged(nameof(ShowCancelButton));
 			}
 		}
 
@@ -201,7 +201,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus {
 				}
 
 				this.RaiseAndSetIfChanged(ref _cancelButtonTitle, value);
-				RaisePropertyChanged(nameof(CancelButtonTitle));
+				this.RaisePropertyChanged(nameof(CancelButtonTitle));
 			}
 		}
 

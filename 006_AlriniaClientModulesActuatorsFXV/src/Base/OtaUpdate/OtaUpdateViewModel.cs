@@ -17,6 +17,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Microsoft.Win32;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
 {
@@ -114,7 +115,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
 
         #region Statuscommands
 
-        private ReactiveUI.ReactiveCommand<System.Reactive.Unit,System.Reactive.Unit> _browseFirmwareFileCmd;
+        private ReactiveUI.ReactiveCommand<RxVoid, RxVoid> _browseFirmwareFileCmd;
         
         public ICommand BrowseFirmwareFileCmd => _browseFirmwareFileCmd ?? (_browseFirmwareFileCmd = ReactiveCommand.Create(BrowseFirmwareFile));
         
@@ -141,7 +142,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
             FirmwareFileName = o.FileName;
         }
 
-        private ReactiveUI.ReactiveCommand<System.Reactive.Unit,System.Reactive.Unit> _closeCmd;
+        private ReactiveUI.ReactiveCommand<RxVoid, RxVoid> _closeCmd;
         
         public ICommand CloseCmd => _closeCmd ?? (_closeCmd = ReactiveCommand.CreateFromTask(CloseCommand));
 
@@ -189,7 +190,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
             return true;
         }
 
-        private ReactiveUI.ReactiveCommand<System.Reactive.Unit,System.Reactive.Unit> _startCmd;
+        private ReactiveUI.ReactiveCommand<RxVoid, RxVoid> _startCmd;
         public ICommand StartCmd => _startCmd ?? (_startCmd = ReactiveCommand.CreateFromTask(StartCommand));
 
         private async Task StartCommand()
@@ -304,7 +305,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
             _cts?.Cancel();
         }
 
-        private ReactiveUI.ReactiveCommand<System.Reactive.Unit,System.Reactive.Unit> _cancelCmd;
+        private ReactiveUI.ReactiveCommand<RxVoid, RxVoid> _cancelCmd;
         
         public ICommand CancelCmd => _cancelCmd ?? (_cancelCmd = ReactiveCommand.Create(CancelCommand));  
         #endregion Statuscommands

@@ -18,6 +18,7 @@ using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
 {
@@ -29,8 +30,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
     {
         public const string NotAvailable = "n/a";
 
-        private ReactiveCommand<Unit, bool> _openCommand;
-        public ReactiveCommand<Unit, bool> OpenCommand
+        private ReactiveCommand<RxVoid, bool> _openCommand;
+        public ReactiveCommand<RxVoid, bool> OpenCommand
         {
             get => _openCommand;
             protected set
@@ -41,12 +42,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
                 }
 
                 _openCommand = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
-        private ReactiveCommand<Unit, bool> _closeCommand;
-        public ReactiveCommand<Unit, bool> CloseCommand
+        private ReactiveCommand<RxVoid, bool> _closeCommand;
+        public ReactiveCommand<RxVoid, bool> CloseCommand
         {
             get => _closeCommand;
             protected set
@@ -57,13 +58,13 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
                 }
 
                 _closeCommand = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
 
-        private ReactiveCommand<Unit, bool> _stopCommand;
-        public ReactiveCommand<Unit, bool> StopCommand
+        private ReactiveCommand<RxVoid, bool> _stopCommand;
+        public ReactiveCommand<RxVoid, bool> StopCommand
         {
             get => _stopCommand;
             protected set
@@ -74,7 +75,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
                 }
 
                 _stopCommand = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -88,9 +89,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
         {
             // Switch follows the metadata of the latest actuator, so the serial number updates
             // when the actuator behind the subject is replaced.
-            _serialNumber = actuatorObs
-                            .Select(x => x.ActuatorMetadata)
-                            .Switch()
+            _serialNumber = Observable.Switch(actuatorObs.GetSubject()
+                            .Select(x => x.ActuatorMetadata))
                             .Select(x => x.SerialNumber)
                             .ToProperty(this, x => x.SerialNumber)
                             .DisposeWith(CompositeDisposable);
@@ -129,7 +129,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
                     // Every toggle saves all settings straight away.
                     SettingsManager.Instance.Save();
                 }
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -150,7 +150,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
                 }
 
                 _torqueViewModel = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 

@@ -21,23 +21,23 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl
         {
             // The order matters if one actuator type derives from another: the first matching
             // branch wins.
-            if (actuatorObs.Value is AlriniaActuatorBase)
+            if (actuatorObs.GetSubject().Value is AlriniaActuatorBase)
             {
-                return new RemoteControlViewModelRenlanix(actuatorObs, LedGeometryFactory.Create(actuatorObs.Value));
+                return new RemoteControlViewModelRenlanix(actuatorObs, LedGeometryFactory.Create(actuatorObs.GetSubject().Value));
             }
 
-            if (actuatorObs.Value is ImaticActuator)
+            if (actuatorObs.GetSubject().Value is ImaticActuator)
             {
-                return new RemoteControlViewModelImatic(actuatorObs, LedGeometryFactory.Create(actuatorObs.Value));
+                return new RemoteControlViewModelImatic(actuatorObs, LedGeometryFactory.Create(actuatorObs.GetSubject().Value));
             }
 
-            if (actuatorObs.Value is SevenActuator)
+            if (actuatorObs.GetSubject().Value is SevenActuator)
             {
-                return new RemoteControlViewModelSeven(actuatorObs, LedGeometryFactory.Create(actuatorObs.Value));
+                return new RemoteControlViewModelSeven(actuatorObs, LedGeometryFactory.Create(actuatorObs.GetSubject().Value));
             }
 
             // A null actuator also ends here, and the message then shows an empty type name.
-            throw new InvalidOperationException($"Not supported actuator type {actuatorObs.Value?.GetType()}");
+            throw new InvalidOperationException($"Not supported actuator type {actuatorObs.GetSubject().Value?.GetType()}");
         }
     }
 }

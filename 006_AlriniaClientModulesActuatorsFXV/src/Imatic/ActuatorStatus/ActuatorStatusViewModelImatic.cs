@@ -17,6 +17,7 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Base;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ActuatorStatus
 {
@@ -47,9 +48,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ActuatorStatus
                 .DisposeWith(CompositeDisposable);
         }
 
-        private ReactiveCommand<Unit, Unit> _resumeCommunicationCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _resumeCommunicationCommand;
 
-        public ReactiveCommand<Unit, Unit> ResumeCommunicationCommand
+        public ReactiveCommand<RxVoid, RxVoid> ResumeCommunicationCommand
         {
             get { return _resumeCommunicationCommand; }
             protected set

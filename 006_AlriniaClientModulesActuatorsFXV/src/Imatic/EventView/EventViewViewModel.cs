@@ -33,6 +33,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.EventView
 {
@@ -90,9 +91,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.EventView
         [Reactive]
         public string CurrentOperationTime { get; set; } = "-//-";
 
-        private ReactiveCommand<Unit, Unit> _readEventLogCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _readEventLogCmd;
 
-        public ReactiveCommand<Unit, Unit> ReadEventLogCmd => _readEventLogCmd ?? (_readEventLogCmd = ReactiveCommand.CreateFromTask(
+        public ReactiveCommand<RxVoid, RxVoid> ReadEventLogCmd => _readEventLogCmd ?? (_readEventLogCmd = ReactiveCommand.CreateFromTask(
                 async () =>
                 {
                     await ReadEventLogFromActuatorAsync(EventCountItemNumeric.Value);
@@ -110,7 +111,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.EventView
             LoadSettings();
 
             ShowCancelButton = true;
-            CancelButtonTitle = SoftwareTexts.AppCancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
             CancelButtonCommand = ReactiveCommand.Create(CancelCommand);
 
             // The initial value comes from the saved settings. The remaining arguments appear to
@@ -151,8 +152,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.EventView
             Settings.RecordCount = EventCountItemNumeric.Value;
             _cfg.Save("Settings", Settings.SerializeToBase64String());
         }
-        private ReactiveCommand<Unit, Unit> _saveFileAsCmd;
-        public ReactiveCommand<Unit, Unit> SaveFileAsCmd => _saveFileAsCmd ?? (_saveFileAsCmd = ReactiveCommand.Create(
+        private ReactiveCommand<RxVoid, RxVoid> _saveFileAsCmd;
+        public ReactiveCommand<RxVoid, RxVoid> SaveFileAsCmd => _saveFileAsCmd ?? (_saveFileAsCmd = ReactiveCommand.Create(
                 () =>
                 {
                     var parameterFileNameScheme = MaintenanceEncoderViewModel.GetParameterFileNameScheme(out var typeCode, out var variantCode);
@@ -209,7 +210,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.EventView
 
         private FileDialogSettings CreateDialogSettings()
         {
-            return new FileDialogSettings(Environment.GetFolderPath(Environment.SpecialFolder.Personal), FilePathKey, FileExtensionType.Text, null, true);
+            return new FileDialogSettings(Environment.GetFolderPath(Environment.SpecialFolder.Personal), FilePathKey, FileExtensionType.Txt, null, true);
         }
 
         private async Task ReadEventLogFromActuatorAsync(int itemCnt)

@@ -275,47 +275,47 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
         {
             if (TargetDim01Checked == true)
             {
-                return ImaticDeviceType.TypeDim01;
+                return ImaticDeviceType.DIM01;
             }
             if (TargetImc01Checked == true)
             {
-                return ImaticDeviceType.TypeImc01;
+                return ImaticDeviceType.IMC01;
             }
             if (TargetImc11Checked == true)
             {
-                return ImaticDeviceType.TypeImc11;
+                return ImaticDeviceType.IMC11;
             }
             if (TargetImc21Checked == true)
             {
-                return ImaticDeviceType.TypeImc21;
+                return ImaticDeviceType.IMC21;
             }
             if (TargetDim02Checked == true)
             {
-                return ImaticDeviceType.TypeDim02;
+                return ImaticDeviceType.DIM02;
             }
             if (TargetImc02Checked == true)
             {
-                return ImaticDeviceType.TypeImc02;
+                return ImaticDeviceType.IMC02;
             }
             if (TargetImc04Checked == true)
             {
-                return ImaticDeviceType.TypeImc04;
+                return ImaticDeviceType.IMC04;
             }
             if (TargetImc14Checked == true)
             {
-                return ImaticDeviceType.TypeImc14;
+                return ImaticDeviceType.IMC14;
             }
             if (TargetImc17Checked == true)
             {
-                return ImaticDeviceType.TypeImc17;
+                return ImaticDeviceType.IMC17;
             }
             if (TargetMwgSDChecked == true)
             {
-                return ImaticDeviceType.TypeMwgsd;
+                return ImaticDeviceType.MWG_SD;
             }
             if (TargetImc06Checked == true)
             {
-                return ImaticDeviceType.TypeImc06;
+                return ImaticDeviceType.IMC06;
             }
 
             throw new InvalidDataException("Unsupported Firmware download target specified!");

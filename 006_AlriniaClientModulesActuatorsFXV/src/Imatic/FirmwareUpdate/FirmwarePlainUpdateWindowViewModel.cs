@@ -36,6 +36,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.Journal;
 using Microsoft.Win32;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
 {
@@ -76,14 +77,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
         private FirmwarePlainUpdateSettings _settings;
         private GridLength _splitterWidth;
         private JournalViewModel _JournalVm;
-        private ReactiveCommand<string, Unit> _downloadModeChangedCmd;
-        private ReactiveCommand<string, Unit> _downloadTargetChangedCmd;
-        private ReactiveCommand<Unit, Unit> _browseFirmwareFileCmd;
-        private ReactiveCommand<Unit, Unit> _closeCmd;
-        private ReactiveCommand<Unit, Unit> _closeOkCmd;
-        private ReactiveCommand<Unit, Unit> _startCmd;
-        private ReactiveCommand<Unit, Unit> _backCmd;
-        private ReactiveCommand<Unit, Unit> _cancelCmd;
+        private ReactiveCommand<string, RxVoid> _downloadModeChangedCmd;
+        private ReactiveCommand<string, RxVoid> _downloadTargetChangedCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _browseFirmwareFileCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _closeCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _closeOkCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _startCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _backCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _cancelCmd;
         //---------------------------------
         readonly System.Windows.Threading.Dispatcher _dispatcher;
 
@@ -425,7 +426,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 };
             //-------------------------------------
 
-            var fum = new LegacyFirmwareUpdateManager(dataDefinitionFacade: null,
+            var fum = new LegacyFirmwareUpdateManager(facade: null,
                 //----------------------------------------------------------------
                 cm, _deviceConnection, targetUpdaters);
             // Journal messages are marshalled to the UI thread. Any message type other than Info,
@@ -472,7 +473,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 case ConnectionType.Bluetooth:
                 case ConnectionType.BluetoothLE:
                 case ConnectionType.Serial:
-                case ConnectionType.Usb:
+                case ConnectionType.USB:
                     //----------------------
                     var ailc = new ImaticActuatorInfoService(PinCallback, false);
                     //-----------------------------------------------------------
@@ -488,7 +489,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 var startTick = Environment.TickCount;
                 var filename = FirmwareFiles.SelectedItem;
                 var actuatorTargetType = Settings.TargetEnumFromSelectedTarget();
-                var fwType = Settings.ModeBootSoftChecked ? FirmwareType.SoftwareBootLoader : (Settings.ModeBootHardChecked ? FirmwareType.HardwareBootLoader : FirmwareType.Application);
+                var fwType = Settings.ModeBootSoftChecked ? FirmwareType.Bootloader : (Settings.ModeBootHardChecked ? FirmwareType.BootloaderHard : FirmwareType.Application);
                 
                 CurrentOperation1 = SoftwareTexts.T_FirmwareUpdate_ItemOfTotal.Replace("$ITEM$", "1").Replace("$TOTAL$", "1");
                 await Application.Current.Dispatcher.BeginInvoke(new Action(() => JournalVm.AddInfo(CurrentOperation1)));

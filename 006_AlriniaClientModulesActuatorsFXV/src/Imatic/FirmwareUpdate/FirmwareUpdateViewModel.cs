@@ -46,6 +46,7 @@ using Microsoft.Win32;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using MessageBoxResult = System.Windows.MessageBoxResult;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 #endregion Usings
 
@@ -67,12 +68,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
         private List<DataObject> _infoItems;
         private List<ConnectedHardware> _connectedHardware;
         private JournalViewModel _journalVm;
-        private ReactiveCommand<Unit, Unit> _closeCmd;
-        private ReactiveCommand<Unit, Unit> _startCmd;
-        private ReactiveCommand<Unit, Unit> _backCmd;
-        private ReactiveCommand<Unit, Unit> _cancelCmd;
-        private ReactiveCommand<FirmwareDestination, Unit> _browseFirmwareFileCmd;
-        private ReactiveCommand<string, Unit> _firmwareFileNameDeleteCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _closeCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _startCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _backCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _cancelCmd;
+        private ReactiveCommand<FirmwareDestination, RxVoid> _browseFirmwareFileCmd;
+        private ReactiveCommand<string, RxVoid> _firmwareFileNameDeleteCmd;
         private CancellationTokenSource _cts;
         private CompositeDisposable _disp;
         [Reactive] public SelectableListBase<string> BaseBlFiles { get; set; } = new SelectableListBase<string>();
@@ -214,7 +215,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
             CancelButtonVisible = false;
             BackButtonVisible = false;
             LoadSettings();
-            _actuatorViewModel.ActuatorObs.Select(x => x.ActuatorMetadata).Switch().Subscribe(x => { var displayName = x.DisplayName; }).DisposeWith(CompositeDisposable);
+            Observable.Switch(_actuatorViewModel.ActuatorObs.Select(x => x.ActuatorMetadata)).Subscribe(x => { var displayName = x.DisplayName; }).DisposeWith(CompositeDisposable);
             ContentWizardPage = new FirmwareUpdateWizard01Control();
             _cts = new CancellationTokenSource();
 
@@ -684,7 +685,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     if (encoder == null)
                         return;
                     expectedFileFilterString = FirmwareUpdateRequisites.GetFileNameFilter(encoder.DeviceType, false);
-                    if (encoder.DeviceType == ImaticDeviceType.MWGSD || encoder.DeviceType == ImaticDeviceType.MWGSDSchwenkantrieb)
+                    if (encoder.DeviceType == ImaticDeviceType.MWG_SD || encoder.DeviceType == ImaticDeviceType.MWG_ST)
                     {
                         bootflashHeading = "FW_MWGSD";
                     }
@@ -782,7 +783,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 return false;
             }
 
-            var filenamefilter = FirmwareUpdateRequisites.GetFileNameFilter(deviceType, firmwareType == FirmwareType.BootLoader);
+            var filenamefilter = FirmwareUpdateRequisites.GetFileNameFilter(deviceType, firmwareType == FirmwareType.Bootloader);
             var fileExtension = FirmwareUpdateRequisites.GetFileExtension(deviceType);
             // The extension test is a plain substring test on the upper-cased path. It requires
             // the extension string to be upper case to ever match.
@@ -790,7 +791,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
             {
                 MessageBoxEx.ShowError(SoftwareTexts.T_FirmwareUpdate_FileNameMismatch
                     .Replace(@"$FILE$", Path.GetFileName(fileName))
-                    .Replace(@"$TARGET$", deviceType + @" - " + (firmwareType == FirmwareType.BootLoader ? "Bootloader" : "Firmware"))
+                    .Replace(@"$TARGET$", deviceType + @" - " + (firmwareType == FirmwareType.Bootloader ? "Bootloader" : "Firmware"))
                     .Replace(@"$FILTER$", filenamefilter)
                     .Replace(@"$NEWLINE$", "\n"));
                 return false;
@@ -807,7 +808,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     // unknown name format, abort.
                     MessageBoxEx.ShowError(SoftwareTextsPridatra.T_FirmwareUpdate_RegExNoMatch
                         .Replace(@"$FILE$", Path.GetFileName(fileName))
-                        .Replace(@"$TARGET$", deviceType + @" - " + (firmwareType == FirmwareType.BootLoader ? "Bootloader" : "Firmware"))
+                        .Replace(@"$TARGET$", deviceType + @" - " + (firmwareType == FirmwareType.Bootloader ? "Bootloader" : "Firmware"))
                         .Replace(@"$NEWLINE$", "\n"));
                     return false;
                 }
@@ -876,7 +877,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 fileName = BaseBlFiles.SelectedItem;
                 GetFileList(bootflashHeading).SelectedItem = fileName;
                 if (!CheckFirmwareSet(Settings.UpdateBaseBlChecked, fileName, baseboardDeviceType,
-                    FirmwareType.BootLoader))
+                    FirmwareType.Bootloader))
                     return false;
             }
 
@@ -892,7 +893,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 GetFileList("BL_IMC02").SelectedItem = fileName;
                 if (!CheckFirmwareSet(
                     Settings.UpdateDisplayBlChecked, fileName,
-                    displayboardDeviceType, FirmwareType.BootLoader))
+                    displayboardDeviceType, FirmwareType.Bootloader))
                     return false;
             }
 
@@ -903,14 +904,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
             GetFileList(flashHeading).SelectedItem = fileName;
             if (!CheckFirmwareSet(
                 Settings.UpdateBaseFwChecked, fileName,
-                baseboardDeviceType, FirmwareType.Firmware))
+                baseboardDeviceType, FirmwareType.Application))
                 return false;
 
             fileName = DisplayFwFiles.SelectedItem;
             GetFileList("FW_IMC02").SelectedItem = fileName;
             if (!CheckFirmwareSet(
                 Settings.UpdateDisplayFwChecked, fileName,
-                displayboardDeviceType, FirmwareType.Firmware))
+                displayboardDeviceType, FirmwareType.Application))
                 return false;
 
             // flashHeading is reused here for the interface board after the base firmware has used
@@ -939,7 +940,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 GetFileList(flashHeading).SelectedItem = fileName;
                 if (!CheckFirmwareSet(
                     Settings.UpdateInterfaceFwChecked, fileName,
-                    interfaceboard.DeviceType, FirmwareType.Firmware))
+                    interfaceboard.DeviceType, FirmwareType.Application))
                     return false;
             }
 
@@ -948,12 +949,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
             if (encoder != null)
             {
                 encoderboardDeviceType = encoder.DeviceType;
-                if (encoder.DeviceType == ImaticDeviceType.MWGSD || encoder.DeviceType == ImaticDeviceType.MWGSDSchwenkantrieb)
+                if (encoder.DeviceType == ImaticDeviceType.MWG_SD || encoder.DeviceType == ImaticDeviceType.MWG_ST)
                 {
                     fileName = EncoderFwFiles.SelectedItem;
                     GetFileList("FW_MWGSD").SelectedItem = fileName;
                     if (!(CheckFirmwareSet(Settings?.UpdateEncoderFwChecked ?? false, fileName,
-                        encoderboardDeviceType, FirmwareType.Firmware)))
+                        encoderboardDeviceType, FirmwareType.Application)))
                         return false;
                 }
                 else if (encoder.DeviceType == ImaticDeviceType.IMC06)
@@ -961,7 +962,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     fileName = EncoderFwFiles.SelectedItem;
                     GetFileList("FW_IMC06").SelectedItem = fileName;
                     if (!CheckFirmwareSet(Settings?.UpdateEncoderFwChecked ?? false, fileName,
-                        encoderboardDeviceType, FirmwareType.Firmware))
+                        encoderboardDeviceType, FirmwareType.Application))
                         return false;
                 }
                 else
@@ -1005,7 +1006,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     {
                         foreach (var item in InfoItems)
                         {
-                            if (item.ValueAbstract.OriginOfValue != OriginOfValue.User || force)
+                            if (item.ValueAbstract.OriginOfValue != OriginOfValue.UserInput || force)
                                 await item.ReadValueAsync();
                             // Cancellation is checked after each item. Returning here still runs
                             // the finally block, so the busy overlay closes.
@@ -1064,7 +1065,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                         {
                             EncoderGroupHeader = $@"Encoder [{encoder.DeviceType}]";
                             OptionEncoderDownloadVisible = true;
-                            if (encoder.DeviceType == ImaticDeviceType.MWGSD || encoder.DeviceType == ImaticDeviceType.MWGSDSchwenkantrieb)
+                            if (encoder.DeviceType == ImaticDeviceType.MWG_SD || encoder.DeviceType == ImaticDeviceType.MWG_ST)
                             {
                                 EncoderFwFiles = GetFileList("FW_MWGSD");
                             }

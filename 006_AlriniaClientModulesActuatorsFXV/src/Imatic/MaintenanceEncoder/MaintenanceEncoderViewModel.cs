@@ -11,6 +11,7 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
+using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.CRC;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTextsPridatra;
 using Alrinia.Client.Modules.Logger.Common.Logic;
@@ -20,6 +21,8 @@ using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.CopyableMessageBox;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.ListSelection;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.TextInput;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
@@ -82,8 +85,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
             _readFromActuatorCmd ?? (_readFromActuatorCmd = ReactiveCommand.CreateFromTask(
                 ReadFromActuatorCommand, _actuatorViewModel.IsConnectedObs.GetSubject()
                     .CombineLatest(
-                        _actuatorViewModel.ActuatorSubject.GetSubject()
-                            .Select(x => x.Authorization.CurrentUserLevelObs).Switch(), (connected, userLevel) => connected)
+                        Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject()
+                            .Select(x => x.Authorization.CurrentUserLevelObs)), (connected, userLevel) => connected)
                     .Do(x => { })
                     .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)));
 
@@ -103,8 +106,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
             _transferToActuatorCmd ?? (_transferToActuatorCmd = ReactiveCommand.CreateFromTask(
                 TransferToActuatorCommand, _actuatorViewModel.IsConnectedObs.GetSubject()
                     .CombineLatest(
-                        _actuatorViewModel.ActuatorSubject.GetSubject()
-                            .Select(x => x.Authorization.CurrentUserLevelObs).Switch(), (connected, userLevel) => connected)
+                        Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject()
+                            .Select(x => x.Authorization.CurrentUserLevelObs)), (connected, userLevel) => connected)
                     .Do(x => { })
                     .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)));
 
@@ -279,7 +282,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
             LoadSettings();
 
             ShowCancelButton = true;
-            CancelButtonTitle = SoftwareTexts.AppCancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
             CancelButtonCommand = ReactiveCommand.Create(CancelCommand);
         }
 

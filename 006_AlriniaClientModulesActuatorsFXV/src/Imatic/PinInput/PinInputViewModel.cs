@@ -42,7 +42,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PinInput
         // The subject is updated before the property-changed event, so handlers reading the
         // observable see the new PIN.
         _pinEnteredSubject.GetSubject(nameof(PinEntered)).OnNext(value);
-        RaisePropertyChanged(nameof(PinEntered));
+        this.RaisePropertyChanged(nameof(PinEntered));
       }
     }
 

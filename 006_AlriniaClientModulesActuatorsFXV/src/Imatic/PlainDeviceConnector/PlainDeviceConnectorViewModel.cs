@@ -20,6 +20,8 @@ using Alrinia.Client.Modules.DeviceConnection.FX.View.Bluetooth;
 using Alrinia.Client.Modules.DeviceConnection.FX.View.Serial;
 using Alrinia.Client.Modules.DeviceConnection.FX.View.Serial.Infrared;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
+using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
+using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTextsPridatra;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Lists;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
@@ -79,7 +81,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceCon
                 if (showWarning)
                 {
                     // The text marks line breaks with $NEWLINE$.
-                    viewModel.AdditionalText = SoftwareTextsPridatra.SoftwareTextsPridatra.T_WarningPlainDeviceConnection.Replace("$NEWLINE$", "\n");
+                    viewModel.AdditionalText = SoftwareTextsPridatra.T_WarningPlainDeviceConnection.Replace("$NEWLINE$", "\n");
                 }
 
                 if (WindowHelper.ShowWindowModal(MainViewModelBase.MainView, window, viewModel))
@@ -94,8 +96,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceCon
                         case ConnectionType.Bluetooth:
                             list = DiscoverAndConnectBluetoothDevice();
                             break;
-                        case ConnectionType.SerialPort:
-                        case ConnectionType.SerialPortInfrared:
+                        case ConnectionType.Serial:
+                        case ConnectionType.SerialInfrared:
                             list = DiscoverAndConnectSerialDevice(connectionType);
                             break;
                         default:
@@ -109,7 +111,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceCon
             }
             catch (Exception e)
             {
-                MessageBoxEx.Show(SoftwareTexts.SoftwareTexts.T_CommunicationInterface_ConnectionFailed_236 + "\n" + e);
+                MessageBoxEx.Show(SoftwareTexts.T_CommunicationInterface_ConnectionFailed_236 + "\n" + e);
             }
 
             return null;
@@ -126,7 +128,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceCon
         private List<IDeviceConnection> DiscoverAndConnectSerialDevice(ConnectionType connectionType)
         {
             // Both serial variants share SerialPortConnectionWindow; only the view model differs.
-            var viewModel = connectionType == ConnectionType.SerialPortInfrared
+            var viewModel = connectionType == ConnectionType.SerialInfrared
                 ? new InfraredSerialPortConnectionViewModel(new DiscoveryManager<DeviceSerialPort>(new DiscoveryAgentSerialPort()), null)
                 : new SerialPortConnectionViewModel(new DiscoveryManager<DeviceSerialPort>(new DiscoveryAgentSerialPort()), null, true);
             return WindowHelper.ShowWindowModal(MainViewModelBase.MainView, new SerialPortConnectionWindow(), viewModel)

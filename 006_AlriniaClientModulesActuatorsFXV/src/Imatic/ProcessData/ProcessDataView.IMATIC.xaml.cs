@@ -100,17 +100,15 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ProcessData
             if (((ImaticFaceplate)_actuatorViewModel.Actuator.Faceplate).DataDefinitionFacade.ITFIN != null)
             {
                 ((ImaticFaceplate)_actuatorViewModel.Actuator.Faceplate).DataDefinitionFacade.ITFIN.PollingInterval = ImaticActuator.FastPollingInterval;
-                _inputByteSubscription = _actuatorViewModel.ActuatorObs
-                    .Select(GetInputBytesSubject)
-                    .Switch()
+                _inputByteSubscription = Observable.Switch(_actuatorViewModel.ActuatorObs
+                    .Select(GetInputBytesSubject))
                     .Do(x => UpdateBytes(x, InputBytes))
                     .Subscribe();
             }
 
             ((ImaticFaceplate)_actuatorViewModel.Actuator.Faceplate).DataDefinitionFacade.ITFOUT.PollingInterval = ImaticActuator.FastPollingInterval;
-            _outputByteSubscription = _actuatorViewModel.ActuatorObs
-                .Select(GetOutputBytesSubject)
-                .Switch()
+            _outputByteSubscription = Observable.Switch(_actuatorViewModel.ActuatorObs
+                .Select(GetOutputBytesSubject))
                 .Do(x => UpdateBytes(x, OutputBytes))
                 .Subscribe();
 

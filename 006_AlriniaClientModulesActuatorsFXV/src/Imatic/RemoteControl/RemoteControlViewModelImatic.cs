@@ -25,19 +25,16 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl
       // Manual operation is allowed only while the actuator is connected, its faceplate can
       // operate and the user level is above 1. Switch follows the current actuator, so replacing
       // the actuator re-targets all three inputs.
-      var canManuallyOperateObs = actuatorObs.GetSubject(
+      var canManuallyOperateObs = Observable.Switch(actuatorObs.GetSubject(
         ".ctor")
-        .Select(x => x.IsConnected)
-        .Switch()
+        .Select(x => x.IsConnected))
         .CombineLatest(
-          actuatorObs.GetSubject(
+          Observable.Switch(actuatorObs.GetSubject(
             ".ctor")
-            .Select(x => x.Faceplate.CanOperate)
-            .Switch(),
-          actuatorObs.GetSubject(
+            .Select(x => x.Faceplate.CanOperate)),
+          Observable.Switch(actuatorObs.GetSubject(
             ".ctor")
-            .Select(x => x.Authorization.CurrentUserLevelObs)
-            .Switch(),
+            .Select(x => x.Authorization.CurrentUserLevelObs)),
           (connected, canOperate, authorization) => connected && canOperate && authorization.Level > 1)
         .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 

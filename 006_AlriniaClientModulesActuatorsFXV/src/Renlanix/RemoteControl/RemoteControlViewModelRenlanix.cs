@@ -18,6 +18,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteControl
 {
@@ -51,12 +52,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                 // false instead of throwing.
                 var res = await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.GetRemoteControlAsync() ?? Task.FromResult(false));
                 return res;
-            }, actuatorObs.GetSubject()
-                .Select(x => x.IsConnected)
-                .Switch()
+            }, Observable.Switch(actuatorObs.GetSubject()
+                .Select(x => x.IsConnected))
                 .CombineLatest(
-                    actuatorObs.GetSubject().Select(x => x.Faceplate.CanGetRemoteControl).Switch(),
-                    actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
+                    Observable.Switch(actuatorObs.GetSubject().Select(x => x.Faceplate.CanGetRemoteControl)),
+                    Observable.Switch(actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs)),
                     (connected, canGetRemoteControl, authorization) => connected &&
                                                                        canGetRemoteControl ==
                                                                        CanGetRemoteControl.Yes && 
@@ -74,12 +74,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
             // Release is allowed only while the service interface reports true; a null value
             // counts as not active. The same stream also drives IsControlled.
-            var canExecuteRelease = actuatorObs.GetSubject()
-                .Select(x => x.IsConnected)
-                .Switch()
+            var canExecuteRelease = Observable.Switch(actuatorObs.GetSubject()
+                .Select(x => x.IsConnected))
                 .CombineLatest(
-                    actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.Faceplate.IsServiceInterfaceActiveStream).Switch(),
-                    actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
+                    Observable.Switch(actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.Faceplate.IsServiceInterfaceActiveStream)),
+                    Observable.Switch(actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs)),
                     (connected, isServiceInterfaceActive, currentUserLevel) =>
                     {
                         if (connected && isServiceInterfaceActive.HasValue && isServiceInterfaceActive.Value &&
@@ -100,8 +99,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
             // IsControlled follows canExecuteRelease, so it reads true exactly when release is
             // permitted. That means connected, service interface active and user level above 1.
-            _isControlled = this
-                .ToProperty(canExecuteRelease, x => x.IsControlled)
+            _isControlled = canExecuteRelease
+                .ToProperty(this, x => x.IsControlled)
                 .DisposeWith(CompositeDisposable);
 
             // Taken once from the actuator current at construction, so a later actuator switch is
@@ -113,12 +112,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
             // Open, close and stop share this gate: connected, the device permits operation and
             // user level above 1. Level 1 and below (observer) gets read-only buttons.
-            var canExecuteOperate = actuatorObs.GetSubject()
-                .Select(x => x.IsConnected)
-                .Switch()
+            var canExecuteOperate = Observable.Switch(actuatorObs.GetSubject()
+                .Select(x => x.IsConnected))
                 .CombineLatest(
-                    actuatorObs.GetSubject().Select(x => x.Faceplate.CanOperate).Switch(),
-                    actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
+                    Observable.Switch(actuatorObs.GetSubject().Select(x => x.Faceplate.CanOperate)),
+                    Observable.Switch(actuatorObs.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs)),
                     (connected, canOperate, authorization) => connected & canOperate && authorization.Level > 1)
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
@@ -159,9 +157,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
         #region Properties
 
-        public ReactiveCommand<Unit, bool> TakeRemoteControlCommand { get; }
+        public ReactiveCommand<RxVoid, bool> TakeRemoteControlCommand { get; }
 
-        public ReactiveCommand<Unit, bool> ReleaseRemoteControlCommand { get; }
+        public ReactiveCommand<RxVoid, bool> ReleaseRemoteControlCommand { get; }
 
         public bool IsControlled => _isControlled.Value;
 

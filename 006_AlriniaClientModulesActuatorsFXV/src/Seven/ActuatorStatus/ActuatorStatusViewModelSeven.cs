@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorStatus;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl.Torque;
 using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven.ActuatorStatus
 {
@@ -16,7 +17,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven.ActuatorStatus
     public class ActuatorStatusViewModelSeven : ActuatorStatusViewModelBase
     {
         private readonly ActuatorViewModel _actuatorViewModel;
-        private ReactiveCommand<Unit, Unit> _resumeCommunicationCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _resumeCommunicationCommand;
         private readonly ObservableAsPropertyHelper<bool> _isCommunicationErrorObservableAsPropertyHelper;
         private readonly ObservableAsPropertyHelper<bool> _isCommunicationPausedObservableAsPropertyHelper;
 
@@ -26,7 +27,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven.ActuatorStatus
             _actuatorViewModel = actuatorViewModel;
         }
 
-        public ReactiveCommand<Unit, Unit> ResumeCommunicationCommand
+        public ReactiveCommand<RxVoid, RxVoid> ResumeCommunicationCommand
         {
             get => _resumeCommunicationCommand;
             protected set

@@ -29,9 +29,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven.RemoteControl
 
             // Switch follows whichever actuator the subject currently holds. Commands are enabled
             // only while it is connected, its faceplate can operate and the user level is above 1.
-            var canExecute = actuatorObs.GetSubject(".ctor").Select(x => x.IsConnected).Switch()
-               .CombineLatest(actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.CanOperate).Switch()
-               , actuatorObs.GetSubject(".ctor").Select(x => x.Authorization.CurrentUserLevelObs).Switch()
+            var canExecute = Observable.Switch(actuatorObs.GetSubject(".ctor").Select(x => x.IsConnected))
+               .CombineLatest(Observable.Switch(actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.CanOperate))
+               , Observable.Switch(actuatorObs.GetSubject(".ctor").Select(x => x.Authorization.CurrentUserLevelObs))
                , (connected, canOperate, authorization) => connected && canOperate && authorization.Level > 1)
                .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 

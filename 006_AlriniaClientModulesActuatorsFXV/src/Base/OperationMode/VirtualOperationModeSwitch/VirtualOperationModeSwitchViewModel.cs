@@ -34,9 +34,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
             _actuatorViewModel = actuatorViewModel;
             // The current mode text is rebuilt whenever the mode item or the UI language changes,
             // so the label follows a language switch without reopening the dialog.
-            var currentOperationModeTextObs = _actuatorViewModel.ActuatorObs
-                                                                .Select(x => x.Faceplate.OperationMode.CurrentItem)
-                                                                .Switch()
+            var currentOperationModeTextObs = Observable.Switch(_actuatorViewModel.ActuatorObs
+                                                                .Select(x => x.Faceplate.OperationMode.CurrentItem))
                                                                 .CombineLatest(
                                                                     LocalizationService.Instance
                                                                                        .WhenLanguageChanged()
@@ -66,8 +65,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
 
             // Keeps the selection in step with the device's current mode; the subscription for the
             // item list is made first, so the lookup runs against the rebuilt list.
-            _actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem)
-                              .Switch()
+            Observable.Switch(_actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem))
                               .Do(x =>
                               {
                                   try
@@ -92,10 +90,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
             // and the selection differs from the current mode. A null current mode counts as
             // different from any selected value.
             Observable.CombineLatest(
-                          _actuatorViewModel.IsConnectedObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
-                          _actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem).Switch()
+                          _actuatorViewModel.IsConnectedObs.GetSubject().ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
+                          Observable.Switch(_actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem))
                                             .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
-                          _actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CanChangeMode).Switch()
+                          Observable.Switch(_actuatorViewModel.ActuatorObs.Select(x => x.Faceplate.OperationMode.CanChangeMode))
                                             .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
                           SelectedOperationModeItemSubjectObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler),
                           (connected, currentMode, canChangeMode, selectedMode) => connected && canChangeMode &&
@@ -108,7 +106,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
 
         public OperationModeItemWrapper SelectedOperationModeItem
         {
-            get => _selectedOperationModeItemSubject.Value;
+            get => _selectedOperationModeItemSubject.GetSubject().Value;
             set
             {
                 // Setting the same wrapper again emits nothing, so the OK check is not re-run and
@@ -117,13 +115,13 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OperationMode.Vi
                 {
                     return;
                 }
-                _selectedOperationModeItemSubject.OnNext(value);
-                RaisePropertyChanged();
+                _selectedOperationModeItemSubject.GetSubject().OnNext(value);
+                this.RaisePropertyChanged();
             }
         }
 
         public IObservable<OperationModeItemWrapper> SelectedOperationModeItemSubjectObs =>
-            _selectedOperationModeItemSubject.AsObservable();
+            _selectedOperationModeItemSubject.GetSubject().AsObservable();
 
         protected override async Task<bool> OnClosingOK()
         {

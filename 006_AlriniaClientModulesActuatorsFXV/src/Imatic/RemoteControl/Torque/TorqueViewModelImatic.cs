@@ -27,8 +27,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl.
       // values.
       InitializedObservable = CurrentTorqueObservable
                              .CombineLatest(
-                              actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.Torque.TrippingTorqueClose).Switch(),
-                              actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.Torque.TrippingTorqueOpen).Switch(),
+                              Observable.Switch(actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.Torque.TrippingTorqueClose)),
+                              Observable.Switch(actuatorObs.GetSubject(".ctor").Select(x => x.Faceplate.Torque.TrippingTorqueOpen)),
                               (currentTorque, trippingTorqueClose, trippingTorqueOpen) =>
                               {
                                 if (currentTorque.HasValue && trippingTorqueClose.HasValue && trippingTorqueOpen.HasValue)

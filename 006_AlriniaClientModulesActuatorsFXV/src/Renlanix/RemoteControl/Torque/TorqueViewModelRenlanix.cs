@@ -19,20 +19,19 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
         {
             // Switch drops the previous actuator's unit stream whenever the actuator changes, so
             // only the current actuator's unit is shown.
-            _currentTorqueUnit = actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.TrippingTorqueService.Unit)
-                .Switch()
+            _currentTorqueUnit = Observable.Switch(actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.TrippingTorqueService.Unit))
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .Select(torqueUnit =>
                 {
                     switch (torqueUnit)
                     {
-                        case TorqueUnit.Unavailable:
+                        case TorqueUnit.Invalid:
                             return NotAvailable;
-                        case TorqueUnit.NewtonMeter:
+                        case TorqueUnit.Metric_Nm:
                             return LocalizationService.Instance.GetText("TYP_703", TextType.Technical);
-                        case TorqueUnit.PoundFoot:
+                        case TorqueUnit.Imperial_LB_FT:
                             return LocalizationService.Instance.GetText("TYP_704", TextType.Technical);
-                        case TorqueUnit.PoundInch:
+                        case TorqueUnit.Imperial_LB_IN:
                             return LocalizationService.Instance.GetText("TYP_705", TextType.Technical);
                         // Any unit value not listed here fails the property pipeline rather than
                         // showing a blank unit.
@@ -45,14 +44,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
             // CombineLatest emits only after all four streams have produced a value, so the view
             // stays busy until then.
             InitializedObservable = CurrentTorqueObservable.CombineLatest(
-                  actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.TrippingTorqueService.Unit).Switch(),
-                  actuatorObs.GetSubject().Select(x => x.Faceplate.Torque.TrippingTorqueClose).Switch(),
-                  actuatorObs.GetSubject().Select(x => x.Faceplate.Torque.TrippingTorqueOpen).Switch(),
+                  Observable.Switch(actuatorObs.GetSubject().Select(x => (x as AlriniaActuatorBase)?.TrippingTorqueService.Unit)),
+                  Observable.Switch(actuatorObs.GetSubject().Select(x => x.Faceplate.Torque.TrippingTorqueClose)),
+                  Observable.Switch(actuatorObs.GetSubject().Select(x => x.Faceplate.Torque.TrippingTorqueOpen)),
                   (currentTorque, unit, trippingTorqueClose, trippingTorqueOpen) =>
                   {
                       // Initialized only when the current torque, a known unit and both tripping
                       // torques are all present; any missing one counts as not ready.
-                      if (currentTorque.HasValue && unit != TorqueUnit.Unavailable && trippingTorqueClose.HasValue &&
+                      if (currentTorque.HasValue && unit != TorqueUnit.Invalid && trippingTorqueClose.HasValue &&
                           trippingTorqueOpen.HasValue)
                       {
                           return true;

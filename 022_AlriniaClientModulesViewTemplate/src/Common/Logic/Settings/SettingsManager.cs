@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reactive;
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 
 namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
@@ -23,6 +26,17 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
         /// </summary>
         public ApplicationSettingsBase Store { get; set; }
 
+        /// <summary>
+        /// Emits after the settings were saved; starts with a value so late subscribers combine at once.
+        /// </summary>
+        public BehaviorSubjectEx<Unit> SettingsChangedSubject { get; } = new BehaviorSubjectEx<Unit>(Unit.Default);
+
+        /// <summary>The setting of that type, or null when the application defines none.</summary>
+        public IApplicationSetting GetSetting(SettingType settingType)
+        {
+            return Settings.FirstOrDefault(x => x.SettingType == settingType);
+        }
+
         public void Save()
         {
             if (Store != null)
@@ -43,6 +57,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
             {
                 setting.AcceptValue();
             }
+
+            SettingsChangedSubject.GetSubject().OnNext(Unit.Default);
         }
 
         public void ResetToDefault()

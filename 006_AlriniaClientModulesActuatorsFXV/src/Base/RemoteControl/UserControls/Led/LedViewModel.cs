@@ -80,7 +80,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
                 // RaiseAndSetIfChanged already raises PropertyChanged for LedIconGeometry, so the
                 // call below raises it a second time.
                 this.RaiseAndSetIfChanged(ref _ledIconGeometry, value);
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -93,7 +93,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             {
                 if (Equals(_initializedObservable, value)) return;
                 _initializedObservable = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -106,7 +106,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             {
                 if (Equals(_isBusyObservable, value)) return;
                 _isBusyObservable = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -121,7 +121,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             {
                 if (string.Equals(_busyMessage, value, StringComparison.Ordinal)) return;
                 _busyMessage = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
     }

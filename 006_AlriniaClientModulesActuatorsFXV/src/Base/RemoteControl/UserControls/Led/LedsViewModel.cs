@@ -83,7 +83,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             {
                 if (Equals(_initializedObservable, value)) return;
                 _initializedObservable = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -94,7 +94,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             {
                 if (Equals(_isBusyObservable, value)) return;
                 _isBusyObservable = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -108,7 +108,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             {
                 if (string.Equals(_busyMessage, value, StringComparison.Ordinal)) return;
                 _busyMessage = value;
-                RaisePropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
     }

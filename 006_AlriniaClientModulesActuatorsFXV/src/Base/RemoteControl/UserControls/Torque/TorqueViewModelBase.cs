@@ -103,46 +103,40 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             // so values from an old device never reach these properties. Every value passes
             // through ObserveOn to the main thread, because the properties raise change
             // notifications that bind to the UI.
-            _torqueCloseMax = actuatorObs.GetSubject(".ctor")
-                .Select(x => x.Faceplate.Torque.TrippingTorqueCloseMax)
-                .Switch()
+            _torqueCloseMax = Observable.Switch(actuatorObs.GetSubject(".ctor")
+                .Select(x => x.Faceplate.Torque.TrippingTorqueCloseMax))
                 .Select(x => x * TorqueOverflowFactor)
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TorqueCloseMax))
                 .DisposeWith(CompositeDisposable);
 
-            _trippingTorqueClose = actuatorObs.GetSubject(".ctor")
-                .Select(x => x.Faceplate.Torque.TrippingTorqueClose)
-                .Switch()
+            _trippingTorqueClose = Observable.Switch(actuatorObs.GetSubject(".ctor")
+                .Select(x => x.Faceplate.Torque.TrippingTorqueClose))
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TrippingTorqueClose))
                 .DisposeWith(CompositeDisposable);
 
-            _torqueOpenMax = actuatorObs.GetSubject(".ctor")
-                .Select(x => x.Faceplate.Torque.TrippingTorqueOpenMax)
-                .Switch()
+            _torqueOpenMax = Observable.Switch(actuatorObs.GetSubject(".ctor")
+                .Select(x => x.Faceplate.Torque.TrippingTorqueOpenMax))
                 .Select(x => x * TorqueOverflowFactor)
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TorqueOpenMax))
                 .DisposeWith(CompositeDisposable);
 
-            _trippingTorqueOpen = actuatorObs.GetSubject(".ctor")
-                .Select(x => x.Faceplate.Torque.TrippingTorqueOpen)
-                .Switch()
+            _trippingTorqueOpen = Observable.Switch(actuatorObs.GetSubject(".ctor")
+                .Select(x => x.Faceplate.Torque.TrippingTorqueOpen))
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(TrippingTorqueOpen))
                 .DisposeWith(CompositeDisposable);
 
-            _currentTorqueClose = actuatorObs.GetSubject(".ctor")
-                .Select(x => x.Faceplate.Torque.CurrentTorqueClose)
-                .Switch()
+            _currentTorqueClose = Observable.Switch(actuatorObs.GetSubject(".ctor")
+                .Select(x => x.Faceplate.Torque.CurrentTorqueClose))
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(CurrentTorqueClose))
                 .DisposeWith(CompositeDisposable);
 
-            _currentTorqueOpen = actuatorObs.GetSubject(".ctor")
-                .Select(x => x.Faceplate.Torque.CurrentTorqueOpen)
-                .Switch()
+            _currentTorqueOpen = Observable.Switch(actuatorObs.GetSubject(".ctor")
+                .Select(x => x.Faceplate.Torque.CurrentTorqueOpen))
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, nameof(CurrentTorqueOpen))
                 .DisposeWith(CompositeDisposable);
@@ -154,12 +148,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
             // positive, the result is null, since the direction is ambiguous. Every remaining case
             // gives 0, for example close = 0 with open = null, or both negative.
             CurrentTorqueObservable = Observable.CombineLatest(
-                    actuatorObs.GetSubject(".ctor")
-                        .Select(x => x.Faceplate.Torque.CurrentTorqueClose)
-                        .Switch(),
-                    actuatorObs.GetSubject(".ctor")
-                        .Select(x => x.Faceplate.Torque.CurrentTorqueOpen)
-                        .Switch(),
+                    Observable.Switch(actuatorObs.GetSubject(".ctor")
+                        .Select(x => x.Faceplate.Torque.CurrentTorqueClose)),
+                    Observable.Switch(actuatorObs.GetSubject(".ctor")
+                        .Select(x => x.Faceplate.Torque.CurrentTorqueOpen)),
                     (tClose, tOpen) => tClose == null && tOpen == null ? (decimal?) null
                         : tClose is > 0 && tOpen is <= 0 or null ? tClose :
                         tOpen is > 0 && tClose is <= 0 or null ? tOpen :

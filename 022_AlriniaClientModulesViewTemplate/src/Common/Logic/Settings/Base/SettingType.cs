@@ -6,6 +6,12 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base
     public enum SettingType
     {
         ApplicationLog,
-        CommunicationLog
+        CommunicationLog,
+        // Settings the device views read.
+        DeviceTabTitle,
+        CircularDisplayMode,
+        DataPathScheme,
+        ParameterFoldernameTemplate,
+        TravelCommissioned
     }
 }

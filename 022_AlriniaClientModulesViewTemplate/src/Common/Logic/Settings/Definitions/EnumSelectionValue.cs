@@ -6,6 +6,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions
         int Value { get; set; }
         string Name { get; }
         string Icon { get; set; }
+        /// <summary>The enum value this choice stands for.</summary>
+        object Tag { get; set; }
     }
 
     public class EnumSelectionValue : IEnumSelectionValue
@@ -19,6 +21,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions
         public int Value { get; set; }
         public string Name { get; }
         public string Icon { get; set; }
+        public object Tag { get; set; }
 
         public override string ToString() => Name;
     }

@@ -101,6 +101,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
         Em6Device = 0x170,
         Em6Remote_DIAO_EF = 0x171,
         Em6_Remote_DialModule = 0x172,
-        Em6_Remote_2Dis_DI = 0x173
+        Em6_Remote_2Dis_DI = 0x173,
+        // Pridatra drive (BLE firmware files named like "MFDrive_04_09_2128D_DE83").
+        Pridatra = 0x180
     }
 }
