@@ -133,7 +133,7 @@ public partial class MainWindow : BaseWindow
         try
         {
             var dpi = DevExpress.Xpf.Core.Native.ScreenHelper.CurrentDpi;
-            var screenFrom = Alrinia.Client.Modules.ViewTemplates.FX.View.Helper.ScreenHelper.GetScreenFrom(this);
+            var screenFrom = Alrinia.FX.App.Common.Ui.Window.Layout.ScreenHelper.GetScreenFrom(this);
             // InvariantCulture keeps '.' and plain digits whatever the UI culture is. A 1920 x
             // 1040 working area gives "1920x1040".
             displayResolution = screenFrom.WorkingArea.Width.ToString("f0", CultureInfo.InvariantCulture) +

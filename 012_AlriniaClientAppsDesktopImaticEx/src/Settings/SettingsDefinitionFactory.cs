@@ -353,7 +353,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
                 
                 // Enable CircularDisplayMode in Remote Control
-                else if (settingType == SettingType.RemoteControlCircularDisplayMode)
+                else if (settingType == SettingType.CircularDisplayMode)
                 {
                     settingDefinitions.Add(new BooleanApplicationSettingDefinition(settingType)
                     {

@@ -1,5 +1,9 @@
+using System;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Facade;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
+using ReactiveUI;
 
 namespace Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition
 {
@@ -9,11 +13,37 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition
     /// </summary>
     public class DataDefinitionViewModel : DisposableReactiveObject
     {
+        private MenuViewModel _menuViewModel;
+
         public DataDefinitionViewModel(BehaviorSubjectEx<IDataDefinitionService> dataDefinitionServiceObs)
         {
             DataDefinitionServiceObs = dataDefinitionServiceObs;
+
+            // The menu follows the current service: a new service gets a new menu, the old one is disposed.
+            CompositeDisposable.Add(DataDefinitionServiceObs.GetSubject(nameof(DataDefinitionViewModel)).Subscribe(service =>
+            {
+                var old = _menuViewModel;
+                MenuViewModel = service == null ? null : new MenuViewModel(service);
+                old?.Dispose();
+            }));
         }
 
         public BehaviorSubjectEx<IDataDefinitionService> DataDefinitionServiceObs { get; }
+
+        /// <summary>Menu of the current service; null while there is none.</summary>
+        public MenuViewModel MenuViewModel
+        {
+            get => _menuViewModel;
+            private set => this.RaiseAndSetIfChanged(ref _menuViewModel, value);
+        }
+
+        /// <summary>Facade of the current service; null while there is none.</summary>
+        public DataDefinitionFacade Facade => DataDefinitionServiceObs.GetSubject(nameof(Facade)).Value?.DataDefinitionFacade;
+
+        protected override void DisposeImpl()
+        {
+            _menuViewModel?.Dispose();
+            base.DisposeImpl();
+        }
     }
 }

@@ -62,7 +62,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
 
             // The cast gives null for any other service type, and the read on the next line would
             // then throw.
-            _dataDefinitionService = _parametrizationViewModel.DataDefinitionViewModel.DataDefinitionServiceObs.Value as ImaticDataDefinitionService;
+            _dataDefinitionService = _parametrizationViewModel.DataDefinitionViewModel.DataDefinitionServiceObs.GetSubject().Value as ImaticDataDefinitionService;
 
             // Reads the current key from address (1, 220, 0); GenerateCommand writes the new key
             // to the same address.

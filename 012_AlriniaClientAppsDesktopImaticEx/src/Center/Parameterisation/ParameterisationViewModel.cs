@@ -562,7 +562,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                 // The PDF name follows the device tab title setting: the device name or serial
                 // number when chosen and not empty, the parameter file name when there is no
                 // actuator, otherwise Menu.pdf.
-                var shouldUseTypeWithPreferenceToSet = (SettingsManager.Instance.GetSetting(SettingType.DEVICE_TAB_TITLE) as EnumUiSetting)?.Value.Tag;
+                var shouldUseTypeWithPreferenceToSet = (SettingsManager.Instance.GetSetting(SettingType.DeviceTabTitle) as EnumUiSetting)?.Value.Tag;
 
                 if (shouldUseTypeWithPreferenceToSet is DeviceTabTitleValues v && v == DeviceTabTitleValues.DEVICE_NAME && !string.IsNullOrEmpty(ActuatorViewModel.DisplayName))
                 {
@@ -616,7 +616,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
         /// </summary>
         private CultureInfo ShowPrintLanguageSelectionDialog()
         {
-            if (!(SettingsManager.Instance.GetSetting(SettingType.LANGUAGE) is EnumUiSetting langSetting))
+            if (!(SettingsManager.Instance.GetSetting(SettingType.LanguageSelection) is EnumUiSetting langSetting))
             {
                 throw new InvalidOperationException("Type EnumUiSetting expected.");
             }
@@ -638,7 +638,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                 availableLanguages.Add(new LanguageWrapper(languageType, cultureInfo));
             }
 
-            var selectedLanguage = SettingsManager.Instance.GetSetting(SettingType.LANGUAGE);
+            var selectedLanguage = SettingsManager.Instance.GetSetting(SettingType.LanguageSelection);
             if (!(selectedLanguage is EnumUiSetting selLang))
             {
                 throw new InvalidOperationException($"{nameof(EnumUiSetting)} expected, got {selectedLanguage.GetType()} instead");

@@ -11,7 +11,7 @@ namespace DevExpress.Xpf.PdfViewer
 {
     [TemplatePart(Name = "PART_BarControl", Type = typeof(DevExpress.Xpf.Bars.BarControl))]
     [TemplatePart(Name = "PART_ScrollViewer", Type = typeof(ScrollViewer))]
-    public class PdfViewerControl : ItemsControl
+    public partial class PdfViewerControl : ItemsControl
     {
         public static readonly DependencyProperty DocumentSourceProperty =
             DependencyProperty.Register(nameof(DocumentSource), typeof(object), typeof(PdfViewerControl),
