@@ -110,7 +110,7 @@ namespace Alrinia.FX.App.CDT2.Ui
 
             // Checked after the empty check, so an empty file with an unknown type shows the
             // warning, not the error.
-            if (productType == ProductType.ProductTypeUnknown)
+            if (productType == ProductType.Unknown)
             {
                 MessageBoxEx.ShowError(SoftwareTexts.T_MainLayoutViewModel_OpenDeviceConfiguration_NoValidActuatorTypeFound);
                 return;
@@ -395,7 +395,7 @@ namespace Alrinia.FX.App.CDT2.Ui
         #region Private methods
 
         public DeviceLayoutViewModel CreateAndAddDeviceVMFromTag(string deviceTag,
-            IUserInfoManager userInfoManager, ProductType productType = ProductType.ProductTypeUnknown,
+            IUserInfoManager userInfoManager, ProductType productType = ProductType.Unknown,
             int? variant = null)
         {
             // Tag-based tabs are matched on tag, product type and variant. These tabs are created
@@ -422,7 +422,7 @@ namespace Alrinia.FX.App.CDT2.Ui
         }
 
         public DeviceLayoutViewModel CreateAndAddDeviceVM(string serialNumber,
-            IUserInfoManager userInfoManager, ProductType productType = ProductType.ProductTypeUnknown, int? variant = null)
+            IUserInfoManager userInfoManager, ProductType productType = ProductType.Unknown, int? variant = null)
         {
             // Reuse needs serial number, product type and variant all to match. A tab opened with
             // ProductTypeUnknown and one opened with a known type for the same serial stay

@@ -14,7 +14,7 @@ using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
-using FileInfo = Alrinia.Common.Service.Renlanix.Protocol.ServiceModel.FileInfo;
+using FileInfo = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Objects.FileInfo;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileSystemCheck
 {

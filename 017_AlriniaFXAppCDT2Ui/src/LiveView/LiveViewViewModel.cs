@@ -34,7 +34,6 @@ using SciChart.Charting.Visuals.PointMarkers;
 using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Data.Model;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
-using Logger = Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor.Logger;
 
 namespace Alrinia.FX.App.CDT2.Ui.LiveView
 {

@@ -43,6 +43,42 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
         public event EventHandler LoggingStopped;
         public event EventHandler LoggingInterrupted;
 
+        public Logger(RenlanixDeviceInfoService renlanixDeviceInfoService,
+            global::Alrinia.Common.Service.Renlanix.RenlanixService renlanixService)
+        {
+            _renlanixDeviceInfoService = renlanixDeviceInfoService;
+            _renlanixService = renlanixService;
+            _dispatcher = Dispatcher.CurrentDispatcher;
+            _stopwatch = new Stopwatch();
+            // Moves MaxDate forward once a second while a session runs.
+            _timer = new Timer(1000);
+            _timer.Elapsed += TimerOnElapsed;
+            if (_renlanixService != null)
+            {
+                _renlanixService.UnrequestedProtocolReceived += RenlanixServiceOnUnrequestedProtocolReceived;
+                _renlanixService.ConnectionChanged += RenlanixServiceOnConnectionChanged;
+            }
+            LoadProcData();
+        }
+
+        /// <summary>
+        /// Stops the timer and releases the service handlers and the data objects.
+        /// </summary>
+        public void Dispose()
+        {
+            IsLoggingActive = false;
+            _timer.Stop();
+            _timer.Elapsed -= TimerOnElapsed;
+            _timer.Dispose();
+            if (_renlanixService != null)
+            {
+                _renlanixService.UnrequestedProtocolReceived -= RenlanixServiceOnUnrequestedProtocolReceived;
+                _renlanixService.ConnectionChanged -= RenlanixServiceOnConnectionChanged;
+            }
+            ActualPositionDataObject?.Dispose();
+            TorqueDataObject?.Dispose();
+        }
+
 
         private void RenlanixServiceOnUnrequestedProtocolReceived(object sender, ServiceEventArgs e)
         {

@@ -147,7 +147,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             // after an error and the user can correct the input and retry.
             IsBusy = false;
 
-            if (cloudResult != ECloudResult.Success)
+            if (cloudResult != ECloudResult.OK)
             {
                 MessageBoxEx.ShowError((Window)View, cloudResult.GetText());
             }

@@ -11,6 +11,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Printing;
 using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Models;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Settings;
+using Alrinia.FX.App.CDT2.Ui.ChartViewer.Views;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.Common.Ui;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Export;
@@ -290,7 +291,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.ViewModels
 				Header = chartSelection.ToString().Trim('\n')
 			};
 
-			new PrintOut(printingContainer.SelectedChartBitmap, reportParams: reportParams).Print();
+			new PrintOut(printingContainer.SelectedChartBitmap, dataContext: reportParams).Print();
 		}
 
 		private void ShowOpenDlg()

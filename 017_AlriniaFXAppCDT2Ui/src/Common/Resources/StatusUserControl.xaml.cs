@@ -31,26 +31,26 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Resources
         {
             if (e.Key == Key.Return)
             {
-                UpdateSource(sender as BaseEdit);
+                UpdateSource(sender as TextEdit);
             }
             else if (e.Key == Key.Escape)
             {
-                UpdateTarget(sender as BaseEdit);
+                UpdateTarget(sender as TextEdit);
             }
         }
 
-        private void UpdateSource(BaseEdit textEdit)
+        private void UpdateSource(TextEdit textEdit)
         {
-            var boundObj = textEdit.GetBindingExpression(BaseEdit.EditValueProperty);
+            var boundObj = textEdit.GetBindingExpression(TextEdit.EditValueProperty);
             boundObj?.UpdateSource();
         }
 
-        private void UpdateTarget(BaseEdit textEdit)
+        private void UpdateTarget(TextEdit textEdit)
         {
             // Focus is cleared first so that the following LostFocus handler commits the value
             // reloaded from the source and not the edit.
             Keyboard.ClearFocus();
-            var boundObj = textEdit.GetBindingExpression(BaseEdit.EditValueProperty);
+            var boundObj = textEdit.GetBindingExpression(TextEdit.EditValueProperty);
             boundObj?.UpdateTarget();
         }
     }

@@ -12,7 +12,6 @@ using DevExpress.Xpf.Ribbon;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using LookUpEdit = DevExpress.Xpf.Editors.LookUpEdit;
 using MenuItem = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems.MenuItem;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Ui

@@ -1,5 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 using System;
+using Alrinia.FX.App.CDT.Settings.Connection.View;
 
 namespace Alrinia.FX.App.CDT2.Ui.CommonTemplates.FaultResetRequest
 {

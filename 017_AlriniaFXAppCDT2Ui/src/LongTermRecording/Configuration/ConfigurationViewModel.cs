@@ -24,11 +24,13 @@ using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
+using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using GongSolutions.Wpf.DragDrop;
 using Xceed.Wpf.Toolkit;
+using Xceed.Wpf.Toolkit.Core;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
 {

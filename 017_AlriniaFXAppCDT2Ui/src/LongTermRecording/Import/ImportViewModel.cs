@@ -33,6 +33,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Xceed.Wpf.Toolkit;
+using Xceed.Wpf.Toolkit.Core;
 
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import

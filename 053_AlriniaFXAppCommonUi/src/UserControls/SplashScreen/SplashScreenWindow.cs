@@ -38,6 +38,7 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.SplashScreen
             var progress = new System.Windows.Controls.ProgressBar { Minimum = 0, Maximum = 100, Height = 6, VerticalAlignment = VerticalAlignment.Top };
             progress.SetBinding(System.Windows.Controls.Primitives.RangeBase.ValueProperty, new Binding(nameof(SplashScreenWindowViewModel.Progress)) { Mode = BindingMode.OneWay });
             progress.SetBinding(MarginProperty, new Binding(nameof(SplashScreenWindowViewModel.ProgressPosition)));
+            progress.SetBinding(System.Windows.Controls.ProgressBar.IsIndeterminateProperty, new Binding(nameof(SplashScreenWindowViewModel.IsIndeterminate)) { Mode = BindingMode.OneWay });
             grid.Children.Add(progress);
 
             var version = new TextBlock { HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Bottom };

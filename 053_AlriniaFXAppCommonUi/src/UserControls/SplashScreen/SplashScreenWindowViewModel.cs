@@ -28,6 +28,7 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.SplashScreen
         private FontWeight _titleFontWeight = FontWeights.Bold;
         private Brush _titleBrush = Brushes.Black;
         private Brush _versionBrush = Brushes.Black;
+        private bool _isIndeterminate;
 
         public string Title { get => _title; set => Set(nameof(Title), ref _title, value); }
 
@@ -53,6 +54,11 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.SplashScreen
         public Brush TitleBrush { get => _titleBrush; set => Set(nameof(TitleBrush), ref _titleBrush, value); }
 
         public Brush VersionBrush { get => _versionBrush; set => Set(nameof(VersionBrush), ref _versionBrush, value); }
+
+        /// <summary>
+        /// True shows a running bar instead of the progress value.
+        /// </summary>
+        public bool IsIndeterminate { get => _isIndeterminate; set => Set(nameof(IsIndeterminate), ref _isIndeterminate, value); }
 
         /// <summary>
         /// Opens the splash window on a new UI thread; a second call while it is open does

@@ -162,7 +162,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 			int hash = 1;
 			// Default values are skipped so that the hash agrees with Equals for messages that
 			// differ only in unset versus default fields.
-			if (this.NumericDefinitionType != CmdNumericDefinitionType.Int8Le)
+			if (this.NumericDefinitionType != CmdNumericDefinitionType.CmdNumericDefinitionUndefined)
 				hash ^= this.NumericDefinitionType.GetHashCode();
 			if (this.Byteoffset != 0U)
 				hash ^= this.Byteoffset.GetHashCode();
@@ -193,7 +193,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 		[global::System.CodeDom.Compiler.GeneratedCode("protoc", (string)null)]
 		void IBufferMessage.InternalWriteTo(ref WriteContext output)
 		{
-			if (this.NumericDefinitionType != CmdNumericDefinitionType.Int8Le)
+			if (this.NumericDefinitionType != CmdNumericDefinitionType.CmdNumericDefinitionUndefined)
 			{
 				// Each tag is field number shifted left by three, with wire type 0 (varint). For
 				// example 16 = 2 << 3 for Byteoffset.
@@ -244,7 +244,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 		public int CalculateSize()
 		{
 			int num1 = 0;
-			if (this.NumericDefinitionType != CmdNumericDefinitionType.Int8Le)
+			if (this.NumericDefinitionType != CmdNumericDefinitionType.CmdNumericDefinitionUndefined)
 				num1 += 1 + CodedOutputStream.ComputeEnumSize((int)this.NumericDefinitionType);
 			if (this.Byteoffset != 0U)
 				num1 += 1 + CodedOutputStream.ComputeUInt32Size(this.Byteoffset);
@@ -272,7 +272,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 				return;
 			// Merging copies only non-default values from other. A field in other that was set
 			// back to zero or Int8Le cannot clear a value here.
-			if (other.NumericDefinitionType != CmdNumericDefinitionType.Int8Le)
+			if (other.NumericDefinitionType != CmdNumericDefinitionType.CmdNumericDefinitionUndefined)
 				this.NumericDefinitionType = other.NumericDefinitionType;
 			if (other.Byteoffset != 0U)
 				this.Byteoffset = other.Byteoffset;

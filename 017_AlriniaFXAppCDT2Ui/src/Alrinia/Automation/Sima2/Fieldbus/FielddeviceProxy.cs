@@ -97,7 +97,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
     /// <summary>
     /// The zero enum value is the default; it is never written to the wire and reads back as unset.
     /// </summary>
-    private global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType deviceType_ = global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.FbdtUnknown;
+    private global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType deviceType_ = global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     [global::System.Runtime.CompilerServices.CompilerGenerated]
     [global::System.CodeDom.Compiler.GeneratedCode("protoc", null)]
@@ -244,7 +244,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
       // Default-valued scalars are skipped, matching serialization, where unset and default look
       // the same.
       if (Name.Length != 0) hash ^= Name.GetHashCode();
-      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.FbdtUnknown) hash ^= DeviceType.GetHashCode();
+      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) hash ^= DeviceType.GetHashCode();
       hash ^= read_.GetHashCode();
       hash ^= write_.GetHashCode();
       hash ^= commands_.GetHashCode();
@@ -282,7 +282,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
         output.WriteRawTag(10);
         output.WriteString(Name);
       }
-      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.FbdtUnknown) {
+      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) {
         // Tag 16 = (2 << 3) | 0: field 2 as a varint.
         output.WriteRawTag(16);
         output.WriteEnum((int) DeviceType);
@@ -310,7 +310,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
         // will be wrong.
         size += 1 + pb::CodedOutputStream.ComputeStringSize(Name);
       }
-      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.FbdtUnknown) {
+      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) DeviceType);
       }
       size += read_.CalculateSize(_repeated_read_codec);
@@ -338,7 +338,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
       if (other.Name.Length != 0) {
         Name = other.Name;
       }
-      if (other.DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.FbdtUnknown) {
+      if (other.DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) {
         DeviceType = other.DeviceType;
       }
       // Repeated fields are concatenated, never replaced; merging the same message twice

@@ -117,7 +117,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 			int hash = 1;
 			// Defaults are skipped so that the hash stays consistent with Equals whether a field
 			// was sent explicitly or left out.
-			if (this.BitDefinitionType != IndBitDefinitionType.TInputOutput)
+			if (this.BitDefinitionType != IndBitDefinitionType.IndBitDefinitionUndefined)
 				hash ^= this.BitDefinitionType.GetHashCode();
 			if (this.Byteoffset != 0U)
 				hash ^= this.Byteoffset.GetHashCode();
@@ -144,7 +144,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 		{
 			// TInputOutput is the enum's zero value, so it is left out of the output like the
 			// other defaults.
-			if (this.BitDefinitionType != IndBitDefinitionType.TInputOutput)
+			if (this.BitDefinitionType != IndBitDefinitionType.IndBitDefinitionUndefined)
 			{
 				output.WriteRawTag((byte)8);
 				output.WriteEnum((int)this.BitDefinitionType);
@@ -175,7 +175,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 		public int CalculateSize()
 		{
 			int num = 0;
-			if (this.BitDefinitionType != IndBitDefinitionType.TInputOutput)
+			if (this.BitDefinitionType != IndBitDefinitionType.IndBitDefinitionUndefined)
 				num += 1 + CodedOutputStream.ComputeEnumSize((int)this.BitDefinitionType);
 			if (this.Byteoffset != 0U)
 				num += 1 + CodedOutputStream.ComputeUInt32Size(this.Byteoffset);
@@ -197,7 +197,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus
 				return;
 			// Merge cannot reset a value to its default. Only non-default values from other
 			// overwrite this instance.
-			if (other.BitDefinitionType != IndBitDefinitionType.TInputOutput)
+			if (other.BitDefinitionType != IndBitDefinitionType.IndBitDefinitionUndefined)
 				this.BitDefinitionType = other.BitDefinitionType;
 			if (other.Byteoffset != 0U)
 				this.Byteoffset = other.Byteoffset;

@@ -141,7 +141,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
     /// Starts at the default member so a freshly constructed device matches one parsed from an
     /// empty buffer.
     /// </summary>
-    private global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType deviceType_ = global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.InputoutputFieldbusDevice;
+    private global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType deviceType_ = global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute, global::System.Runtime.CompilerServices.CompilerGeneratedAttribute, global::System.CodeDom.Compiler.GeneratedCode("protoc", "4.30.0-rc2")]
     public global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType DeviceType {
       get { return deviceType_; }
@@ -210,7 +210,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
       if (TopologyPosition != 0) hash ^= TopologyPosition.GetHashCode();
       // The default DeviceType is compared by name, not by 0. This check, and the same checks in
       // the write, size and merge paths, rely on that member being the schema's zero value.
-      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.InputoutputFieldbusDevice) hash ^= DeviceType.GetHashCode();
+      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) hash ^= DeviceType.GetHashCode();
       if (VirtualAddress != 0) hash ^= VirtualAddress.GetHashCode();
       if (ProcessImageOffset != 0) hash ^= ProcessImageOffset.GetHashCode();
       if (_unknownFields != null) {
@@ -243,7 +243,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
         output.WriteRawTag(16);
         output.WriteUInt32(TopologyPosition);
       }
-      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.InputoutputFieldbusDevice) {
+      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) {
         output.WriteRawTag(24);
         output.WriteEnum((int) DeviceType);
       }
@@ -274,7 +274,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
       if (TopologyPosition != 0) {
         size += 1 + pb::CodedOutputStream.ComputeUInt32Size(TopologyPosition);
       }
-      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.InputoutputFieldbusDevice) {
+      if (DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) DeviceType);
       }
       if (VirtualAddress != 0) {
@@ -305,7 +305,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
       if (other.TopologyPosition != 0) {
         TopologyPosition = other.TopologyPosition;
       }
-      if (other.DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.InputoutputFieldbusDevice) {
+      if (other.DeviceType != global::Alrinia.Automation.Sima2.Fieldbus.FieldbusDeviceType.Undefined) {
         DeviceType = other.DeviceType;
       }
       if (other.VirtualAddress != 0) {

@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
+using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart;
 using GalaSoft.MvvmLight;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import
