@@ -1,4 +1,5 @@
 using Alrinia.Client.Modules.Actuators.FX.View;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceConnector;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common

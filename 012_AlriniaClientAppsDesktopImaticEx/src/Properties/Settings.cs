@@ -1,4 +1,5 @@
 using System.Configuration;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Properties
 {

@@ -31,7 +31,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
             foreach (var settingType in settingTypes)
             {
                 // Language
-                if (settingType == SettingType.DisplayLanguage)
+                if (settingType == SettingType.LanguageSelection)
                 {
                     var possibleValues = new List<IEnumSelectionValue>();
                     // The order here is the order shown in the selection and also decides the
@@ -87,7 +87,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Logging activate logging
-                else if (settingType == SettingType.ActivateApplicationLogging)
+                else if (settingType == SettingType.Logging)
                 {
                     settingDefinitions.Add(new BooleanApplicationSettingDefinition(settingType)
                     {
@@ -111,7 +111,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Default working directory
-                else if (settingType == SettingType.WorkingDirectory)
+                else if (settingType == SettingType.DataDir)
                 {
                     settingDefinitions.Add(new TextApplicationSettingDefinition(settingType)
                     {
@@ -151,7 +151,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Zoom
-                else if (settingType == SettingType.ZoomValue)
+                else if (settingType == SettingType.ViewSize)
                 {
                     var zoomValues = new List<IEnumSelectionValue> {
                         new EnumSelectionValue("50", null) { Value = 50 }
@@ -198,7 +198,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Baud Rate
-                else if (settingType == SettingType.BaudRate)
+                else if (settingType == SettingType.BaudRateSelection)
                 {
                     var possibleValues = new List<IEnumSelectionValue>
                     {
@@ -242,7 +242,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Number of recently opened connections
-                else if (settingType == SettingType.NumberOfRecentConnections)
+                else if (settingType == SettingType.RecentConnections)
                 {
                     settingDefinitions.Add(new IntegerApplicationSettingDefinition(settingType)
                     {
@@ -271,7 +271,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Toggle Service/Expert Mode
-                else if (settingType == SettingType.ExpertMode && (ImaticAppConfiguration.Instance.IsServiceVersion || ImaticAppConfiguration.Instance.IsManufactureVersion))
+                else if (settingType == SettingType.IsExpertModeSetting && (ImaticAppConfiguration.Instance.IsServiceVersion || ImaticAppConfiguration.Instance.IsManufactureVersion))
                 {
                     settingDefinitions.Add(new BooleanApplicationSettingDefinition(settingType)
                     {
@@ -283,7 +283,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
             
                 // Parameter filename
-                else if (settingType == SettingType.ParameterFilenameScheme)
+                else if (settingType == SettingType.IsExpertModeSettingParameterFilenameScheme)
                 {
                     var possibleValues = new List<IEnumSelectionValue>()
                     {
@@ -304,7 +304,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Parameter filename template
-                else if (settingType == SettingType.CustomParameterFilenameTemplate)
+                else if (settingType == SettingType.ParameterFilenameTemplat)
                 {
                     settingDefinitions.Add(new TextApplicationSettingDefinition(settingType)
                     {
@@ -330,7 +330,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 }
 
                 // Mapping for ColumnSize for the parameter view
-                else if (settingType == SettingType.ColumnSizeDataObjectsList)
+                else if (settingType == SettingType.GridSizeProperties)
                 {
                     settingDefinitions.Add(new KeyDoubleValueListApplicationSettingDefinition(settingType)
                     {

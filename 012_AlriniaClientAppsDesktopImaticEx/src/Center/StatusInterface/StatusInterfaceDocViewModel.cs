@@ -1,5 +1,6 @@
 using System.Reactive.Disposables;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.StatusInterface;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
 {

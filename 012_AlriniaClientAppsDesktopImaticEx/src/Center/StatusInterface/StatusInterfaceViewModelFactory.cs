@@ -3,6 +3,7 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.StatusInterface;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.StatusInterface;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
 {

@@ -1,9 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
-using System.Reactive;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels;
 
 namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
@@ -27,9 +28,70 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
         public ApplicationSettingsBase Store { get; set; }
 
         /// <summary>
-        /// Emits after the settings were saved; starts with a value so late subscribers combine at once.
+        /// The user's stored values; written to the store under the name "UserSettings" when the
+        /// store has such a property.
         /// </summary>
-        public BehaviorSubjectEx<Unit> SettingsChangedSubject { get; } = new BehaviorSubjectEx<Unit>(Unit.Default);
+        public UserSettings UserSettings { get; private set; }
+
+        /// <summary>
+        /// Emits the batch of settings that changed: all settings after Init, the changed ones after a
+        /// save. Starts with an empty batch so late subscribers combine at once.
+        /// </summary>
+        public BehaviorSubjectEx<IList<IApplicationSetting>> SettingsChangedSubject { get; } =
+            new BehaviorSubjectEx<IList<IApplicationSetting>>(new List<IApplicationSetting>());
+
+        /// <summary>Raised by Init once the settings are made and loaded.</summary>
+        public event EventHandler SettingsInitialized;
+
+        /// <summary>
+        /// Makes the settings from the definitions, loads the values stored in userSettings (a stored
+        /// text that is no valid value leaves the default) and announces all settings as changed.
+        /// </summary>
+        public void Init(List<IApplicationSettingDefinition> definitions, UiSettingsFactory factory,
+            ApplicationSettingsBase store, UserSettings userSettings)
+        {
+            Store = store;
+            UserSettings = userSettings ?? new UserSettings();
+            Settings.Clear();
+
+            foreach (var definition in definitions)
+            {
+                var setting = factory.Create(definition);
+                var stored = UserSettings.GetValue(definition.SettingType);
+                if (stored != null && setting.SetValueFromString(stored))
+                {
+                    setting.AcceptValue();
+                }
+
+                Settings.Add(setting);
+            }
+
+            SettingsInitialized?.Invoke(this, EventArgs.Empty);
+            SettingsChangedSubject.GetSubject().OnNext(Settings.ToList());
+        }
+
+        /// <summary>
+        /// Sets that setting from its stored text and saves. False when there is no such setting or
+        /// the text is no valid value.
+        /// </summary>
+        public bool UpdateAndSaveSetting(SettingType settingType, string value)
+        {
+            var setting = GetSetting(settingType);
+            if (setting == null || !setting.SetValueFromString(value)) return false;
+            Save();
+            return true;
+        }
+
+        public bool GetBoolOrDefault(SettingType settingType, bool defaultValue)
+        {
+            return GetSetting(settingType) is BooleanUiSetting setting ? setting.Value : defaultValue;
+        }
+
+        /// <summary>The current value as stored text, or null when the application defines no such setting.</summary>
+        public string GetCurrentValue(SettingType settingType)
+        {
+            return GetSetting(settingType)?.GetValueAsString();
+        }
 
         /// <summary>The setting of that type, or null when the application defines none.</summary>
         public IApplicationSetting GetSetting(SettingType settingType)
@@ -39,6 +101,16 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
 
         public void Save()
         {
+            var changed = Settings.Where(x => x.IsChanged).ToList();
+
+            if (UserSettings != null)
+            {
+                foreach (var setting in Settings)
+                {
+                    UserSettings.SetValue(setting.SettingType, setting.GetValueAsString());
+                }
+            }
+
             if (Store != null)
             {
                 foreach (var setting in Settings)
@@ -50,6 +122,11 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
                     }
                 }
 
+                if (UserSettings != null && Store.Properties.Cast<SettingsProperty>().Any(p => p.Name == nameof(UserSettings)))
+                {
+                    Store[nameof(UserSettings)] = UserSettings;
+                }
+
                 Store.Save();
             }
 
@@ -58,7 +135,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings
                 setting.AcceptValue();
             }
 
-            SettingsChangedSubject.GetSubject().OnNext(Unit.Default);
+            SettingsChangedSubject.GetSubject().OnNext(changed);
         }
 
         public void ResetToDefault()

@@ -1,5 +1,7 @@
+using System;
 using System.ComponentModel;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions;
 
 namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels
 {
@@ -23,5 +25,16 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels
 
         /// <summary>The value as stored in the settings store.</summary>
         string GetValueAsString();
+
+        /// <summary>Sets the value from its stored text; false when the text is no valid value.</summary>
+        bool SetValueFromString(string value);
+
+        /// <summary>The definition the setting was made from (null for settings made without one).</summary>
+        IApplicationSettingDefinition SettingDefinition { get; }
+
+        bool ShowAdditionalButton { get; }
+
+        /// <summary>Runs when the setting's additional button is pressed.</summary>
+        Action AdditionalButtonAction { get; set; }
     }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Definitions;
 using ReactiveUI;
 
 namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels
@@ -19,7 +21,20 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels
             _value = initialValue;
         }
 
+        /// <summary>Setting made from a definition; it starts at the definition's default value.</summary>
+        protected UiSettingBase(ApplicationSettingDefinitionBase<T> definition)
+            : this(definition.SettingType, definition.DefaultValue, definition.DefaultValue)
+        {
+            SettingDefinition = definition;
+        }
+
         public SettingType SettingType { get; }
+
+        public IApplicationSettingDefinition SettingDefinition { get; }
+
+        public bool ShowAdditionalButton => SettingDefinition?.ShowAdditionalButton ?? false;
+
+        public Action AdditionalButtonAction { get; set; }
 
         public T DefaultValue { get; }
 
@@ -49,5 +64,15 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.ViewModels
         }
 
         public virtual string GetValueAsString() => _value?.ToString() ?? string.Empty;
+
+        public bool SetValueFromString(string value)
+        {
+            if (!TryParse(value, out var parsed)) return false;
+            Value = parsed;
+            return true;
+        }
+
+        /// <summary>Reads a value from its stored text (the reverse of GetValueAsString).</summary>
+        protected abstract bool TryParse(string text, out T value);
     }
 }
