@@ -1,3 +1,4 @@
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteControl;
@@ -48,16 +49,16 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
         readonly ActuatorViewModel _actuatorViewModel;
         readonly CenterPanelActuator _centerPanelActuator;
 
-        [Reactive] public ReactiveCommand<Unit, Unit> StartRemoteControlCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartParameterizationCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartFirmwareUpdateCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartCommissioningCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartVirtualOperationModeSwitchCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartProcessDataCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartStatusInterfaceCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> TogglePollingCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartMaintenanceEncoderCommand { get; private set; }
-        [Reactive] public ReactiveCommand<Unit, Unit> StartEventViewCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartRemoteControlCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartParameterizationCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartFirmwareUpdateCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartCommissioningCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartVirtualOperationModeSwitchCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartProcessDataCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartStatusInterfaceCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> TogglePollingCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartMaintenanceEncoderCommand { get; private set; }
+        [Reactive] public ReactiveCommand<RxVoid, RxVoid> StartEventViewCommand { get; private set; }
 
         /// <summary>
         /// The actuator view model is read from the panel here and kept. Commands built in Init

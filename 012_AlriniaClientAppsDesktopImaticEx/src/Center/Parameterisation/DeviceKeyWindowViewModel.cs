@@ -1,3 +1,4 @@
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTextsPridatra;
@@ -164,7 +165,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
         /// <summary>
         /// Created once, on first access. It can only execute while GenerationEnabled is true.
         /// </summary>
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> GenerateCommand => _generateCommand ?? (_generateCommand =
+        public ReactiveCommand<RxVoid, RxVoid> GenerateCommand => _generateCommand ?? (_generateCommand =
             ReactiveCommand.Create(() =>
             {
                 int serial = 0;
@@ -201,6 +202,6 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
 
 
 
-        private ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> _generateCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _generateCommand;
     }
 }

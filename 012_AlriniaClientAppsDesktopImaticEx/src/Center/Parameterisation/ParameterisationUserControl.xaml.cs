@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Print;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
 {

@@ -1,3 +1,5 @@
+using RxVoid = ReactiveUI.Primitives.RxVoid;
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition;
 using System;
 using System.Collections.Generic;
@@ -60,6 +62,8 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Printing.PrinterSelection;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Print;
+using Alrinia.Client.Modules.Core.Common.Logic.PDF.PDF;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.Journal;
 
@@ -85,17 +89,17 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
         private readonly BehaviorSubjectEx<bool> _isBusySubject;
         private readonly BehaviorSubjectEx<bool> _isCancelledSubject;
 
-        private ReactiveCommand<Unit, Unit> _startSearchCommand;
-        private ReactiveCommand<Unit, Unit> _saveParameterFileCmd;
-        private ReactiveCommand<Unit, Unit> _loadParameterFileCmd;
-        private ReactiveCommand<Unit, Unit> _showPrintPreviewCmd;
-        private ReactiveCommand<Unit, Task> _printMenuAsPdfCommand;
-        private ReactiveCommand<Unit, Task> _printPdfFileWithPrinterSelectionCommand;
-        private ReactiveCommand<Unit, Task> _printPdfFileDefaultPrinterCommand;
-        private ReactiveCommand<Unit, Task> _printIOPdfCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _startSearchCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _saveParameterFileCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _loadParameterFileCmd;
+        private ReactiveCommand<RxVoid, RxVoid> _showPrintPreviewCmd;
+        private ReactiveCommand<RxVoid, Task> _printMenuAsPdfCommand;
+        private ReactiveCommand<RxVoid, Task> _printPdfFileWithPrinterSelectionCommand;
+        private ReactiveCommand<RxVoid, Task> _printPdfFileDefaultPrinterCommand;
+        private ReactiveCommand<RxVoid, Task> _printIOPdfCommand;
 
         private ICommand _compareCmd;
-        private ReactiveCommand<Unit, Unit> _cancelButtonCommand;
+        private ReactiveCommand<RxVoid, RxVoid> _cancelButtonCommand;
 
         private string InstanceGuid { get; }
         public DataDefinitionViewModel DataDefinitionViewModel { get; private set; }
@@ -161,7 +165,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
 
         [Reactive] public OperationModeItem OperationMode { get; private set; }
 
-        public ReactiveCommand<Unit, Unit> StartSearchCommand => _startSearchCommand ??= ReactiveCommand.Create(() =>
+        public ReactiveCommand<RxVoid, RxVoid> StartSearchCommand => _startSearchCommand ??= ReactiveCommand.Create(() =>
         {
             var searchWindowKey = InstanceGuid + "_Search";
             if (WindowHelper.BringToFrontIfOpen(searchWindowKey))
@@ -415,7 +419,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             return MessageBoxEx.ShowQuestion(Application.Current.MainWindow, SoftwareTextsPridatra.T_Parameterisation_DirtyFlag.Replace("$NEWLINE$", "\n"), SoftwareTexts.T_Ribbon_Parameterization, MessageBoxResult.Cancel, MessageBoxImage.Question, MessageBoxButton.YesNoCancel) == MessageBoxResult.Yes;
         }
 
-        public ReactiveCommand<Unit, Unit> SaveParameterFileCmd => _saveParameterFileCmd ??= ReactiveCommand.Create(() =>
+        public ReactiveCommand<RxVoid, RxVoid> SaveParameterFileCmd => _saveParameterFileCmd ??= ReactiveCommand.Create(() =>
             {
                 // The file name scheme and the article and serial number come from the maintenance
                 // encoder settings and build the suggested file name.
@@ -459,7 +463,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             }, IsBusyObs.Select(x => !x)
         );
 
-        public ReactiveCommand<Unit, Unit> LoadParameterFileCmd => _loadParameterFileCmd ??= ReactiveCommand.Create(() =>
+        public ReactiveCommand<RxVoid, RxVoid> LoadParameterFileCmd => _loadParameterFileCmd ??= ReactiveCommand.Create(() =>
             {
                 string filename = null;
                 if (OpenFileDialogEx.ShowDialog(ref filename, CreateDialogSettings("ParameterFileLoad")))
@@ -538,7 +542,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             return foundItem;
         }
 
-        public ReactiveCommand<Unit, Unit> ShowPrintPreviewCmd => _showPrintPreviewCmd ??= ReactiveCommand.Create(() =>
+        public ReactiveCommand<RxVoid, RxVoid> ShowPrintPreviewCmd => _showPrintPreviewCmd ??= ReactiveCommand.Create(() =>
             {
                 var printPreviewContext = new PrintPreviewContext {
                     DeviceType = "i-matic",
@@ -552,7 +556,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             }, IsBusyObs.Select(x => !x)
         );
 
-        public ReactiveCommand<Unit, Task> PrintMenuAsPdfCommand => _printMenuAsPdfCommand ??= ReactiveCommand.Create(PrintMenuAsPdf, IsBusyObs.Select(x => !x));
+        public ReactiveCommand<RxVoid, Task> PrintMenuAsPdfCommand => _printMenuAsPdfCommand ??= ReactiveCommand.Create(PrintMenuAsPdf, IsBusyObs.Select(x => !x));
 
         private async Task PrintMenuAsPdf()
         {
@@ -855,7 +859,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             }
         }
 
-        public ReactiveCommand<Unit, Task> PrintPdfFileWithPrinterSelectionCommand =>
+        public ReactiveCommand<RxVoid, Task> PrintPdfFileWithPrinterSelectionCommand =>
             _printPdfFileWithPrinterSelectionCommand ??= ReactiveCommand.Create(PrintPdfFileWithPrinterSelection, IsBusyObs.Select(x => !x));
 
         /// <summary>
@@ -873,7 +877,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             return Task.CompletedTask;
         }
 
-        public ReactiveCommand<Unit, Task> PrintPdfFileDefaultPrinterCommand =>
+        public ReactiveCommand<RxVoid, Task> PrintPdfFileDefaultPrinterCommand =>
             _printPdfFileDefaultPrinterCommand ??= ReactiveCommand.Create(PrintPdfFileDefaultPrinter, IsBusyObs.Select(x => !x));
 
         /// <summary>
@@ -1032,7 +1036,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             return Task.CompletedTask;
         }
 
-        public ReactiveCommand<Unit, Task> PrintIOPdfCommand => _printIOPdfCommand ??= ReactiveCommand.Create(PrintIOPdf, IsBusyObs.Select(x => !x));
+        public ReactiveCommand<RxVoid, Task> PrintIOPdfCommand => _printIOPdfCommand ??= ReactiveCommand.Create(PrintIOPdf, IsBusyObs.Select(x => !x));
 
         private void InstanceOnErrorOccured(object sender, string e)
         {
@@ -1086,8 +1090,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             , IsCancelledObs.Select(x => !x)
         );
 
-        [Reactive] public ReactiveCommand<Unit, Task> WriteParameterCommand { get; set; }
+        [Reactive] public ReactiveCommand<RxVoid, Task> WriteParameterCommand { get; set; }
 
-        [Reactive] public ReactiveCommand<Unit, Task> ReadParameterCommand { get; set; }
+        [Reactive] public ReactiveCommand<RxVoid, Task> ReadParameterCommand { get; set; }
     }
 }

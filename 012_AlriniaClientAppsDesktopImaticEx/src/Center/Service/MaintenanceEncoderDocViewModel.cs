@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Disposables;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEncoder;

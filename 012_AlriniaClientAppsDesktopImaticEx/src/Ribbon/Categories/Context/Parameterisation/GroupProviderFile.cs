@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Disposables;

@@ -1,3 +1,5 @@
+using RxVoid = ReactiveUI.Primitives.RxVoid;
+using System.Reactive.Disposables.Fluent;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +37,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
         
         private ItemButton _writeButton;
         private ItemButton _writeAllButton;
-        private ReactiveCommand<Unit, Task> _writeAllCommand;
+        private ReactiveCommand<RxVoid, Task> _writeAllCommand;
         
         private readonly BehaviorSubjectEx<MenuItemDataObject> _selectedDataObjectSubject = new BehaviorSubjectEx<MenuItemDataObject>(null);
 

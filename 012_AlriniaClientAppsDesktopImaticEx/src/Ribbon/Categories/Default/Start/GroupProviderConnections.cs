@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Modules.DeviceConnection.FX.View.RecentConnections;
 using Alrinia.Client.Modules.DeviceConnection.FX.View.Serial;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
