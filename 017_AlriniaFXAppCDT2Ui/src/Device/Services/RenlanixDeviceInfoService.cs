@@ -567,7 +567,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
         // --------------------------------------------------
         // Constructor
-        protected RenlanixDeviceInfoService(EmbeddedVersion embeddedVersion, ProductType productType, ProductVariantAC2 productVariantAc2 = ProductVariantAC2.All) : base(productType, embeddedVersion)
+        protected RenlanixDeviceInfoService(EmbeddedVersion embeddedVersion, ProductType productType, ProductVariantAC2 productVariantAc2 = ProductVariantAC2.Standard) : base(productType, embeddedVersion)
         {
             // The feature set is fixed at construction from the embedded version, product type and
             // AC2 variant. Every Is...Supported property reads only this list, so a firmware
@@ -973,11 +973,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                         case DeviceIdentType.AC2_AMP:
                             switch (dataDefinitionService.ProductVariantAC2)
                             {
-                                case ProductVariantAC2.Mot:
-                                    deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Mot);
+                                case ProductVariantAC2.Standard:
+                                    deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Standard);
                                     break;
 
-                                case ProductVariantAC2.HyMot:
+                                case ProductVariantAC2.Hydraulic:
                                     deviceInfo = new DeviceInfoServiceAC2_Hydraulic(embeddedVersion, dataDefinitionService.DeviceIdentType);
                                     break;
 
@@ -1006,7 +1006,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                                 // An AC2 variant not listed above, including All, is handled like
                                 // Mot.
                                 default:
-                                    deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Mot);
+                                    deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Standard);
                                     break;
 
                             }
@@ -1017,7 +1017,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                             deviceInfo = new DeviceInfoServiceAC2_FQM(embeddedVersion, dataDefinitionService.DeviceIdentType);
                             break;
                         default:
-                            deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Mot);
+                            deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Standard);
                             break;
                     }
 
@@ -1091,7 +1091,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
                 // Reserved product types are described with the AC2 motor class.
                 case ProductType.Reserved:
-                    deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Mot);
+                    deviceInfo = new DeviceInfoServiceAC2(embeddedVersion, dataDefinitionService.DeviceIdentType, ProductVariantAC2.Standard);
                     break;
 
                 // Any product type without a case here is rejected instead of getting a guessed

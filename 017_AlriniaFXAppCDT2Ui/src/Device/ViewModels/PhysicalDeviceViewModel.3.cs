@@ -48,7 +48,7 @@ using Alrinia.FX.App.CDT2.Ui.SubscriptionOverview;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
-using OperationModeSwitch = Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums.OperationModeSwitch;
+using OperationModeSwitch = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.OperationModeSwitchType;
 using VirtualSwitchPosition = Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums.VirtualSwitchPosition;
 
 
@@ -213,9 +213,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     // value; a missing or duplicate entry throws and stops initialisation.
                     VirtualSwitchPositions =
                     [
-                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Local, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.Local).ValueListItem.DisplayName),
-                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Off, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.Off).ValueListItem.DisplayName),
-                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Remote, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.Remote).ValueListItem.DisplayName),
+                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Local, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorLocal).ValueListItem.DisplayName),
+                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Off, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorOff).ValueListItem.DisplayName),
+                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Remote, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorRemote).ValueListItem.DisplayName),
                     ];
                 }
                 // After a reconnect the virtual switch position is checked; on a first connection

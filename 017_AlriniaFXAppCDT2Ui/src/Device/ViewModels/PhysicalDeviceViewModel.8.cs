@@ -294,114 +294,6 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             return result;
         }
 
-        public async void Connect()
-        {
-            if (IsConnected)
-            {
-                return;
-            }
-
-            var parentWindow = function.GetWindowFromDataContext(DataContext);
-
-            var result = false;
-            result = await ConnectAsync(parentWindow, CancellationToken);
-            // IsBusy is cleared again, because ConnectAsync does not reset it on every path.
-            IsBusy = false;
-
-            if (result)
-            {
-                EnableBindingGroupsAndShowValues();
-            }
-            else
-            {
-                IsConnecting = false;
-                IsConnected = false;
-            }
-        }
-
-        private async Task<bool> InitAfterConnection(bool isReconnect, Window parentWindow, CancellationToken cancellationToken)
-        {
-            if (!isReconnect)
-            {
-                if (!await InitConnection(parentWindow))
-                {
-                    return false;
-                }
-            }
-
-            // IsConnected is set through the background invoker, not directly on this thread.
-            InvokeBackground(() => IsConnected = true);
-
-            // After the first connection, statistics sending is suppressed for 12 hours. The
-            // cyclic timer disposes itself the first time it fires, so in effect it runs once.
-            if (!isReconnect && IOService.IsStatisticSendValid)
-            {
-                IOService.IsStatisticSendValid = false;
-                IOService.StatisticValidTimer.CreateCyclic(() =>
-                {
-                    IOService.IsStatisticSendValid = true;
-                    IOService.StatisticValidTimer.Dispose();
-                }, TimeSpan.FromHours(12));
-            }
-
-            // If IsBusy is still set, the connect has not yet been finished elsewhere. The
-            // connected event and the pending command run at most once here, because IsBusy is
-            // cleared first.
-            if (IsBusy)
-            {
-                IsBusy = false;
-
-                AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.DeviceConnectedEvent(
-                    IOService.ConnectionType,
-                    (IOService.ConnectionType == ConnectionType.Sima
-                    ? IOService.Interface.SettingAdapter.Value.Type.ToString()
-                    : ""),
-                    IOService.CurrentDeviceValues.FirmwareVersion, IOService.CurrentDeviceValues.SerialNumber, IOService.CurrentDeviceValues.OrderNumer));
-
-                if (IOService.PendingCommand != null)
-                {
-                    // The pending command runs through the parent window, so this method does not
-                    // wait for it. Success is written to the journal and shown to the user.
-                    parentWindow.Execute(async () =>
-                    {
-                        var stringBuilder = CommandExtensions.AddAppAuthorizedLogins(new StringBuilder(""), IOService.PendingCommand.Value.CommandOptions.Client);
-                        if (await IOService.ExecutePendingCommandAsync(parentWindow.GetWinRTWindow()))
-                        {
-                            var journalMessage = "";
-                            // A formatting or journal failure is only logged. The success box is
-                            // still shown, with whatever message was built.
-                            try
-                            {
-                                journalMessage = string.Format(SoftwareTexts.T_DeviceCommandViewModel_MoveCommandExecuted, IOService.PendingCommand.Value.CommandOptions.Operation.GetFriendlyName(),
-                                   IOService.PendingCommand.Value.MoveCommandAssignment.CommandNumber) + " (" + IOService.PendingCommand.Value.CommandOptions.Client + ")";
-
-                                if (!string.IsNullOrWhiteSpace(stringBuilder.ToString()))
-                                {
-                                    journalMessage = stringBuilder.ToString() + journalMessage;
-                                }
-
-                                JournalItems.AddMessage(journalMessage, IOService.PendingCommand.Value.CommandOptions.Client);
-                            }
-                            catch (Exception ex)
-                            {
-                                Log.Error("Error in AddMessage '" + journalMessage + "'", ex);
-                            }
-
-                            MessageBoxEx.ShowSuccess(parentWindow, journalMessage);
-                        }
-                    });
-                }
-            }
-
-            if (Device.Info?.AppInfo != null)
-            {
-                // Fetched only when the device has app info to store the result in.
-                Device.Info.AppInfo.HasConnectRequireConfirmVersion = await IOService.HasConnectRequireConfirmVersionAsync();
-            }
-
-            return true;
-        }
-
         public async void CheckAutoLogin(string value)
         {
             await CheckAutoLogin();
@@ -410,11 +302,6 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         #endregion Connect
 
         #region AutoLogin
-
-        public async Task CheckAutoLogin()
-        {
-            await RefreshAuthorizationStateAsync(false);
-        }
 
         private async Task<bool> TryPasswordAuth(bool showMessages, Window messageboxOwner)
         {

@@ -43,7 +43,6 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
     using System.Windows;
     using System.Windows.Threading;
     using IDisposable = System.IDisposable;
-    using IProductDefinition = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition.IProductDefinition;
 
     /// <summary>Hauptdialog für die Konfiguration</summary>
     public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICancelableProgressBusy

@@ -30,7 +30,6 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Common.General;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Menu = Alrinia.Client.Modules.Localization.Common.Logic.Service.Resources.Menu;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 {
@@ -41,7 +40,6 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
     using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Models;
     using Alrinia.FX.App.CDT2.Ui.DataObjectMonitor;
-    using FieldbusType = Common.Enums.FieldbusType;
 
     public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICancelableProgressBusy
     {

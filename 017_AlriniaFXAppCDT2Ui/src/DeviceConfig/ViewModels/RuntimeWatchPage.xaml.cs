@@ -37,6 +37,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer;
 using MoreLinq;
+using Alrinia.Client.Modules.Core.Common.Logic.PDF.PDF;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 {

@@ -11,4 +11,10 @@ public class DataObjectSettingScaled : DataObjectSetting
     public DataObjectValueScaled ValueSettingScaled => (DataObjectValueScaled)ValueSetting;
 
     public DataObjectSettingScaled(DataObject dataObject, string alternativeName = "") : base(dataObject, alternativeName) { }
+
+    /// <summary>
+    /// Shown min/max are the original's here, so there is nothing to recompute; settings that show a
+    /// converted unit override this.
+    /// </summary>
+    public virtual void ResetMinMaxValues() { }
 }

@@ -5,6 +5,7 @@ using GalaSoft.MvvmLight;
 using Alrinia.Automation.Sima2.Fieldbus;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Modbus;
+using FunctionCode = Alrinia.Automation.Sima2.Fieldbus.FunctionCode;
 
 namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
 {

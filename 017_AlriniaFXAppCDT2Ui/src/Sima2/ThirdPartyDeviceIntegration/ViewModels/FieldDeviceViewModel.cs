@@ -2,6 +2,7 @@ using System;
 using Alrinia.Automation.Sima2.Fieldbus;
 using GalaSoft.MvvmLight;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Modbus;
+using FunctionCode = Alrinia.Automation.Sima2.Fieldbus.FunctionCode;
 
 namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
 {

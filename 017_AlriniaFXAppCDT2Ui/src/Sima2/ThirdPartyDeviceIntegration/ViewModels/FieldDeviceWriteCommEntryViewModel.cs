@@ -4,6 +4,7 @@ using Alrinia.Automation.Sima2.Fieldbus;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Modbus;
+using FunctionCode = Alrinia.Automation.Sima2.Fieldbus.FunctionCode;
 
 namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
 {
