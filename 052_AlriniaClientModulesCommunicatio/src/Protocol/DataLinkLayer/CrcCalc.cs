@@ -1,3 +1,5 @@
+using Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Modbus;
+
 namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils
 {
     /// <summary>
@@ -12,17 +14,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils
         /// </summary>
         public static ushort Calculate(byte[] data, int length)
         {
-            ushort crc = 0xFFFF;
-            for (int i = 0; i < length; i++)
-            {
-                crc ^= data[i];
-                for (int bit = 0; bit < 8; bit++)
-                {
-                    crc = (crc & 0x0001) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
-                }
-            }
-
-            return crc;
+            return ModbusCommunicationManager.Crc16(data, length);
         }
 
         /// <summary>
