@@ -21,6 +21,11 @@ namespace Alrinia.FX.App.Common.Ui.Window.Base
         private bool _closeConfirmed;
 
         /// <summary>
+        /// Identifies this window instance in the view usage statistics (open and close events).
+        /// </summary>
+        public Guid Guid { get; set; } = Guid.NewGuid();
+
+        /// <summary>
         /// True once the window has closed.
         /// </summary>
         public bool IsClosed { get; private set; }
