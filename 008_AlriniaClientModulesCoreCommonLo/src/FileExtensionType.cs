@@ -44,5 +44,9 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base.Files
         PCA,
         S2DD,
         S2ND,
+        Emf,
+        Azcred,
+        Bdata,
+        Cdump,
     }
 }

@@ -298,6 +298,34 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base.Files
         public const string Sima2NetworkDefinitionFilterExtension = "*.s2nd";
 
         /// <summary>
+        /// Enhanced metafile (EMF) image file naming
+        /// </summary>
+        public const string EmfExtension = "emf";
+        public const string EmfDotExtension = ".emf";
+        public const string EmfFilterExtension = "*.emf";
+
+        /// <summary>
+        /// Firmware compatibility configuration file naming
+        /// </summary>
+        public const string AzcredExtension = "azcred";
+        public const string AzcredDotExtension = ".azcred";
+        public const string AzcredFilterExtension = "*.azcred";
+
+        /// <summary>
+        /// Bdata file naming (a file the firmware compatibility validation reads)
+        /// </summary>
+        public const string BdataExtension = "bdata";
+        public const string BdataDotExtension = ".bdata";
+        public const string BdataFilterExtension = "*.bdata";
+
+        /// <summary>
+        /// Cdump file naming (a file the firmware compatibility validation reads)
+        /// </summary>
+        public const string CdumpExtension = "cdump";
+        public const string CdumpDotExtension = ".cdump";
+        public const string CdumpFilterExtension = "*.cdump";
+
+        /// <summary>
         /// Returns the file types allowed in a group. Each call builds a new list, so callers may
         /// change the returned list without affecting other callers. List order follows the entries
         /// below, so anything built from the list, such as a dialog filter string, keeps that
@@ -591,6 +619,22 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base.Files
                     result = FileExtensionType.S2ND;
                     break;
 
+                case FileExtensions.EmfDotExtension:
+                    result = FileExtensionType.Emf;
+                    break;
+
+                case FileExtensions.AzcredDotExtension:
+                    result = FileExtensionType.Azcred;
+                    break;
+
+                case FileExtensions.BdataDotExtension:
+                    result = FileExtensionType.Bdata;
+                    break;
+
+                case FileExtensions.CdumpDotExtension:
+                    result = FileExtensionType.Cdump;
+                    break;
+
                 // Unknown extensions map to None instead of throwing, so callers must treat None
                 // as "not recognised". No file name can produce All, because ".*" has no case
                 // here.
@@ -774,6 +818,22 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base.Files
                     result = FileExtensions.Sima2NetworkDefinitionExtension;
                     break;          
 
+                case FileExtensionType.Emf:
+                    result = FileExtensions.EmfExtension;
+                    break;
+
+                case FileExtensionType.Azcred:
+                    result = FileExtensions.AzcredExtension;
+                    break;
+
+                case FileExtensionType.Bdata:
+                    result = FileExtensions.BdataExtension;
+                    break;
+
+                case FileExtensionType.Cdump:
+                    result = FileExtensions.CdumpExtension;
+                    break;
+
                 default:
                     throw new ArgumentOutOfRangeException(nameof(fileExtensionType), fileExtensionType, null);
             }
@@ -949,6 +1009,22 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base.Files
                     result = FileExtensions.Sima2NetworkDefinitionDotExtension;
                     break;            
 
+                case FileExtensionType.Emf:
+                    result = FileExtensions.EmfDotExtension;
+                    break;
+
+                case FileExtensionType.Azcred:
+                    result = FileExtensions.AzcredDotExtension;
+                    break;
+
+                case FileExtensionType.Bdata:
+                    result = FileExtensions.BdataDotExtension;
+                    break;
+
+                case FileExtensionType.Cdump:
+                    result = FileExtensions.CdumpDotExtension;
+                    break;
+
                 default:
                     throw new ArgumentOutOfRangeException(nameof(fileExtensionType), fileExtensionType, null);
             }
@@ -1122,6 +1198,22 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base.Files
                 
                 case FileExtensionType.S2ND:
                     result = FileExtensions.Sima2NetworkDefinitionFilterExtension;
+                    break;
+
+                case FileExtensionType.Emf:
+                    result = FileExtensions.EmfFilterExtension;
+                    break;
+
+                case FileExtensionType.Azcred:
+                    result = FileExtensions.AzcredFilterExtension;
+                    break;
+
+                case FileExtensionType.Bdata:
+                    result = FileExtensions.BdataFilterExtension;
+                    break;
+
+                case FileExtensionType.Cdump:
+                    result = FileExtensions.CdumpFilterExtension;
                     break;
                                
 

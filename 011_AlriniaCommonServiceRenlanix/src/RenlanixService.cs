@@ -8,6 +8,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
 using Alrinia.Common.Service.Renlanix.Ftp;
 using Alrinia.Common.Service.Renlanix.IO;
@@ -61,6 +62,30 @@ namespace Alrinia.Common.Service.Renlanix
         /// Name of the device's data definition project, part of the data definition file name.
         /// </summary>
         public string DeviceProductProjectName => DeviceProductType.ToString();
+
+        /// <summary>
+        /// Display name of the device's product type (for example "AC 01.2").
+        /// </summary>
+        public string DeviceProductTypeName => DeviceProductType.GetDisplayName();
+
+        /// <summary>
+        /// Display name of the device's model: its product variant (a safety TIGRON shows "TIGRON
+        /// SIL"), or its product type where the ident names no variant.
+        /// </summary>
+        public string DeviceProductModelName
+        {
+            get
+            {
+                try
+                {
+                    return DeviceIdentType.MapToProductVariant().GetDisplayName();
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    return DeviceProductTypeName;
+                }
+            }
+        }
 
         /// <summary>
         /// The OBEX file transfer of this service, created on first use for the current device.
@@ -431,6 +456,38 @@ namespace Alrinia.Common.Service.Renlanix
                 dataObject.ValueAbstract.GetValueAsString());
         }
 
+        /// <summary>
+        /// Writes the current value of each data object in order, whether or not it changed; a
+        /// failed write does not stop the later ones. Returns the responses in the same order.
+        /// </summary>
+        public async Task<List<AppResponseWriteDataObject>> ForceWriteDataObjectsAsync(IEnumerable<DataObject> dataObjects)
+        {
+            var responses = new List<AppResponseWriteDataObject>();
+            foreach (var dataObject in dataObjects)
+            {
+                responses.Add(await WriteDataObjectAsync(dataObject));
+            }
+
+            return responses;
+        }
+
+        /// <summary>
+        /// Writes the current value of the data object whether or not it changed.
+        /// </summary>
+        public Task<AppResponseWriteDataObject> ForceWriteDataObjectAsync(DataObject dataObject)
+        {
+            return WriteDataObjectAsync(dataObject);
+        }
+
+        /// <summary>
+        /// Writes the value to the data object with the id and type, whether or not it differs
+        /// from the value the device holds.
+        /// </summary>
+        public Task<AppResponseWriteDataObject> ForceWriteDataObjectAsync(int id, DataObjectType objType, string value)
+        {
+            return WriteDataObjectAsync(id, objType, value);
+        }
+
         public override Task<AppResponse> WriteMonitoringAsync(int id, DataObjectType objType, bool enable)
         {
             var protocol = CreateProtocol(new AppResponse());
@@ -565,6 +622,33 @@ namespace Alrinia.Common.Service.Renlanix
 
         public override Task<AppResponseReadFile> ReadFileAsync(string path, CancellationToken cancellationToken, int fileSize = -1) =>
             Execute<AppResponseReadFile>(p => FileService.ReadFileAsync(this, path, cancellationToken, null, p), $"ReadFileAsync({path})");
+
+        /// <summary>
+        /// Reads the event log file of the device (brought up to date first where the device offers
+        /// that); without a token the read cannot be cancelled.
+        /// </summary>
+        public Task<AppResponseReadFile> ReadEventLogFileAsync(CancellationToken? cancellationToken = null, ProgressHandler progressHandler = null) =>
+            Execute<AppResponseReadFile>(p => FileService.ReadEventLogFileAsync(this, cancellationToken ?? CancellationToken.None, progressHandler, p), "ReadEventLogFileAsync");
+
+        /// <summary>
+        /// Reads the chart files of the device, by file name.
+        /// </summary>
+        public Task<AppResponseReadFiles> ReadChartFilesAsync(CancellationToken? cancellationToken = null, ProgressHandler progressHandler = null) =>
+            Execute<AppResponseReadFiles>(p => FileService.ReadChartFilesAsync(this, cancellationToken ?? CancellationToken.None, progressHandler, p), "ReadChartFilesAsync");
+
+        /// <summary>
+        /// Creates the directory (and any missing parent) on the device with the given attributes
+        /// and change date; the device keeps it hidden.
+        /// </summary>
+        public Task<AppResponseCreateDirectory> WriteCreateDirectoryAsync(string dirPath, System.IO.FileAttributes winAttributes, DateTime winLastModified) =>
+            Execute<AppResponseCreateDirectory>(p => FileService.WriteCreateDirectoryAsync(this, dirPath, winAttributes, winLastModified, p), $"WriteCreateDirectoryAsync({dirPath})");
+
+        /// <summary>
+        /// Writes the file to the device with the given attributes and change date, creating its
+        /// folder first when it is missing; the token stops the transfer.
+        /// </summary>
+        public Task<AppResponseWriteFile> WriteFileAsync(byte[] dataToWrite, string filePath, System.IO.FileAttributes winAttributes, DateTime winLastModified, CancellationToken cancellationToken) =>
+            Execute<AppResponseWriteFile>(p => FileService.WriteFileAsync(this, new Alrinia.Client.Modules.Utils.Common.Logic.Files.DeviceFileInfo(filePath, dataToWrite, winAttributes, winLastModified), true, cancellationToken, p), $"WriteFileAsync({filePath})");
 
         #endregion
 

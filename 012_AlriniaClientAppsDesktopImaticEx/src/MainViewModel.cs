@@ -13,11 +13,13 @@ using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PinInput;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceConnector;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Portable.Service.Resources.Imatic;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Center;
@@ -132,7 +134,7 @@ public class MainViewModel : MainViewModelBase, ICancelableBusy, IBusy
                      {
                          IsBusy = x;
                          ShowCancelButton = x;
-                         CancelButtonTitle = SoftwareTexts.Cancel;
+                         CancelButtonTitle = SoftwareTexts.T_Cancel;
                      })
                      .Subscribe()
                      .DisposeWith(CompositeDisposable);

@@ -89,8 +89,8 @@ public partial class MainWindow : BaseWindow
 
     private void CheckLegalTextsAcceptanceState()
     {
-        var acceptedVersionTermsOfUse = Settings.Default.AcceptedVersionTermsOfUse;
-        var acceptedVersionPrivacyPolicy = Settings.Default.AcceptedVersionPrivacyPolicy;
+        var acceptedVersionTermsOfUse = Properties.Settings.Default.AcceptedVersionTermsOfUse;
+        var acceptedVersionPrivacyPolicy = Properties.Settings.Default.AcceptedVersionPrivacyPolicy;
 
         var legalTextsService = ServiceProvider.Instance.LegalTextsService;
         // The window is passed as the owner for any acceptance dialog.
@@ -102,18 +102,18 @@ public partial class MainWindow : BaseWindow
         var saveSettingsNeeded = false;
         if (termsOfUseHash != acceptedVersionTermsOfUse)
         {
-            Settings.Default.AcceptedVersionTermsOfUse = termsOfUseHash;
+            Properties.Settings.Default.AcceptedVersionTermsOfUse = termsOfUseHash;
             saveSettingsNeeded = true;
         }
 
         if (privacyPolicyHash != acceptedVersionPrivacyPolicy)
         {
-            Settings.Default.AcceptedVersionPrivacyPolicy = privacyPolicyHash;
+            Properties.Settings.Default.AcceptedVersionPrivacyPolicy = privacyPolicyHash;
             saveSettingsNeeded = true;
         }
 
         if (saveSettingsNeeded)
-            Settings.Default.Save();
+            Properties.Settings.Default.Save();
     }
 
     private void SendAppStartupLogEvent()

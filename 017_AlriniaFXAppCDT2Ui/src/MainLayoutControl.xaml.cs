@@ -41,7 +41,7 @@ namespace Alrinia.FX.App.CDT2.Ui
 			{
 				// The valid extension list is rebuilt on every DragOver event, and both sides are
 				// lower-cased so the match ignores case.
-				List<string> validExtensions = (from x in FileExtensions.GetFileExtensionType(FileGroupExtensionType.EasyConnect)
+				List<string> validExtensions = (from x in FileExtensions.GetFileExtensionType(FileGroupExtensionType.CDT_Files)
 				select FileExtensions.GetDotExtension(x).ToLower()).ToList();
 				// One matching file is enough to leave the default effect and allow the drop;
 				// OnDrop itself still passes every file to OpenFiles.

@@ -3,6 +3,8 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Account.Models;
 using System;
 using System.Collections.Generic;
@@ -110,6 +112,7 @@ using Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusTcp;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Hart;
+using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;
 
 namespace Alrinia.FX.App.CDT2.Ui
 {
@@ -1277,8 +1280,8 @@ namespace Alrinia.FX.App.CDT2.Ui
             {
                 if (!OpenFileDialogEx.ShowDialog(fileNameList, new FileDialogSettings(SpecialFolders.UserDocumentsPathSnapshots,
                                                                                        "UploadSnapshot",
-                                                                                       new List<FileExtensionType> { FileExtensionType.zip },
-                                                                                       new List<FileGroupExtensionType> { FileGroupExtensionType.Snapshots })))
+                                                                                       new List<FileExtensionType> { FileExtensionType.Zip },
+                                                                                       new List<FileGroupExtensionType> { FileGroupExtensionType.SnapshotFiles })))
                 {
                     return;
                 }
@@ -1840,7 +1843,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                                 // Copies the file value and allows it to be written. OriginOfValue
                                 // is then set to InvalidValue, apparently to flag the value as
                                 // changed and not yet read back from the device.
-                                dataObjectDevice.ValueAbstract.SetValueBase(dataObjectBin.ValueAbstract.GetValueAsByteArray(), OriginOfValue.FromFile);
+                                dataObjectDevice.ValueAbstract.SetValueBase(dataObjectBin.ValueAbstract.GetValueAsByteArray(), OriginOfValue.File);
                                 dataObjectDevice.ValueAbstract.ReadWriteState = ReadWriteState.AllowedToWrite;
                                 dataObjectDevice.ValueAbstract.OriginOfValue = OriginOfValue.InvalidValue;
                             }
@@ -1848,7 +1851,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                             {
                                 // An invalid source value clears the device value and blocks
                                 // writing, so it cannot be sent.
-                                dataObjectDevice.ValueAbstract.SetValueBase(null, OriginOfValue.FromFile);
+                                dataObjectDevice.ValueAbstract.SetValueBase(null, OriginOfValue.File);
                                 dataObjectDevice.ValueAbstract.ReadWriteState = ReadWriteState.NotAllowedToWriteBecauseInvalidValue;
                                 dataObjectDevice.ValueAbstract.OriginOfValue = OriginOfValue.InvalidValue;
                             }
@@ -1952,7 +1955,7 @@ namespace Alrinia.FX.App.CDT2.Ui
 
             var view = new FirmwareManagerWindow();
             AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.FirmwareManager, view.Guid.ToString(), isActive: true));
-            var vm = new FirmwareManagerViewModel();
+            var vm = new FirmwareManagerViewModel(null);
             WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, view, vm);
             AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.FirmwareManager, view.Guid.ToString(), isActive: false));
         }
@@ -2238,7 +2241,7 @@ namespace Alrinia.FX.App.CDT2.Ui
             if (!OpenFileDialogEx.ShowDialog(filePaths, new FileDialogSettings(Environment.SpecialFolder.Personal,
                                                                                "MainViewModelOpenFile",
                                                                                new List<FileExtensionType> { FileExtensionType.All },
-                                                                               new List<FileGroupExtensionType> { FileGroupExtensionType.AllSupported })) || !filePaths.Any())
+                                                                               new List<FileGroupExtensionType> { FileGroupExtensionType.CDT_Files })) || !filePaths.Any())
             {
                 return;
             }
@@ -2664,7 +2667,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                             return null;
                         }
 
-                        deviceDiscoveryViewModel = new ProfibusDeviceDiscoveryViewModel(ServiceType.Renlanix, SelectedConnection.Value, MainLayoutViewModel.GetPhysicalDevices().ToList(), RecentFilesService, CDT2Settings, connectionSettingsViewModel.FbusSettings, User.PermissionService);
+                        deviceDiscoveryViewModel = new ProfibusDeviceDiscoveryViewModel(ServiceType.Renlanix, SelectedConnection.Value, MainLayoutViewModel.GetPhysicalDevices().ToList(), RecentFilesService, CDT2Settings, connectionSettingsViewModel.FbusSettings, User.PermissionService, null);
                         break;
                     }
 
@@ -2681,7 +2684,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                             return null;
                         }
 
-                        deviceDiscoveryViewModel = new ProfinetDeviceDiscoveryViewModel(ServiceType.Renlanix, SelectedConnection.Value, MainLayoutViewModel.GetPhysicalDevices().ToList(), RecentFilesService, CDT2Settings, User.PermissionService, connectionSettingsViewModel.Name);
+                        deviceDiscoveryViewModel = new ProfinetDeviceDiscoveryViewModel(ServiceType.Renlanix, SelectedConnection.Value, MainLayoutViewModel.GetPhysicalDevices().ToList(), RecentFilesService, CDT2Settings, User.PermissionService, connectionSettingsViewModel.Name, null);
                         break;
                     }
 
@@ -2767,7 +2770,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                 if (!SaveFileDialogEx.ShowDialog(ref filename, new FileDialogSettings(
                                                       Environment.SpecialFolder.Personal,
                                                       fileDialogSettingsKey,
-                                                      FileExtensionType.cdtlic,
+                                                      FileExtensionType.CDTlic,
                                                       SoftwareTexts.T_MainViewModel_SaveParmissions)))
                 {
                     return;
@@ -2785,7 +2788,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                 if (!OpenFileDialogEx.ShowDialog(ref filename, new FileDialogSettings(
                                                      Environment.SpecialFolder.Personal,
                                                      fileDialogSettingsKey,
-                                                     FileExtensionType.cdtlic,
+                                                     FileExtensionType.CDTlic,
                                                      SoftwareTexts.T_MainViewModel_OpenPermissions)))
                 {
                     return;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
@@ -14,6 +16,9 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Helper;
+using Alrinia.Client.Modules.Utils.Common.Logic.Text;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
 {
@@ -78,11 +83,70 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
 
         public DataObjectRepositoryRenlanix DataObjectRepositoryRenlanix { get; private set; }
 
+        /// <summary>
+        /// Serial and order number of the device as their data objects hold them; null while no
+        /// definition is loaded or it lacks the parameter.
+        /// </summary>
+        public string SerialNumber => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.SerialNumber.GetIdentifier())?.ValueAbstract.GetValueAsString();
+
+        public string OrderNumber => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1760_OrderNumber.GetIdentifier())?.ValueAbstract.GetValueAsString();
+
+        /// <summary>
+        /// Firmware version and device tag of the device as their data objects hold them; null while
+        /// no definition is loaded or it lacks the parameter.
+        /// </summary>
+        public string FirmwareVersion => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1759_FirmwareVersion.GetIdentifier())?.ValueAbstract.GetValueAsString();
+
+        public string DeviceTag => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1165_DeviceTag.GetIdentifier())?.ValueAbstract.GetValueAsString();
+
+        /// <summary>
+        /// Ident type from the device ident code parameter (PRM_3633), as FileDatasetRenlanix reads
+        /// it; INVALID when the parameter is missing or holds no integer.
+        /// </summary>
+        public DeviceIdentType DeviceIdentType
+        {
+            get
+            {
+                var value = DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_3633_DeviceIdentcode.GetIdentifier())?.ValueAbstract.GetValueAsString();
+                return int.TryParse(value, out var identCode) ? (DeviceIdentType)identCode : DeviceIdentType.INVALID;
+            }
+        }
+
+        /// <summary>
+        /// The variant number read as an AC2 variant; Undefined without a variant.
+        /// </summary>
+        public ProductVariantAC2 ProductVariantAC2 => (ProductVariantAC2)(ProductVariant.Variant ?? 0);
+
+        /// <summary>
+        /// Product-specific text set of the loaded product type.
+        /// </summary>
+        public AlternativeTextType AlternativeTextType => ProductType.GetAlternativeTextType();
+
         public RuleRepository RuleRepository { get; private set; }
 
         public MenuRepositoryRenlanix MenuRepositoryRenlanix { get; private set; }
 
         public NamurRepository NamurRepository { get; private set; }
+
+        /// <summary>
+        /// CRC of the data definition file (PRZ) the definition was loaded from; null when the
+        /// definition did not come from a file of known CRC.
+        /// </summary>
+        public uint? DataDefCrc { get; private set; }
+
+        /// <summary>
+        /// The process data objects the menu shows, each once. Reading only these instead of all
+        /// process data keeps a full read short.
+        /// </summary>
+        public List<Base.DataObjects.DataObject> GetRelevantProcDataObjects()
+        {
+            return MenuRepositoryRenlanix?.RootFolder?.AllChildrenDataObject
+                       .Select(x => x.DataObject)
+                       .Where(x => x.DataObjectType == Base.DataObjectType.ProcessData)
+                       .Distinct()
+                       .ToList()
+                   ?? new List<Base.DataObjects.DataObject>();
+        }
 
         /// <summary>
         /// Loads the definition the provider delivers for the version ("default" for null or empty).
@@ -91,7 +155,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         /// With skipExceptions a definition whose rules, menu or NAMUR signals cannot be built is
         /// still used: the data objects stay available and the failing repositories stay empty.
         /// </remarks>
-        public async Task LoadFromStreamProviderAsync(IDataDefinitionStreamProvider provider, string version = null, bool skipExceptions = false)
+        public async Task<bool> LoadFromStreamProviderAsync(IDataDefinitionStreamProvider provider, string version = null, bool skipExceptions = false)
         {
             if (provider == null)
             {
@@ -100,6 +164,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
 
             var dataset = await DataDefinitionHelper.LoadAsync(provider, version);
             Load(dataset, string.IsNullOrWhiteSpace(version) ? dataset?.Version : version.Trim(), skipExceptions);
+            return IsLoaded;
         }
 
         /// <summary>
@@ -119,6 +184,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
                 var dataset = DataDefinitionHelper.LoadProtobufFile(localFile);
                 service.Load(dataset, dataset?.Version, !throwParameterMissMatchAndXmlConverterException);
                 service.DataOrigin = localFile;
+                service.DataDefCrc = dataDefCrc;
             }
             else
             {
@@ -126,6 +192,18 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
             }
 
             return service;
+        }
+
+        /// <summary>
+        /// Creates a service for the product type and loads the definition of the embedded version:
+        /// its variant and data definition version pick the definition the provider delivers ("default"
+        /// without a data definition version). No CRC is known, so no local definition file is taken.
+        /// </summary>
+        public static Task<DataDefinitionServiceRenlanix> CreateAndLoad(ProductType productType, EmbeddedVersion embeddedVersion,
+            IUserInfoManager userInfoManager, IDataDefinitionStreamProvider resourceStreamProvider)
+        {
+            var dataDefVersion = embeddedVersion != null && embeddedVersion.HasDataDefinitionVersion ? embeddedVersion.DataDefinitionVersionString : null;
+            return CreateAndLoad(productType, embeddedVersion?.VariantNumber, dataDefVersion, null, userInfoManager, resourceStreamProvider);
         }
 
         /// <summary>
@@ -157,6 +235,49 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         }
 
         /// <summary>
+        /// Takes over the values of data objects of another data definition (for example an opened
+        /// configuration) into the data objects of the same id; ids this definition does not know
+        /// are skipped. The values count as exchanged, not read from a file.
+        /// </summary>
+        public void SetValuesFromDataObjects(IEnumerable<DataObjectRenlanix> dataObjects)
+        {
+            if (dataObjects == null)
+            {
+                throw new ArgumentNullException(nameof(dataObjects));
+            }
+
+            foreach (var dataObject in dataObjects)
+            {
+                DataObjectRepositoryRenlanix.SetDataObjectValue(dataObject.ID, dataObject.ValueAbstract.GetValueAsString(), null);
+            }
+        }
+
+        /// <summary>
+        /// Links (true) or unlinks (false) the rules of the value list items. Unlinked, every item
+        /// of a value list can be chosen whatever the values its rule depends on, as an editor of
+        /// rules over all values needs.
+        /// </summary>
+        public void ActivateDeactivateValueListItemsRules(bool activate)
+        {
+            if (DataObjectRepositoryRenlanix == null)
+            {
+                return;
+            }
+
+            if (activate)
+            {
+                if (RuleRepository != null)
+                {
+                    DataObjectRepositoryRenlanix.SetRulesToValueListItems(RuleRepository);
+                }
+            }
+            else
+            {
+                DataObjectRepositoryRenlanix.RemoveRulesFromValueListItems();
+            }
+        }
+
+        /// <summary>
         /// Loads an XML data definition file.
         /// </summary>
         public Task LoadFromXmlFileAsync(string fileName)
@@ -175,6 +296,48 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         {
             var dataset = await DataDefinitionHelper.LoadZippedProtobufFile(fileName);
             Load(dataset, dataset?.Version);
+        }
+
+        /// <summary>
+        /// Loads an XML data definition file; true when it is loaded, false when it could not be
+        /// loaded (the error is logged), so the caller can take the definition from another source.
+        /// In commissioning mode a definition whose rules, menu or NAMUR signals cannot be built is
+        /// still used (as with skipExceptions).
+        /// </summary>
+        public async Task<bool> LoadFromXmlFileAsync(string fileName, bool commissioningMode)
+        {
+            try
+            {
+                var dataset = await Task.Run(() => DataDefinitionHelper.LoadXmlFile(fileName));
+                Load(dataset, dataset?.Version, commissioningMode);
+                return IsLoaded;
+            }
+            catch (Exception ex)
+            {
+                Alrinia.Client.Modules.Logger.Common.Logic.Log.Error($"Data definition file {fileName} could not be loaded", ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Loads a zipped protobuf data definition file and keeps its CRC (DataDefCrc); true when it
+        /// is loaded, false when it could not be loaded (the error is logged). commissioningMode as
+        /// for LoadFromXmlFileAsync.
+        /// </summary>
+        public async Task<bool> LoadFromProtobufZipFile(string fileName, uint? crc = null, bool commissioningMode = false)
+        {
+            try
+            {
+                var dataset = await DataDefinitionHelper.LoadZippedProtobufFile(fileName);
+                Load(dataset, dataset?.Version, commissioningMode);
+                DataDefCrc = crc;
+                return IsLoaded;
+            }
+            catch (Exception ex)
+            {
+                Alrinia.Client.Modules.Logger.Common.Logic.Log.Error($"Data definition file {fileName} could not be loaded", ex);
+                return false;
+            }
         }
 
         /// <summary>

@@ -73,6 +73,14 @@ namespace Alrinia.Client.Modules.Logger.Common.Logic
             Logger.Instance.Error(message, exception, property_1, property_2, callerMethod, callerPath, callerLine);
         }
 
+        /// <summary>
+        /// An error entry without an exception.
+        /// </summary>
+        public static void Error(string message, [CallerMemberName] string callerMethod = "", [CallerFilePath] string callerPath = "", [CallerLineNumber] int callerLine = -1)
+        {
+            Logger.Instance.Error(message, null, null, null, callerMethod, callerPath, callerLine);
+        }
+
         public static void Fatal(string message, Exception exception, object property_1 = null, object property_2 = null, [CallerMemberName] string callerMethod = "", [CallerFilePath] string callerPath = "", [CallerLineNumber] int callerLine = -1)
         {
             Logger.Instance.Fatal(message, exception, property_1, property_2, callerMethod, callerPath, callerLine);

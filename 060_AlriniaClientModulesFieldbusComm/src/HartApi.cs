@@ -151,6 +151,15 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart
             return await Command160.Instance.ExecuteAsync(objectId);
         }
 
+        /// <summary>
+        /// Reads the parameter with the given number, as CmdWriteParameterAsync names it ("PRM_" +
+        /// number).
+        /// </summary>
+        public async Task<Result> CmdReadParameterAsync(int parameterId)
+        {
+            return await CmdReadParameterAsync("PRM_" + parameterId);
+        }
+
         public async Task<Result> CmdWriteParameterAsync(ushort dataObjectId, string valueText)
         {
             Command161.Instance.DataObject = new DataObject("PRM_" + dataObjectId, valueText);

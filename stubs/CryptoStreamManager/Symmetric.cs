@@ -1,4 +1,4 @@
-// Stand-in for CryptoStreamManager: password-based symmetric encryption of strings.
+// Stand-in for CryptoStreamManager: symmetric encryption of strings (under a password) and of byte arrays.
 using System;
 using System.IO;
 using System.Security.Cryptography;
@@ -61,6 +61,57 @@ namespace CryptoStreamManager.Symmetric
             using var crypto = new CryptoStream(input, aes.CreateDecryptor(), CryptoStreamMode.Read);
             using var reader = new StreamReader(crypto, Encoding.UTF8);
             return reader.ReadToEnd();
+        }
+
+        /// <summary>
+        /// The library's own key for byte arrays is not known; this stand-in derives its key from a
+        /// passphrase of its own. Data encrypted by the original library therefore does not
+        /// decrypt here (CryptographicException). Layout as EncryptString: salt, IV, cipher text.
+        /// </summary>
+        private const string ByteArrayPassphrase = "CryptoStreamManager stand-in byte array key";
+
+        public static byte[] EncryptByteArray(byte[] data)
+        {
+            byte[] salt = RandomNumberGenerator.GetBytes(SaltSize);
+            using var aes = Aes.Create();
+            aes.Key = DeriveKey(ByteArrayPassphrase, salt);
+            aes.GenerateIV();
+
+            using var output = new MemoryStream();
+            output.Write(salt, 0, salt.Length);
+            output.Write(aes.IV, 0, aes.IV.Length);
+            using (var crypto = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write, leaveOpen: true))
+            {
+                crypto.Write(data ?? Array.Empty<byte>(), 0, data?.Length ?? 0);
+            }
+
+            return output.ToArray();
+        }
+
+        /// <summary>
+        /// Throws <see cref="CryptographicException"/> for data not encrypted by EncryptByteArray.
+        /// </summary>
+        public static byte[] DecryptByteArray(byte[] data)
+        {
+            using var aes = Aes.Create();
+            int ivSize = aes.BlockSize / 8;
+            if (data == null || data.Length < SaltSize + ivSize)
+            {
+                throw new CryptographicException("The encrypted data is too short.");
+            }
+
+            byte[] salt = new byte[SaltSize];
+            byte[] iv = new byte[ivSize];
+            Buffer.BlockCopy(data, 0, salt, 0, SaltSize);
+            Buffer.BlockCopy(data, SaltSize, iv, 0, ivSize);
+            aes.Key = DeriveKey(ByteArrayPassphrase, salt);
+            aes.IV = iv;
+
+            using var input = new MemoryStream(data, SaltSize + ivSize, data.Length - SaltSize - ivSize);
+            using var crypto = new CryptoStream(input, aes.CreateDecryptor(), CryptoStreamMode.Read);
+            using var output = new MemoryStream();
+            crypto.CopyTo(output);
+            return output.ToArray();
         }
 
         private static byte[] DeriveKey(string password, byte[] salt)

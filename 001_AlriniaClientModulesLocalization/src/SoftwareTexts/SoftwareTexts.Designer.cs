@@ -945,5 +945,407 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
                 return ResourceManager.GetString("T_CalcKeyDialog_EnableCode_915", resourceCulture);
             }
         }
+        
+        public static string AboutVersion {
+            get {
+                return ResourceManager.GetString("AboutVersion", resourceCulture);
+            }
+        }
+        
+        public static string AppConfirmDeleteUserAccount {
+            get {
+                return ResourceManager.GetString("AppConfirmDeleteUserAccount", resourceCulture);
+            }
+        }
+        
+        public static string AppDeleteFile {
+            get {
+                return ResourceManager.GetString("AppDeleteFile", resourceCulture);
+            }
+        }
+        
+        public static string AppDeleteFolder {
+            get {
+                return ResourceManager.GetString("AppDeleteFolder", resourceCulture);
+            }
+        }
+        
+        public static string AppHintTitle {
+            get {
+                return ResourceManager.GetString("AppHintTitle", resourceCulture);
+            }
+        }
+        
+        public static string AppNewFolderTitle {
+            get {
+                return ResourceManager.GetString("AppNewFolderTitle", resourceCulture);
+            }
+        }
+        
+        public static string Bluetooth {
+            get {
+                return ResourceManager.GetString("Bluetooth", resourceCulture);
+            }
+        }
+        
+        public static string Cancelled {
+            get {
+                return ResourceManager.GetString("Cancelled", resourceCulture);
+            }
+        }
+        
+        public static string ChangeSwitchModeAfterConnectionEstablishedQuestion {
+            get {
+                return ResourceManager.GetString("ChangeSwitchModeAfterConnectionEstablishedQuestion", resourceCulture);
+            }
+        }
+        
+        public static string ChangeSwitchModeBeforeDisconnectQuestion {
+            get {
+                return ResourceManager.GetString("ChangeSwitchModeBeforeDisconnectQuestion", resourceCulture);
+            }
+        }
+        
+        public static string ChangeSwitchModeBeforeDisconnectQuestionTitle {
+            get {
+                return ResourceManager.GetString("ChangeSwitchModeBeforeDisconnectQuestionTitle", resourceCulture);
+            }
+        }
+        
+        public static string CheckInternetConnection {
+            get {
+                return ResourceManager.GetString("CheckInternetConnection", resourceCulture);
+            }
+        }
+        
+        public static string DataObjectStatusInvalid {
+            get {
+                return ResourceManager.GetString("DataObjectStatusInvalid", resourceCulture);
+            }
+        }
+        
+        public static string DatasetValue {
+            get {
+                return ResourceManager.GetString("DatasetValue", resourceCulture);
+            }
+        }
+        
+        public static string DatasetValues {
+            get {
+                return ResourceManager.GetString("DatasetValues", resourceCulture);
+            }
+        }
+        
+        public static string DeleteAccountError {
+            get {
+                return ResourceManager.GetString("DeleteAccountError", resourceCulture);
+            }
+        }
+        
+        public static string DeleteAccountSuccessful {
+            get {
+                return ResourceManager.GetString("DeleteAccountSuccessful", resourceCulture);
+            }
+        }
+        
+        public static string NotAvailable {
+            get {
+                return ResourceManager.GetString("NotAvailable", resourceCulture);
+            }
+        }
+        
+        public static string ParameterFileExists {
+            get {
+                return ResourceManager.GetString("ParameterFileExists", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNoPermission {
+            get {
+                return ResourceManager.GetString("ParameterNoPermission", resourceCulture);
+            }
+        }
+        
+        public static string ProfoxFirmwareUpdateRequired {
+            get {
+                return ResourceManager.GetString("ProfoxFirmwareUpdateRequired", resourceCulture);
+            }
+        }
+        
+        public static string RelevantValues {
+            get {
+                return ResourceManager.GetString("RelevantValues", resourceCulture);
+            }
+        }
+        
+        public static string RemoteClose {
+            get {
+                return ResourceManager.GetString("RemoteClose", resourceCulture);
+            }
+        }
+        
+        public static string RemoteControlResetErrorMemoryErr {
+            get {
+                return ResourceManager.GetString("RemoteControlResetErrorMemoryErr", resourceCulture);
+            }
+        }
+        
+        public static string RemoteControlResetErrorMemorySuc {
+            get {
+                return ResourceManager.GetString("RemoteControlResetErrorMemorySuc", resourceCulture);
+            }
+        }
+        
+        public static string RemoteOpen {
+            get {
+                return ResourceManager.GetString("RemoteOpen", resourceCulture);
+            }
+        }
+        
+        public static string ResetErrorMemoryInProgress {
+            get {
+                return ResourceManager.GetString("ResetErrorMemoryInProgress", resourceCulture);
+            }
+        }
+        
+        public static string Search {
+            get {
+                return ResourceManager.GetString("Search", resourceCulture);
+            }
+        }
+        
+        public static string SearchContextMenuAction {
+            get {
+                return ResourceManager.GetString("SearchContextMenuAction", resourceCulture);
+            }
+        }
+        
+        public static string ServiceCaseFieldServiceRepair {
+            get {
+                return ResourceManager.GetString("ServiceCaseFieldServiceRepair", resourceCulture);
+            }
+        }
+        
+        public static string ServiceCaseInhouseRepair {
+            get {
+                return ResourceManager.GetString("ServiceCaseInhouseRepair", resourceCulture);
+            }
+        }
+        
+        public static string ServiceCaseSalesDevice {
+            get {
+                return ResourceManager.GetString("ServiceCaseSalesDevice", resourceCulture);
+            }
+        }
+        
+        public static string ServiceCaseSalesSparePart {
+            get {
+                return ResourceManager.GetString("ServiceCaseSalesSparePart", resourceCulture);
+            }
+        }
+        
+        public static string ServiceCaseTechnicalSupport {
+            get {
+                return ResourceManager.GetString("ServiceCaseTechnicalSupport", resourceCulture);
+            }
+        }
+        
+        public static string SnapshotAnalyzerViewModel_TheResultWillBeSavedInTheFile {
+            get {
+                return ResourceManager.GetString("SnapshotAnalyzerViewModel_TheResultWillBeSavedInTheFile", resourceCulture);
+            }
+        }
+        
+        public static string StartDiscovery {
+            get {
+                return ResourceManager.GetString("StartDiscovery", resourceCulture);
+            }
+        }
+        
+        public static string Stop {
+            get {
+                return ResourceManager.GetString("Stop", resourceCulture);
+            }
+        }
+        
+        public static string StopDiscovery {
+            get {
+                return ResourceManager.GetString("StopDiscovery", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_City {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_City", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_Company {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_Company", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_Country {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_Country", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_FollowingFieldsAreEmpty {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_FollowingFieldsAreEmpty", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_Street {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_Street", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_TheChangedUserProfileIsSavedPleaseWait {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_TheChangedUserProfileIsSavedPleaseWait", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_TheRegistrationWasSuccessful {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_TheRegistrationWasSuccessful", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_UserProfileSuccessfullyChanged {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_UserProfileSuccessfullyChanged", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindowViewModel_Zip {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindowViewModel_Zip", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountEditWindow_SaveChanges {
+            get {
+                return ResourceManager.GetString("T_AccountEditWindow_SaveChanges", resourceCulture);
+            }
+        }
+        
+        public static string T_AccountRegistrationWindowViewModel_RegistrationIsBeingExecutedPleaseWait {
+            get {
+                return ResourceManager.GetString("T_AccountRegistrationWindowViewModel_RegistrationIsBeingExecutedPleaseWait", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorSignalSimulation_DisplayBacklightRed {
+            get {
+                return ResourceManager.GetString("T_ActuatorSignalSimulation_DisplayBacklightRed", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorSignalSimulation_DisplayBacklightWhite {
+            get {
+                return ResourceManager.GetString("T_ActuatorSignalSimulation_DisplayBacklightWhite", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorSignalSimulation_IndicatorLamp {
+            get {
+                return ResourceManager.GetString("T_ActuatorSignalSimulation_IndicatorLamp", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorSignalSimulation_SimulationModeIsStarted {
+            get {
+                return ResourceManager.GetString("T_ActuatorSignalSimulation_SimulationModeIsStarted", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorSignalSimulation_SimulationModeIsTerminated {
+            get {
+                return ResourceManager.GetString("T_ActuatorSignalSimulation_SimulationModeIsTerminated", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorSignalSimulation_WhiteAndRed {
+            get {
+                return ResourceManager.GetString("T_ActuatorSignalSimulation_WhiteAndRed", resourceCulture);
+            }
+        }
+        
+        public static string T_ActuatorStatusUserControl_CommunicationProblemOccured {
+            get {
+                return ResourceManager.GetString("T_ActuatorStatusUserControl_CommunicationProblemOccured", resourceCulture);
+            }
+        }
+        
+        public static string T_AdjustDots {
+            get {
+                return ResourceManager.GetString("T_AdjustDots", resourceCulture);
+            }
+        }
+        
+        public static string T_PlcViewModel_IpAddressEqualCaptionPostfix {
+            get {
+                return ResourceManager.GetString("T_PlcViewModel_IpAddressEqualCaptionPostfix", resourceCulture);
+            }
+        }
+        
+        public static string T_PlcViewModel_IpAddressEqualWarningCaptionPostfix {
+            get {
+                return ResourceManager.GetString("T_PlcViewModel_IpAddressEqualWarningCaptionPostfix", resourceCulture);
+            }
+        }
+        
+        public static string T_PlcViewModel_IpAddressEqualWarningMessageTemplate {
+            get {
+                return ResourceManager.GetString("T_PlcViewModel_IpAddressEqualWarningMessageTemplate", resourceCulture);
+            }
+        }
+        
+        public static string T_PlcViewModel_IpAddressEqualWarningMessageWithoutActuatorTemplate {
+            get {
+                return ResourceManager.GetString("T_PlcViewModel_IpAddressEqualWarningMessageWithoutActuatorTemplate", resourceCulture);
+            }
+        }
+        
+        public static string T_RSTX_GivenDirectoryDoesNotExistError {
+            get {
+                return ResourceManager.GetString("T_RSTX_GivenDirectoryDoesNotExistError", resourceCulture);
+            }
+        }
+        
+        public static string T_RSTX_GivenPathContainsInvalidCharsError {
+            get {
+                return ResourceManager.GetString("T_RSTX_GivenPathContainsInvalidCharsError", resourceCulture);
+            }
+        }
+        
+        public static string T_RSTX_GivenPathIsInvalidError {
+            get {
+                return ResourceManager.GetString("T_RSTX_GivenPathIsInvalidError", resourceCulture);
+            }
+        }
+        
+        public static string T_RSTX_InvalidCharsInFolderNameError {
+            get {
+                return ResourceManager.GetString("T_RSTX_InvalidCharsInFolderNameError", resourceCulture);
+            }
+        }
+        
+        public static string T_RSTX_SaveFolderPathNullOrEmptyError {
+            get {
+                return ResourceManager.GetString("T_RSTX_SaveFolderPathNullOrEmptyError", resourceCulture);
+            }
+        }
+        
+        public static string T_StartFirmwareUpdate_AllFilesAreTransferredTheDeviceMustRestartedManuallyPleaseWait {
+            get {
+                return ResourceManager.GetString("T_StartFirmwareUpdate_AllFilesAreTransferredTheDeviceMustRestartedManuallyPleaseWait", resourceCulture);
+            }
+        }
     }
 }

@@ -14,8 +14,8 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Enums
         Undefined = 0,
 
         /// <summary>
-        /// Views are grouped loosely by feature area. The numbers run without gaps from 0 to 75,
-        /// and a new view takes 76.
+        /// Views are grouped loosely by feature area. The numbers run without gaps from 0 to 102,
+        /// and a new view takes 103.
         /// </summary>
         [DisplayName("Data Matrix Scan")]
         DataMatrixScan = 1,
@@ -182,10 +182,67 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Enums
         [DisplayName("Available Documents Enter Code Manually")]
         AvailableDocumentsEnterCodeManually = 74,
         /// <summary>
-        /// Last value; keep new members after it with increasing numbers.
+        /// Keep new members after the last one with increasing numbers.
         /// </summary>
         [DisplayName("Local File Explorer")]
-        LocalFileExplorer = 75
+        LocalFileExplorer = 75,
+        /// <summary>
+        /// Windows and dialogs of the CDT2 desktop tool.
+        /// </summary>
+        [DisplayName("Actuator Signal Simulation Dialog Window")]
+        ActuatorSignalSimulationDialogWindow = 76,
+        [DisplayName("CDT2 Physical Devices Select Devices")]
+        CDT2_PhysicalDevicesSelectDevices = 77,
+        [DisplayName("Cdt Bus Control Ethernet Ip")]
+        CdtBusControlEthernetIp = 78,
+        [DisplayName("Cdt Bus Control Hart")]
+        CdtBusControlHart = 79,
+        [DisplayName("Cdt Bus Control Modbus")]
+        CdtBusControlModbus = 80,
+        [DisplayName("Cdt Bus Control Profibus")]
+        CdtBusControlProfibus = 81,
+        [DisplayName("Cdt Bus Control Profinet")]
+        CdtBusControlProfinet = 82,
+        [DisplayName("Cdt Bus Control Script")]
+        CdtBusControlScript = 83,
+        [DisplayName("Child Window Login")]
+        ChildWindowLogin = 84,
+        [DisplayName("Dataset Diff")]
+        DatasetDiff = 85,
+        [DisplayName("Device Info Client Dialog")]
+        DeviceInfoClientDialog = 86,
+        [DisplayName("Device Scan Dialog")]
+        DeviceScanDialog = 87,
+        [DisplayName("ERP Download Data Window")]
+        ERPDownloadDataWindow = 88,
+        [DisplayName("Enter Unlock Code Window")]
+        EnterUnlockCodeWindow = 89,
+        [DisplayName("Event Log")]
+        EventLog = 90,
+        [DisplayName("Firmware Manager")]
+        FirmwareManager = 91,
+        [DisplayName("Firmware Manager Window")]
+        FirmwareManagerWindow = 92,
+        [DisplayName("Remote Control Dialog")]
+        RemoteControlDialog = 93,
+        [DisplayName("Search Window")]
+        SearchWindow = 94,
+        [DisplayName("Service Request Dialog")]
+        ServiceRequestDialog = 95,
+        [DisplayName("Set Device Date Time Window")]
+        SetDeviceDateTimeWindow = 96,
+        [DisplayName("Set End Positions Window")]
+        SetEndPositionsWindow = 97,
+        [DisplayName("Set Tripping Torque Window")]
+        SetTrippingTorqueWindow = 98,
+        [DisplayName("Status Simulation Interface Window")]
+        StatusSimulationInterfaceWindow = 99,
+        [DisplayName("Torque Curve Dialog")]
+        TorqueCurveDialog = 100,
+        [DisplayName("Torque Profiles Window")]
+        TorqueProfilesWindow = 101,
+        [DisplayName("Unlock Code Dialog")]
+        UnlockCodeDialog = 102
 
     }
 }

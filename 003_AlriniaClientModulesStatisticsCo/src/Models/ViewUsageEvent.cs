@@ -25,11 +25,11 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Models
         [DisplayName("Is Started")]
         public Boolean Start { get; set; }
 
-        public ViewUsageEvent(AlriniaView view, string viewInstance, Boolean start) : base(nameof(ViewUsageEvent))
+        public ViewUsageEvent(AlriniaView view, string viewInstance, Boolean isActive = true) : base(nameof(ViewUsageEvent))
         {
             View = view;
             ViewInstance = viewInstance;
-            Start = start;
+            Start = isActive;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 
 namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport
 {
-    public class LocalizationServiceSRR : LocalizationServiceExcel
+    public class LocalizationServiceSRR : LocalizationServiceExcel, ILocalizationService
     {
         #region static
 

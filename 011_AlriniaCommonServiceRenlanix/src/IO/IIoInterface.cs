@@ -37,6 +37,8 @@ namespace Alrinia.Common.Service.Renlanix.IO
         bool IsConnected { get; set; }
         bool IsDiscovering { get; }
         bool IsDisposed { get; }
+        bool IsSupported { get; }
+        string LastErrorMessage { get; set; }
         byte[] ReadRegister(Device device, int registerAddr, ModbusRegisterType registerTyp);
         int ServiceId { get; set; }
         Setting<int> SettingConnectTimeout { get; set; }

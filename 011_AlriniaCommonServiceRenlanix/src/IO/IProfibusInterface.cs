@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Alrinia.Common.Service.Renlanix.Setting;
 
 namespace Alrinia.Common.Service.Renlanix.IO
 {
@@ -11,5 +12,18 @@ namespace Alrinia.Common.Service.Renlanix.IO
         /// Reads the device's ident code and Profibus ident number.
         /// </summary>
         Task<ProfibusIdents> ReadDeviceIdentsAsync();
+
+        /// <summary>
+        /// Bus parameters of the master, applied from the user's saved adapter settings.
+        /// </summary>
+        Setting<ProfibusBaudrate> SettingBaudrate { get; set; }
+        Setting<int> SettingSlotTime { get; set; }
+        Setting<int> SettingMinStationDelay { get; set; }
+        Setting<int> SettingMaxStationDelay { get; set; }
+        Setting<int> SettingSetupTime { get; set; }
+        Setting<int> SettingTargetRotationTime { get; set; }
+        Setting<int> SettingGapUpdateFactor { get; set; }
+        Setting<int> SettingHighestStationAddress { get; set; }
+        Setting<int> SettingMaxRetryLimit { get; set; }
     }
 }

@@ -94,9 +94,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                             RemoteControlViewModelFactory.Create(_actuatorViewModel.ActuatorSubject),
                                             window.GetType().ToString());
                 },
-                _actuatorViewModel.IsConnectedObs.GetSubject().CombineLatest(_actuatorViewModel.ActuatorSubject.GetSubject()
-                                                                                               .Select(x => x.Authorization.CurrentUserLevelObs)
-                                                                                               .Switch(),
+                _actuatorViewModel.IsConnectedObs.GetSubject().CombineLatest(Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject()
+                                                                                               .Select(x => x.Authorization.CurrentUserLevelObs)),
                                                                              (connected, userLevel) => connected && userLevel.Level > 1)
                                                     .Do(x => { })
                                                     .ObserveOn(MainThreadHelper.MainThreadScheduler));
@@ -121,7 +120,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                     contextCategoryProviderParameterisation.Init();
 
                     var docPanel = new DocumentContentPanel(parameterisationViewModel,
-                                                            "T_Ribbon_Parameterization");
+                                                            "T_Ribbon_Parameterization", null);
 
                     MainViewModel.Instance.OpenDocumentPanel(_centerPanelActuator,
                                                              docPanel,
@@ -165,9 +164,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                     // Awaited modal display keeps the command executing, and therefore not
                     // re-executable, until the window closes.
                     await WindowHelper.ShowWindowModalAsync(MainViewModelBase.MainView, window, viewModel);
-                }, _actuatorViewModel.IsConnectedObs.GetSubject().CombineLatest(_actuatorViewModel.ActuatorSubject.GetSubject()
-                                                                                                  .Select(x => x.Authorization.CurrentUserLevelObs)
-                                                                                                  .Switch(),
+                }, _actuatorViewModel.IsConnectedObs.GetSubject().CombineLatest(Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject()
+                                                                                                  .Select(x => x.Authorization.CurrentUserLevelObs)),
                                                                                 (connected, userLevel) => connected)
                                                     .Do(x => { })
                                                     .ObserveOn(MainThreadHelper.MainThreadScheduler));
@@ -195,7 +193,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                                             new VirtualOperationModeSwitchViewModel(_actuatorViewModel),
                                             window.GetType().ToString());
                 }, _actuatorViewModel.IsConnectedObs.GetSubject()
-                                     .CombineLatest(_actuatorViewModel.ActuatorSubject.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
+                                     .CombineLatest(Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs)),
                                                     _actuatorViewModel.Actuator.Faceplate.OperationMode.CanChangeMode,
                                                     (connected, userLevel, canChangeMode) => connected && userLevel.Level > 1 && canChangeMode)
                                      .Do(x => { })
@@ -208,7 +206,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                         return;
 
                     var processDataMonitorViewModel = new ProcessDataMonitorViewModel(_actuatorViewModel);
-                    var docPanel = new DocumentContentPanel(processDataMonitorViewModel, "T_MonitoringDialog_ProcessData_214");
+                    var docPanel = new DocumentContentPanel(processDataMonitorViewModel, "T_MonitoringDialog_ProcessData_214", null);
 
                     MainViewModel.Instance.OpenDocumentPanel(_centerPanelActuator, docPanel);
                 }, _actuatorViewModel.IsConnectedObs.GetSubject().Select(IsProcessDataAvailable));
@@ -221,7 +219,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
 
                     var statusInterfaceVM = new StatusInterfaceDocViewModel(_actuatorViewModel);
 
-                    var docPanel = new DocumentContentPanel(statusInterfaceVM, "T_Ribbon_StatusInterface");
+                    var docPanel = new DocumentContentPanel(statusInterfaceVM, "T_Ribbon_StatusInterface", null);
 
                     MainViewModel.Instance.OpenDocumentPanel(_centerPanelActuator, docPanel);
                 }, _actuatorViewModel.IsConnectedObs.GetSubject().CombineLatest(_actuatorViewModel.StatusInterfaceServiceObs,
@@ -241,7 +239,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
 
                     contextCategoryProviderDevice.Init();
 
-                    var docPanel = new DocumentContentPanel(eventViewVM, "T_Ribbon_EventView");
+                    var docPanel = new DocumentContentPanel(eventViewVM, "T_Ribbon_EventView", null);
 
                     MainViewModel.Instance.OpenDocumentPanel(_centerPanelActuator, docPanel, contextCategoryProviderDevice.ContextCategory);
                 }, _actuatorViewModel.IsConnectedObs.GetSubject());
@@ -284,13 +282,12 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
 
                     var maintenanceEncoderViewModel = new MaintenanceEncoderDocViewModel(_actuatorViewModel);
 
-                    var docPanel = new DocumentContentPanel(maintenanceEncoderViewModel, "T_Ribbon_MaintenanceEncoder");
+                    var docPanel = new DocumentContentPanel(maintenanceEncoderViewModel, "T_Ribbon_MaintenanceEncoder", null);
 
                     MainViewModel.Instance.OpenDocumentPanel(_centerPanelActuator, docPanel);
                 }, _actuatorViewModel.IsConnectedObs.GetSubject()
-                                     .CombineLatest(_actuatorViewModel.ActuatorSubject.GetSubject()
-                                                                      .Select(x => x.Authorization.CurrentUserLevelObs)
-                                                                      .Switch(),
+                                     .CombineLatest(Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject()
+                                                                      .Select(x => x.Authorization.CurrentUserLevelObs)),
                                                     (connected, userLevel) => connected)
                                      .Do(x => { })
                                      .ObserveOn(MainThreadHelper.MainThreadScheduler));
@@ -308,7 +305,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Common
                             imaticActuator.InterruptPollingAsync();
                     }
                 }, _actuatorViewModel.IsConnectedObs.GetSubject()
-                                     .CombineLatest(_actuatorViewModel.ActuatorSubject.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs).Switch(),
+                                     .CombineLatest(Observable.Switch(_actuatorViewModel.ActuatorSubject.GetSubject().Select(x => x.Authorization.CurrentUserLevelObs)),
                                                     (connected, userLevel) => connected)
                                      .Do(x => { })
                                      .ObserveOn(MainThreadHelper.MainThreadScheduler));

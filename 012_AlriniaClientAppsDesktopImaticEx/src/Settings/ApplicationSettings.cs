@@ -63,6 +63,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 SettingType.ReportExportWebSite,
                 SettingType.Logging,
                 SettingType.LogLevel,
+                SettingType.UpdateCheckEnabled,
                 SettingType.BaudRateSelection,
                 SettingType.RecentConnections,
                 SettingType.ReportExportPort,

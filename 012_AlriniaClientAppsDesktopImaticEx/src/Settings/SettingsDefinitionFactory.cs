@@ -40,7 +40,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                     {
                         LanguageType.German, 
                         LanguageType.English, 
-                        LanguageType.ChineseSimplified, 
+                        LanguageType.Chinese, 
                         LanguageType.French, 
                         LanguageType.Italian, 
                         LanguageType.Portuguese, 
@@ -94,6 +94,30 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                         NameKey = "T_ApplicationOptionsWindow_Logging",
                         DescriptionKey = "T_ActivateApplicationLogging",
                         Icon = "FileDocument",
+                        DefaultValue = true
+                    });
+                }
+
+                // Log level: debug when on, info when off
+                else if (settingType == SettingType.LogLevel)
+                {
+                    settingDefinitions.Add(new BooleanApplicationSettingDefinition(settingType)
+                    {
+                        NameKey = "T_ApplicationOptionsWindow_LogLevel",
+                        DescriptionKey = "T_ApplicationOptionsWindow_LogLevel",
+                        Icon = "FileDocument",
+                        DefaultValue = false
+                    });
+                }
+
+                // Check for application updates at start
+                else if (settingType == SettingType.UpdateCheckEnabled)
+                {
+                    settingDefinitions.Add(new BooleanApplicationSettingDefinition(settingType)
+                    {
+                        NameKey = "T_CheckForUpdates",
+                        DescriptionKey = "T_CheckForUpdatesDescription",
+                        Icon = "Autorenew",
                         DefaultValue = true
                     });
                 }

@@ -13,7 +13,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using GalaSoft.MvvmLight.CommandWpf;
 using Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedColorLookupTables;
@@ -37,12 +37,12 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
         private static readonly string _pzdTorqueErrorClose = DataObjectHelper.GetIdentifier(ProcDataId.TorqueStateClosing);
         private static readonly string _pzdEndPositionOpen = DataObjectHelper.GetIdentifier(ProcDataId.EndPositionOpen);
         private static readonly string _pzdEndPositionClose = DataObjectHelper.GetIdentifier(ProcDataId.EndPositionClose);
-        private static readonly string _pzdPosition = DataObjectHelper.GetIdentifier(ProcDataId.ActPosition);
-        private static readonly string _prmLedConfiguration = DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedConfig);
-        private static readonly string _chnBacklightWhite = DataObjectHelper.GetIdentifier(ChannelId.DisplayCntrl1);
-        private static readonly string _chnBacklightRed = DataObjectHelper.GetIdentifier(ChannelId.DisplayCntrl4);
-        private static readonly string _pcdEndPositionOpenReached = DataObjectHelper.GetIdentifier(ProcDataId.EndPositionOpenReached);
-        private static readonly string _pcdEndPositionCloseReached = DataObjectHelper.GetIdentifier(ProcDataId.EndPositionCloseReached);
+        private static readonly string _pzdPosition = DataObjectHelper.GetIdentifier(ProcDataId.PZD_2_Position);
+        private static readonly string _prmLedConfiguration = DataObjectHelper.GetIdentifier(ParameterId.PRM_2267_LedColorConfiguration);
+        private static readonly string _chnBacklightWhite = DataObjectHelper.GetIdentifier(ChannelId.CHN_18_BacklightWhite);
+        private static readonly string _chnBacklightRed = DataObjectHelper.GetIdentifier(ChannelId.CHN_19_BacklightRed);
+        private static readonly string _pcdEndPositionOpenReached = DataObjectHelper.GetIdentifier(ProcDataId.PZD_258_EndPositionOpenReached);
+        private static readonly string _pcdEndPositionCloseReached = DataObjectHelper.GetIdentifier(ProcDataId.PZD_259_EndPositionCloseReached);
 
         public RelayCommand StartSimulationCommand { get; }
 

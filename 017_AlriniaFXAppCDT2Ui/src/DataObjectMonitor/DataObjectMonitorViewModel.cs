@@ -37,7 +37,7 @@ using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using ReactiveUI.Fody.Helpers;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
-using DataObjectType = Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
 {
@@ -100,7 +100,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
         /// </summary>
         public DataObjectMonitorViewModel() : base(ProductType.CDT, false)
         {
-            if (!IsInDesignModeStatic)
+            if (!GalaSoft.MvvmLight.ViewModelBase.IsInDesignModeStatic)
             {
                 throw new InvalidOperationException("this constructor is for design time purposes only");
             }
@@ -119,6 +119,28 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
                 , renlanixDeviceInfoService.ProductVariant.ProductType
                 , false)
         { }
+
+        /// <summary>
+        /// Connected variant: reads, writes, subscribes and simulates through the device's
+        /// Renlanix service and follows its connection, simulation and user level changes.
+        /// </summary>
+        public DataObjectMonitorViewModel(PhysicalDeviceViewModel physicalDeviceViewModel
+            , RecentFilesService recentFilesService
+            , PermissionService permissionService)
+            : this(physicalDeviceViewModel.RenlanixDeviceInfoService
+                , false
+                , recentFilesService
+                , permissionService
+                , physicalDeviceViewModel.RenlanixDeviceInfoService.ProductVariant.ProductType
+                , true)
+        {
+            _renlanixService = physicalDeviceViewModel.RenlanixService;
+            _deviceAuthorizationService = physicalDeviceViewModel.DeviceAuthorizationService;
+            _renlanixService.ConnectionChanged += RenlanixServiceOnConnectionChanged;
+            _renlanixService.GlobalSimulationChanged += RenlanixServiceOnGlobalSimulationChanged;
+            _renlanixService.UnrequestedProtocolReceived += RenlanixServiceOnUnrequestedProtocolReceived;
+            _deviceAuthorizationService.DeviceUserLevelChanged += DeviceAuthorizationServiceOnDeviceUserLevelChanged;
+        }
 
         private async void RenlanixServiceOnGlobalSimulationChanged(object sender,
             SimulationEvenArgs e)
@@ -359,8 +381,8 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             // Sorted with process data first, then parameters, then the rest, each group ordered
             // by its numeric ID.
             IEnumerable<DataObjectRenlanix> dataObjects =
-                RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix().OrderByDescending(x => x.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.ProcessData)
-                    .ThenByDescending(x => x.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Parameter)
+                RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix().OrderByDescending(x => x.DataObjectType == Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.ProcessData)
+                    .ThenByDescending(x => x.DataObjectType == Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.Parameter)
                     .ThenBy(x => DataObjectHelper.GetDataObjectId(x.ID));
 
             bool canSimulate = CheckCanSimulate();
@@ -386,7 +408,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
                 // as there is currently no operation pending
                 foreach (DataObjectRow dataObjectRow in AllDataObjects)
                 {
-                    dataObjectRow.DataObject.ValueAbstract.SetValidity(true, OriginOfValue.Undefined);
+                    dataObjectRow.DataObject.ValueAbstract.SetValidity(true, OriginOfValue.NotInitialized);
                 }
 
                 await StopAllSubscriptions();
@@ -642,7 +664,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             };
 
             var inputParameters = new List<FileDataObjectValueRenlanix>();
-            foreach (var dataObjectRow in AddedDataObjects.Where(x => x.DataObject.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Parameter))
+            foreach (var dataObjectRow in AddedDataObjects.Where(x => x.DataObject.DataObjectType == Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.Parameter))
             {
                 var input = new FileDataObjectValueRenlanix
                 {
@@ -653,7 +675,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             }
 
             var outputParameters = new List<FileDataObjectValueRenlanix>();
-            foreach (var dataObjectRow in AddedDataObjects.Where(x => x.DataObject.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.ProcessData))
+            foreach (var dataObjectRow in AddedDataObjects.Where(x => x.DataObject.DataObjectType == Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.ProcessData))
             {
                 
                 var output = new FileDataObjectValueRenlanix
@@ -666,7 +688,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             }
 
             var channels = new List<FileDataObjectValueRenlanix>();
-            foreach (var dataObjectRow in AddedDataObjects.Where(x => x.DataObject.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Channel))
+            foreach (var dataObjectRow in AddedDataObjects.Where(x => x.DataObject.DataObjectType == Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.Channel))
             {
                 var channel = new FileDataObjectValueRenlanix
                 {
@@ -1018,7 +1040,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             if (dataObjectRow.DataObject.DataObjectType == DataObjectType.Parameter)
             {
                 dataObjectRow.IsBusy = true;
-                await _renlanixService.WriteDataObjectAsync(dataObjectRow.DataObject.ID, dataObjectRow.DataObject.ValueAbstract.GetValueAsString());
+                await _renlanixService.WriteDataObjectAsync(dataObjectRow.DataObject);
                 dataObjectRow.IsBusy = false;
             }
         }

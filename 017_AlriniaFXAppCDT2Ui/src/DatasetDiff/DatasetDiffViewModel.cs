@@ -24,6 +24,8 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Renlanix;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+using ObjectPrefixes = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.ObjectPrefixes;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Common.RecentFiles;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
@@ -630,7 +632,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
                 UserDataset = dataset,
                 RenlanixDeviceInfoService = renlanixDeviceInfoService,
                 Saved = false,
-                FileName = !string.IsNullOrEmpty(header) ? header : dataObjectNode?.ValueAbstract.GetValueAsString() + "_" + subDataObjectNode?.ValueAbstract.GetValueAsString() + FileExtensions.GetDotExtension(FileExtensionType.CDTDatasetFile)
+                FileName = !string.IsNullOrEmpty(header) ? header : dataObjectNode?.ValueAbstract.GetValueAsString() + "_" + subDataObjectNode?.ValueAbstract.GetValueAsString() + FileExtensions.GetDotExtension(FileExtensionType.Cdf)
             };
 
             AddDataset(dataObject);
@@ -690,65 +692,65 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
             Columns.Clear();
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.DataObjectId),
+                FieldName = nameof(DatasetRow.DataObjectId),
                 Header = SoftwareTexts.T_Journal_ObjectID_284
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.Name),
+                FieldName = nameof(DatasetRow.Name),
                 Header = SoftwareTexts.T_Journal_Name_283,
                 IsVisiblePath = nameof(ShowName)
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.Description),
+                FieldName = nameof(DatasetRow.Description),
                 Header = SoftwareTexts.T_SearchWindow_Description,
                 IsVisiblePath = nameof(ShowDescription)
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.Unit),
+                FieldName = nameof(DatasetRow.Unit),
                 Header = SoftwareTexts.T_TorquePivotPoints_Unit_3768,
                 IsVisiblePath = nameof(ShowUnit),
                 FilterPopupMode = FilterPopupMode.CheckedList
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.DataType),
+                FieldName = nameof(DatasetRow.DataType),
                 Header = SoftwareTexts.T_Attributes_DataType_695,
                 IsVisiblePath = nameof(ShowDataType),
                 FilterPopupMode = FilterPopupMode.CheckedList
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.ScaleFactor),
+                FieldName = nameof(DatasetRow.ScaleFactor),
                 Header = SoftwareTexts.T_Attributes_ScaleFactor_693,
                 IsVisiblePath = nameof(ShowScaleFactor),
                 FilterPopupMode = FilterPopupMode.CheckedList
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.IsOrderSpecific),
+                FieldName = nameof(DatasetRow.IsOrderSpecific),
                 Header = SoftwareTexts.T_Attributes_Orderspecific_694,
                 IsVisiblePath = nameof(ShowOrderSpecific)
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.MinValue),
+                FieldName = nameof(DatasetRow.MinValue),
                 Header = SoftwareTexts.T_DatasetDiffViewModel_MinValue,
                 IsVisiblePath = nameof(ShowMin),
                 FilterPopupMode = FilterPopupMode.CheckedList
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.MaxValue),
+                FieldName = nameof(DatasetRow.MaxValue),
                 Header = SoftwareTexts.T_DatasetDiffViewModel_MaxValue,
                 IsVisiblePath = nameof(ShowMax),
                 FilterPopupMode = FilterPopupMode.CheckedList
             });
             Columns.Add(new Column
             {
-                FieldName = nameof(DisplayDataObject.DefaultValue),
+                FieldName = nameof(DatasetRow.DefaultValue),
                 Header = SoftwareTexts.T_ParameterTable_DefaultValue_428,
                 IsVisiblePath = nameof(ShowDefaultValue),
                 FilterPopupMode = FilterPopupMode.CheckedList
@@ -921,7 +923,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
         {
             var fileName = dataset.FileName;
             // When the dialog is cancelled, nothing is written and the dataset keeps its state.
-            var success = SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, _fileOpenSaveKey, FileExtensionType.CDTDatasetFile));
+            var success = SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, _fileOpenSaveKey, FileExtensionType.Cdf));
             if (!success)
             {
                 return;
@@ -985,7 +987,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
             string filePath = null;
             var dialogResult = OpenFileDialogEx.ShowDialog(ref filePath, new FileDialogSettings(Environment.SpecialFolder.Personal, _fileOpenSaveKey, new List<FileExtensionType>
             {
-                FileExtensionType.CDTDatasetFile,
+                FileExtensionType.Cdf,
             }));
             if (!dialogResult)
             {
@@ -1228,7 +1230,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
             var dataObjectParameter = userDataset.RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(datasetRow.DataObject.ID);
             if (dataObjectParameter == null)
             {
-                datasetRow.AddValue(NotFoundInDataDefinitions);
+                datasetRow.AddValue(NotFoundInDataDefinitions, null);
                 return;
             }
 
@@ -1239,7 +1241,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
                 var datasetParameter = userDataset.UserDataset.Parameter?.FirstOrDefault(x => x.Id == datasetRow.DataObject.ID);
                 if (datasetParameter == null)
                 {
-                    datasetRow.AddValue(NotFoundInDataset);
+                    datasetRow.AddValue(NotFoundInDataset, null);
                     return;
                 }
 
@@ -1250,7 +1252,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
                 var datasetParameter = userDataset.UserDataset.ProcData?.FirstOrDefault(x => x.Id == datasetRow.DataObject.ID);
                 if (datasetParameter == null)
                 {
-                    datasetRow.AddValue(NotFoundInDataset);
+                    datasetRow.AddValue(NotFoundInDataset, null);
                     return;
                 }
 

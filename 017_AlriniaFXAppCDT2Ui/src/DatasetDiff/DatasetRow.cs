@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
+using DataType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataType;
 using GalaSoft.MvvmLight;
 
 namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff

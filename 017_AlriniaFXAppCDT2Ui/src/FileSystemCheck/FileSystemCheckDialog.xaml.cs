@@ -15,6 +15,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using FileInfo = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Objects.FileInfo;
+using CDT2DeviceProductType = Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileSystemCheck
 {

@@ -8,6 +8,7 @@ using DevExpress.Data.Filtering;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using SciChart.Core.Extensions;
+using PreciseDateTime = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper.PreciseDateTime;
 
 
 namespace Alrinia.FX.App.CDT2.Ui.Journal {

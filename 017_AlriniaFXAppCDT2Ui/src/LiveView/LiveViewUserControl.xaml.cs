@@ -145,7 +145,7 @@ public partial class LiveViewUserControl : DockDocumentControlBase
                                                {
                                                    // Renders MainGrid offscreen at 1040 x 610 and 300
                                                    // dpi, owned by the main window.
-                                                   var printOutWindow = new PrintOut(MainGrid, new Size(1040.0, 610.0), useOffscreenRendering: true, 300, Application.Current.MainWindow);
+                                                   var printOutWindow = new PrintOut(MainGrid, new Size(1040.0, 610.0), true, 300, Application.Current.MainWindow);
                                                    printOutWindow.PrintoutRendered += OnPrintoutRendered;
                                                    printOutWindow.DialogTitle      = SoftwareTexts.T_Toolbar_PrintPreview_1011;
                                                    printOutWindow.DocumentName     = SoftwareTexts.T_LiveView_LiveView_1148;
@@ -184,12 +184,12 @@ public partial class LiveViewUserControl : DockDocumentControlBase
         // defaultFilename is passed by ref and afterwards holds the chosen path; its extension
         // picks JPEG, EMF or PDF.
         var fileDialogResult = SaveFileDialogEx.ShowDialog(ref defaultFilename,
-                                                           new FileDialogSettings(Environment.SpecialFolder.Personal, registkey: "LiveViewSaveScreenshot",
-                                                                                  fileExtensions: new List<FileExtensionType>
+                                                           new FileDialogSettings(Environment.SpecialFolder.Personal, pathKey: "LiveViewSaveScreenshot",
+                                                                                  fileExtensionType: new List<FileExtensionType>
                                                                                                   {
-                                                                                                      FileExtensionType.ExtJPEG,
-                                                                                                      FileExtensionType.ExtEMF,
-                                                                                                      FileExtensionType.ExtPDF
+                                                                                                      FileExtensionType.Jpg,
+                                                                                                      FileExtensionType.Emf,
+                                                                                                      FileExtensionType.Pdf
                                                                                                   }));
         if (!fileDialogResult)
         {
@@ -201,10 +201,10 @@ public partial class LiveViewUserControl : DockDocumentControlBase
         try
         {
             BitmapHelper.SaveScreenshot(MainGrid,
-                                        dpi_x: 300,
-                                        dpi_y: 300,
-                                        filename: defaultFilename,
-                                        ext: Path.GetExtension(defaultFilename));
+                                        dpiX: 300,
+                                        dpiY: 300,
+                                        fileName: defaultFilename,
+                                        extension: Path.GetExtension(defaultFilename));
         }
         catch (Exception ex)
         {

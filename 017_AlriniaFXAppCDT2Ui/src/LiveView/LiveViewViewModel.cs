@@ -1261,7 +1261,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
                 // for such a series no dummy pair is appended either.
                 if (dataObject.ValueAbstract is Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled)
                 {
-                    var value = point.ConvertValueToDouble();
+                    var value = INumericDataObjectHelper.ConvertValueToDouble(point);
                     // The setpoint data object is mapped from its norm range onto the signed
                     // torque scale before plotting. Every other scaled object is plotted as
                     // delivered.
@@ -1278,7 +1278,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
             // -------------------------------------------------------
             if (dataSeries.HasValues && dataObject.ValueAbstract is Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled)
             {
-                var yValue = e.DummyPoint.ConvertValueToDouble();
+                var yValue = INumericDataObjectHelper.ConvertValueToDouble(e.DummyPoint);
                 if (dataObject.ID == DataObjectHelper.GetIdentifier(ProcDataId.ID101_NormOperationSetpoint))
                 {
                     yValue = GetTorqueValue(yValue);
@@ -1571,14 +1571,14 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
                 var fileName =
                     $@"{"LiveView"}_{SerialNumber}_{DateTime.Now:yyyyMMdd_HHmm}";
 
-                var settings = new FileDialogSettings(Environment.SpecialFolder.Personal, _fileSaveKey, Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Lmh);
+                var settings = new FileDialogSettings(Environment.SpecialFolder.Personal, _fileSaveKey, Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Alv);
                 if (!SaveFileDialogEx.ShowDialog(
                     ref fileName,
                     settings))
                     return;
 
                 IsBusy = true;
-                BusyMessage = SoftwareTexts.AppPleaseWait;
+                BusyMessage = SoftwareTexts.T_Global_PleaseWait_3505;
 
                 await Task.Run(() =>
                 {
@@ -1663,7 +1663,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
 
             if (!OpenFileDialogEx.ShowDialog(
                     ref fileName,
-                    new FileDialogSettings(Environment.SpecialFolder.Personal, "LiveViewOpenRecord", Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.CDT12L,true)))
+                    new FileDialogSettings(Environment.SpecialFolder.Personal, "LiveViewOpenRecord", Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Alv, showOverwritePrompt: true)))
             {
                 return;
             }

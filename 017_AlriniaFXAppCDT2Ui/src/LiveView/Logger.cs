@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Threading;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Common.Service.Renlanix.Services.Device;
@@ -298,16 +298,16 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
             // Parameters are enabled first, then process data. Each write is awaited in turn, so
             // an exception stops the remaining writes, and the timer and LoggingStarted are never
             // reached.
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_POSITION, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_POSITION, DataObjectType.ProcData,
                 true);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_TORQUE, DataObjectType.PROC_DATA, true);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_OPEN, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_TORQUE, DataObjectType.ProcData, true);
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_OPEN, DataObjectType.ProcData,
                 true);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_CLOSE, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_CLOSE, DataObjectType.ProcData,
                 true);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_OPEN, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_OPEN, DataObjectType.ProcData,
                 true);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_CLOSE, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_CLOSE, DataObjectType.ProcData,
                 true);
 
             // The value is read only when the device defines this data object. Any value other
@@ -348,16 +348,16 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
             await _renlanixService.WriteMonitoringAsync((int)ProcDataId.DETAILED_SWITCH_STATUS_1,
                 DataObjectType.PARAMETER, false);
 
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_POSITION, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_POSITION, DataObjectType.ProcData,
                 false);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_TORQUE, DataObjectType.PROC_DATA, false);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_OPEN, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.ACTUAL_TORQUE, DataObjectType.ProcData, false);
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_OPEN, DataObjectType.ProcData,
                 false);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_CLOSE, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_WARNING_CLOSE, DataObjectType.ProcData,
                 false);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_OPEN, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_OPEN, DataObjectType.ProcData,
                 false);
-            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_CLOSE, DataObjectType.PROC_DATA,
+            await _renlanixService.WriteMonitoringAsync((int)ProcDataId.TORQUE_ERROR_CLOSE, DataObjectType.ProcData,
                 false);
 
             _stopwatch.Stop();

@@ -9,10 +9,11 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using GalaSoft.MvvmLight;
+using DEBUG = Alrinia.Client.Modules.Utils.Common.Logic.Logger.DEBUG;
 
 namespace Alrinia.FX.App.CDT2.Ui.LiveView
 {
@@ -97,7 +98,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
         /// </summary>
         public void AddDataPoint(DataPoint dataPoint)
         {
-            Logger.DEBUG.WriteLine("PDM: Add Data Point " + Identifier + " : " + dataPoint.UiValueString);
+            DEBUG.WriteLine("PDM: Add Data Point " + Identifier + " : " + dataPoint.UiValueString);
 
             if (DummyPoint == null)
             {
@@ -146,7 +147,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
         /// </summary>
         public void Update(DateTime dummyPointTimestamp, DateTime growByPointTimestamp)
         {
-            Logger.DEBUG.WriteLine("PDM: Update " + Identifier);
+            DEBUG.WriteLine("PDM: Update " + Identifier);
 
             if (_suspended)
             {
@@ -191,7 +192,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
                     // and 10:05.
                     while (DataPoints.Any() && DataPoints.Last().Timestamp > dataPoints.First().Timestamp)
                     {
-                        Logger.DEBUG.WriteLine("PDM: WARNING ReOrder " + Identifier); // need ReOrder if there was time reset somewhere between
+                        DEBUG.WriteLine("PDM: WARNING ReOrder " + Identifier); // need ReOrder if there was time reset somewhere between
                         var lastPoint = DataPoints.Last();
                         DataPoints.Remove(lastPoint);
                         dataPoints.Add(lastPoint);
@@ -218,7 +219,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
             // dummy 10:00, grow-by 10:01, last point 10:05 gives dummy 10:05 and grow-by 10:06.
             if (DataPoints.Any() && DummyPoint.Timestamp < DataPoints.Last().Timestamp)
             {
-                Logger.DEBUG.WriteLine("PDM: ERROR ReOrder " + Identifier); // need ReOrder if there was time reset somewhere between
+                DEBUG.WriteLine("PDM: ERROR ReOrder " + Identifier); // need ReOrder if there was time reset somewhere between
                 DummyPoint.Timestamp = DataPoints.Last().Timestamp;
                 var delta = growByPointTimestamp - dummyPointTimestamp;
                 _growByPoint.Timestamp = DummyPoint.Timestamp.Add(delta);

@@ -123,7 +123,7 @@ namespace Alrinia.FX.App.CDT2.Ui.MaintenanceInfo
                         new[]
                     {
                         FileExtensionType.Png,
-                        FileExtensionType.Jpeg,
+                        FileExtensionType.Jpg,
                         FileExtensionType.Bmp,
                     })) == false)
             {

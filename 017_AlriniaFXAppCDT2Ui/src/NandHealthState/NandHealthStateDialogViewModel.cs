@@ -16,6 +16,17 @@ namespace Alrinia.FX.App.CDT2.Ui.NandHealthState
         public List<Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled> DataObjects { get; }
 
         /// <summary>
+        /// The dialog of one device: its product type and the NAND health values it shows, which
+        /// are switched to monitoring while the dialog is open.
+        /// </summary>
+        public NandHealthStateDialogViewModel(PhysicalDeviceViewModel physicalDeviceViewModel)
+        {
+            _physicalDeviceViewModel = physicalDeviceViewModel;
+            ProductType = physicalDeviceViewModel.ProductType;
+            DataObjects = new List<Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>();
+        }
+
+        /// <summary>
         /// Monitoring for every listed value is switched on in order, one awaited write at a time;
         /// IsBusy stays set until the last write returns.
         /// </summary>

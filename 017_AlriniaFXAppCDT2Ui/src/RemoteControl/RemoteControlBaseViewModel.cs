@@ -5,7 +5,7 @@ using System.Reactive.Subjects;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;

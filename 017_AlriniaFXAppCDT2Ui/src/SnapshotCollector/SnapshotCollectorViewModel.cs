@@ -517,7 +517,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         SnapshotDevice device = queuedDevices.First();
                         // The device is marked Connecting before its task starts, so the next pass
                         // sees it and does not launch a second connection at the same time.
-                        device.UpdateStatus(SnapshotCollectorStatus.Connecting, _downloadCts, counterNumberOfFailedAttempts: false);
+                        device.UpdateStatus(SnapshotCollectorStatus.Connecting, _downloadCts, increaseFailedAttempt: false);
                         try
                         {
                             if (!_downloadCts.IsCancellationRequested)
@@ -542,7 +542,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         }
                         catch (Exception)
                         {
-                            device.UpdateStatus(SnapshotCollectorStatus.Retry, _downloadCts, counterNumberOfFailedAttempts: true);
+                            device.UpdateStatus(SnapshotCollectorStatus.Retry, _downloadCts, increaseFailedAttempt: true);
                         }
                     }
                     else
@@ -632,7 +632,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                     {
                         if (device.Status == SnapshotCollectorStatus.Collecting)
                         {
-                            device.UpdateStatus(SnapshotCollectorStatus.Retry, _downloadCts, counterNumberOfFailedAttempts: true);
+                            device.UpdateStatus(SnapshotCollectorStatus.Retry, _downloadCts, increaseFailedAttempt: true);
                         }
                         device.OsConnected = false;
                     }
@@ -657,13 +657,13 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                                               where x.NumberOfFailedAttempts >= MaxCollectionAttempts && x.Status == SnapshotCollectorStatus.Retry
                                               select x).ToList())
             {
-                failedDevice.UpdateStatus(SnapshotCollectorStatus.Failed, cts, counterNumberOfFailedAttempts: false);
+                failedDevice.UpdateStatus(SnapshotCollectorStatus.Failed, cts, increaseFailedAttempt: false);
             }
             foreach (SnapshotDevice retryDevice in (from x in notRunningDevices
                                               where x.NumberOfFailedAttempts < MaxCollectionAttempts && x.Status == SnapshotCollectorStatus.Failed
                                               select x).ToList())
             {
-                retryDevice.UpdateStatus(SnapshotCollectorStatus.Retry, cts, counterNumberOfFailedAttempts: false);
+                retryDevice.UpdateStatus(SnapshotCollectorStatus.Retry, cts, increaseFailedAttempt: false);
             }
         }
 

@@ -28,6 +28,22 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         /// Value put back by the program when it resets a status (e.g. a device status event).
         /// </summary>
         Reset,
+        /// <summary>
+        /// Origins the CDT2 screens (017) set or test: a value from an Excel import, from an asset
+        /// management snapshot, from the faceplate, from the device's HMI, set by the client
+        /// program, loaded into a model, taken from a value model (chart data), a value marked
+        /// invalid, no value at all, and HTTP metadata of a parameter with no physical device.
+        /// </summary>
+        Excel,
+        AssetManagement,
+        Faceplate,
+        HMI,
+        Client,
+        Load,
+        ValueModel,
+        InvalidValue,
+        NO_VALUE,
+        HTTP_PARAMETER_METADATA_NO_PHYSICAL_DEVICE,
         // Other names for the same origins, used by the data definition views.
         Device = Actuator,
         FileLoaded = File,

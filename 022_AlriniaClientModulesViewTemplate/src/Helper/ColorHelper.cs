@@ -16,6 +16,14 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Helper
         }
 
         /// <summary>
+        /// Lighten with the colour's own alpha kept; coef defaults to 0.8.
+        /// </summary>
+        public static Color Lighten(this Color color, double coef = 0.8)
+        {
+            return Lighten(color, coef, color.A / 255.0);
+        }
+
+        /// <summary>
         /// Builds a new list of 39 colours on every call. The order is fixed, so index-based
         /// assignment always yields the same colour; callers needing more entries must wrap the
         /// index.

@@ -20,6 +20,14 @@ namespace Alrinia.Common.DeviceWebData.Provider.Results
         /// <summary>
         /// The user is not signed in, so no request could be authorized.
         /// </summary>
-        NotLogedIn
+        NotLogedIn,
+        /// <summary>
+        /// Results the device document view of CDT2 (017) tells apart: no document for the device,
+        /// and a downloaded file that is missing, locked by another program or cannot be opened.
+        /// </summary>
+        NoDocumentsFound,
+        FileNotFoundError,
+        FileIsLockedError,
+        FileOpenError
     }
 }

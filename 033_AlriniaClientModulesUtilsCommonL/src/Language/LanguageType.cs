@@ -129,5 +129,18 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Language
 
         [CultureName("mk-MK")]
         Macedonian = 35,
+
+        /// <summary>
+        /// Regional variants the programs offer besides the languages above; they take the next
+        /// free numbers, so the stored numbers of the languages above stay as they are.
+        /// </summary>
+        [CultureName("zh-TW")]
+        ChineseTaiwan = 36,
+
+        [CultureName("zh-HK")]
+        ChineseHongKong = 37,
+
+        [CultureName("en-US")]
+        EnglishUS = 38,
     }
 }

@@ -9,7 +9,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
     /// Wraps a BehaviorSubject so that access after disposal fails with a message naming the
     /// calling member.
     /// </summary>
-    public class BehaviorSubjectEx<T>
+    public class BehaviorSubjectEx<T> : ISubject<T>
     {
         private readonly BehaviorSubject<T> _subject;
 
@@ -29,6 +29,32 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
             }
 
             return _subject;
+        }
+
+        /// <summary>
+        /// Pushes the value through the wrapped subject; fails as GetSubject does after disposal.
+        /// </summary>
+        public void OnNext(T value)
+        {
+            GetSubject(nameof(OnNext)).OnNext(value);
+        }
+
+        public void OnError(Exception error)
+        {
+            GetSubject(nameof(OnError)).OnError(error);
+        }
+
+        public void OnCompleted()
+        {
+            GetSubject(nameof(OnCompleted)).OnCompleted();
+        }
+
+        /// <summary>
+        /// Subscribes to the wrapped subject, so a subscriber first gets the current value.
+        /// </summary>
+        public IDisposable Subscribe(IObserver<T> observer)
+        {
+            return GetSubject(nameof(Subscribe)).Subscribe(observer);
         }
     }
 }

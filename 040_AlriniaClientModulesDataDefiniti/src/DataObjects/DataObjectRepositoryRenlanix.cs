@@ -164,6 +164,18 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
         }
 
         /// <summary>
+        /// Unlinks every value list item from its rule, so no item is restricted by one.
+        /// SetRulesToValueListItems links them again.
+        /// </summary>
+        internal void RemoveRulesFromValueListItems()
+        {
+            foreach (var valueListItem in ValueLists.SelectMany(x => x.Items))
+            {
+                valueListItem.Rule = null;
+            }
+        }
+
+        /// <summary>
         /// Links value list items to their rules. It looks only at elements whose RulesetId is not
         /// blank, across parameter, process data and channel lists.
         /// </summary>

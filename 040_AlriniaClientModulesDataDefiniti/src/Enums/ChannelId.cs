@@ -19,5 +19,13 @@ public enum ChannelId
     CHN_298_Inp_Sil_Mwg = 298,
     CHN_299_Outp_Sil_Mwg = 299,
     CHN_300_Inp_Sil_Logic = 300,
-    CHN_301_Outp_Sil_Logic = 301
+    CHN_301_Outp_Sil_Logic = 301,
+
+    /// <summary>
+    /// LED channels of the P70/P215 remote control view whose channel numbers are not known here:
+    /// they hold negative values that match no channel until the real numbers are filled in.
+    /// </summary>
+    LedOpening = -2,
+    LedClosing = -3,
+    LedTripped = -4
 }

@@ -10,5 +10,17 @@ public enum CommandId
     SetDateTime = 1,
     SetTrippingTorqueClose = 18,
     SetTrippingTorqueOpen = 19,
-    StatusInterface = 125
+    StatusInterface = 125,
+
+    /// <summary>
+    /// Commands CDT2 (017) names whose device command numbers are not known here: negative values
+    /// that match no device command (no menu command is created for them) until the real numbers
+    /// are filled in.
+    /// </summary>
+    Connect = -1,
+    Disconnect = -2,
+    EnableLiveData = -3,
+    DisableLiveData = -4,
+    StartHWTestClosing = -5,
+    StartHWTestOpening = -6
 }

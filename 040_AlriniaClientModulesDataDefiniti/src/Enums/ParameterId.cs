@@ -470,5 +470,99 @@ public enum ParameterId
     PRM_ValveMaxFlowRate = -18,
     PRM_ValveOperatingTemperature = -19,
     PRM_ValveFlangeSize = -20,
-    PRM_ValveOverallLength = -21
+    PRM_ValveOverallLength = -21,
+
+    /// <summary>
+    /// Names the CDT2 screens (017) use for parameters listed above: the number in each name is
+    /// the parameter number, so each is an alias of the member of that number.
+    /// </summary>
+    ID1969_AbsoluteNominalSwitchingTorqueOpen = PRM_1969_NomTorqueOpen,
+    ID2036_TorqueFaultLimitSwitchingTorqueOpen = PRM_2036_TrippingTorqueLimitNmOpen,
+    ID2041_TorqueFaultLimitSwitchingTorqueClose = PRM_2041_TrippingTorqueLimitNmClose,
+    ID2088_AbsoluteNominalSwitchingTorqueClose = PRM_2088_NomTorqueClose,
+    ID3657_TorqueWarningValueSwitchingTorqueOpen = PRM_3657_WarningTorqueOpen,
+    ID3667_TorqueWarningValueSwitchingTorqueClose = PRM_3667_WarningTorqueClose,
+    Number_1336 = PRM_1336_MotTrqBreak,
+    Number_4779 = PRM_4779_MotorType,
+    Number_5123 = PRM_5123_MotRStat,
+    Number_5124 = PRM_5124_MotIRated,
+    Number_5145 = PRM_5145_MotTrqRated,
+    Number_5146 = PRM_5146_MotUpmRated,
+    Number_5147 = PRM_5147_MotPolePairs,
+    Number_5148 = PRM_5148_MotPowerRated,
+    Number_5149 = PRM_5149_MotEfficiency,
+    Number_5246 = PRM_5246_MotURated,
+    Number_5247 = PRM_5247_MotConnectType,
+    Number_5325 = PRM_5325_MotRsCorrFact,
+    Number_5402 = PRM_5402_SpecialMotorArtNo,
+    Parameter3484 = PRM_3484_ResetChartFilesCommandParameter,
+    Parameter4881 = PRM_4881_ResetOperationalDataCommandParameter,
+    Parameter4892 = PRM_4892_ResetMaintenanceValuesCommandParameter,
+    PRM_1754_Nameplate_Article_Number_LCB = PRM_1754_ArticleNumberLcb,
+    PRM_1875_Serial_No_OSS = PRM_1875_ArticleNumberMWG,
+    PRM_1879_Complete_Model_Ident_Number_MWG = PRM_1879_SerialNumberOSS,
+    PRM_5080_FQMAvailable = PRM_5080_SollFqm,
+    PRM_5083_HwArticleNumber = PRM_5083_FqmHwArticleNumber,
+
+    /// <summary>
+    /// The device's own identifiers of the maintenance values and limits (value and limit of
+    /// each maintenance category), used by the maintenance screen of CDT2.
+    /// </summary>
+    SP_MaintenanceReversingContactorValueInPercent = PRM_4714_ContactorValue,
+    SR_MaintenanceReversingContactorLimitInPercent = PRM_4723_ContactorLimit,
+    SP_MaintenanceOringVal = PRM_4715_ORingValue,
+    SR_MaintenanceOringLimit = PRM_4725_ORingLimit,
+    SP_MaintenanceOrVal = PRM_4716_LubricantValue,
+    SR_MaintenanceOrLimit = PRM_4726_LubricantLimit,
+    SP_MaintenanceElectronicsValueInPercent = PRM_4717_ElectronicsValueId,
+    SR_MaintenanceElectronicsLimitInPercent = PRM_4728_ElectronicsLimitId,
+    SP_MaintenancePresence = PRM_4886_MechanicsValue,
+    SR_MaintenancePresence = PRM_4891_MechanicsLimit,
+    SP_MaintenanceIntervalVal = PRM_4719_MaintenanceIntervalValue,
+    SR_MaintenanceIntervalMax = PRM_4893_MaintenanceIntervalLimit,
+    SR_MaintenanceUseInterval = PRM_4730_MaintenanceIntervalVisibility,
+
+    /// <summary>
+    /// Parameters the CDT2 screens (017) read whose numbers are not known here: like the entries
+    /// above they hold negative values that match no data object (a lookup reports them as not
+    /// present) until the real numbers are filled in.
+    /// </summary>
+    ACTUATOR_TYPE = -22,
+    ASN_AS_ttSNo = -23,
+    ASN_Comment = -24,
+    ConfigurationWrongError = -25,
+    FirmwareError = -26,
+    HardwareConfigurationError = -27,
+    DCS_COM_ConfigParameterSet = -28,
+    DCS_CommunicationProtocolType = -29,
+    DeviceNameConfigurationShort = -30,
+    DeviceNameInformationShort = -31,
+    Diagn_DeviceIdentCod = -32,
+    Diagn_SerialNo = -33,
+    Diagn_ViewDataDefVersion = -34,
+    Diagn_ViewFirmwareVersion = -35,
+    Diagn_ViewTimeSinceRestart = -36,
+    MAG_TYM = -37,
+    OC = -38,
+    OCA = -39,
+    PCT_6 = -40,
+    SCTF_6 = -41,
+    SDTF_6 = -42,
+    TSA = -43,
+    MIN_MAX_OUT_OF_FORCE_RANGE = -44,
+    SR_DeviceDesignType = -45,
+    SR_MaintenanceOringLimitMin = -46,
+    SR_PwrLostFilterMaxEnergy = -47,
+    ODA_SerialNumber = -48,
+    ODA_actuatorOrderNumbers = -49,
+    PortAiUnscaled1 = -50,
+    PortAiUnscaled2 = -51,
+    PortAoValue1 = -52,
+    PortAoValue2 = -53,
+    PositionEncoderSelection = -54,
+    SafetyVersion = -55,
+    SafetyVersionString = -56,
+    SwitchPositionAVS = -57,
+    System_Param_Save_Timestamp = -58,
+    UsrTableDesiredDrvModuleOutShaftType = -59
 }

@@ -147,7 +147,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper
             return (ParameterId)split.DataObjectId;
         }
 
-        public static ushort GetDataObjectId(String identifier)
+        public static ushort GetDataObjectId(this String identifier)
         {
             // Throws NullReferenceException whenever Parse returns null.
             return Parse(identifier).DataObjectId;

@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Facade;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu;
@@ -28,6 +30,13 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition
             }));
         }
 
+        /// <summary>
+        /// For a service that is not shared with an owner, such as one loaded from a parameter file.
+        /// </summary>
+        public DataDefinitionViewModel(IDataDefinitionService dataDefinitionService) : this(new BehaviorSubjectEx<IDataDefinitionService>(dataDefinitionService))
+        {
+        }
+
         public BehaviorSubjectEx<IDataDefinitionService> DataDefinitionServiceObs { get; }
 
         /// <summary>Menu of the current service; null while there is none.</summary>
@@ -39,6 +48,34 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.DataDefinition
 
         /// <summary>Facade of the current service; null while there is none.</summary>
         public DataDefinitionFacade Facade => DataDefinitionServiceObs.GetSubject(nameof(Facade)).Value?.DataDefinitionFacade;
+
+        /// <summary>
+        /// Builds a new menu over the current service and replaces the old one, which is disposed;
+        /// with no service the menu becomes null.
+        /// </summary>
+        public void CreateMenu()
+        {
+            var service = DataDefinitionServiceObs.GetSubject(nameof(CreateMenu)).Value;
+            var old = _menuViewModel;
+            MenuViewModel = service == null ? null : new MenuViewModel(service);
+            old?.Dispose();
+        }
+
+        /// <summary>
+        /// Reads every active, visible data object of the menu one after another and reports the
+        /// progress in percent. Does nothing while there is no menu; a cancel stops before the next
+        /// read.
+        /// </summary>
+        public async Task ReadMenuAsync(Action<decimal> progress, CancellationToken cancellationToken)
+        {
+            var rootFolder = MenuViewModel?.RootFolder;
+            if (rootFolder == null)
+            {
+                return;
+            }
+
+            await rootFolder.ReadRecursiveSynchronAsync(state => progress?.Invoke((decimal)state.ProgressInPercent), cancellationToken);
+        }
 
         protected override void DisposeImpl()
         {

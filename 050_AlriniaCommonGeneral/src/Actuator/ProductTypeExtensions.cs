@@ -44,6 +44,24 @@ namespace Alrinia.Common.General.Actuator
             throw new ArgumentOutOfRangeException(nameof(productType), productType, null);
         }
 
+        /// <summary>
+        /// The product type's name followed by the variant's label where its variant has one (a
+        /// safety TIGRON shows "TIGRON SIL").
+        /// </summary>
+        public static string GetDisplayName(this ProductVariant productVariant)
+        {
+            var name = productVariant.ProductType.GetDisplayName();
+            var label = productVariant.Variant is int variant
+                ? productVariant.ProductType switch
+                {
+                    ProductType.TIGRON => variant.MapToProductVariantTigron().GetDisplayName(),
+                    ProductType.PROFOX => variant.MapToProductVariantProfox().GetDisplayName(),
+                    _ => null
+                }
+                : null;
+            return label == null ? name : name + " " + label;
+        }
+
         public static string GetDisplayName(this ProductType productType)
         {
             switch (productType)

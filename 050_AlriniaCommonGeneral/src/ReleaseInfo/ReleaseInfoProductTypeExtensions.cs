@@ -1,4 +1,7 @@
 using System;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Common.General.Actuator;
 
 namespace Alrinia.Common.General.ReleaseInfo
 {
@@ -32,6 +35,34 @@ namespace Alrinia.Common.General.ReleaseInfo
 					return "RP";
 				default:
 					throw new ArgumentOutOfRangeException(nameof(type), type, null);
+			}
+		}
+
+		/// <summary>
+		/// The release information product of a product variant: a TIGRON of the safety variant is
+		/// TigronSafety, any other TIGRON TigronStandard, a PROFOX ProfoxStandard. Products the
+		/// release server has no information for (and null) give Undefined.
+		/// </summary>
+		public static ReleaseInfoProductType MapToReleaseInfoProductType(this ProductVariant productVariant)
+		{
+			switch (productVariant?.ProductType)
+			{
+				case ProductType.AC2:
+					return ReleaseInfoProductType.AC2;
+				case ProductType.SGx:
+					return ReleaseInfoProductType.SGx;
+				case ProductType.TIGRON:
+					return productVariant.Variant is int variant && variant.MapToProductVariantTigron() == ProductVariantTigron.Safety
+						? ReleaseInfoProductType.TigronSafety
+						: ReleaseInfoProductType.TigronStandard;
+				case ProductType.PROFOX:
+					return ReleaseInfoProductType.ProfoxStandard;
+				case ProductType.RSTX100:
+					return ReleaseInfoProductType.RSTX100;
+				case ProductType.MEC3:
+					return ReleaseInfoProductType.MEC3;
+				default:
+					return ReleaseInfoProductType.Undefined;
 			}
 		}
 	}

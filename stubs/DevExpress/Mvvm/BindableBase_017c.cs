@@ -46,6 +46,18 @@ namespace DevExpress.Mvvm
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>Raises PropertyChanged for each given name; with no names, once with an empty name (all properties changed).</summary>
+        protected void RaisePropertiesChanged(params string[] propertyNames)
+        {
+            if (propertyNames == null || propertyNames.Length == 0)
+            {
+                RaisePropertyChanged(string.Empty);
+                return;
+            }
+            foreach (var propertyName in propertyNames)
+                RaisePropertyChanged(propertyName);
+        }
+
         private static string GetPropertyName<T>(Expression<Func<T>> expression)
         {
             var body = expression.Body;

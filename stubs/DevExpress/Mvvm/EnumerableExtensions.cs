@@ -16,5 +16,22 @@ namespace DevExpress.Mvvm.Native
             foreach (var item in source)
                 action(item);
         }
+
+        /// <summary>Index of the first element the predicate accepts; -1 when none does.</summary>
+        public static int IndexOf<T>(this IEnumerable<T> source, Func<T, bool> predicate)
+        {
+            if (source == null)
+                throw new ArgumentNullException(nameof(source));
+            if (predicate == null)
+                throw new ArgumentNullException(nameof(predicate));
+            var index = 0;
+            foreach (var item in source)
+            {
+                if (predicate(item))
+                    return index;
+                index++;
+            }
+            return -1;
+        }
     }
 }

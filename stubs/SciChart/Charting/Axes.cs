@@ -115,6 +115,16 @@ namespace SciChart.Charting.Visuals.Axes
         double GetCoordinate(IComparable value);
         IRange GetUndefinedRange();
         event EventHandler<VisibleRangeChangedEventArgs> VisibleRangeChanged;
+        bool DrawMajorGridLines { get; set; }
+        bool DrawMinorGridLines { get; set; }
+        AxisInfo HitTest(Point atPoint);
+    }
+
+    /// <summary>What an axis shows at a point: the data value there.</summary>
+    public class AxisInfo
+    {
+        public string AxisId { get; set; }
+        public IComparable DataValue { get; set; }
     }
 
     /// <summary>Common axis: the visible range (clipped to VisibleRangeLimit) and the pixel mapping.</summary>
@@ -186,6 +196,12 @@ namespace SciChart.Charting.Visuals.Axes
         public ILabelProvider LabelProvider { get => (ILabelProvider)GetValue(LabelProviderProperty); set => SetValue(LabelProviderProperty, value); }
         public string TextFormatting { get => (string)GetValue(TextFormattingProperty); set => SetValue(TextFormattingProperty, value); }
         public bool DrawMajorGridLines { get => (bool)GetValue(DrawMajorGridLinesProperty); set => SetValue(DrawMajorGridLinesProperty, value); }
+
+        /// <summary>The data value at the point (its x for a horizontal axis, else its y).</summary>
+        public AxisInfo HitTest(Point atPoint)
+        {
+            return new AxisInfo { AxisId = Id, DataValue = GetDataValue(IsHorizontalAxis ? atPoint.X : atPoint.Y) };
+        }
         public bool DrawMinorGridLines { get => (bool)GetValue(DrawMinorGridLinesProperty); set => SetValue(DrawMinorGridLinesProperty, value); }
         public bool DrawMajorTicks { get => (bool)GetValue(DrawMajorTicksProperty); set => SetValue(DrawMajorTicksProperty, value); }
         public bool DrawLabels { get => (bool)GetValue(DrawLabelsProperty); set => SetValue(DrawLabelsProperty, value); }

@@ -146,7 +146,7 @@ namespace SciChart.Charting.Visuals.RenderableSeries
 
         public new static readonly DependencyProperty IsVisibleProperty =
             DependencyProperty.Register(nameof(IsVisible), typeof(bool), typeof(BaseRenderableSeries),
-                new PropertyMetadata(true, (d, e) => ((BaseRenderableSeries)d).InvalidateParent()));
+                new PropertyMetadata(true, (d, e) => ((BaseRenderableSeries)d).OnIsVisibleChanged()));
 
         public static readonly DependencyProperty StrokeProperty =
             DependencyProperty.Register(nameof(Stroke), typeof(Color), typeof(BaseRenderableSeries), new PropertyMetadata(Colors.SteelBlue));
@@ -197,6 +197,15 @@ namespace SciChart.Charting.Visuals.RenderableSeries
         public UIElement ParentSurface { get; set; }
 
         public event EventHandler SelectionChanged;
+
+        /// <summary>Raised when the series is shown or hidden (<see cref="IsVisible"/>).</summary>
+        public new event EventHandler IsVisibleChanged;
+
+        private void OnIsVisibleChanged()
+        {
+            InvalidateParent();
+            IsVisibleChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public SeriesInfo GetSeriesInfo(HitTestInfo hitTestInfo) => new SeriesInfo(this, hitTestInfo);
 

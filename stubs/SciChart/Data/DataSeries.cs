@@ -80,6 +80,7 @@ namespace SciChart.Charting.Model.DataSeries
         object SyncRoot { get; }
         event EventHandler<DataSeriesChangedEventArgs> DataSeriesChanged;
         void Clear();
+        void Clear(bool generateEvent);
         void RemoveAt(int index);
         void RemoveRange(int startIndex, int count);
         IndexRange GetIndicesRange(IRange visibleRange);
@@ -269,7 +270,10 @@ namespace SciChart.Charting.Model.DataSeries
             OnChanged(DataSeriesUpdate.DataChanged, DataSeriesAction.Remove, startIndex, count);
         }
 
-        public void Clear()
+        public void Clear() => Clear(true);
+
+        /// <summary>Removes all points; DataSeriesChanged is raised only when <paramref name="generateEvent"/> is true.</summary>
+        public void Clear(bool generateEvent)
         {
             lock (SyncRoot)
             {
@@ -277,7 +281,10 @@ namespace SciChart.Charting.Model.DataSeries
                 _y.Clear();
                 _metadata.Clear();
             }
-            OnChanged(DataSeriesUpdate.DataSeriesCleared, DataSeriesAction.Clear, 0, 0);
+            if (generateEvent)
+            {
+                OnChanged(DataSeriesUpdate.DataSeriesCleared, DataSeriesAction.Clear, 0, 0);
+            }
         }
 
         public IndexRange GetIndicesRange(IRange visibleRange) =>

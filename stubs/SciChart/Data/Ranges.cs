@@ -102,6 +102,11 @@ namespace SciChart.Data.Model
         public DoubleRange() { }
         public DoubleRange(double min, double max) : base(min, max) { }
 
+        /// <summary>From comparable bounds such as a data series' YMin/YMax; null gives NaN.</summary>
+        public DoubleRange(IComparable min, IComparable max)
+            : base(min == null ? double.NaN : Convert.ToDouble(min, CultureInfo.InvariantCulture),
+                   max == null ? double.NaN : Convert.ToDouble(max, CultureInfo.InvariantCulture)) { }
+
         public static DoubleRange UndefinedRange => new DoubleRange(double.NaN, double.NaN);
 
         public override double Diff => Max - Min;

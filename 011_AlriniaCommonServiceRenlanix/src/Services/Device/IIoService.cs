@@ -40,5 +40,39 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         DataDefinitionServiceRenlanix DataDefinitionService { get; set; }
         string ProtocolVersion { get; }
         int ProtocolVersionNumber { get; set; }
+
+        IIoInterface Interface { get; set; }
+        ConnectionType ConnectionType { get; }
+        DeviceValues CurrentDeviceValues { get; }
+        bool IsConnected { get; }
+        bool EnableAutoDisconnect { get; set; }
+        bool CanUseDiscoveryHistory { get; }
+        bool CanUseDiscoverySave { get; }
+        ICollection<Adapter> Adapters { get; }
+        Adapter CurrentAdapter { get; set; }
+
+        event EventHandler DeviceNotResponding;
+        event EventHandler<ServiceStateEventArgs> ConnectionChanged;
+        event EventHandler<ServiceEventArgs> UnrequestedProtocolReceived;
+        event EventHandler<ServiceEventArgs> ServiceExceptionAnnounced;
+        event EventHandler<DiscoveringDeviceEventArgs> DiscoveringDevice;
+
+        void SetAdapter(string name = "");
+        Task<AppResponse> DiscoverDevicesAsync(string addresses = null);
+        Task CancelDiscoverDevices();
+        Task CancelDiscoverDevicesAsync();
+        void ClearDiscoveryHistory();
+        Task ClearDiscoverySaveAsync();
+        Task<AppResponseConnected> ConnectDeviceAsync(CancellationToken cancellationToken = default);
+        Task<AppResponseDisconnected> DisconnectDeviceAsync();
+        IDataTransferRateInfo StartDataTransferRateInfo();
+        void StopDataTransferRateInfo();
+        Task<AppResponseReadDataObject> ReadDataObjectAsync(int id, DataObjectType objType);
+        Task<AppResponse> WriteMonitoringAsync(int id, DataObjectType objType, bool enable);
+        Task<AppResponse> WriteMonitoringAsync(string dataObjectId, bool enable);
+        Task<AppResponseGetFolderListining> ReadDirectoryInfoAsync(string dirPath = "", bool recursiveInfo = false);
+        Task<AppResponseDeleteFile> WriteDeleteFileAsync(string filePath);
+        Task<AppResponseDeleteDirectory> WriteDeleteDirectoryAsync(string dirPath);
+        void Dispose();
     }
 }

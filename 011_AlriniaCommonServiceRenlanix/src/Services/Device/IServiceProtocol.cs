@@ -15,11 +15,14 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
     {
         void AddError(ServiceError error, string errorMessage);
         DataObjectRenlanix DataObject { get; set; }
+        bool HasDataObject { get; }
         int DataObjectId { get; set; }
         DataObjectType DataObjectType { get; set; }
         ServiceError Error { get; set; }
         string ErrorMessage { get; set; }
         byte? ResponseStatus { get; set; }
+        byte ResponseResult { get; set; }
+        ServiceError Warning { get; }
         bool HasError { get; }
         bool HasErrorOrWarning { get; }
         bool HasWarning { get; }

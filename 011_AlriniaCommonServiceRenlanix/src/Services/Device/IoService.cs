@@ -3567,9 +3567,27 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             throw new NotImplementedException("WriteDataObjectAsync");
         }
 
+        /// <summary>
+        /// Writes a data object of the device given by its identifier (for example "PRM_1234"); the
+        /// id and the data object type are taken from the identifier.
+        /// </summary>
+        public Task<AppResponseWriteDataObject> WriteDataObjectAsync(string dataObjectIdentifier, string value, int userLevel = 0, string password = null)
+        {
+            return WriteDataObjectAsync((int)DataObjectHelper.GetDataObjectId(dataObjectIdentifier), DataObjectHelper.GetDataObjectType(dataObjectIdentifier), value, userLevel, password);
+        }
+
         public virtual async Task<AppResponse> WriteCommandParameterAsync(int id)
         {
             throw new NotImplementedException("WriteCommandParameterAsync");
+        }
+
+        /// <summary>
+        /// Cancels a requested command parameter by writing AbortExecution to it, which the target
+        /// accepts while the command has not been executed yet.
+        /// </summary>
+        public virtual Task<AppResponseWriteDataObject> CancelCommandParameterAsync(int id)
+        {
+            return WriteDataObjectAsync(id, DataObjectType.Parameter, ((int)CommandParameterCode.AbortExecution).ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endregion
 

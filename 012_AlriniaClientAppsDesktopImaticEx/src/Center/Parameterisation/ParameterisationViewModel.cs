@@ -249,7 +249,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                             DataDefinitionViewModel.MenuViewModel.SelectedContentItemObs
                                 .Select(x => x as MenuItemDataObject)
                                 .CombineLatest(
-                                    DataDefinitionViewModel.MenuViewModel.SelectedContentItemObs.Where(x => x is MenuItemDataObject).Cast<MenuItemDataObject>().Select(x => x.DataObject.ReadCommand.CanExecute).Switch(),
+                                    Observable.Switch(DataDefinitionViewModel.MenuViewModel.SelectedContentItemObs.Where(x => x is MenuItemDataObject).Cast<MenuItemDataObject>().Select(x => x.DataObject.ReadCommand.CanExecute)),
                                     ActuatorViewModel.IsConnectedObs.GetSubject(nameof(ReadMenu)), IsBusyObs,
                                     (selectedItemIsMenuItemDataObject, canExecute, isConnected, isBusy) => isConnected && !isBusy && selectedItemIsMenuItemDataObject != null && canExecute)
                         );
@@ -283,7 +283,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                             DataDefinitionViewModel.MenuViewModel.SelectedContentItemObs
                                 .Select(x => x as MenuItemDataObject)
                                 .CombineLatest(
-                                    DataDefinitionViewModel.MenuViewModel.SelectedContentItemObs.Where(x => x is MenuItemDataObject).Cast<MenuItemDataObject>().Select(x => x.DataObject.WriteCommand.CanExecute).Switch(),
+                                    Observable.Switch(DataDefinitionViewModel.MenuViewModel.SelectedContentItemObs.Where(x => x is MenuItemDataObject).Cast<MenuItemDataObject>().Select(x => x.DataObject.WriteCommand.CanExecute)),
                                     ActuatorViewModel.IsConnectedObs.GetSubject(nameof(ReadMenu)), IsBusyObs,
                                     (selectedItemIsMenuItemDataObject, canExecute, isConnected, isBusy) => isConnected && !isBusy && selectedItemIsMenuItemDataObject != null && canExecute)
                         );
@@ -377,13 +377,13 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
             _isCancelledSubject = new BehaviorSubjectEx<bool>(false);
 
             ShowCancelButton = false;
-            CancelButtonTitle = SoftwareTexts.Cancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
 
             if (ActuatorViewModel is { } actuatorVm)
             {
                 // Follows the operation mode of whatever actuator is current; Switch drops the
                 // subscription to a replaced actuator's faceplate.
-                actuatorVm.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem).Switch().Subscribe(
+                Observable.Switch(actuatorVm.ActuatorObs.Select(x => x.Faceplate.OperationMode.CurrentItem)).Subscribe(
                     x =>
                     {
                         OperationMode = x;
@@ -440,7 +440,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                     // Parameters whose value still comes from the defaults are counted so the user
                     // can choose to leave them out. Yes saves without them, No saves everything,
                     // Cancel stops the save.
-                    var defaultValues = items.Select(x => x.DataObject).Where(x => x.ValueAbstract.OriginOfValue == OriginOfValue.OriginOfValueDefault).ToList();
+                    var defaultValues = items.Select(x => x.DataObject).Where(x => x.ValueAbstract.OriginOfValue == OriginOfValue.Default).ToList();
                     if (defaultValues != null && defaultValues.Count() > 0)
                     {
                         var messageBoxResult = MessageBoxEx.ShowQuestion(Application.Current.MainWindow, SoftwareTextsPridatra.T_ParameterSaveIncludeDefaultValuesQuestion.Replace("$NEWLINE$", "\n").Replace("$COUNT$", $"{defaultValues.Count()}"), SoftwareTexts.T_SaveAsParameterization, MessageBoxResult.No, MessageBoxImage.Question, MessageBoxButton.YesNoCancel);
@@ -491,7 +491,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                         return;
                     }
 
-                    if (((ImaticDataDefinitionService) DataDefinitionViewModel.DataDefinitionServiceObs.GetSubject(nameof(LoadParameterFileCmd)).Value).LoadParameterFile(filename))
+                    if (((ImaticDataDefinitionService) DataDefinitionViewModel.DataDefinitionServiceObs.GetSubject(nameof(LoadParameterFileCmd)).Value).LoadParameterFile(filename, false))
                     {
                         JournalViewModel.AddInfo(SoftwareTexts.T_Feedback_DataRecordWasLoaded_488 + " " + Path.GetFileName(filename));
 
@@ -593,7 +593,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                 return;
             }
 
-            if (SaveFileDialogEx.ShowDialog(ref pdfFileName, new FileDialogSettings(Environment.SpecialFolder.Desktop, null, FileExtensionType.PDF, null, true)))
+            if (SaveFileDialogEx.ShowDialog(ref pdfFileName, new FileDialogSettings(Environment.SpecialFolder.Desktop, null, FileExtensionType.Pdf, null, true)))
             {
                 // A file that is open elsewhere cannot be overwritten by the PDF generator, so the
                 // user is told instead of generation failing.

@@ -2,6 +2,7 @@ using System;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.StatusInterface;
+using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.StatusInterface;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.StatusInterface;
 

@@ -11,6 +11,7 @@ using System;
 using System.Text;
 using System.Threading;
 using System.Windows;
+using Alrinia.Common.Cloud.Provider.Enums;
 
 namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 {
@@ -397,7 +398,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
         private async void DeleteAccount()
         {
             // Default answer is No, so pressing Enter does not delete the account.
-            var question = MessageBoxEx.ShowQuestion((System.Windows.Window)this.View, SoftwareTexts.AppConfirmDeleteUserAccount, SoftwareTexts.AppDeleteUserAccount, System.Windows.MessageBoxResult.No, MessageBoxImage.Exclamation, MessageBoxButton.YesNo);
+            var question = MessageBoxEx.ShowQuestion((System.Windows.Window)this.View, SoftwareTexts.AppConfirmDeleteUserAccount, SoftwareTexts.T_SettingsUserAccountScreen_DeleteUserAccount_3475, System.Windows.MessageBoxResult.No, MessageBoxImage.Exclamation, MessageBoxButton.YesNo);
             if (question != MessageBoxResult.Yes)
                 return;
 

@@ -16,6 +16,7 @@ using Alrinia.Common.Cloud.Provider.Models;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
+using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 
 namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 {

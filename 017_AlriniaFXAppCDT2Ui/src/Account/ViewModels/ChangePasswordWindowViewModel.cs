@@ -17,6 +17,7 @@ using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using GalaSoft.MvvmLight.CommandWpf;
+using Alrinia.Common.Cloud.Provider.Enums;
 
 namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 {
@@ -95,7 +96,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             }
 
             this.BusyMessage = SoftwareTexts.T_PasswordIsBeingChanged;
-            this.CancelButtonTitle = SoftwareTexts.AppCancel;
+            this.CancelButtonTitle = SoftwareTexts.T_Cancel;
             // IsBusy disables OK and Close through the CanExecute overrides while the request
             // runs.
             this.IsBusy = true;
@@ -121,7 +122,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 }
 
                 MessageBoxEx.ShowInfo(this.View, SoftwareTexts.T_PasswordSuccessfullyChanged,
-                    SoftwareTexts.AppPasswordChanged);
+                    SoftwareTexts.T_ChangePasswordWindowViewModel_PasswordChanged);
                 // The dialog closes only on success; on error it stays open with the inputs kept.
                 base.CloseOK();
             }

@@ -9,6 +9,8 @@ using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.Account.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 
 namespace Alrinia.FX.App.CDT2.Ui.Account.Views
 {

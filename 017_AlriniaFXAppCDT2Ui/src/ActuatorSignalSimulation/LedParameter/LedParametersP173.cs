@@ -10,11 +10,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
     /// </summary>
     public abstract class LedParametersP173 : LedParameters
     {
-        public override string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed1);
-        public override string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed2);
-        public override string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed3);
-        public override string PrmIndicatorLed4 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed4);
-        public override string PrmIndicatorLed5 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed5);
+        public override string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_160_IndicatorLed1);
+        public override string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_557_IndicatorLed2);
+        public override string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_561_IndicatorLed3);
+        public override string PrmIndicatorLed4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_565_IndicatorLed4);
+        public override string PrmIndicatorLed5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_569_IndicatorLed5);
     }
 
     public sealed class LedParametersP173Default : LedParametersP173
@@ -30,11 +30,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
             PrmIndicatorLedColorList = new List<string>(5) { PrmIndicatorLedColor1, PrmIndicatorLedColor2, PrmIndicatorLedColor3, PrmIndicatorLedColor4, PrmIndicatorLedColor5 };
         }
 
-        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor1);
-        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor2);
-        public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor3);
-        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor4);
-        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor5);
+        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
+        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5390_IndicatorLedColor4_RGB);
+        public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4138_IndicatorLedColor3);
+        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5392_IndicatorLedColor2_RGB);
+        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
         public override List<string> PrmIndicatorLedList { get; }
         public override List<string> PrmIndicatorLedColorList { get; }
     }
@@ -51,11 +51,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
             PrmIndicatorLedColorList = new List<string>(5) { PrmIndicatorLedColor1, PrmIndicatorLedColor2, PrmIndicatorLedColor3, PrmIndicatorLedColor4, PrmIndicatorLedColor5 };
         }
 
-        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor1);
-        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor2Brivatia);
-        public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor3Brivatia);
-        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor4Brivatia);
-        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor5Brivatia);
+        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
+        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5795_IndicatorLedColor2_RYB);
+        public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5796_IndicatorLedColor3_DuoLed);
+        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5797_IndicatorLedColor4_RYB);
+        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5798_IndicatorLedColor5_DuoLed);
         public override List<string> PrmIndicatorLedList { get; }
         public override List<string> PrmIndicatorLedColorList { get; }
     }

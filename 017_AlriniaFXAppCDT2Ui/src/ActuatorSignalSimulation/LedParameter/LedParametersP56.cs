@@ -23,16 +23,16 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
         /// Colours 1, 2, 4 and 5 use P56-specific or swapped parameters; light 1 takes colour
         /// parameter 5, which belongs to the same device LED as its indicator.
         /// </summary>
-        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor5);
-        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor2secondP56);
-        public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor3);
-        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor4fourthP56);
-        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLedColor5fifthP56);
-        public override string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed5);
-        public override string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed4);
-        public override string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed3);
-        public override string PrmIndicatorLed4 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed2);
-        public override string PrmIndicatorLed5 => DataObjectHelper.GetIdentifier(ParameterId.PrmIndicatorLed1);
+        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
+        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4137_IndicatorLedColor2);
+        public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4138_IndicatorLedColor3);
+        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4139_IndicatorLedColor4);
+        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4140_IndicatorLedColor5);
+        public override string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_569_IndicatorLed5);
+        public override string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_565_IndicatorLed4);
+        public override string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_561_IndicatorLed3);
+        public override string PrmIndicatorLed4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_557_IndicatorLed2);
+        public override string PrmIndicatorLed5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_160_IndicatorLed1);
         public override List<string> PrmIndicatorLedList { get; }
         public override List<string> PrmIndicatorLedColorList { get; }
     }

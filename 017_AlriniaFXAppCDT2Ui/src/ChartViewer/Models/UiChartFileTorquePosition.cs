@@ -18,6 +18,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.Models
         /// <summary>
         /// Null when the file was opened without threshold settings.
         /// </summary>
-        public TorqueProfilesThresholdSettings ThresholdSettings { get; }
+        public TorqueProfilesThresholdSettings ThresholdSettings { get; set; }
+
+        /// <summary>
+        /// The torque-over-position file this view model shows.
+        /// </summary>
+        public ChartFileTorquePosition ChartFileTorquePosition => (ChartFileTorquePosition)ChartFile;
     }
 }

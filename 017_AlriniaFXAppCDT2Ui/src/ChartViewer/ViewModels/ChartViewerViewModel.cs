@@ -9,6 +9,7 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristi
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Printing;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Models;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Settings;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.Views;
@@ -303,7 +304,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.ViewModels
 				new FileDialogSettings(
 					Environment.SpecialFolder.Personal,
 					"ChartViewerOpenFiles",
-					Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Cha)))
+					Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Bin)))
 				return;
 			
 			OpenFiles(filenames.ToArray());

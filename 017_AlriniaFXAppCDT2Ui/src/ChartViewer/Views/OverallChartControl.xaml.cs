@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Alrinia.FX.App.CDT2.Ui.ChartViewer.ViewModels;
 using SciChart.Charting.Model.ChartSeries;
+using SciChart.Charting.Visuals.PointMarkers;
 using SciChart.Charting.Visuals.RenderableSeries;
 
 namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.Views
@@ -61,7 +62,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.Views
                     YAxisId = seriesViewModel.YAxisId,
                     Stroke = seriesViewModel.Stroke,
                     StrokeThickness = seriesViewModel.StrokeThickness,
-                    PointMarker = seriesViewModel.PointMarker,
+                    PointMarker = seriesViewModel.PointMarker as BasePointMarker,
                     IsVisible = seriesViewModel.IsVisible
                 });
             }

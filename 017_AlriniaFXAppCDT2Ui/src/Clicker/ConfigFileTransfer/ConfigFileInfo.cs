@@ -1,6 +1,7 @@
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
@@ -59,7 +60,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
             if (variant > 0)
                 var = variant;
 
-            var eV = new EmbeddedVersion(var: var, fwV: new Version(fwVersion_Major, fwVersion_Minor, fwVersion_Patch), ddV: new Version(ddVersion_Major, ddVersion_Minor));
+            var eV = new EmbeddedVersion(variantNumber: var, firmwareVersion: new Version(fwVersion_Major, fwVersion_Minor, fwVersion_Patch), dataDefinitionVersion: new Version(ddVersion_Major, ddVersion_Minor));
 
             retVal.FirmwareVersion = eV.FirmwareVersionWith3Numbers;
             retVal.DataDefinitionVersion = eV.DataDefinitionVersionString;

@@ -161,11 +161,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
                     continue;
 
                 // create a translatable Item
-                retVal.Add(new TranslatableValueDisplayItem<FileTransferStatus>(item: status,
-                                                                              translatableString: new TranslatableString(textId: textId.TxtId,
-                                                                                                                         type: Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.Software,
-                                                                                                                         substituteTextType: Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType.None),
-                                                                              subsetItem: null, subSetTranslatableString: null, canModify: false, useUiCulture: true));
+                retVal.Add(new TranslatableValueDisplayItem<FileTransferStatus>(value: status,
+                                                                              translatableString: new TranslatableString(resourceKey: textId.TxtId,
+                                                                                                                         textType: Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType.Software,
+                                                                                                                         alternativeTextType: Alrinia.Client.Modules.Utils.Common.Logic.Text.AlternativeTextType.None)));
             }
 
             return retVal;

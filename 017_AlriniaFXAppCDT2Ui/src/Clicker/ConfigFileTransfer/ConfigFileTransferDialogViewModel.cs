@@ -15,9 +15,11 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
+using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Folder;
@@ -41,14 +43,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
     {
         private readonly CompositeDisposable _compositeDisposable = new();
 
-        public ReactiveCommand<Unit, Unit> UploadConfigFileCommand { get; }
-        public ReactiveCommand<Unit, Unit> DownloadSelectedConfigFilesCommand { get; }
-        public ReactiveCommand<Unit, Unit> OpenSelectedConfigFilesCommand { get; }
-        public ReactiveCommand<Unit, Unit> DeleteSelectedConfigFilesCommand { get; }
-        public ReactiveCommand<Unit, Unit> DeleteAllConfigFilesCommand { get; }
-        public ReactiveCommand<Unit, Unit> RefreshFileListingCommand { get; }
-        public ReactiveCommand<Unit, Unit> OpenConfigFileDirectoryCommand { get; }
-        public ReactiveCommand<ConfigFileProxy, Unit> OpenConfigFileCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> UploadConfigFileCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DownloadSelectedConfigFilesCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> OpenSelectedConfigFilesCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DeleteSelectedConfigFilesCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DeleteAllConfigFilesCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> RefreshFileListingCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> OpenConfigFileDirectoryCommand { get; }
+        public ReactiveCommand<ConfigFileProxy, RxVoid> OpenConfigFileCommand { get; }
         public ICommand CancelButtonCommand { get; }
 
         private CancellationTokenSource _cancellationTokenSource;
@@ -156,7 +158,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
             OpenSelectedConfigFilesCommand =
                 ReactiveCommand.Create(OpenSelectedConfigFiles, replayedSelectedConfigFilesOnDeviceAny).DisposeWith(_compositeDisposable);
 
-            CancelButtonTitle = SoftwareTexts.Cancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
         }
 
         private async void OpenSelectedConfigFiles()
@@ -220,7 +222,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
 
                                 dataObject.ValueAbstract.SetValueBase(
                                     keyValuePair.Item2,
-                                    Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.NOT_INITIALIZED);
+                                    Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.NotInitialized);
                             }
                         }
                     }));
@@ -232,7 +234,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
         private async void DownloadSelectedConfigFiles()
         {
             string destinationDirectory = null;
-            if (!FolderBrowserEx.ShowDialog(Environment.SpecialFolder.Personal, ref destinationDirectory, SoftwareTexts.T_FirmwareSaveWindow_SelectLocation))
+            if (!FolderBrowserEx.ShowDialog(Environment.SpecialFolder.Personal, out destinationDirectory, SoftwareTexts.T_FirmwareSaveWindow_SelectLocation))
             {
                 return;
             }

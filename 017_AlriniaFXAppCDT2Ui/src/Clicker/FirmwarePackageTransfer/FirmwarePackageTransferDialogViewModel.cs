@@ -36,6 +36,7 @@ using Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Base;
 using Alrinia.FX.App.Common.DataService.Firmware;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 
 namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
@@ -95,15 +96,15 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
             CancelButtonCommand = ReactiveCommand.Create(Cancel, this.WhenAnyValue(x => x.IsBusy).CombineLatest(this.WhenAnyValue(x => x.ShowCancelButton), (busy, showCancelButton) => busy && showCancelButton)).DisposeWith(_compositeDisposable);
             UploadFirmwarePackageCommand = ReactiveCommand.Create(UploadFirmwarePackage, connectedAndNotBusy).DisposeWith(_compositeDisposable);
 
-            CancelButtonTitle = SoftwareTexts.Cancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
         }
 
 
 
-        public ReactiveCommand<Unit, Unit> UploadFirmwarePackageCommand { get; }
-        public ReactiveCommand<Unit, Unit> DeleteSelectedFirmwarePackagesCommand { get; }
-        public ReactiveCommand<Unit, Unit> DeleteAllFirmwarePackagesCommand { get; }
-        public ReactiveCommand<Unit, Unit> RefreshFirmwarePackagesListingCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> UploadFirmwarePackageCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DeleteSelectedFirmwarePackagesCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DeleteAllFirmwarePackagesCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> RefreshFirmwarePackagesListingCommand { get; }
         public ICommand CancelButtonCommand { get; }
 
         private async void UploadFirmwarePackage()
@@ -768,7 +769,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
                                     using (var sr = new StreamReader(memoryStream, Encoding.ASCII))
                                     {
                                         var versInfoParser = FirmwareFilesVersInfoParser.Parse(sr);
-                                        var embeddedVersion = new EmbeddedVersion(versInfoParser.OverallVersionString);
+                                        var embeddedVersion = new EmbeddedVersion(versInfoParser.OverallVersionString, null);
                                         firmwarePackageProxy.Version = embeddedVersion;
                                         firmwarePackageProxy.FirmwareVersionString = embeddedVersion.FirmwareVersionWith3Numbers;
                                     }

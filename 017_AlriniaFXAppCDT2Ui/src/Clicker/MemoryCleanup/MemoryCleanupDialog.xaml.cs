@@ -11,6 +11,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
@@ -89,7 +90,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
 
     #endregion
 
-    public ReactiveUI.ReactiveCommand<Unit, Unit> StartMemoryCleanupCommand { get; }
+    public ReactiveUI.ReactiveCommand<RxVoid, RxVoid> StartMemoryCleanupCommand { get; }
     public ICommand CancelButtonCommand { get; }
 
     public bool ClearSnapshots
@@ -378,7 +379,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
             .Create(StartMemoryCleanup, atLeastOneFilterActiveObs)
             .DisposeWith(_compositeDisposable);
 
-        CancelButtonTitle = SoftwareTexts.Cancel;
+        CancelButtonTitle = SoftwareTexts.T_Cancel;
     }
 
     #endregion
@@ -402,7 +403,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
             SoftwareTexts.T_RSTX_ConfirmationMemoryCleanup,
             SoftwareTexts.T_RSTX_MemoryCleanup,
             image: MessageBoxImage.Question,
-            buttons: MessageBoxButton.YesNo);
+            messageBoxButton: MessageBoxButton.YesNo);
 
         // Any answer other than Yes leaves the device untouched and does not change the busy
         // state.

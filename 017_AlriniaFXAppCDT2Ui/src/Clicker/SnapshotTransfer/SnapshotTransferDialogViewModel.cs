@@ -35,6 +35,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
@@ -50,6 +51,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Exceptions;
 using ReactiveUI;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
 {
@@ -99,17 +101,17 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
 
         #region Write to section
 
-        public ReactiveCommand<Unit, Unit> TransferSelectedSnapshotsCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> TransferSelectedSnapshotsCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> DeleteSelectedSnapshotsCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DeleteSelectedSnapshotsCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> DeleteAllSnapshotsCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DeleteAllSnapshotsCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> RefreshFileListingCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> RefreshFileListingCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> OpenSnapshotDirectoryCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> OpenSnapshotDirectoryCommand { get; }
 
-        public ReactiveCommand<SnapshotProxy, Unit> OpenSnapshotCommand { get; }
+        public ReactiveCommand<SnapshotProxy, RxVoid> OpenSnapshotCommand { get; }
 
         #endregion
 
@@ -297,7 +299,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
             OpenSnapshotCommand = ReactiveCommand.Create<SnapshotProxy>(OpenSnapshot)
                 .DisposeWith(_compositeDisposable);
 
-            CancelButtonTitle = SoftwareTexts.Cancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
         }
 
         /// <summary>
@@ -560,14 +562,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
                 confirmationResult = MessageBoxEx.ShowQuestion(View,
                     SoftwareTexts.T_RSTX_ConfirmationDeletingSingleSnapshot.Replace("$DETAILS$",
                         $@"{selected.First().SerialNumber} / {selected.First().Timestamp:yyyy - MM - dd HH: mm: ss}"),
-                    SoftwareTexts.T_RSTX_DeleteSnapshot, messageBoxResult: MessageBoxResult.No);
+                    SoftwareTexts.T_RSTX_DeleteSnapshot, defaultButton: MessageBoxResult.No);
             }
             else if (selected.Count > 1)
             {
                 confirmationResult = MessageBoxEx.ShowQuestion(View,
                     SoftwareTexts.T_RSTX_ConfirmationDeletingSelectedSnapshots.Replace("$COUNT$",
                         $@"{selected.Count}"),
-                    SoftwareTexts.T_RSTX_DeleteSnapshots, messageBoxResult: MessageBoxResult.No);
+                    SoftwareTexts.T_RSTX_DeleteSnapshots, defaultButton: MessageBoxResult.No);
             }
 
             if (confirmationResult != MessageBoxResult.Yes)
@@ -602,7 +604,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
         private async void DeleteAllSnapshots()
         {
             if (MessageBoxEx.ShowQuestion(View, SoftwareTexts.T_RSTX_ConfirmationDeleteAllSnapshots,
-                    SoftwareTexts.T_RSTX_DeleteAllSnapshots, messageBoxResult: MessageBoxResult.No) !=
+                    SoftwareTexts.T_RSTX_DeleteAllSnapshots, defaultButton: MessageBoxResult.No) !=
                 MessageBoxResult.Yes)
             {
                 return;
@@ -771,7 +773,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
                 {
                     var confirmationResult = MessageBoxEx.ShowQuestion(View,
                         SoftwareTexts.T_RSTX_ConfirmationOpenTransmittedSnapshotNow,
-                        SoftwareTexts.T_PhysicalDeviceViewModel_OpenSnapshot, messageBoxResult: MessageBoxResult.No);
+                        SoftwareTexts.T_PhysicalDeviceViewModel_OpenSnapshot, defaultButton: MessageBoxResult.No);
 
                     if (confirmationResult == MessageBoxResult.Yes)
                     {
@@ -896,7 +898,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
                     var messageBoxResult =
                         MessageBoxEx.ShowQuestion(View, transmitAgainQuestion,
                             SoftwareTexts.T_RSTX_ConfirmationTransmitAgainHeader,
-                            messageBoxResult: MessageBoxResult.No);
+                            defaultButton: MessageBoxResult.No);
 
                     if (messageBoxResult != MessageBoxResult.Yes)
                     {
@@ -1107,7 +1109,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
 
                     // Values are marked as read from the master, so the dataset built below treats
                     // them as device values.
-                    dataObject.ValueAbstract.SetValueBase(dataObjectKvp.Value.Item1, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.WasRead_FromMaster);
+                    dataObject.ValueAbstract.SetValueBase(dataObjectKvp.Value.Item1, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Actuator);
                     dataObject.ReadStatusByte = dataObjectKvp.Value.Item2;
                 }
 

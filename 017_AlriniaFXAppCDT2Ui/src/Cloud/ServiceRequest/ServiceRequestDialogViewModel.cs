@@ -36,6 +36,7 @@ using GalaSoft.MvvmLight.CommandWpf;
 using ReactiveUI.Fody.Helpers;
 using Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service.Models;
 using AttachmentFile = Alrinia.Client.Modules.Utils.Common.Logic.Files.AttachmentFile;
+using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;
 
 namespace Alrinia.FX.App.CDT2.Ui.Cloud.ServiceRequest;
 
@@ -403,7 +404,7 @@ public class ServiceRequestDialogViewModel : BaseWindowViewModel, ICancelableBus
             try
             {
                 DeviceWebDataResultType deviceWebDataResultType = await _deviceDocsService.CheckNumberAsync(serialNumber.Number, tokenSource.Token);
-                serialNumber.IsValid = deviceWebDataResultType == DeviceWebDataResultType.Success;
+                serialNumber.IsValid = deviceWebDataResultType == DeviceWebDataResultType.OK;
 
             }
             catch (Exception ex)
@@ -434,7 +435,7 @@ public class ServiceRequestDialogViewModel : BaseWindowViewModel, ICancelableBus
     private void AddAttachment()
     {
         List<string> fileNames = new List<string>();
-        if (Client.Modules.ViewTemplates.FX.View.Dialogs.File.OpenFileDialogEx.ShowDialog(fileNames, new Client.Modules.ViewTemplates.FX.View.Dialogs.File.FileDialogSettings(Environment.SpecialFolder.Personal, "ServiceRequestAddAttachment", new List<Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType>(), new List<Client.Modules.Core.Common.Logic.Base.Files.FileGroupExtensionType> { Client.Modules.Core.Common.Logic.Base.Files.FileGroupExtensionType.Plc }, SoftwareTexts.T_SelectAttachment, true)) && fileNames.Any())
+        if (Client.Modules.ViewTemplates.FX.View.Dialogs.File.OpenFileDialogEx.ShowDialog(fileNames, new Client.Modules.ViewTemplates.FX.View.Dialogs.File.FileDialogSettings(Environment.SpecialFolder.Personal, "ServiceRequestAddAttachment", new List<Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType>(), new List<Client.Modules.Core.Common.Logic.Base.Files.FileGroupExtensionType> { Client.Modules.Core.Common.Logic.Base.Files.FileGroupExtensionType.ServiceRequestAttachmentFiles }, SoftwareTexts.T_SelectAttachment, true)) && fileNames.Any())
         {
             // Files that no longer exist at selection time are skipped silently.
             foreach (string fileName in fileNames.Where(File.Exists))

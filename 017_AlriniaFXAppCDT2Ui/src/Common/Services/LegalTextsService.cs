@@ -12,6 +12,7 @@ using System.Windows.Markup;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.LegalTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Services

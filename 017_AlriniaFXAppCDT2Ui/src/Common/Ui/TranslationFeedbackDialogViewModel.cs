@@ -10,6 +10,7 @@ using Alrinia.Client.Modules.Core.Common.Logic.Base;
 using Alrinia.Client.Modules.Utils.Common.Logic.Language;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.Common.Ui.Window.Base;
+using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
 {

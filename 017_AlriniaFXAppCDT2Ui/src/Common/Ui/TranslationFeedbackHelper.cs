@@ -6,6 +6,7 @@ using System.Windows.Input;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Journal;
 using DevExpress.Xpf.Ribbon;

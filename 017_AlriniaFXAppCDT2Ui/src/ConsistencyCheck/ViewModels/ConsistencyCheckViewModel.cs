@@ -14,6 +14,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using DynamicData;
 
 namespace Alrinia.FX.App.CDT2.Ui.ConsistencyCheck.ViewModels;

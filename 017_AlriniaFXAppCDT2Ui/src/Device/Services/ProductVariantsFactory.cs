@@ -78,7 +78,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// with the lowest variant, where a null variant sorts first. Returns null if the type is
         /// not in the list.
         /// </summary>
-        public static ProductVariant GetProductVariant(this IList<ValueDisplayItem<ProductVariant>> list, ProductType productType, int? variant)
+        public static ProductVariant GetProductVariant(this IList<ValueDisplayItem<ProductVariant>> list, ProductType productType, int? variant = null)
         {
             ProductVariant ret = list.FirstOrDefault(x => x.Value.ProductType == productType && x.Value.Variant == variant)?.Value;
             if(ret is null)

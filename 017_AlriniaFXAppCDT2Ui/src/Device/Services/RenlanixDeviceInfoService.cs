@@ -8,7 +8,7 @@ using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2;
 using Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.MEC3;
@@ -636,8 +636,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 1,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin1Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin1Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_873_DigitalInput_1,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_878_DigitalInputInverted_1,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -645,8 +645,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 2,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin2Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin2Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_932_DigitalInput_2,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_933_DigitalInputInverted_2,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -654,8 +654,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 3,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin3Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin3Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_926_DigitalInput_3,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_927_DigitalInputInverted_3,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -663,8 +663,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 4,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin4Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin4Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_920_DigitalInput_4,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_921_DigitalInputInverted_4,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -672,8 +672,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 5,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin5Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin5Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_914_DigitalInput_5,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_915_DigitalInputInverted_5,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -681,8 +681,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 6,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin6Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin6Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_908_DigitalInput_6,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_909_DigitalInputInverted_6,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -690,8 +690,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 7,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin7Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin7Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_902_DigitalInput_7,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_903_DigitalInputInverted_7,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -699,8 +699,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 8,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin8Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin8Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_896_DigitalInput_8,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_897_DigitalInputInverted_8,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -708,8 +708,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 9,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin9Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin9Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_890_DigitalInput_9,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_891_DigitalInputInverted_9,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -717,8 +717,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 10,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin10Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDin10Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_884_DigitalInput_10,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_885_DigitalInputInverted_10,
                     DeviceIoType =
                         DeviceIOType.In,
                     DevicePortType = DevicePortType.Digital
@@ -726,8 +726,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 1,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout1Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout1Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1012_DigitalOutput_1,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1013_DigitalOutputInverted_1,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -735,8 +735,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 2,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout2Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout2Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1102_DigitalOutput_2,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1103_DigitalOutputInverted_2,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -744,8 +744,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 3,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout3Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout3Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1097_DigitalOutput_3,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1098_DigitalOutputInverted_3,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -753,8 +753,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 4,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout4Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout4Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1092_DigitalOutput_4,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1093_DigitalOutputInverted_4,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -762,8 +762,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 5,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout5Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout5Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1087_DigitalOutput_5,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1088_DigitalOutputInverted_5,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -772,8 +772,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 6,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout6Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout6Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1082_DigitalOutput_6,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1083_DigitalOutputInverted_6,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -781,8 +781,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 7,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout7Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout7Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1077_DigitalOutput_7,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1078_DigitalOutputInverted_7,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -790,8 +790,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 8,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout8Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout8Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1072_DigitalOutput_8,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1073_DigitalOutputInverted_8,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -799,8 +799,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 9,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout9Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout9Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1107_DigitalOutput_9,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1108_DigitalOutputInverted_9,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -808,8 +808,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 10,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout10Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout10Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1122_DigitalOutput_10,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1123_DigitalOutputInverted_10,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -817,8 +817,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 11,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout11Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout11Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1117_DigitalOutput_11,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1118_DigitalOutputInverted_11,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -826,8 +826,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 new DevicePortInfo
                 {
                     Number = 12,
-                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout12Value,
-                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PortDout12Inverted,
+                    ValueParameterId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1112_DigitalOutput_12,
+                    ValueParameterInvertedId = Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1113_DigitalOutputInverted_12,
                     DeviceIoType =
                         DeviceIOType.Out,
                     DevicePortType = DevicePortType.Digital
@@ -889,7 +889,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         {
             // get the embedded versin as string
             string firmwareVersion =
-                        dataset.Parameter?.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.DeviceFirmwareVersion))?.Value ??
+                        dataset.Parameter?.FirstOrDefault(x => x.Id == DataObjectHelper.GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_1759_FirmwareVersion))?.Value ??
                         string.Empty;
 
             // create product variant number

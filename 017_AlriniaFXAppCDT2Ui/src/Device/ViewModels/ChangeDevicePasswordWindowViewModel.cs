@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media.Animation;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
+using UserLevelType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.Service.Renlanix;
@@ -217,7 +218,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 if (HasErrors)
                 {
                     MessageBoxEx.Show(View as Window, SoftwareTexts.T_ChangePasswordWindowViewModel_InputStillIncomplete,
-                        SoftwareTexts.Error, MessageBoxButton.OK, MessageBoxImage.Hand);
+                        SoftwareTexts.T_Error, MessageBoxButton.OK, MessageBoxImage.Hand);
                     return false;
                 }
 
@@ -230,7 +231,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 {
                     MessageBoxEx.Show(View as Window,
                         SoftwareTexts.T_ChangePasswordWindowViewModel_ErrorWhileChangingPassword,
-                        SoftwareTexts.Error,
+                        SoftwareTexts.T_Error,
                         MessageBoxButton.OK, MessageBoxImage.Hand);
                     return false;
                 }

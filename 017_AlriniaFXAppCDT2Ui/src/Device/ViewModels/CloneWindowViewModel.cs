@@ -515,7 +515,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // Only menu parameters writable at Expert level or below are collected. They are
             // ordered by ID so the file content is in a stable order.
             var menuItemDataObjects = _definitionService.MenuRepositoryRenlanix.GetAllMenuDataObjects(false)
-                                                          .Where(x => x.WriteLevel <= (int) AccessPermissionType.Expert)
+                                                          .Where(x => x.WriteLevel <= (int) Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.AccessType.Planer)
                                                           .OrderBy(x => x.ID)
                                                           .ToList();
             var dataset = new FileDatasetRenlanix
@@ -593,7 +593,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             var dialogSettings = new FileDialogSettings(
                 Environment.SpecialFolder.Personal,
                 FILE_OPEN_SAVE_KEY,
-                FileExtensionType.CdtClone,
+                FileExtensionType.Cln,
                 SoftwareTexts.T_CloneDevice_SaveCloneFileTitle);
             if (SaveFileDialogEx.ShowDialog(ref filePath, dialogSettings))
             {
@@ -628,7 +628,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             var dialogSettings = new FileDialogSettings(
                 Environment.SpecialFolder.Personal,
                 FILE_OPEN_SAVE_KEY,
-                FileExtensionType.CdtClone,
+                FileExtensionType.Cln,
                 SoftwareTexts.T_CloneDevice_OpenCloneFileHeader);
             if (OpenFileDialogEx.ShowDialog(ref filePath, dialogSettings))
             {

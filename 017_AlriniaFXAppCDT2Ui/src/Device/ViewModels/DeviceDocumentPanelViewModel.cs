@@ -83,7 +83,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
     public void SetCustomToolTip(string text)
     {
-      ToolTipText.SetText(text);
+      ToolTipText.SetText(text, true);
     }
 
     /// <summary>

@@ -24,13 +24,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
   {
     #region Attributes
 
-    public static string AlriniaWarningId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_WarningStatus);
-    public static string AlriniaErrorId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_ErrorFailureStatus);
-    public static string AlriniaNotReadyRemoteId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_NotReadyRemoteStatus);
-    public static string NamurOutOfSpecId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalOutOfSpecification);
-    public static string NamurCheckFunctionId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalFunctionCheck);
-    public static string NamurMaintenanceId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalMaintenanceRequired);
-    public static string NamurFailureId = DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalFailure);
+    public static string AlriniaWarningId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_78_Warning);
+    public static string AlriniaErrorId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_79_Error);
+    public static string AlriniaNotReadyRemoteId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_80_AlriniaNotReadyRemote);
+    public static string NamurOutOfSpecId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_83_NamurOutOfSpec);
+    public static string NamurCheckFunctionId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_84_NamurCheckFunction);
+    public static string NamurMaintenanceId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_85_NamurMaintenance);
+    public static string NamurFailureId = DataObjectHelper.GetIdentifier(ProcDataId.PZD_86_NamurFailure);
 
     #endregion
 
@@ -54,14 +54,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
       DeviceStatusQuickInfoItems = new ObservableCollection<DeviceStatusQuickInfoItem>
       {
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_NotReadyRemoteStatus), DiagnosisCategory.Alrinia),
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_WarningStatus), DiagnosisCategory.Alrinia),
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_ErrorFailureStatus), DiagnosisCategory.Alrinia),
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_80_AlriniaNotReadyRemote), DiagnosisCategory.Alrinia),
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_78_Warning), DiagnosisCategory.Alrinia),
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_79_Error), DiagnosisCategory.Alrinia),
 
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalOutOfSpecification), DiagnosisCategory.Namur),
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalFunctionCheck), DiagnosisCategory.Namur),
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalMaintenanceRequired), DiagnosisCategory.Namur),
-        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.DeviceCondition_StatusSignalFailure), DiagnosisCategory.Namur)
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_83_NamurOutOfSpec), DiagnosisCategory.Namur),
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_84_NamurCheckFunction), DiagnosisCategory.Namur),
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_85_NamurMaintenance), DiagnosisCategory.Namur),
+        new DeviceStatusQuickInfoItem(DataObjectHelper.GetIdentifier(ProcDataId.PZD_86_NamurFailure), DiagnosisCategory.Namur)
       };
     }
 
@@ -134,7 +134,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         return;
       }
 
-      if (e.Protocol.DataObject.ID == DataObjectHelper.GetIdentifier(ParameterId.DiagnosisCategoryToDisplay))
+      if (e.Protocol.DataObject.ID == DataObjectHelper.GetIdentifier(ParameterId.PRM_2418_DiagnosisSelection))
       {
         UpdateDeviceStatusQuickInfoItems(e.Protocol.ResponseValue);
       }
@@ -156,12 +156,33 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
     }
 
     /// <summary>
+    /// Listens to the values the device pushes and asks the device to report each status item that
+    /// its data definition holds, so the items follow the device without polling.
+    /// </summary>
+    public async Task StartMonitoring()
+    {
+      var renlanixService = PhysicalDeviceViewModel.RenlanixService;
+
+      // Detached first, so a repeated start never handles a report twice.
+      renlanixService.UnrequestedProtocolReceived -= RenlanixServiceOnUnrequestedProtocolReceived;
+      renlanixService.UnrequestedProtocolReceived += RenlanixServiceOnUnrequestedProtocolReceived;
+
+      foreach (var deviceStatusQuickInfoItem in DeviceStatusQuickInfoItems)
+      {
+        if (renlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(deviceStatusQuickInfoItem.ProcDataId) != null)
+        {
+          await renlanixService.WriteMonitoringAsync(deviceStatusQuickInfoItem.ProcDataId, true);
+        }
+      }
+    }
+
+    /// <summary>
     /// When subscriptions are supported, the category comes back later through the
     /// unrequested-protocol handler. Otherwise it is read once here.
     /// </summary>
     public async Task UpdateDiagnosisCategory(bool reconnected)
     {
-      var proccesData = PhysicalDeviceViewModel.RenlanixService.DataDefinitionService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.DiagnosisCategoryToDisplay));
+      var proccesData = PhysicalDeviceViewModel.RenlanixService.DataDefinitionService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_2418_DiagnosisSelection));
       if (proccesData != null)
       {
         // Refreshes the item names for the current alternative text type before any items are
@@ -172,12 +193,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
           // After a reconnect the monitoring registration is not written again.
           if (!reconnected)
           {
-            await PhysicalDeviceViewModel.RenlanixService.WriteMonitoringAsync((int)ParameterId.DiagnosisCategoryToDisplay, DataObjectType.ProcessData, true);
+            await PhysicalDeviceViewModel.RenlanixService.WriteMonitoringAsync((int)ParameterId.PRM_2418_DiagnosisSelection, DataObjectType.ProcessData, true);
           }
         }
         else
         {
-          var response = await PhysicalDeviceViewModel.RenlanixService.ReadDataObjectAsync((int)ParameterId.DiagnosisCategoryToDisplay, DataObjectType.ProcessData);
+          var response = await PhysicalDeviceViewModel.RenlanixService.ReadDataObjectAsync((int)ParameterId.PRM_2418_DiagnosisSelection, DataObjectType.ProcessData);
           // On a read error the current visibility is left unchanged.
           if (response.Error)
           {
@@ -187,7 +208,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         }
       }
 
-      proccesData = PhysicalDeviceViewModel.RenlanixService.DataDefinitionService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.DiagnosisCategoryToDisplay));
+      proccesData = PhysicalDeviceViewModel.RenlanixService.DataDefinitionService.DataObjectRepository.Get(DataObjectHelper.GetIdentifier(ParameterId.PRM_2418_DiagnosisSelection));
     }
 
     /// <summary>

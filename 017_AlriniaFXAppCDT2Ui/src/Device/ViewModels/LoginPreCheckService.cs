@@ -152,36 +152,36 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // StartAsync treats as no lockout.
             switch (level.UserLevel)
             {
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Level2:
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level2:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
-                            DataObjectHelper.GetIdentifier(ProcDataId.PROC_DATA_ID_USER_LEVEL2_TIMEOUT_MULTIPORT));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Level3:
+                            DataObjectHelper.GetIdentifier(ProcDataId.PZD_1927_LevelTimeoutOperator));
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level3:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
-                            DataObjectHelper.GetIdentifier(ProcDataId.PROC_DATA_ID_USER_LEVEL3_TIMEOUT_MULTIPORT));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Level4:
+                            DataObjectHelper.GetIdentifier(ProcDataId.PZD_1928_LevelTimeoutMaintenance));
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level4:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
-                            DataObjectHelper.GetIdentifier(ProcDataId.PROC_DATA_ID_USER_LEVEL4_TIMEOUT_MULTIPORT));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Level5:
+                            DataObjectHelper.GetIdentifier(ProcDataId.PZD_1929_LevelTimeoutSpecialist));
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level5:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
-                            DataObjectHelper.GetIdentifier(ProcDataId.PROC_DATA_ID_USER_LEVEL5_TIMEOUT_MULTIPORT));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Level6:
+                            DataObjectHelper.GetIdentifier(ProcDataId.PZD_1930_LevelTimeoutService));
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level6:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
-                            DataObjectHelper.GetIdentifier(ProcDataId.PROC_DATA_ID_USER_LEVEL6_TIMEOUT_MULTIPORT));
+                            DataObjectHelper.GetIdentifier(ProcDataId.PZD_1931_LevelTimeoutAlrinia));
                 default:
                     return null;
             }

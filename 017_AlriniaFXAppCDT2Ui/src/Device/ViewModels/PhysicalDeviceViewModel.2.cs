@@ -10,8 +10,8 @@ using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
-using Alrinia.Common.Statistics.Enums;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Cloud.ServiceRequest;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
@@ -268,6 +268,53 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             }
         }
 
+        /// <summary>
+        /// Reads the test file that WriteTestfileCommand wrote to the device back into
+        /// TestfilePath while a progress window is shown; does nothing without a test file path.
+        /// </summary>
+        public void ReadTestfileCommand()
+        {
+            if (string.IsNullOrEmpty(TestfilePath))
+            {
+                return;
+            }
+
+            var progressVm = new ProgressViewModel(
+                SoftwareTexts.T_PhysicalDeviceViewModel_FILENAMEIsTransmitted.Replace("$FILENAME$", System.IO.Path.GetFileName(TestfilePath)),
+                ReadTestfileFromDevice);
+            if (!WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, new ProgressWindow(), progressVm))
+            {
+                return;
+            }
+
+            if (!((Task<bool>)progressVm.Task).Result)
+            {
+                MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_PhysicalDeviceViewModel_AnErrorOccurredDuringReadingTheEventLog);
+            }
+        }
+
+        /// <summary>
+        /// Returns false when the read fails or is cancelled; the local file is then left as it was.
+        /// </summary>
+        private async Task<bool> ReadTestfileFromDevice(CancellationToken? cancellationToken, Alrinia.Common.Service.Renlanix.Services.Device.ProgressHandler progressHandler)
+        {
+            try
+            {
+                var result = await RenlanixService.ReadFileAsync("TEMP\\Testfile.bin", cancellationToken ?? CancellationToken.None);
+                if (result.Error || result.Data == null)
+                {
+                    return false;
+                }
+
+                System.IO.File.WriteAllBytes(TestfilePath, result.Data);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public async Task ResetErrors(Window messageboxOwner, bool showMessages = true)
         {
             IsBusy = true;
@@ -329,7 +376,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 _commandPrmResetActuatorDataObject = RenlanixService?.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(
                     Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.DataObjectHelper
-                        .GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.CommandRestart));
+                        .GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_4819_CommandResetDevice));
 
                 if (_commandPrmResetActuatorDataObject != null)
                 {

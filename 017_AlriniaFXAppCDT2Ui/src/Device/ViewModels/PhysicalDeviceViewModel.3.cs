@@ -37,7 +37,7 @@ using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Common;
 using Alrinia.FX.App.CDT2.Ui.Common.Helper;
 using Alrinia.FX.App.CDT2.Ui.Common.RecentFiles;
@@ -156,7 +156,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             Log.Debug("Check User Level ...");
             // The user level check runs only when the device's data definition contains the
             // operation mode selector switch.
-            var remoteModeDataObject = RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.OperationModeSelectorSwitch.GetIdentifier());
+            var remoteModeDataObject = RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.PZD_112_ControlSwitchPosition.GetIdentifier());
             if (remoteModeDataObject != null)
             {
                 var positionType = await CheckSwitchPosition();
@@ -184,7 +184,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 return false;
             }
 
-            BluetoothModuleTypeDataObject = RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.BluetoothModuleType.GetIdentifier()) as DataObjectRenlanix<DataObjectValueEnum>;
+            BluetoothModuleTypeDataObject = RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.PZD_2048_BluetoothModuleType.GetIdentifier()) as DataObjectRenlanix<DataObjectValueEnum>;
             if (BluetoothModuleTypeDataObject != null)
             {
                 await BluetoothModuleTypeDataObject.ReadValueAsync();
@@ -197,15 +197,15 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             BluetoothChipName = bluetoothModuleTypeString;
             // Both lookups may be null when the definition lacks the object.
-            PhysicalSwitch = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(ProcDataId.OperationModeSelectorSwitch.GetIdentifier());
-            ServiceOperationMode = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(ParameterId.ServiceOperationMode.GetIdentifier());
+            PhysicalSwitch = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(ProcDataId.PZD_112_ControlSwitchPosition.GetIdentifier());
+            ServiceOperationMode = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(ParameterId.PRM_2175_AllowedSwitchPositionsForServiceOperationMode.GetIdentifier());
 
             if (RenlanixDeviceInfoService.IsVirtualOperationModeSwitchSupported)
             {
                 // The switch object and its position list are built once and reused on reconnect.
                 if (VirtualSwitch == null)
                 {
-                    VirtualSwitch = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(ParameterId.VirtualOperationModeSwitch.GetIdentifier());
+                    VirtualSwitch = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(ParameterId.PRM_5535_VirtualSwitchPosition.GetIdentifier());
                 }
                 if (VirtualSwitchPositions == null)
                 {
@@ -226,7 +226,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 }
                 else
                 {
-                    await IOService.WriteMonitoringAsync(ParameterId.VirtualOperationModeSwitch.GetIdentifier(), true);
+                    await IOService.WriteMonitoringAsync(ParameterId.PRM_5535_VirtualSwitchPosition.GetIdentifier(), true);
                 }
             }
             else if (ProductType == ProductType.ProfiAC && !reconnected)
@@ -260,9 +260,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 Log.Debug("Write Monitoring Async ...");
                 // Monitoring is registered only for objects present in the loaded definition, and
                 // only on first connection.
-                if (RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.OperationModeSelectorSwitch.GetIdentifier()) != null)
+                if (RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.PZD_112_ControlSwitchPosition.GetIdentifier()) != null)
                 {
-                    await IOService.WriteMonitoringAsync((int)ProcDataId.OperationModeSelectorSwitch, DataObjectType.VL_Enum, true);
+                    await IOService.WriteMonitoringAsync((int)ProcDataId.PZD_112_ControlSwitchPosition, DataObjectType.VL_Enum, true);
                 }
                 if (RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(ProcDataId.LocalHMIStatusHmiUserLevel.GetIdentifier()) != null)
                 {
@@ -370,7 +370,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         /// </summary>
         private void RegisterDataObjectsSynchronized()
         {
-            var serialNumberDO = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(ParameterId.SerialNo.GetIdentifier());
+            var serialNumberDO = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(ParameterId.PRM_1762_SerialNumber.GetIdentifier());
             if (serialNumberDO != null)
             {
                 serialNumberDO.ValueAbstract.ValueObs.GetSubject().Subscribe(_ =>
@@ -381,7 +381,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     }
                 });
             }
-            var orderNumberDO = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(ParameterId.OrderNo.GetIdentifier());
+            var orderNumberDO = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(ParameterId.PRM_1760_OrderNumber.GetIdentifier());
             if (orderNumberDO != null)
             {
                 orderNumberDO.ValueAbstract.ValueObs.GetSubject().Subscribe(_ =>
@@ -392,7 +392,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     }
                 });
             }
-            var deviceTagDO = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(ParameterId.UserDescriptionDeviceTag.GetIdentifier());
+            var deviceTagDO = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(ParameterId.PRM_1165_DeviceTag.GetIdentifier());
             if (deviceTagDO != null)
             {
                 deviceTagDO.ValueAbstract.ValueObs.GetSubject().Subscribe(_ =>

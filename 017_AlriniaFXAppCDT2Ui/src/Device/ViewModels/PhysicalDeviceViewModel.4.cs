@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
+using UserLevelType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
@@ -20,7 +21,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Views;
@@ -148,7 +149,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             if (RenlanixDeviceInfoService.IsMaintenanceContactorSupported)
             {
-                var maintenanceContactorCondition = await ReadParameterAsync(ParameterId.MaintenanceContactorCondition.GetIdentifier());
+                var maintenanceContactorCondition = await ReadParameterAsync(ParameterId.SR_DeviceDesignType.GetIdentifier());
 
                 // Contactor usage is only computed when the condition is null or not one of 2, 3,
                 // 5 or 6; for those four values the contactor percentage stays null.
@@ -157,8 +158,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                                                               maintenanceContactorCondition != "5" &&
                                                               maintenanceContactorCondition != "6"))
                 {
-                    var iContactorCycles = await ReadParameterAsync(ParameterId.MaintenanceActualContactorCycles.GetIdentifier());
-                    var iContactorLimit = await ReadParameterAsync(ParameterId.MaintenanceContactorCycleLimit.GetIdentifier());
+                    var iContactorCycles = await ReadParameterAsync(ParameterId.PRM_4714_ContactorValue.GetIdentifier());
+                    var iContactorLimit = await ReadParameterAsync(ParameterId.PRM_4723_ContactorLimit.GetIdentifier());
 
                     // A limit of zero or less is skipped so the ratio is never divided by it; for
                     // example, 4500 cycles against a limit of 10000 gives 45.
@@ -173,12 +174,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             if (RenlanixDeviceInfoService.IsMaintenanceIntervalSupported)
             {
-                var maintenanceIntervalActive = await ReadParameterAsync(ParameterId.MaintenanceIntervalActive.GetIdentifier());
+                var maintenanceIntervalActive = await ReadParameterAsync(ParameterId.PRM_4730_MaintenanceIntervalVisibility.GetIdentifier());
 
                 if (maintenanceIntervalActive == "1")
                 {
-                    var maintenanceTimeActivation = await ReadParameterAsync(ParameterId.MaintenanceTimeSinceActivation.GetIdentifier());
-                    var maintenanceInterval = await ReadParameterAsync(ParameterId.MaintenanceInterval.GetIdentifier());
+                    var maintenanceTimeActivation = await ReadParameterAsync(ParameterId.PRM_4719_MaintenanceIntervalValue.GetIdentifier());
+                    var maintenanceInterval = await ReadParameterAsync(ParameterId.PRM_4893_MaintenanceIntervalLimit.GetIdentifier());
 
                     if (maintenanceTimeActivation != null && maintenanceInterval != null &&
                         double.TryParse(maintenanceTimeActivation, out var mActivation))
@@ -196,8 +197,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             if (RenlanixDeviceInfoService.IsMaintenanceElectronicsSupported)
             {
-                var iElectronicsTemp = await ReadParameterAsync(ParameterId.MaintenanceElectronicsTempMax.GetIdentifier());
-                var iElectronicsLimit = await ReadParameterAsync(ParameterId.MaintenanceElectronicsLimit.GetIdentifier());
+                var iElectronicsTemp = await ReadParameterAsync(ParameterId.PRM_4717_ElectronicsValueId.GetIdentifier());
+                var iElectronicsLimit = await ReadParameterAsync(ParameterId.PRM_4728_ElectronicsLimitId.GetIdentifier());
 
                 if (iElectronicsTemp != null && iElectronicsLimit != null &&
                     double.TryParse(iElectronicsTemp, out var eTemp) &&
@@ -209,8 +210,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             if (RenlanixDeviceInfoService.IsMaintenanceLubricantSupported)
             {
-                var iLubricantMax = await ReadParameterAsync(ParameterId.MaintenanceTorqueLubricantMax.GetIdentifier());
-                var iLubricantLimit = await ReadParameterAsync(ParameterId.MaintenanceTorqueLubricantLimit.GetIdentifier());
+                var iLubricantMax = await ReadParameterAsync(ParameterId.PRM_4716_LubricantValue.GetIdentifier());
+                var iLubricantLimit = await ReadParameterAsync(ParameterId.PRM_4726_LubricantLimit.GetIdentifier());
 
                 if (iLubricantMax != null && iLubricantLimit != null &&
                     double.TryParse(iLubricantMax, out var lMax) &&
@@ -222,8 +223,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             if (RenlanixDeviceInfoService.IsMaintenanceMechanicsSupported)
             {
-                var iMechanicMax = await ReadParameterAsync(ParameterId.MaintenanceMechanicTorqueMax.GetIdentifier());
-                var iMechanicLimit = await ReadParameterAsync(ParameterId.MaintenanceMechanicsTorqueLimit.GetIdentifier());
+                var iMechanicMax = await ReadParameterAsync(ParameterId.PRM_4886_MechanicsValue.GetIdentifier());
+                var iMechanicLimit = await ReadParameterAsync(ParameterId.PRM_4891_MechanicsLimit.GetIdentifier());
 
                 if (iMechanicMax != null && iMechanicLimit != null &&
                     double.TryParse(iMechanicMax, out var mMax) &&
@@ -235,8 +236,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             if (RenlanixDeviceInfoService.IsMaintenanceORingSupported)
             {
-                var iORingMax = await ReadParameterAsync(ParameterId.MaintenanceTorqueORingMax.GetIdentifier());
-                var iORingLimit = await ReadParameterAsync(ParameterId.MaintenanceTorqueORingLimit.GetIdentifier());
+                var iORingMax = await ReadParameterAsync(ParameterId.PRM_4715_ORingValue.GetIdentifier());
+                var iORingLimit = await ReadParameterAsync(ParameterId.PRM_4725_ORingLimit.GetIdentifier());
 
                 if (iORingMax != null && iORingLimit != null &&
                     double.TryParse(iORingMax, out var oMax) &&

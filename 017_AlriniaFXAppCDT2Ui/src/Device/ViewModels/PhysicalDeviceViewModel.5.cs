@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -21,8 +22,9 @@ using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.Common.Statistics.Enums;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
+using SnapshotError = Alrinia.Common.Statistics.Enums.SnapshotError;
 using Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation;
 using Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer;
 using Alrinia.FX.App.CDT2.Ui.Common.RecentFiles;
@@ -156,20 +158,62 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 return;
             }
 
-            var eventLogViewModel = new EventLogViewModel(result.Data);
-            var eventLogView = new EventLogView();
-
-            // Reuses an already open event log window with the same name instead of opening a
-            // second one.
-            var newWindow = Helper.CloseableViewExists(ViewModelLocator.Instance.MainViewModel.OtherViews, eventLogViewModel.NameText);
-            if (newWindow == null)
+            // The read log is saved to a temporary file and shown in the event log viewer panel of
+            // this device's layout, which deletes the folder when it is disposed.
+            var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(tempFolder);
+            var eventLogFileName = Path.Combine(tempFolder, EventLogFileName);
+            File.WriteAllBytes(eventLogFileName, result.Data);
+            if (Parent is DeviceLayoutViewModel deviceLayoutViewModel)
             {
-                Helper.ShowWindowFloating(ViewModelLocator.Instance.MainView, eventLogView, eventLogViewModel, eventLogViewModel.NameText, 1016);
-                AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.EventLog, eventLogViewModel.NameText, true));
-                ViewModelLocator.Instance.MainViewModel.OtherViews.Add(eventLogViewModel);
+                deviceLayoutViewModel.AddTempFolderPath(tempFolder);
+                await deviceLayoutViewModel.OpenEventLogViewerFile(eventLogFileName, null, LoadedDataDefinitionVersion);
             }
-            else
-                newWindow.Activate();
+
+            IsBusy = false;
+        }
+
+        /// <summary>
+        /// Reads the chart files of the device and shows them in the chart viewer panel of this
+        /// device's layout; the files are saved to a temporary folder that the layout deletes when
+        /// it is disposed.
+        /// </summary>
+        private async void DownloadAndShowChartFiles()
+        {
+            var testFileSystemIsOk = await TestFileSystemIsOk();
+
+            if (!testFileSystemIsOk)
+                return;
+
+            IsBusy = true;
+
+            var stp = Stopwatch.StartNew();
+            var result = await RenlanixService.ReadChartFilesAsync();
+            stp.Stop();
+            if (result == null || result.Error || result.FilesData == null || !result.FilesData.Any())
+            {
+                MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTexts.T_PhysicalDeviceViewModel_AnErrorOccurredDuringReadingOfChartFiles);
+                IsBusy = false;
+                return;
+            }
+
+            AlriniaStatisticsLogger.SendEvent(new ReadCharacteristicsEvent(stp.Elapsed.TotalSeconds));
+
+            var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(tempFolder);
+            var chartFileNames = new List<string>();
+            foreach (var chartFile in result.FilesData.Where(x => x.Value != null))
+            {
+                var chartFileName = Path.Combine(tempFolder, Path.GetFileName(chartFile.Key));
+                File.WriteAllBytes(chartFileName, chartFile.Value);
+                chartFileNames.Add(chartFileName);
+            }
+
+            if (Parent is DeviceLayoutViewModel deviceLayoutViewModel)
+            {
+                deviceLayoutViewModel.AddTempFolderPath(tempFolder);
+                deviceLayoutViewModel.OpenChartViewerFiles(chartFileNames.ToArray(), null);
+            }
 
             IsBusy = false;
         }
@@ -249,7 +293,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             // The serial number becomes the subfolder name. The snapshot file name is later
             // derived from that subfolder's path.
-            var snapshotTempFolder = Path.Combine(tempFolder.CheckAndCorrectPath(), serialNumber.CheckAndCorrectPath());
+            var snapshotTempFolder = Path.Combine(FileHelper.CheckAndCorrectPath(tempFolder), FileHelper.CheckAndCorrectPath(serialNumber));
 
             Directory.CreateDirectory(snapshotTempFolder);
 
@@ -271,7 +315,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
                     if (resultEventLog.IsCancelled)
                     {
-                        AlriniaStatisticsLogger.SendEvent(new SnapshotCreateEvent(false, stp.Elapsed.TotalSeconds, SnapshotError.Cancel));
+                        AlriniaStatisticsLogger.SendEvent(new SnapshotCreateEvent(false, stp.Elapsed.TotalSeconds, SnapshotError.Cancel, string.Empty));
                         // Null signals a cancellation to the caller. The temp folder created above
                         // is left in place on this path.
                         return null;
@@ -310,7 +354,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
                     if (resultChartFiles.IsCancelled)
                     {
-                        AlriniaStatisticsLogger.SendEvent(new SnapshotCreateEvent(false, stp.Elapsed.TotalSeconds, SnapshotError.Cancel));
+                        AlriniaStatisticsLogger.SendEvent(new SnapshotCreateEvent(false, stp.Elapsed.TotalSeconds, SnapshotError.Cancel, string.Empty));
                         return null;
                     }
                     else if (resultChartFiles.Error || resultChartFiles.FilesData == null || !resultChartFiles.FilesData.Any())

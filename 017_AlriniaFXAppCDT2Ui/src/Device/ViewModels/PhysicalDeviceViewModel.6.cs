@@ -9,6 +9,7 @@ using Alrinia.Client.Modules.Cloud.Common.Logic.User;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
+using UserLevelType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -24,6 +25,8 @@ using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Statistics.Enums;
+using AlriniaView = Alrinia.Client.Modules.Statistics.Common.Logic.Enums.AlriniaView;
+using ViewUsageEvent = Alrinia.Client.Modules.Statistics.Common.Logic.Models.ViewUsageEvent;
 using DevExpress.Xpf.Core;
 using GalaSoft.MvvmLight.CommandWpf;
 using Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.Services;
@@ -173,7 +176,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     new RemoteControlWindowViewModel(this), _remoteControlDialog.Guid.ToString());
                 // The open event carries the window Guid. RemoteControlDialogOnClosed sends the
                 // matching close event with the same Guid, which pairs the two.
-                AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.RemoteControlDialog,
+                AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.RemoteControlDialog,
                     _remoteControlDialog.Guid.ToString()));
             }
             else
@@ -195,7 +198,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 WindowHelper.ShowWindow(ViewModelLocator.Instance.MainView, _setEndPositionsDialog, new SetEndPositionsWindowViewModel(this), _setEndPositionsDialog.Guid.ToString());
                 // Paired with the close event in SetEndPositionsDialogOnClosed through the same
                 // window Guid.
-                AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.SetEndPositionsWindow, _setEndPositionsDialog.Guid.ToString()));
+                AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.SetEndPositionsWindow, _setEndPositionsDialog.Guid.ToString()));
             }
             else
             {
@@ -207,7 +210,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         {
             // The close statistics event must read the window Guid before the field is cleared
             // below. Reordering would dereference null.
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.RemoteControlDialog,
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.RemoteControlDialog,
                 _remoteControlDialog.Guid.ToString(), false));
             // Unsubscribing and clearing the field lets the next Show call create a fresh window
             // instead of activating a closed one.
@@ -217,7 +220,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         private void SetEndPositionsDialogOnClosed(object sender, EventArgs e)
         {
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.SetEndPositionsWindow,
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.SetEndPositionsWindow,
                 _setEndPositionsDialog.Guid.ToString(), false));
             _setEndPositionsDialog.Closed -= SetEndPositionsDialogOnClosed;
             _setEndPositionsDialog = null;
@@ -406,11 +409,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                             commandMenuItem.CommandTitle = SoftwareTexts.T_AdjustDots;
                             // The motor direction is fixed per menu ID and passed as the command
                             // parameter: 18 opens the CCW dialog, 19 the CW one.
-                            commandMenuItem.CommandoCmd = new RelayCommand(() => { OpenTrippingTorqueDialogCmd.Execute(MotorDirection.CCW); }, () => OpenTrippingTorqueDialogCmd.CanExecute(MotorDirection.CCW));
+                            commandMenuItem.CommandoCmd = new RelayCommand(() => { OpenTrippingTorqueDialogCmd.Execute(MotorDirection.Close); }, () => OpenTrippingTorqueDialogCmd.CanExecute(MotorDirection.Close));
                             break;
                         case 19: // Tripping CW
                             commandMenuItem.CommandTitle = SoftwareTexts.T_AdjustDots;
-                            commandMenuItem.CommandoCmd = new RelayCommand(() => { OpenTrippingTorqueDialogCmd.Execute(MotorDirection.CW); }, () => OpenTrippingTorqueDialogCmd.CanExecute(MotorDirection.CW));
+                            commandMenuItem.CommandoCmd = new RelayCommand(() => { OpenTrippingTorqueDialogCmd.Execute(MotorDirection.Open); }, () => OpenTrippingTorqueDialogCmd.CanExecute(MotorDirection.Open));
                             break;
                         case 125: // OpenSimulationIOs
                             commandMenuItem.CommandTitle = SoftwareTexts.T_OpenDots;
@@ -434,10 +437,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // Open and close events bracket the modal call. Because the call blocks until the
             // window closes, the pair measures the time the window was shown, and both events
             // share the window Guid.
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.FirmwareManagerWindow, fwManagerView.Guid.ToString()));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.FirmwareManagerWindow, fwManagerView.Guid.ToString()));
             var fwManagerVm = new FirmwareManagerViewModel(this);
             WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, fwManagerView, fwManagerVm);
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.FirmwareManagerWindow, fwManagerView.Guid.ToString(), false));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.FirmwareManagerWindow, fwManagerView.Guid.ToString(), false));
         }
 
         /// <summary>
@@ -529,41 +532,41 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             var enterUnlockCodeWindow = new EnterUnlockCodeWindow();
             // Sent only after the user level check passed, so cancelled attempts produce no usage
             // event.
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.EnterUnlockCodeWindow, enterUnlockCodeWindow.Guid.ToString()));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.EnterUnlockCodeWindow, enterUnlockCodeWindow.Guid.ToString()));
             var enterUnlockCodeVm = new EnterUnlockCodeViewModel(this);
             WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, enterUnlockCodeWindow, enterUnlockCodeVm);
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.EnterUnlockCodeWindow, enterUnlockCodeWindow.Guid.ToString(), false));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.EnterUnlockCodeWindow, enterUnlockCodeWindow.Guid.ToString(), false));
         }
 
         private void ShowTorquePivotPointsDialog()
         {
             var torquePivotPointsWindow = new TorquePivotPointsWindow();
             // Logged as TorqueCurveDialog, with the close event below using the same Guid.
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.TorqueCurveDialog, torquePivotPointsWindow.Guid.ToString()));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.TorqueCurveDialog, torquePivotPointsWindow.Guid.ToString()));
             var torquePivotPointsVm = new TorquePivotPointsViewModel(RenlanixService, RenlanixDeviceInfoService.DefinitionService);
             WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, torquePivotPointsWindow, torquePivotPointsVm);
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.TorqueCurveDialog, torquePivotPointsWindow.Guid.ToString(), false));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.TorqueCurveDialog, torquePivotPointsWindow.Guid.ToString(), false));
         }
 
         private void ShowDeviceInfoClient()
         {
             var window = new DeviceInfoClientDialog();
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.DeviceInfoClientDialog, window.Guid.ToString()));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.DeviceInfoClientDialog, window.Guid.ToString()));
             // The client is keyed by the device's serial number only, not by the service
             // connection.
             var vm = new DeviceInfoClientViewModel(SerialNumber);
             WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, window, vm);
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.DeviceInfoClientDialog, window.Guid.ToString(), false));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.DeviceInfoClientDialog, window.Guid.ToString(), false));
         }
 
         private void ShowTorqueProfile()
         {
             var window = new TorqueProfilesWindow();
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.TorqueProfilesWindow, window.Guid.ToString()));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.TorqueProfilesWindow, window.Guid.ToString()));
             var vm = new TorqueProfilesViewModel(RenlanixService, RenlanixDeviceInfoService, null);
 
             WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, window, vm);
-            AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ViewUsageEvent(AlriniaView.TorqueProfilesWindow, window.Guid.ToString(), false));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(AlriniaView.TorqueProfilesWindow, window.Guid.ToString(), false));
         }
 
         private void ChangeDevicePassword()

@@ -55,6 +55,9 @@ using Device = Alrinia.Common.Service.Renlanix.IO.Device;
 using MaterialDesignThemes.Wpf;
 using TextBlock = System.Windows.Controls.TextBlock;
 using Image = System.Windows.Controls.Image;
+using System.IO.Ports;
+using DataObject = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.DataObject;
+using UserLevelType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {
@@ -278,7 +281,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 var failMessage = "Value could not be parsed for DataObject ###: '" + e.Protocol.ResponseValue + "' (" + e.Protocol.ResponseDataString + ") // " + e.Protocol.ResponseMessage;
 
                 if (((DataObject)e.Protocol.DataObject).ID ==
-                    DataObjectHelper.GetPZDIdentifier(ProcessDataIndex.SwitchPosition))
+                    DataObjectHelper.GetIdentifier(ProcDataId.PZD_112_ControlSwitchPosition))
                 {
                     if (ushort.TryParse(e.Protocol.ResponseValue, out var result))
                     {
@@ -291,7 +294,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     }
                     else
                     {
-                        JournalItems.AddWarning(failMessage.Replace("###", DataObjectHelper.GetPZDIdentifier(ProcessDataIndex.SwitchPosition)));
+                        JournalItems.AddWarning(failMessage.Replace("###", DataObjectHelper.GetIdentifier(ProcDataId.PZD_112_ControlSwitchPosition)));
                     }
                 }
                 else if (((DataObject)e.Protocol.DataObject).ID ==

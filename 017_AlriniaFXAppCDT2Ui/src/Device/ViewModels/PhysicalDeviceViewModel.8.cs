@@ -20,6 +20,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.Common.CS2.Core;
 using Alrinia.FX.App.Common.CS2.Core.Modbus;
 using Alrinia.FX.App.Common.CS2.Core.Service;
+using Info = Alrinia.Client.Modules.Utils.Common.Logic.Info;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {
@@ -147,8 +148,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                             var errorMessage = SoftwareTexts.T_PhysicalDeviceViewModel_TheConnectionCouldntBeEstablished;
                             if (appResponseConnected.ServiceProtocol.Error == ServiceError.WrongConfiguration)
                             {
-                                AlriniaStatisticsLogger.SendEvent(new Alrinia.Common.Statistics.Events.ActuatorErrorOccuredEvent(
-                                    Alrinia.Common.Statistics.Enums.ActuatorProblem.CodierModulDefekt, IOService.CurrentDeviceValues.FirmwareVersion, IOService.CurrentDeviceValues.SerialNumber, IOService.CurrentDeviceValues.OrderNumer));
+                                AlriniaStatisticsLogger.SendEvent(new Alrinia.Client.Modules.Statistics.Common.Logic.Models.ActuatorErrorOccuredEvent(
+                                    Alrinia.Client.Modules.Statistics.Common.Logic.Enums.ActuatorProblem.CodierModulDefekt, IOService.CurrentDeviceValues.FirmwareVersion, IOService.CurrentDeviceValues.SerialNumber, IOService.CurrentDeviceValues.OrderNumer));
 
                                 errorMessage += Environment.NewLine + SoftwareTexts.T_DeviceConfigViewModel_TheConfigCouldNotBereadPleaseContactYourServicePartner;
                             }
@@ -358,6 +359,41 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         private int percentCompleteCount = 0;
 
+        public double PercentComplete
+        {
+            get => GetProperty(() => PercentComplete);
+            set => SetProperty(() => PercentComplete, value);
+        }
+
+        public bool CanCancel
+        {
+            get => GetProperty(() => CanCancel);
+            set => SetProperty(() => CanCancel, value);
+        }
+
+        public bool IsTextBoxInput
+        {
+            get => GetProperty(() => IsTextBoxInput);
+            set => SetProperty(() => IsTextBoxInput, value);
+        }
+
+        public ClampedObservedValue MinMaxValue
+        {
+            get => GetProperty(() => MinMaxValue);
+            set => SetProperty(() => MinMaxValue, value);
+        }
+
+        public FunctionGetExplanationTexts GetExplanationTexts
+        {
+            get => GetProperty(() => GetExplanationTexts);
+            set => SetProperty(() => GetExplanationTexts, value);
+        }
+
+        /// <summary>
+        /// The source of the cancel token of the running operation; ResetCancelToken replaces it.
+        /// </summary>
+        public CancellationTokenSource CancelToken => _cancellationTokenSource;
+
         /// <summary>
         /// GetExplanationTexts is created once and then reused. Only its two delegates are replaced
         /// on each new busy period.
@@ -441,7 +477,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         #region IProtocolDataTransferEvents - Event handler
 
-        internal void FireConnectionEvent(Alrinia.Common.Service.Renlanix.Connection.ConnectionEvent connectionEvent)
+        internal void FireConnectionEvent(Alrinia.Common.Service.Renlanix.Protocol.Layers.ConnectionEventArgs connectionEvent)
         {
             ConnectionEvent?.Invoke(this, connectionEvent);
         }

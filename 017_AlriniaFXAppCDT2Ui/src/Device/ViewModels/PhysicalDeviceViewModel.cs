@@ -138,7 +138,7 @@ public PhysicalDeviceViewModel(Alrinia.Common.Service.Renlanix.IO.Device device,
 
     // The device authorization service starts at Maintenance level; the commands that check
     // CurrentDeviceUserLevel are enabled from that level.
-    DeviceAuthorizationService = new DeviceAuthorizationService(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Maintenance);
+    DeviceAuthorizationService = new DeviceAuthorizationService(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Maintenance);
     DeviceAuthorizationService.DeviceUserLevelChanged += DeviceAuthorizationServiceOnDeviceUserLevelChanged;
     // This handler registers on a singleton service and is not removed in OnDispose.
     FavoriteConnectionService.Instance.FavoriteConnectionsChanged += FavoriteConnectionServiceOnFavoriteConnectionsChanged; 
@@ -199,18 +199,18 @@ public PhysicalDeviceViewModel(Alrinia.Common.Service.Renlanix.IO.Device device,
 
     // DeviceConfigVM is checked for null before RuleOfCommandSatisfied is called. It is null until
     // the configuration is loaded and again after OnDispose.
-    OpenDateTimeDialogCmd = new RelayCommand(OpenDateTimeDialog, () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && RenlanixDeviceInfoService.IsSetDateAndTimeSupported && DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.CfgSetSystemTime));
+    OpenDateTimeDialogCmd = new RelayCommand(OpenDateTimeDialog, () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && RenlanixDeviceInfoService.IsSetDateAndTimeSupported && DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.SetDateTime));
 
     // The command is enabled when either closing or opening tripping torque is allowed. The
     // MotorDirection parameter is not used in the check.
-    OpenTrippingTorqueDialogCmd = new RelayCommand<Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.MotorDirection>(OpenTrippingTorqueDialog, x => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && RenlanixDeviceInfoService.IsTrippingTorqueSupported && (DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.CfgTrippingTorqueClose) || DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.CfgTrippingTorqueOpen)));
+    OpenTrippingTorqueDialogCmd = new RelayCommand<Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.MotorDirection>(OpenTrippingTorqueDialog, x => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && RenlanixDeviceInfoService.IsTrippingTorqueSupported && (DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.SetTrippingTorqueClose) || DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.SetTrippingTorqueOpen)));
 
     // The execute lambda uses DeviceConfigVM without a null check and relies on the CanExecute
     // guard having run just before.
-    OpenSimulationIOsDialogCmd = new RelayCommand(() => DeviceConfigVM.OpenSimulationIOsDialog(), () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && RenlanixDeviceInfoService.IsStatusInterfaceSupported && DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.CfgSimulateIOs));
+    OpenSimulationIOsDialogCmd = new RelayCommand(() => DeviceConfigVM.OpenSimulationIOsDialog(), () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && RenlanixDeviceInfoService.IsStatusInterfaceSupported && DeviceConfigVM.RuleOfCommandSatisfied(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.CommandId.StatusInterface));
 
     // The dialog needs both the account permission and at least Maintenance level on the device.
-    ShowActuatorSignalSimulationDialogCommand = new RelayCommand(ShowActuatorSignalSimulationDialog, () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && PermissionService.Permissions.ShowActuatorSignalSimulation && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Maintenance);
+    ShowActuatorSignalSimulationDialogCommand = new RelayCommand(ShowActuatorSignalSimulationDialog, () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceConfigVM != null && PermissionService.Permissions.ShowActuatorSignalSimulation && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Maintenance);
 
     CancelButtonCommand = new RelayCommand(Cancel, () => CanExecuteCancel);
 
@@ -231,9 +231,9 @@ public PhysicalDeviceViewModel(Alrinia.Common.Service.Renlanix.IO.Device device,
     ShowFileExplorerCommand = new RelayCommand(ShowFileExplorer, () => IsConnected && !IsBusy && !IsCommunicationActive);
     // The clone check, unlike most others, leaves out IsCommunicationActive, so it can run while
     // communication is in progress.
-    ShowCloneActuatorDialogCommand = new RelayCommand(ShowCloneActuatorDialog, () => IsConnected && !IsBusy && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Maintenance);
+    ShowCloneActuatorDialogCommand = new RelayCommand(ShowCloneActuatorDialog, () => IsConnected && !IsBusy && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Maintenance);
     // Changing the password needs only Operator level, the lowest level checked in this class.
-    ChangeDevicePasswordCommand = new RelayCommand(ChangeDevicePassword, () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Operator);
+    ChangeDevicePasswordCommand = new RelayCommand(ChangeDevicePassword, () => IsConnected && !IsBusy && !IsCommunicationActive && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Operator);
     // Creating a service request does not depend on a connected device, only on being online and
     // having the account permission.
     CreateServiceRequestCommand = new RelayCommand(CreateServiceRequest, () => InternetConnectionObserver.IsOnline && ViewModelLocator.Instance.UserViewModel.PermissionService.Permissions.CanCreateServiceRequest);
@@ -255,7 +255,7 @@ public PhysicalDeviceViewModel(Alrinia.Common.Service.Renlanix.IO.Device device,
     OpenProcessControllerDialogCmd = new RelayCommand(OpenProcessControllerDialog, () => IsReady && RenlanixDeviceInfoService.IsProcessControllerSupported);
     // Resetting operational and maintenance data needs Administration level, the highest level
     // checked here.
-    ResetOperationalAndMaintenanceDataCommand = new RelayCommand(ResetOperationalAndMaintenanceData, () => IsReady && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User.UserLevelType.Administration && RenlanixDeviceInfoService.IsResetOfOperationalAndMaintenanceDataSupported);
+    ResetOperationalAndMaintenanceDataCommand = new RelayCommand(ResetOperationalAndMaintenanceData, () => IsReady && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Administration && RenlanixDeviceInfoService.IsResetOfOperationalAndMaintenanceDataSupported);
     SetAsPreferredFavoriteConnectionCommand = new RelayCommand(SetAsPreferredFavoriteConnection, () =>
     {
         // A null result means the device is not in the favourites list, and then the command stays

@@ -105,6 +105,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         public event EventHandler WriteTestfileFinished;
 
+        public event EventHandler<Alrinia.Common.Service.Renlanix.Protocol.Layers.ConnectionEventArgs> ConnectionEvent;
+
         #endregion
 
         #region Properties

@@ -85,7 +85,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
           if (MessageBoxEx.Show(
                 Application.Current.MainWindow,
                 SoftwareTexts.T_DeviceConfig_ActuatorConfigurationWithDifferentProductType.Replace("$CURRENT_CONFIGURATION$", SuitableProductType.Value.GetDisplayName()).Replace("$ACTUATOR_CONFIGURATION$", SelectedDevice.PhysicalDeviceViewModel.ProductType.GetDisplayName()),
-                SoftwareTexts.AppWarning,
+                SoftwareTexts.T_Warning,
                 MessageBoxButton.OKCancel,
                 MessageBoxImage.Warning,
                 MessageBoxResult.Cancel) != MessageBoxResult.OK)

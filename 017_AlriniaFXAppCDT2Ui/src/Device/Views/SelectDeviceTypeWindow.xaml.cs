@@ -2,8 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
-using Alrinia.Common.Statistics.Enums;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Markup;
 using System.Windows.Data;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Converter;
 
 /// <summary>

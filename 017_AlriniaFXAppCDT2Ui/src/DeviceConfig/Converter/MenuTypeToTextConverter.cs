@@ -5,6 +5,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Menu.MenuItems
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Converter
 {

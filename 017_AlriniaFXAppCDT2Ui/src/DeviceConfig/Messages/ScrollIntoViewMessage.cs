@@ -1,5 +1,6 @@
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
+using MenuItem = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems.MenuItem;
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;
 
 /// <summary>

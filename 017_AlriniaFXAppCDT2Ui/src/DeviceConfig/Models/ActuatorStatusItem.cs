@@ -13,6 +13,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus;
 using MoreLinq;
+using DeviceStatusEventState = Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus.DeviceStatusEventState;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Models;
 

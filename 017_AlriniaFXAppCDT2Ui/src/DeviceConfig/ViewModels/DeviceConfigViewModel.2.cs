@@ -76,7 +76,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// </summary>
         private DeviceConfigViewModel(string deviceDisplayName, RenlanixDeviceInfoService renlanixDeviceInfoService, RecentFilesService recentFilesService, CDT2Settings cdt2Settings,
             RenlanixService? renlanixService, string? originFileName = null) : base(
-            productVariant: renlanixDeviceInfoService.ProductVariant.ProductType, isConnected: renlanixService != null, originFileName)
+            productType: renlanixDeviceInfoService.ProductVariant.ProductType, hasPhysicalDevice: renlanixService != null, originFileName)
         {
             _recentFilesService = recentFilesService;
             _cdt2Settings = cdt2Settings;
@@ -138,13 +138,13 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             OpenConfigFileCommand = new RelayCommand(OpenConfigFile, () => !IsBusy, false);
             OpenSpecialMotorsOverviewCommand = new RelayCommand(OpenSpecialMotorsOverview, false);
             // Enabled when the device rule for either hardware test command is met. The dialog
-            // always opens with MotorDirection.Right.
-            OpenTrippingTorqueDialogCmd = new RelayCommand(() => OpenTrippingTorqueDialog(MotorDirection.Right), () => RuleOfCommandSatisfied(CommandId.StartHWTestClosing)
+            // always opens with MotorDirection.Open.
+            OpenTrippingTorqueDialogCmd = new RelayCommand(() => OpenTrippingTorqueDialog(MotorDirection.Open), () => RuleOfCommandSatisfied(CommandId.StartHWTestClosing)
                                                                                                                        || RuleOfCommandSatisfied(CommandId.StartHWTestOpening),
                 false);
             CancelButtonCommand = new RelayCommand(Cancel, () => CanExecuteCancel, false);
 
-            GeneratePdfCommand = new RelayCommand(GeneratePdf, () => !IsBusy, false);
+            GeneratePdfCommand = new RelayCommand(ExportToPdf, () => !IsBusy, false);
             SaveAsCmd = new RelayCommand(SaveAs, false);
             SaveSelectionAsCmd = new RelayCommand(SaveSelectionAs, false);
 
@@ -163,24 +163,24 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 // to real changes. ObserveOn marshals them to the UI thread, and DisposeWith ties
                 // their lifetime to this view model.
                 vm.DataObject.ValueAbstract.IsValidObs.GetSubject().Skip(1)
-                    .ObserveOn(RxSchedulers.MainThreadScheduler)
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                     .Subscribe(_ => OnDataObjectValueIsValidChanged(vm.DataObject.ValueAbstract))
                     .DisposeWith(CompositeDisposable);
 
                 // Both the changed flag and the read-only flag feed the same state handler, since
                 // either one affects how the item is shown.
                 vm.DataObject.ValueAbstract.IsChangedObs.GetSubject().Skip(1)
-                    .ObserveOn(RxSchedulers.MainThreadScheduler)
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                     .Subscribe(_ => OnDataObjectValueValueStateChanged(vm.DataObject.ValueAbstract))
                     .DisposeWith(CompositeDisposable);
 
                 vm.DataObject.ValueAbstract.IsReadOnlyObs.GetSubject().Skip(1)
-                    .ObserveOn(RxSchedulers.MainThreadScheduler)
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                     .Subscribe(_ => OnDataObjectValueValueStateChanged(vm.DataObject.ValueAbstract))
                     .DisposeWith(CompositeDisposable);
 
                 vm.DataObject.ValueAbstract.ValueObs.GetSubject().Skip(1)
-                    .ObserveOn(RxSchedulers.MainThreadScheduler)
+                    .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                     .Subscribe(_ => DataObjectOnValueChanged())
                     .DisposeWith(CompositeDisposable);
             }
@@ -205,7 +205,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             // These process data objects are looked up once by identifier and cached for later
             // use.
             SdCardAvailableDataObject =
-                RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBool>(DataObjectHelper.GetIdentifier(ProcDataId.SdCardAvailable));
+                RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBool>(DataObjectHelper.GetIdentifier(ProcDataId.PZD_612_SDCard_Available));
             CommandSourceDataObject =
                 RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ProcDataId.Process_Commandsource));
             ModulatingDutyDataObject =
@@ -244,29 +244,10 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             }, false);
 
         /// <summary>
-        /// Same pattern as the speed profile window, with its own key suffix. The profile view
-        /// model gets this instance as a parameter.
+        /// Same pattern as the speed profile window, with its own key suffix: the torque profile
+        /// window of this panel (ShowTorqueProfiles), at most one per panel.
         /// </summary>
-        public RelayCommand ShowTorqueProfilesCmd => _showTorqueProfilesCmd ??= _showTorqueProfilesCmd = new RelayCommand(async () =>
-        {
-            var key = Guid + "TorqueProfilesWindow";
-
-            if (WindowHelper.BringToFrontIfOpen(key))
-            {
-                return;
-            }
-
-            var vm = new TorqueProfilesViewModel(this, TorqueProfilesService);
-
-            if (!await vm.InitDeferred())
-            {
-                MessageBoxEx.ShowError(SoftwareTexts.T_FirmwareDownloadViewModel_AnUnknownErrorOccurred);
-
-                return;
-            }
-
-            WindowHelper.ShowWindow(ViewModelLocator.Instance.MainView, new TorqueProfilesWindow(), vm, key);
-        }, false);
+        public RelayCommand ShowTorqueProfilesCmd => _showTorqueProfilesCmd ??= _showTorqueProfilesCmd = new RelayCommand(ShowTorqueProfiles, false);
 
         /// <summary>
         /// Convenience wrapper that reads both flag-selected data groups; the token and progress

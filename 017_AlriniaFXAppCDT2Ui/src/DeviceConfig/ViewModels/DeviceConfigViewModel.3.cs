@@ -24,6 +24,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.FileParser;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
@@ -36,6 +37,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Models;
+using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
 
@@ -87,7 +89,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 
                 try
                 {
-                    response = await RenlanixService.ReadDataObjectsAsync(DataObjectType.Par, token, ph);
+                    response = await RenlanixService.ReadDataObjectsAsync(DataObjectType.Parameter, token, ph);
                 }
                 catch (AggregateException ex)
                 {
@@ -173,7 +175,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                     // below then looks at the earlier Pzd response again.
                     if (!readOnlyReferencedChns)
                     {
-                        pzdResponse = await RenlanixService.ReadDataObjectsAsync(DataObjectType.ChannelStrips, token, ph);
+                        pzdResponse = await RenlanixService.ReadDataObjectsAsync(DataObjectType.Channel, token, ph);
                     }
 
                     hasErrors = pzdResponse == null || pzdResponse.IsCanceled || pzdResponse.Error;
@@ -292,7 +294,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// </summary>
         public static void SaveDataObjectsInFile(RenlanixDeviceInfoService renlanixDeviceInfoService, string targetDir, List<DataObjectRenlanix> allParameters)
         {
-            var productionDateDataObject = allParameters.FirstOrDefault(x => x.ID == DataObjectHelper.GetIdentifier(ParameterId.PRODUCTION_DATE));
+            var productionDateDataObject = allParameters.FirstOrDefault(x => x.ID == DataObjectHelper.GetIdentifier(ParameterId.PRM_2176_Device_Production_Date));
             var actuatorTypeDataObject = allParameters.FirstOrDefault(x => x.ID == DataObjectHelper.GetIdentifier(ParameterId.ACTUATOR_TYPE));
 
             string filename = CreateCdfFilename(productionDateDataObject, actuatorTypeDataObject);

@@ -12,6 +12,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Rules;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
@@ -34,6 +35,7 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Ribbon;
+using DataObject = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.DataObject;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
 
@@ -92,7 +94,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
         // Only user settings whose value did not come from the defaults and whose origin is known
         // are written, so an unchanged device yields an empty parameter list. Ordering by object
         // id number keeps the file order stable between exports.
-        foreach (DataObjectRenlanix dataObject in allDataObjects.Where(x => x.DataObjectType == DataObjectType.UserSetting && x.ValueAbstract.OriginOfValue != OriginOfValue.IsDefaultValue && x.ValueAbstract.OriginOfValue != OriginOfValue.Unknown)
+        foreach (DataObjectRenlanix dataObject in allDataObjects.Where(x => x.DataObjectType == DataObjectType.Parameter && x.ValueAbstract.OriginOfValue != OriginOfValue.Default && x.ValueAbstract.OriginOfValue != OriginOfValue.NotInitialized)
                      .OrderBy(x => x.ObjectIdNumber))
         {
             // the user settings with an IdSetting have to be a string
@@ -109,7 +111,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
         fileDatasetRenlanix.Parameter = userSettingsData;
 
         List<DataObjectRenlanix> decimalDataObjects = (from DataObjectRenlanix x in allDataObjects
-            where x.DataObjectType == DataObjectType.DecimalData
+            where x.DataObjectType == DataObjectType.ProcessData
             orderby x.ObjectIdNumber
             select x).ToList();
 
@@ -127,7 +129,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
             ).ToList();
 
         List<DataObjectRenlanix> stringDataObjects = (from DataObjectRenlanix x in allDataObjects
-            where x.DataObjectType == DataObjectType.StringData
+            where x.DataObjectType == DataObjectType.Channel
             orderby x.ObjectIdNumber
             select x).ToList();
 
@@ -342,7 +344,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
                     dataObject);
                 countError++;
             }
-            else if (dataObject.ValueAbstract.OriginOfValue != OriginOfValue.IsDefaultValue)
+            else if (dataObject.ValueAbstract.OriginOfValue != OriginOfValue.Default)
             {
                 JournalItems.AddMessage(message, dataObject);
                 countWarning++;

@@ -19,6 +19,7 @@ using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Statistics.Events;
+using WriteAllModifiedParametersEvent = Alrinia.Client.Modules.Statistics.Common.Logic.Models.WriteAllModifiedParametersEvent;
 using Alrinia.FX.App.Common.Ui;
 using Alrinia.FX.App.CDT2.Ui.Common.RecentFiles;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
@@ -46,11 +47,11 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                                                                     FileOpenSaveKey,
                                                                     new List<FileExtensionType>
                                                                     {
-                                                                        FileExtensionType.XML_actuator_configuration
+                                                                        FileExtensionType.Xml
                                                                     },
                                                                     new List<FileGroupExtensionType>
                                                                     {
-                                                                        FileGroupExtensionType.SupportedFiles
+                                                                        FileGroupExtensionType.ConfigFiles
                                                                     })))
                 return;
 
@@ -106,7 +107,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 // closing the dialog or pressing Enter leaves the current configuration untouched.
                 if (fileDatasetRenlanix.GetProductType() != ProductType)
                  {
-                     if (MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_DeviceConfig_ConfigurationsWithDifferentProductTypes.Replace("$CURRENT_CONFIGURATION$", ProductType.GetDisplayName()).Replace("$FILE_CONFIGURATION$", fileDatasetRenlanix.GetProductType().GetDisplayName()), SoftwareTexts.AppWarning, MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel) != MessageBoxResult.OK)
+                     if (MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_DeviceConfig_ConfigurationsWithDifferentProductTypes.Replace("$CURRENT_CONFIGURATION$", ProductType.GetDisplayName()).Replace("$FILE_CONFIGURATION$", fileDatasetRenlanix.GetProductType().GetDisplayName()), SoftwareTexts.T_Warning, MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel) != MessageBoxResult.OK)
                      {
                         return;
                      }
@@ -403,7 +404,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 if (menuItemDataObject.DataObject == null)
                     return false;
                 // Only VALUE data objects can be reset to a default value.
-                if (menuItemDataObject.DataObject.DataObjectType != Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.VALUE)
+                if (menuItemDataObject.DataObject.DataObjectType != DataObjectType.VALUE)
                     return false;
                 if (menuItemDataObject.DataObject.WriteLevel > 6)
                     return false;

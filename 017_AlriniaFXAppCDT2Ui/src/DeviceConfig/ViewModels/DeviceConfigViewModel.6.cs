@@ -4,8 +4,11 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Common.DockLayout;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
@@ -70,7 +73,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 return;
             }
 
-            var result = await RenlanixService.WriteCommandParameterAsync(viewModelCommandParameterVm.DataObject.ObjectIdNumber);
+            var result = await RenlanixService.WriteCommandParameterAsync(((Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.DataObjectRenlanix)viewModelCommandParameterVm.DataObject).ObjectIdNumber);
 
             if (result.Error)
             {
@@ -156,7 +159,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             // earlier run cannot stop this one, and Cancel always targets the run that is active.
             _cancellationTokenSource?.Dispose();
             _cancellationTokenSource = new CancellationTokenSource();
-            CancelButtonTitle = SoftwareTexts.Cancel;
+            CancelButtonTitle = SoftwareTexts.T_Cancel;
             CanExecuteCancel = true;
             // The commands are requeried at ContextIdle, after the busy flags above have been
             // applied, so the buttons pick up the new busy state.
@@ -399,7 +402,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         {
             // Either service may still be null when the settings change; the object ID visibility
             // is then left as it is.
-            RenlanixDeviceInfoService?.DefinitionService?.SetShowObjectIds(_cdt2Settings.UserSettings.ShowObjectIds);
+            RenlanixDeviceInfoService?.DefinitionService?.DataObjectRepository?.SetShowObjectIds(_cdt2Settings.UserSettings.ShowObjectIds);
             ShowStatusBar = _cdt2Settings.UserSettings.ExpertMode;
         }
 
@@ -418,7 +421,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 
         private void InstanceOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(RenlanixDeviceInfoService.DefinitionService.ObjectIdFilter.ShowObjectIds))
+            if (e.PropertyName == nameof(Alrinia.FX.App.Common.Ui.Settings.ApplicationWideSettings.ShowObjectIds))
             {
                 UpdateObjectIdVisibility();
             }

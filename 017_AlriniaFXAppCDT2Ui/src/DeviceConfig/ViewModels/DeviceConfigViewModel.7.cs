@@ -13,6 +13,7 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristi
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Characteristics.Models;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
+using Alrinia.Client.Modules.Core.Common.Logic.PDF.PDF;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;

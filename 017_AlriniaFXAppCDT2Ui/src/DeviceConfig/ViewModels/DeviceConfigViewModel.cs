@@ -606,7 +606,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             {
                 return _loadParameterConfigFromServerCmd ?? (_loadParameterConfigFromServerCmd = new RelayCommand(() =>
                 {
-                    var erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.ParameterConfig, SerialNumber, managePropertiesViewModelIsBusy: false);
+                    var erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.ParameterConfig, SerialNumber, false);
                     if (!WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, new ERPDownloadWindow(), erpDownloadViewModel))
                     {
                         return;
@@ -619,7 +619,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                         if (MessageBoxEx.Show(Application.Current.MainWindow,
                                 SoftwareTexts.T_DeviceConfig_ErpConfigurationWithDifferentProductType.Replace("$CURRENT_CONFIGURATION$", ProductType.GetDisplayName())
                                                                                                     .Replace("$ERP_CONFIGURATION$", erpDownloadViewModel.SelectedUserDataset.GetProductType().GetDisplayName()),
-                                SoftwareTexts.AppWarning, MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel) != MessageBoxResult.OK)
+                                SoftwareTexts.T_Warning, MessageBoxButton.OKCancel, MessageBoxImage.Warning, MessageBoxResult.Cancel) != MessageBoxResult.OK)
                         {
                             // Clears the busy state before returning early, since the load is
                             // abandoned.

@@ -5,6 +5,7 @@ using System.Reactive.Linq;
 using System.Windows;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
+using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Messages;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Common.Statistics.Events;
@@ -23,6 +24,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using GalaSoft.MvvmLight.Messaging;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
@@ -54,14 +56,14 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             // Only parameters that carry a value are saved; parameters with no value, or with
             // metadata only and no physical device behind them, are left out.
             var dataObjects = ((IEnumerable<DataObjectRenlanix>)RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix()).Where(x =>
-                    x.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.PARAMETER
+                    x.DataObjectType == DataObjectType.PARAMETER
                     && x.ValueAbstract.OriginOfValue != OriginOfValue.NO_VALUE
                     && x.ValueAbstract.OriginOfValue != OriginOfValue.HTTP_PARAMETER_METADATA_NO_PHYSICAL_DEVICE)
                 .ToList();
 
             // Signal objects come from the menu tree rather than the repository, so only signals
             // reachable through the loaded menu are added to the save set.
-            var parameterRenlanix = this.AllDataObjectMenuItems.Select(x => x.DataObject).Where(x => x.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.SIGNAL)
+            var parameterRenlanix = this.AllDataObjectMenuItems.Select(x => x.DataObject).Where(x => x.DataObjectType == DataObjectType.SIGNAL)
                 .Cast<DataObjectRenlanix>().ToList();
             
             var collection = ((IEnumerable<DataObjectRenlanix>)dataObjects).ToList();
@@ -76,15 +78,15 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             
             // Serial and order number may be missing from the set; CreateCdfFilename then falls
             // back to "unknown".
-            var ser = dataObjectRenlanixs.FirstOrDefault(x => x.ID ==  DataObjectHelper.GetIdentifier(ParameterId.DEVICE_SERIAL_NUMBER));
-            var ord = dataObjectRenlanixs.FirstOrDefault(x => x.ID ==  DataObjectHelper.GetIdentifier(ParameterId.DEVICE_ORDER_NUMBER));
+            var ser = dataObjectRenlanixs.FirstOrDefault(x => x.ID ==  DataObjectHelper.GetIdentifier(ParameterId.PRM_1762_SerialNumber));
+            var ord = dataObjectRenlanixs.FirstOrDefault(x => x.ID ==  DataObjectHelper.GetIdentifier(ParameterId.PRM_1760_OrderNumber));
             
             var fileName = CreateCdfFilename(ser, ord);
             this.SaveAsImpl(fileName, dataObjectRenlanixs, new List<FileExtensionType>
             {
-                FileExtensionType.CDF,
-                FileExtensionType.CFG,
-                FileExtensionType.CDB
+                FileExtensionType.Cdf,
+                FileExtensionType.Cfg,
+                FileExtensionType.Cdb
             });
         }
 
@@ -95,7 +97,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         private void SaveSelectionAs()
         {
             var dataObjects = (from x in this.GetAllVisibleDataObjectMenuItems()
-                where x.IsSelected == true && x.DataObject.DataObjectType == Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.PARAMETER &&
+                where x.IsSelected == true && x.DataObject.DataObjectType == DataObjectType.PARAMETER &&
                       x.DataObject.ValueAbstract.OriginOfValue != OriginOfValue.NO_VALUE
                 select x).DistinctBy(x=>x.DataObject.ID).Select(x => x.DataObject).Cast<DataObjectRenlanix>().ToList();
         
@@ -127,9 +129,9 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             SaveAsImpl(fileName, dataObjects,
                 new List<FileExtensionType>
                 {
-                    FileExtensionType.CDF,
-                    FileExtensionType.CFG,
-                    FileExtensionType.CDB
+                    FileExtensionType.Cdf,
+                    FileExtensionType.Cfg,
+                    FileExtensionType.Cdb
                 });
         }
 
@@ -309,13 +311,13 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             {
                 switch (cmdMenuItem.CmdId)
                 {
-                    case (int) CommandType.CP:
+                    case (int) CommandId.SetDateTime:
                         cmdMenuItem.CommandTitle = SoftwareTexts.T_AdjustDots;
 
                         break;
 
-                    case (int) CommandType.TRIP_TORQUE_CCW:
-                    case (int) CommandType.TRIP_TORQUE_CW:
+                    case (int) CommandId.SetTrippingTorqueClose:
+                    case (int) CommandId.SetTrippingTorqueOpen:
                     {
                         cmdMenuItem.CommandTitle = SoftwareTexts.T_AdjustDots;
 
@@ -326,16 +328,16 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                             () =>
                             {
                                 OpenTrippingTorqueDialog(cmdMenuItem.CmdId ==
-                                                         (int) CommandType.TRIP_TORQUE_CCW
+                                                         (int) CommandId.SetTrippingTorqueClose
                                     ? MotorDirection.
-                                        CCW_COUNTERCLOCKWISE
-                                    : MotorDirection.CW_CLOCKWISE);
+                                        Close
+                                    : MotorDirection.Open);
                             },
                             Observable.Return(true));
                     }
                         break;
 
-                    case (int) CommandType.IOSIMULATION_NEW:
+                    case (int) CommandId.StatusInterface:
                         cmdMenuItem.CommandTitle = SoftwareTexts.T_OpenDots;
                         cmdMenuItem.CommandoCmd = new RelayCommand(OpenSimulationIOsDialog);
 

@@ -42,21 +42,21 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// </summary>
         private static readonly Dictionary<TorqueType, ParameterId> _morePreciseParameterIds = new Dictionary<TorqueType, ParameterId>
         {
-            { TorqueType.Close, ParameterId.MOV_UC_T_BUS },
-            { TorqueType.CloseMin, ParameterId.MOV_LC_T_MIN_BUS },
-            { TorqueType.CloseMax, ParameterId.MOV_LC_T_MAX_BUS },
-            { TorqueType.Open, ParameterId.MOV_UO_T_BUS },
-            { TorqueType.OpenMin, ParameterId.MOV_LO_T_MIN_BUS },
-            { TorqueType.OpenMax, ParameterId.MOV_LO_T_MAX_BUS },
+            { TorqueType.Close, ParameterId.PRM_5768_TrippingTorqueClosePrecise },
+            { TorqueType.CloseMin, ParameterId.PRM_5771_TrippingTorqueCloseMinPrecise },
+            { TorqueType.CloseMax, ParameterId.PRM_5772_TrippingTorqueCloseMaxPrecise },
+            { TorqueType.Open, ParameterId.PRM_5767_TrippingTorqueOpenPrecise },
+            { TorqueType.OpenMin, ParameterId.PRM_5769_TrippingTorqueOpenMinPrecise },
+            { TorqueType.OpenMax, ParameterId.PRM_5770_TrippingTorqueOpenMaxPrecise },
         };
         private static readonly Dictionary<TorqueType, ParameterId> _defaultParameterIds = new Dictionary<TorqueType, ParameterId>
         {
-            { TorqueType.Close, ParameterId.MOV_UC_T_ACT },
-            { TorqueType.CloseMin, ParameterId.MOV_LC_T_MIN_ACT },
-            { TorqueType.CloseMax, ParameterId.MOV_LC_T_MAX_ACT },
-            { TorqueType.Open, ParameterId.MOV_UO_T_ACT },
-            { TorqueType.OpenMin, ParameterId.MOV_LO_T_MIN_ACT },
-            { TorqueType.OpenMax, ParameterId.MOV_LO_T_MAX_ACT },
+            { TorqueType.Close, ParameterId.PRM_2041_TrippingTorqueLimitNmClose },
+            { TorqueType.CloseMin, ParameterId.PRM_2180_TrippingTorqueCloseMin },
+            { TorqueType.CloseMax, ParameterId.PRM_2181_TrippingTorqueCloseMax },
+            { TorqueType.Open, ParameterId.PRM_2036_TrippingTorqueLimitNmOpen },
+            { TorqueType.OpenMin, ParameterId.PRM_2178_TrippingTorqueOpenMin },
+            { TorqueType.OpenMax, ParameterId.PRM_2179_TrippingTorqueOpenMax },
         };
 
         public ObservableCollectionEx<TrippingTorqueViewModel> TrippingTorqueVMs { get; }
@@ -203,9 +203,9 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             // product.
             var alternativeTextType = value.DeviceIdentType.MapToProductType().MapToAlternativeTextType();
             Title = value.MotorDirection == MotorDirection.Close
-                ? LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetIdentifier(MenuId.ID_DrvCommand_CLOSED), TextType.Short,
+                ? LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetIdentifier(MenuId.DIS_88_TrippingTorqueClose), TextType.Short,
                     alternativeTextType)
-                : LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetIdentifier(MenuId.ID_DrvCommand_OPEN), TextType.Short,
+                : LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetIdentifier(MenuId.DIS_89_TrippingTorqueOpen), TextType.Short,
                     alternativeTextType);
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Threading;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
@@ -98,9 +99,9 @@ public class StatusPortsViewModel : ViewModelBase, IBusy
 
         // Unlike StartStopSimulation, this null-checks RenlanixService, so closing the page works
         // when no service is attached.
-        if (_deviceConfigViewModel.RenlanixService is { IoService.IsPzdGlobalSimulationActive: true })
+        if (_deviceConfigViewModel.RenlanixService is { IsPzdGlobalSimulationActive: true })
         {
-            await _deviceConfigViewModel.RenlanixService.IoService.WriteGlobalSimulationAsync(DataObjectType.RawPzd, false);
+            await _deviceConfigViewModel.RenlanixService.WriteGlobalSimulationAsync(DataObjectType.RawPzd, false);
         }
     }
     
@@ -108,7 +109,7 @@ public class StatusPortsViewModel : ViewModelBase, IBusy
     {
         // Starting is refused if any global simulation is already active; stopping is always
         // allowed so the user can end a running session.
-        if (!SimulationOn && _deviceConfigViewModel.RenlanixService.IoService.IsAnyGlobalSimulationActive)
+        if (!SimulationOn && _deviceConfigViewModel.RenlanixService.IsAnyGlobalSimulationActive)
         {
             MessageBoxEx.ShowError(Application.Current.MainWindow, T_GlobalSimulationAlreadyActive);
 
@@ -135,16 +136,16 @@ public class StatusPortsViewModel : ViewModelBase, IBusy
 
             // The RawPzd global flag is written only when not already set, after every port has
             // started simulating.
-            if (!_deviceConfigViewModel.RenlanixService.IoService.IsPzdGlobalSimulationActive)
+            if (!_deviceConfigViewModel.RenlanixService.IsPzdGlobalSimulationActive)
             {
-                await _deviceConfigViewModel.RenlanixService.IoService.WriteGlobalSimulationAsync(DataObjectType.RawPzd, true);
+                await _deviceConfigViewModel.RenlanixService.WriteGlobalSimulationAsync(DataObjectType.RawPzd, true);
             }
         }
         else
         {
             // Per-port stop is sent only when the device supports turning local simulation off;
             // the global RawPzd flag is cleared either way.
-            if (_deviceConfigViewModel.RenlanixService.IoService.IsLocalSimulationOffSupported)
+            if (_deviceConfigViewModel.RenlanixService.IsLocalSimulationOffSupported)
             {
                 foreach (var ioPortInfoViewModel in IOPortInfoDigitalViewModels)
                 {
@@ -157,9 +158,9 @@ public class StatusPortsViewModel : ViewModelBase, IBusy
                 }
             }
 
-            if (_deviceConfigViewModel.RenlanixService.IoService.IsPzdGlobalSimulationActive)
+            if (_deviceConfigViewModel.RenlanixService.IsPzdGlobalSimulationActive)
             {
-                await _deviceConfigViewModel.RenlanixService.IoService.WriteGlobalSimulationAsync(DataObjectType.RawPzd, false);
+                await _deviceConfigViewModel.RenlanixService.WriteGlobalSimulationAsync(DataObjectType.RawPzd, false);
             }
         }
 

@@ -243,7 +243,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// </summary>
         private void StatusPortsViewModelOutputsOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(BaseSimulationPortsViewModel.SimulationOn))
+            if (e.PropertyName == nameof(StatusPortsViewModel.SimulationOn))
             {
                 StatusPortsViewModelInputs.EnableSimulationButton = !StatusPortsViewModelOutputs.SimulationOn;
             }
@@ -254,7 +254,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// </summary>
         private void StatusPortsViewModelInputsOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(BaseSimulationPortsViewModel.SimulationOn))
+            if (e.PropertyName == nameof(StatusPortsViewModel.SimulationOn))
             {
                 StatusPortsViewModelOutputs.EnableSimulationButton = !StatusPortsViewModelInputs.SimulationOn;
             }

@@ -143,13 +143,13 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             //ESD-DO
             if (this._dataDefinitionService.DeviceIdentType == DeviceIdentType.Smartlon_AC_smp_ESD || this._dataDefinitionService.DeviceIdentType == DeviceIdentType.Smartlon_AC_pro_ESD)
             {
-                this.TrippingTorqueEsdDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ParameterId.Tripping_Thorque_Esd));
+                this.TrippingTorqueEsdDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6299_TORQUE_SWITCHOFF_ESD));
 
                 //Safety-DO
-                this.DigitalInput01SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.DigitalInput01Safety));
-                this.DigitalInput02SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.DigitalInput02Safety));
-                this.DigitalInput03SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.DigitalInput03Safety));
-                this.DigitalInput04SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.DigitalInput04Safety));
+                this.DigitalInput01SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6285_DI01));
+                this.DigitalInput02SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6286_DI02));
+                this.DigitalInput03SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6287_DI03));
+                this.DigitalInput04SafetyDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6288_DI04));
             }
         }
 
@@ -176,7 +176,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             var dataObjValue = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(parameterIdValue));
             var dataObjValueMin = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(parameterIdValueMin));
             var dataObjValueMax = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(parameterIdValueMax));
-            var prm2182TorqueUnit = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.TorqueUnit));
+            var prm2182TorqueUnit = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.PRM_2182_TorqueUnit));
 
             // The read results are combined with AND, so one failed read makes Init return false.
             // Init still builds the settings from whatever values are present.
@@ -302,7 +302,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                     string message = SoftwareTexts.T_TrippingTorqueOpenExceedsTrippingTorqueEsd.Replace("$VALUE$", this.TrippingTorqueEsdDataObject.Value.DisplayValue ?? "");
                     // No is the default button. Any answer other than Yes cancels the whole write,
                     // so nothing is written and userCanceled is reported.
-                    if (MessageBoxEx.ShowQuestion(this._view, message, SoftwareTexts.AppWarning, MessageBoxResult.No, MessageBoxImage.Warning, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
+                    if (MessageBoxEx.ShowQuestion(this._view, message, SoftwareTexts.T_Warning, MessageBoxResult.No, MessageBoxImage.Warning, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
                     {
                         return (false, false, true);
                     }
@@ -317,7 +317,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                      this.DigitalInput04SafetyDataObject.Value.ValueBase  is SAFETY_INPUT_CLOSE or SAFETY_INPUT_CLOSE_WITH_STEPPING))
                 {
                     string message = SoftwareTexts.T_TrippingTorqueCloseExceedsTrippingTorqueEsd.Replace("$VALUE$", this.TrippingTorqueEsdDataObject.Value.DisplayValue ?? "");
-                    if (MessageBoxEx.ShowQuestion(this._view, message, SoftwareTexts.AppWarning, MessageBoxResult.No, MessageBoxImage.Warning, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
+                    if (MessageBoxEx.ShowQuestion(this._view, message, SoftwareTexts.T_Warning, MessageBoxResult.No, MessageBoxImage.Warning, MessageBoxButton.YesNo) != MessageBoxResult.Yes)
                     {
                         return (false, false, true);
                     }

@@ -147,7 +147,7 @@ public partial class DeviceConfigControl
     {
         // Several sub-menu grids can be open; only the one whose SubMenu is flagged as the main
         // detail sub-menu is used for printing and scrolling.
-        var gridControls = DocumentGroupSubMenuPanels.FindChildren<GridControl>();
+        var gridControls = Alrinia.Client.Modules.ViewTemplates.Common.Logic.VisualTreeHelpers.FindChildren<GridControl>(DocumentGroupSubMenuPanels);
         // Every found grid's DataContext must be a SubMenu, otherwise the cast throws.
         var mainGridControl = gridControls.FirstOrDefault(x => ((SubMenu)x.DataContext).IsMainDetailSubMenu);
         return mainGridControl?.View;
@@ -214,7 +214,7 @@ public partial class DeviceConfigControl
     {
         // Refreshing the subscriptions is deferred to ContextIdle so it runs after the tree has
         // finished expanding and the visible rows are known.
-        Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => ((DeviceConfigViewModel)DataContext).UpdateDataObjectSubscriptions()), DispatcherPriority.ContextIdle);
+        Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => ((DeviceConfigViewModel)DataContext).UpdateDataObjectSubscriptions(false)), DispatcherPriority.ContextIdle);
     }
 
     /// <summary>
@@ -228,6 +228,6 @@ public partial class DeviceConfigControl
     {
         // Same deferral as for expanding, so values of hidden rows can be dropped once the
         // collapse is laid out.
-        Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => ((DeviceConfigViewModel)DataContext).UpdateDataObjectSubscriptions()), DispatcherPriority.ContextIdle);
+        Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => ((DeviceConfigViewModel)DataContext).UpdateDataObjectSubscriptions(false)), DispatcherPriority.ContextIdle);
     }
 }

@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views
 {

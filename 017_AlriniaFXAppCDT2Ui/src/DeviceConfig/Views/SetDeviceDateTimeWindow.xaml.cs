@@ -2,6 +2,8 @@ using System.Windows;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views

@@ -54,7 +54,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.Models
         /// <summary>
         /// True only for the doc type Item7; null or any other doc type gives false.
         /// </summary>
-        public Boolean Is3DPdf => DocType == DeviceWebDataDocumentTypeDocType.Item7;
+        public Boolean Is3DPdf => DocType == DeviceWebDataDocumentTypeDocType._3DPDF;
 
 
         // Order

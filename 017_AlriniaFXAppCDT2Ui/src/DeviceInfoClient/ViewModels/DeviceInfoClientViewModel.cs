@@ -485,16 +485,16 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
             // throw, so a new enum member has to be added here.
             switch (res.ReadResultType)
             {
-                case DeviceWebDataResultType.ErrorNumberNotFound:
+                case DeviceWebDataResultType.NotFound:
                 case DeviceWebDataResultType.NoDocumentsFound:
-                case DeviceWebDataResultType.ErrorUnknown:
+                case DeviceWebDataResultType.Unknown:
                     MessageBoxEx.Show(View,
                                       SoftwareTexts.T_FirmwareDownloadViewModel_AnUnknownErrorOccurred,
                                       SoftwareTexts.T_Error,
                                       MessageBoxButton.OK,
                                       MessageBoxImage.Exclamation);
                     break;
-                case DeviceWebDataResultType.NotAuthorized:
+                case DeviceWebDataResultType.Unauthorized:
                     MessageBoxEx.Show(
                         View,
                         SoftwareTexts.T_CloudApiResult_UserIsNotAuthorized,
@@ -502,14 +502,14 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                         MessageBoxButton.OK,
                         MessageBoxImage.Exclamation);
                     break;
-                case DeviceWebDataResultType.NoInternetConnection:
+                case DeviceWebDataResultType.ClientIsOffline:
                     MessageBoxEx.Show(View,
                                       SoftwareTexts.CheckInternetConnection,
                                       SoftwareTexts.T_Error,
                                       MessageBoxButton.OK,
                                       MessageBoxImage.Exclamation);
                     break;
-                case DeviceWebDataResultType.TimeoutError:
+                case DeviceWebDataResultType.Timeout:
                     MessageBoxEx.Show(View,
                                       SoftwareTexts.T_DeviceInfoClientViewModel_TheDocumentsCantBeFoundBecauseOfTimeout,
                                       SoftwareTexts.T_Warning,
@@ -541,10 +541,10 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                                       MessageBoxImage.Hand);
 
                     break;
-                case DeviceWebDataResultType.Success:
+                case DeviceWebDataResultType.OK:
                 // These report nothing. A cancelled download is silent, and Success with an error
                 // flag just returns false.
-                case DeviceWebDataResultType.DownloadCanceled:
+                case DeviceWebDataResultType.Canceled:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -698,7 +698,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
 
                 // A cancelled search returns quietly and leaves the tree empty, because
                 // ResetDocuments has already run.
-                if (res.ReadResultType == DeviceWebDataResultType.DownloadCanceled)
+                if (res.ReadResultType == DeviceWebDataResultType.Canceled)
                 {
                     return;
                 }
@@ -720,7 +720,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                 {
                     switch (res.ReadResultType)
                     {
-                        case DeviceWebDataResultType.ErrorNumberNotFound:
+                        case DeviceWebDataResultType.NotFound:
                             MessageBoxEx.Show(View,
                                               SoftwareTexts.T_FirmwareDownloadViewModel_AnUnknownErrorOccurred,
                                               SoftwareTexts.T_Error,
@@ -734,21 +734,21 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                                               MessageBoxButton.OK,
                                               MessageBoxImage.Information);
                             return;
-                        case DeviceWebDataResultType.ErrorUnknown:
+                        case DeviceWebDataResultType.Unknown:
                             MessageBoxEx.Show(View,
                                               TRY_GET_AVAILABLE_DOCS_ERROR_TEXT,
                                               ERROR_TEXT,
                                               MessageBoxButton.OK,
                                               MessageBoxImage.Hand);
                             return;
-                        case DeviceWebDataResultType.NotAuthorized:
+                        case DeviceWebDataResultType.Unauthorized:
                             MessageBoxEx.Show(View,
                                               LOGIN_ERROR_TEXT,
                                               ERROR_TEXT,
                                               MessageBoxButton.OK,
                                               MessageBoxImage.Hand);
                             return;
-                        case DeviceWebDataResultType.TimeoutError:
+                        case DeviceWebDataResultType.Timeout:
                             MessageBoxEx.Show(View,
                                               TIMEOUT_ERROR_TEXT,
                                               ERROR_TEXT,
@@ -757,7 +757,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                             return;
                         // Result types that only apply to file downloads end up here. A message is
                         // shown only if no order came back.
-                        case DeviceWebDataResultType.Success:
+                        case DeviceWebDataResultType.OK:
                         case DeviceWebDataResultType.FileNotFoundError:
                         case DeviceWebDataResultType.FileIsLockedError:
                         case DeviceWebDataResultType.FileOpenError:
@@ -770,7 +770,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                                                   MessageBoxImage.Exclamation);
                             }
                             break;
-                        case DeviceWebDataResultType.DownloadCanceled:
+                        case DeviceWebDataResultType.Canceled:
                             break;
                         default:
                             throw new ArgumentOutOfRangeException();
@@ -908,7 +908,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                 docTvi.Document = doc;
                 // Assembly and wiring documents can share a title, so Additional is shown here and
                 // also added to the file name.
-                if (doc.DocType is DeviceWebDataDocumentTypeDocType.MONTAGE or DeviceWebDataDocumentTypeDocType.WIRING)
+                if (doc.DocType is DeviceWebDataDocumentTypeDocType.OperatingManual or DeviceWebDataDocumentTypeDocType.WiringDiagram)
                     docTvi.SubTitle = doc.Description + " (" + doc.Additional + ")";
 
                 string filePath;
@@ -960,7 +960,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
         private static string GetFileNameFromDocItem(DocumentTreeViewItem item)
         {
             var fileName = item.Name;
-            if (item.DocType is DeviceWebDataDocumentTypeDocType.MONTAGE or DeviceWebDataDocumentTypeDocType.WIRING)
+            if (item.DocType is DeviceWebDataDocumentTypeDocType.OperatingManual or DeviceWebDataDocumentTypeDocType.WiringDiagram)
                 fileName += "_" + item.Additional;
 
             foreach (var lang in item.AvailableLanguages.Where(s => s != DeviceWebDataLanguageEnum.UNKNOWN))

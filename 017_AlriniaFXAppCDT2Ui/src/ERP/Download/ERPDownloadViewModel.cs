@@ -28,6 +28,7 @@ using Alrinia.FX.App.CDT2.Ui.ERP.Helper;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Common.General.Actuator;
 using Alrinia.FX.App.Common.Ui.Window.Base;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 {
@@ -642,7 +643,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
         {
             string fullFileName = string.Empty;
 
-            if (OpenFileDialogEx.ShowDialog(ref fullFileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "ERPDownloadBatchDownload", FileExtensionType.MSExcelXml, null, true)))
+            if (OpenFileDialogEx.ShowDialog(ref fullFileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "ERPDownloadBatchDownload", FileExtensionType.Xml, null, true)))
             {
                 DataTable tempData = null;
                 List<string> serialOrOrderNumbers = null;
@@ -682,7 +683,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
                 _cts?.Dispose();
                 _cts = new CancellationTokenSource();
 
-                var busyMessage = SoftwareTexts.T_KPIAnalysis_FilesAreRead + ". " + SoftwareTexts.AppPleaseWait;
+                var busyMessage = SoftwareTexts.T_KPIAnalysis_FilesAreRead + ". " + SoftwareTexts.T_Global_PleaseWait_3505;
                 BusyMessage = busyMessage;
                 IsIndeterminate = true;
                 ShowCancelButton = true;
@@ -759,7 +760,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
                             // The name is built from product type, order number, serial number and
                             // action type. Two events with the same action type on one article get
                             // the same name, and the later file overwrites the earlier one.
-                            string fileName = $"{lifecycleEvent.Article.ProductType}_{lifecycleEvent.Article.OrderNumber}_{lifecycleEvent.Article.SerialNumber}" + $"_{lifecycleEvent.ActionType}{FileExtensions.GetDotExtension(FileExtensionType.XmlDataFile)}";
+                            string fileName = $"{lifecycleEvent.Article.ProductType}_{lifecycleEvent.Article.OrderNumber}_{lifecycleEvent.Article.SerialNumber}" + $"_{lifecycleEvent.ActionType}{FileExtensions.GetDotExtension(FileExtensionType.Xml)}";
                             // Characters that are invalid in a file name, and spaces, become
                             // underscores, so server values can be used as a file name.
                             fileName = DirectoryHelper.ReplaceInvalidChars(fileName, "_").Replace(" ", "_");

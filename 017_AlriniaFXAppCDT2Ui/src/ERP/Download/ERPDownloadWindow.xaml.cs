@@ -4,6 +4,8 @@ using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 
 namespace Alrinia.FX.App.CDT2.Ui.ERP.Download;
 

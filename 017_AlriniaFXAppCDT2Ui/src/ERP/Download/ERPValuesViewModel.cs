@@ -10,6 +10,7 @@ using Alrinia.FX.App.Common.DataService.Firmware;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Alrinia.FX.App.Common.Ui.Window.Base;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 {

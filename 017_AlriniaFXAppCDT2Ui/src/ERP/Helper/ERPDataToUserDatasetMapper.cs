@@ -7,7 +7,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definiti
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.ERP.Common.Logic.Model;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Services;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using System.Globalization;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;

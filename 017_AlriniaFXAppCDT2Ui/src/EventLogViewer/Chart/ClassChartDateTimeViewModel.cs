@@ -92,9 +92,9 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
 
         protected override List<UiEventBase> GetAnnotationEventItems()
         {
-            // Every class id above MainControllerInformation is drawn as a vertical marker, not as
+            // Every class id above Commands (33) is drawn as a vertical marker, not as
             // a trace.
-            return new List<UiEventBase>(EventLogItems.Where(x => x.EventClassId > (int)EventClassEnums.MainControllerInformation &&
+            return new List<UiEventBase>(EventLogItems.Where(x => x.EventClassId > (int)EventClasses.Commands &&
                                          x.TimeStampCorrected != DateTime.MinValue));
         }
 

@@ -410,7 +410,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                             var rs = new XyScatterRenderableSeriesViewModel() { PointMarker = new RhombusPointMarker() { Focusable = true }, XAxisId = XAxisId, YAxisId = codeIdChartItems.YAxisId, IsVisible = true, DataSeries = selectedDataSeries, StyleKey = "renderableSeriesSelectionStyle" };
                             codeIdChartItems.RenderableSeriesSelected = rs;
                         }
-                        AppendValueToSelectedDataSeries(codeIdChartItems.RenderableSeriesSelected, item, new EventPointMetadata(item, ClassChartType, SelectedEventTextId, isSelectedItem: true));
+                        AppendValueToSelectedDataSeries(codeIdChartItems.RenderableSeriesSelected, item, new EventPointMetadata(item, ClassChartType, SelectedEventTextId, isSelected: true));
                     }
                 }
 

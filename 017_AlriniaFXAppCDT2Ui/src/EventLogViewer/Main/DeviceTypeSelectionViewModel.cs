@@ -25,7 +25,7 @@ public class DeviceTypeSelectionViewModel : BaseWindowViewModel
     public DeviceTypeSelectionViewModel()
     {
         // Whether this is a release build decides which variants are offered.
-        DeviceTypes = ProductVariantsFactory.CreateRenlanixVariants(isReleaseVersion: ApplicationInfo.IsReleaseVersion);
+        DeviceTypes = ProductVariantsFactory.CreateRenlanixVariants(isOfficialVersion: ApplicationInfo.IsReleaseVersion);
 
         // Preselects the first variant; First throws if the factory returns an empty list.
         SelectedProductType = DeviceTypes.First().Value;

@@ -698,7 +698,7 @@ public class EventLogViewerViewModel : DeviceDocumentPanelViewModel
 
 	private void EventLogViewerMessageMarkerChanged(EventLogViewerMessageMarkerChanged msg)
 	{
-	    if (msg.MarkerState == global::Alrinia.FX.App.CDT2.Ui.EventLogViewer.Main.EventLogViewerMessageMarkerChanged.State.Opened)
+	    if (msg.MarkerState == global::Alrinia.FX.App.CDT2.Ui.EventLogViewer.Main.EventLogViewerMessageMarkerChanged.MarkerStates.Add)
 	    {
 		    ShowMarkerOverview = true;
 	    }
@@ -927,7 +927,7 @@ public class EventLogViewerViewModel : DeviceDocumentPanelViewModel
 	    fileName = string.Empty;
 
 	    // Ask where to save the Excel file
-	    if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "EventLogSaveExcel", FileExtensionType.Excel, null, true)))
+	    if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "EventLogSaveExcel", FileExtensionType.Xlsx, null, true)))
 	    {
 		    return false;
 	    }
@@ -1017,7 +1017,7 @@ public class EventLogViewerViewModel : DeviceDocumentPanelViewModel
 		    remainingFileName = $"{_eventLog.OrderNo}_{_eventLog.SerialNo}";
 	    }
 
-	    if (!SaveFileDialogEx.ShowDialog(ref remainingFileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "EventLogsaveAs", FileExtensionType.Report, null, true)))
+	    if (!SaveFileDialogEx.ShowDialog(ref remainingFileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "EventLogsaveAs", FileExtensionType.Cdp, null, true)))
 	    {
 		    return;
 	    }

@@ -23,6 +23,39 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Marker
 
 		public int Counter => this.Marker.Counter;
 
+		/// <summary>
+		/// A draggable vertical line at the marker's time on the given Y axis, kept in step with
+		/// the marker both ways. With showLabel set the line carries a label with the marker's
+		/// number; clicking or dragging the label acts on the line.
+		/// </summary>
+		public TimeMarkerVerticalLineAnnotation(TimeMarker marker, string yAxisId, bool showLabel)
+		{
+			this.Marker = marker;
+			this.YAxisId = yAxisId;
+			this.X1 = marker.X;
+			this.IsEditable = true;
+			this.IsSelected = marker.IsSelected;
+
+			if (showLabel)
+			{
+				this._label = new AnnotationLabel
+				{
+					Style = EventLogViewerViewModel.GetRessource(marker.IsSelected ? "MarkerSelectedLabelStyle" : "MarkerLabelStyle") as Style
+				};
+				this._label.SetBinding(AnnotationLabel.TextProperty, new System.Windows.Data.Binding(nameof(TimeMarker.Counter)) { Source = marker });
+				this._label.MouseDown += ForwardMouseButtonDown;
+				this._label.MouseUp += ForwardMouseButtonUp;
+				this._label.MouseMove += ForwardMouseMove;
+				this.AnnotationLabels.Add(this._label);
+			}
+
+			this.Selected += OnSelected;
+			this.Unselected += OnUnselected;
+			this.DragDelta += OnDragDelta;
+			this.DragEnded += OnDragEnded;
+			this.Marker.PropertyChanged += MarkerOnPropertyChanged;
+		}
+
 		private void OnUnselected(object sender, EventArgs eventArgs)
 		{
 			if (IgnoreSelectedEvents)

@@ -20,6 +20,8 @@ using DevExpress.Xpf.Core.Native;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Printing;
 using SciChart.Core.Extensions;
+using DevExpress.Xpf.Editors.Filtering;
+using DevExpress.XtraPrinting;
 
 namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Table
 {

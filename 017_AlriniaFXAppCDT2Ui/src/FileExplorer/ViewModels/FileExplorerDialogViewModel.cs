@@ -10,6 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
+using SoftwareTexts = Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Client.Modules.Utils.Common.Logic.Directories;
 using Alrinia.Client.Modules.Utils.Common.Logic.TreeView;
@@ -31,6 +32,7 @@ using Brushes = System.Windows.Media.Brushes;
 using MessageBoxImage = System.Windows.MessageBoxImage;
 using MessageBoxResult = System.Windows.MessageBoxResult;
 using Path = System.IO.Path;
+using DirectoryInfo = System.IO.DirectoryInfo;
 using Regex = System.Text.RegularExpressions.Regex;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels

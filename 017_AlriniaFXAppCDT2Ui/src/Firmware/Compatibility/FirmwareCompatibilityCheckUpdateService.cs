@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
@@ -60,7 +61,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility
                 if (renlanixService != null)
                 {
                     // Can't check running app against older device
-                    if (dataDefToCheck.ProductVariant.GetGeneration(firmwareVersion) != renlanixService.CurrentDeviceValues.IdentCode.GetGeneration())
+                    if (dataDefToCheck.ProductVariant.GetGeneration(firmwareVersion) != ((DeviceIdentType)renlanixService.CurrentDeviceValues.IdentCode).GetGeneration())
                     {
                         return true;
                     }

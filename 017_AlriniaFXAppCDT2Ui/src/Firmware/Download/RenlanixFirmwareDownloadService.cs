@@ -25,6 +25,8 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using DynamicData;
 using GalaSoft.MvvmLight;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using CryptoStreamManager.Symmetric;
 
 namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
 {
@@ -281,7 +283,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
                         return VerifyResult.FILE_CORRUPT;
                     }
 
-                    var version = await _releaseInfoASTService.GetVersionAsync(_productType, item.FirmwareVersionName, LanguageTypeHelper.GetLanguageType(LocalizationService.Instance.CurrentCulture));
+                    var version = await _releaseInfoASTService.GetVersionAsync(_productType, item.FirmwareVersionName, LanguageTypeHelper.GetLanguageType(LocalizationService.Instance.CurrentCulture), default);
 
                     // When the server cannot be reached, the local file is still treated as
                     // usable, since only the hash has been checked.

@@ -26,11 +26,12 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.General.Firmware;
 using Alrinia.Common.Service.Renlanix.Services.Device;
-using Alrinia.Common.Statistics.Enums;
-using Alrinia.Common.Statistics.Events;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Common.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
@@ -965,7 +966,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
 
             // The prompt defaults to No, so closing it without choosing Yes skips the device.
             if (areVersionsDifferent &&
-                MessageBoxEx.Show(View, SoftwareTexts.T_FirmwareManagerViewModel_CheckUpdateTigronSilQuestion, SoftwareTexts.AppWarning, MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No) != MessageBoxResult.Yes)
+                MessageBoxEx.Show(View, SoftwareTexts.T_FirmwareManagerViewModel_CheckUpdateTigronSilQuestion, SoftwareTexts.T_Warning, MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No) != MessageBoxResult.Yes)
             {
                 return false;
             }

@@ -35,6 +35,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Folder;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.FX.App.Common.DataService.Firmware;
@@ -574,7 +575,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                 string sourcePath = GetSourcePath();
                 string serialNumber;
                 string orderNumber;
-                renlanixDeviceInfoService.DefinitionService.GetSerialAndOrderNumber(out serialNumber, out orderNumber);
+                serialNumber = renlanixDeviceInfoService.DefinitionService.SerialNumber; orderNumber = renlanixDeviceInfoService.DefinitionService.OrderNumber;
 
                 // With the bootloader option, the main package goes into an "Update 2" subfolder
                 // of the chosen target. A second "Update 1" package is then written beside it from
@@ -591,7 +592,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                 var filesToWrite = srcAll.Where(x => !_selectedFirmwareVersionItem.FirmwareFilesFileInfos.Any(y => x.ToLower().Trim().EndsWith(y.FileNameRelativePath.ToLower()))).ToList();
                 filesToWrite.AddRange(srcAll.Where(x => _selectedFirmwareVersionItem.FirmwareFilesFileInfos.Any(y => y.IsSelected && x.ToLower().Trim().EndsWith(y.FileNameRelativePath.ToLower()))));
 
-                await firmwareSaveService.CreateContent(sourcePath, renlanixDeviceInfoService.DefinitionService, filesToWrite, ct: _cancellationTokenSource.Token);
+                await firmwareSaveService.CreateContent(sourcePath, renlanixDeviceInfoService.DefinitionService, filesToWrite, cancelToken: _cancellationTokenSource.Token);
 
                 if (BootupChecked && BootloaderFirmwareChecked)
                 {
@@ -618,7 +619,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                         // source is the "Update 2" output written just before, so this step must
                         // run after the first CreateContent.
                         firmwareSaveService = new RenlanixFirmwareSaveService(Path.Combine(TargetPath, "Update 1"), serialNumber, orderNumber, true, true, renlanixDeviceInfoService.ProductVariant.ProductType, true);
-                        await firmwareSaveService.CreateContent(targetPath, renlanixDeviceInfoService.DefinitionService, filesToDelete.ToList(), ct: _cancellationTokenSource.Token);
+                        await firmwareSaveService.CreateContent(targetPath, renlanixDeviceInfoService.DefinitionService, filesToDelete.ToList(), cancelToken: _cancellationTokenSource.Token);
                     }
                 }
 
@@ -694,7 +695,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
             string fileName = string.Empty;
 
             if (!OpenFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "FirmwareSaveOpenFile",
-                new List<FileExtensionType> { FileExtensionType.Aaadata }, new List<FileGroupExtensionType> { FileGroupExtensionType.Aaadata })))
+                new List<FileExtensionType> { FileExtensionType.Csf }, new List<FileGroupExtensionType> { FileGroupExtensionType.SnapshotFiles })))
                 return;
 
             // Only a snapshot containing a DEVICE_CONFIG file is accepted. Every failure path
@@ -825,7 +826,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                         bool ret = await SelectedPhysicalDevice.DeviceConfigVM.ReadAllPRMandPZDandCHN(
                             true,
                             true,
-                            ct: _cancellationTokenSource.Token);
+                            token: _cancellationTokenSource.Token);
 
                         // A cancelled or failed read yields null, which CloseOK treats as abort.
                         if (_cancellationTokenSource.IsCancellationRequested || !ret)
@@ -856,7 +857,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                     new FileDialogSettings(System.Environment.SpecialFolder.Personal,
                         "FirmwareSaveCheckComp",
                         FileExtensionType.Zip,
-                        FileGroupExtensionType.Renlanix)))
+                        FileGroupExtensionType.CDT_Files)))
                 return;
 
             IsBusy = true;

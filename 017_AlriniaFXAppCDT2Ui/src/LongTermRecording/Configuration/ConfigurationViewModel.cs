@@ -19,8 +19,10 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Folder;
+using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.FX.App.CDT2.Ui.Account.Services;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
@@ -162,7 +164,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
                 initialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!OpenFileDialogEx.ShowDialog(ref file, new FileDialogSettings(initialDirectory, "LTRImportConfig", new List<FileExtensionType> { FileExtensionType.LTR }, new List<FileGroupExtensionType> { FileGroupExtensionType.Configuration }, null, true)))
+            if (!OpenFileDialogEx.ShowDialog(ref file, new FileDialogSettings(initialDirectory, "LTRImportConfig", new List<FileExtensionType> { FileExtensionType.Ltr }, new List<FileGroupExtensionType> { FileGroupExtensionType.ConfigFiles }, null, true)))
             {
                 return;
             }
@@ -491,7 +493,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
             // data first, then channels, then parameters, each sorted by object id number, and the
             // available lists keep that order.
             foreach (var dataObject in _definitionService.DataObjectRepositoryRenlanix.GetAllRenlanix()
-                .Where(x => x.DataType.GetExtension().ProtocolSize <= 4)
+                .Where(x => ((Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType)x.DataType).GetExtension().ProtocolSize <= 4)
                 .OrderByDescending(x => x.DataObjectType == DataObjectType.ProcessData)
                 .ThenByDescending(x => x.DataObjectType == DataObjectType.Channel)
                 .ThenBy(x => x.ObjectIdNumber))

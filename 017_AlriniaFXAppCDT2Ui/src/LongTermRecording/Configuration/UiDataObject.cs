@@ -5,7 +5,9 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
+using DataType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.DataType;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using GalaSoft.MvvmLight;
 

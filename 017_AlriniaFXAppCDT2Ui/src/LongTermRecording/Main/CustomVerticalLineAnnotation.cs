@@ -5,6 +5,7 @@ using SciChart.Charting.Visuals.Annotations;
 using ComponentModel = System.ComponentModel;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using System.Windows;
+using System.Windows.Data;
 using System.Windows.Input;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
@@ -16,6 +17,47 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
     public class CustomVerticalLineAnnotation : VerticalLineAnnotation
     {
         private readonly AnnotationLabel _label;
+
+        /// <summary>
+        /// A draggable vertical line at the marker's time, kept in step with the marker both ways.
+        /// Its label shows the marker's number; clicking or dragging the label acts on the line.
+        /// </summary>
+        public CustomVerticalLineAnnotation(Marker marker)
+        {
+            Marker = marker;
+            X1 = marker.X;
+            IsEditable = true;
+            IsSelected = marker.IsSelected;
+
+            _label = new AnnotationLabel();
+            _label.SetBinding(AnnotationLabel.TextProperty, new System.Windows.Data.Binding(nameof(Marker.Counter)) { Source = marker });
+            _label.MouseDown += LabelOnMouseDown;
+            _label.MouseUp += LabelOnMouseUp;
+            _label.MouseMove += LabelOnMouseMove;
+            AnnotationLabels.Add(_label);
+
+            Selected += OnSelected;
+            Unselected += OnUnselected;
+            DragDelta += OnDragDelta;
+            DragEnded += OnDragEnded;
+            Marker.PropertyChanged += MarkerOnPropertyChanged;
+        }
+
+        /// <summary>
+        /// Detaches the line from its marker and label; the marker keeps no reference to it.
+        /// </summary>
+        public void Dispose()
+        {
+            Marker.PropertyChanged -= MarkerOnPropertyChanged;
+            Selected -= OnSelected;
+            Unselected -= OnUnselected;
+            DragDelta -= OnDragDelta;
+            DragEnded -= OnDragEnded;
+            _label.MouseDown -= LabelOnMouseDown;
+            _label.MouseUp -= LabelOnMouseUp;
+            _label.MouseMove -= LabelOnMouseMove;
+            BindingOperations.ClearBinding(_label, AnnotationLabel.TextProperty);
+        }
 
         /// <summary>
         /// The label handlers forward mouse events so that pressing or dragging on the label acts

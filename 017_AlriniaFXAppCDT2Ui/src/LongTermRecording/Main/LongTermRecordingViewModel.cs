@@ -12,6 +12,8 @@ using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import.Default;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Settings;
+using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Settings.Default;
+using Alrinia.FX.App.CDT2.Ui.LongTermRecording.ChartSelection;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
@@ -22,6 +24,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.Folder;
+using Alrinia.Client.Modules.Utils.FX.Logic.Email;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Theme;
@@ -45,6 +48,9 @@ using IDropTarget = GongSolutions.Wpf.DragDrop.IDropTarget;
 using System.Linq;
 using System.Windows.Input;
 using DevExpress.Xpf.Grid;
+using MarkerPositionDialog = Alrinia.FX.App.CDT2.Ui.EventLogViewer.Marker.TimeMarkerPositionDialog;
+using MarkerPositionDialogViewModel = Alrinia.FX.App.CDT2.Ui.EventLogViewer.Marker.TimeMarkerPositionDialogViewModel;
+using UiDataObject = Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration.UiDataObject;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
 {
@@ -177,7 +183,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
             if (!OpenFileDialogEx.ShowDialog(ref filePath,
-                new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.JamsLtrConfig }, illegalChars: null, overrideRecentFiles: true)))
+                new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.Ltrc }, illegalChars: null, overrideRecentFiles: true)))
             { return; }
 
             if (_settings.UserSettings.LongTermRecordingSaveRecentlySelectedDirectory)
@@ -251,7 +257,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.JamsLtrConfig }, illegalChars: null, overrideRecentFiles: true)))
+            if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.Ltrc }, illegalChars: null, overrideRecentFiles: true)))
             { return; }
 
             if (_settings.UserSettings.LongTermRecordingSaveRecentlySelectedDirectory)
@@ -469,7 +475,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.IsoCsv, FileExtensionType.IsoPdml }, illegalChars: null, overrideRecentFiles: true)))
+            if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.Csv, FileExtensionType.Pdml }, illegalChars: null, overrideRecentFiles: true)))
             { return; }
 
             if (_settings.UserSettings.LongTermRecordingSaveRecentlySelectedDirectory)
@@ -524,7 +530,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
         /// </summary>
         private async Task ExportAsPdml(string fileName, IReadOnlyCollection<SeriesWrapper> dataSeries)
         {
-            BusyMessage = SoftwareTexts.AppPleaseWait;
+            BusyMessage = SoftwareTexts.T_Global_PleaseWait_3505;
             LogFileService.PrintDefsFile(fileName.Replace(".pdml", ".defs"), dataSeries.Select(x => x.DataSeries.DataObject).ToList());
             Exception exception = null;
             await Task.Run(() =>
@@ -781,7 +787,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
             }
 
             if (!OpenFileDialogEx.ShowDialog(ref zipPath,
-                    new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.Zip, FileExtensionType.AllFiles }, illegalChars: null, overrideRecentFiles: true)))
+                    new FileDialogSettings(defaultDirectory, _fileOpenSaveKey, new List<FileExtensionType> { FileExtensionType.Zip, FileExtensionType.All }, illegalChars: null, overrideRecentFiles: true)))
             { return; }
 
             if (_settings.UserSettings.LongTermRecordingSaveRecentlySelectedDirectory)

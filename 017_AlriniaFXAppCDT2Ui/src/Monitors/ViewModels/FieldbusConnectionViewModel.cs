@@ -65,7 +65,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
       FieldbusException fieldbusException = null;
       try
       {
-        Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.Create(fbusType, ref fieldbus, ref fieldbusException);
+        Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.Create(fbusType, out fieldbus, out fieldbusException);
       }
       catch (Exception e)
       {

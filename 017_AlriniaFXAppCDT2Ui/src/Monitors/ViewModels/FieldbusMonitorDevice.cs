@@ -33,6 +33,7 @@ using Alrinia.FX.App.CDT2.Ui.Monitors.Common;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels;
 using DevExpress.Xpf.Docking;
 using GalaSoft.MvvmLight;
+using Logger = Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 {
@@ -360,7 +361,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     // report the same error every 200 ms.
                     if (imageItem.Register >= dataList.Length)
                     {
-                        JournalErr($"{SoftwareTexts.AppInvalidNumber} ({imageItem.Register}): {SoftwareTexts.T_Fieldbus_ImageGroup} (max. {dataList.Length - 1}): {imageItem.Register}");
+                        JournalErr($"{SoftwareTexts.T_Global_InvalidNumber_3504} ({imageItem.Register}): {SoftwareTexts.T_Fieldbus_ImageGroup} (max. {dataList.Length - 1}): {imageItem.Register}");
                         _cts.Cancel();
                         return false;
                     }
@@ -423,7 +424,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             // In demo mode the input and output lengths come from the mapping for 99/99 instead of
             // the configured item counts.
             if (IsDemo)
-                FbusDevice.DeviceDescription.GetConfigMapping(99, 99, ref input_total_len, ref output_total_len);
+                FbusDevice.DeviceDescription.GetConfigMapping(99, 99, out input_total_len, out output_total_len);
 
             // Items are rebuilt only when a count differs from the expected length; otherwise the
             // existing items and BitMapping are kept.

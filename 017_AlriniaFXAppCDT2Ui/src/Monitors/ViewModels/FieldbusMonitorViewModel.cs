@@ -47,6 +47,8 @@ using DevExpress.Xpf.Docking.Base;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Win32;
+using Assembly = System.Reflection.Assembly;
+using FieldbusFactory = Alrinia.Client.Modules.Fieldbus.Common.Logic.FieldbusFactory;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 {
@@ -129,7 +131,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             // Ziellanguage neu setzen
             Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.SetupLanguage(Alrinia.Client.Modules.Localization.Common.Logic.Service.LocalizationService.Instance.CurrentCulture.Name);
-            SelectedDevice?.SetLanguage();
+            SelectedDevice?.SetLanguage("");
         }
         #endregion
 

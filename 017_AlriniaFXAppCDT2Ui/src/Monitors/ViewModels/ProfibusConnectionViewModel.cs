@@ -130,7 +130,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         private void Init()
         {
             // Sets the setting texts and units to the current UI culture before they are read.
-            Fieldbus.SetupLanguage(LocalizationService.Instance.CurrentCulture.Name, null);
+            Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Fieldbus.SetupLanguage(LocalizationService.Instance.CurrentCulture.Name, null);
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     { "Space", "4" }
                 }
             };
-            // Labels are not in index order: "1.5" is index 3, matching StopBits.ST1_5 in
+            // Labels are not in index order: "1.5" is index 3, matching StopBits.OnePointFive in
             // GetStopBits.
             StopBitsSetting = new Setting<int>(null, true, "", "StopBitsSetting", "", "StopBits", 1)
             {
@@ -102,13 +102,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     { "1.5", "3" }
                 }
             };
-            Adapters = Alrinia.FX.App.Common.CS2.Core.Com.ComDriver.GetAvailabAdapters(false);
+            Adapters = Alrinia.FX.App.Common.CS2.Core.Com.ComDriver.GetAvailabAdapters(false).ToList();
             // Only the saved port name is restored; line settings always start at 115200, no
             // parity, one stop bit.
             _savedAdapterName = _cdt2Settings.UserSettings.SerialConnectionComPort;
             BaudrateSetting.Value = GetBaudRateIndex(BaudRate.BaudRate_115200);
-            ParitySetting.Value = (int)Parity.PARITY_NONE;
-            StopBitsSetting.Value = (int)StopBits.ST1;
+            ParitySetting.Value = (int)Parity.None;
+            StopBitsSetting.Value = (int)StopBits.One;
             // Must run after Adapters is filled, because it looks up the saved adapter in that
             // list.
             UpdatePropertiesBySetting();
@@ -169,27 +169,27 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             switch (SelectedParity)
             {
-                case 0: return Parity.PARITY_NONE;
-                case 1: return Parity.PARITY_ODD;
-                case 2: return Parity.PARITY_EVEN;
-                case 3: return Parity.PARITY_MARK;
-                case 4: return Parity.PARITY_SPACE;
+                case 0: return Parity.None;
+                case 1: return Parity.Odd;
+                case 2: return Parity.Even;
+                case 3: return Parity.Mark;
+                case 4: return Parity.Space;
             }
             // An out-of-range index gives even parity here, while the dialog itself starts at
             // none.
-            return Parity.PARITY_EVEN;
+            return Parity.Even;
         }
 
         public StopBits GetStopBits()
         {
             switch (SelectedStopBits)
             {
-                case 0: return StopBits.ST0;
-                case 1: return StopBits.ST1;
-                case 2: return StopBits.ST2;
-                case 3: return StopBits.ST1_5;
+                case 0: return StopBits.None;
+                case 1: return StopBits.One;
+                case 2: return StopBits.Two;
+                case 3: return StopBits.OnePointFive;
             }
-            return StopBits.ST1;
+            return StopBits.One;
         }
 
         /// <summary>

@@ -21,6 +21,9 @@ using DragEventArgs = System.Windows.DragEventArgs;
 using DataFormats = System.Windows.DataFormats;
 using WindowLayoutManager = Alrinia.FX.App.Common.Ui.Window.Layout.WindowLayoutManager;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
+using Alrinia.Client.Modules.ViewTemplates.Common.Logic;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Views
 {

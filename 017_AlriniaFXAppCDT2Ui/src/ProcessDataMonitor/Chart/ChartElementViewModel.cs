@@ -15,6 +15,9 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
+using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart.LabelProvider;
+using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart.SeriesOverview;
+using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart.ValueRange;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper;
 using GalaSoft.MvvmLight;
@@ -32,7 +35,6 @@ using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Charting.ViewportManagers;
 using SciChart.Core.Framework;
 using SciChart.Data.Model;
-using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
 {

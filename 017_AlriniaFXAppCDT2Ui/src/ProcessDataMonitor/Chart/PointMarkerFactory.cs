@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using SciChart.Charting.Model.DataSeries;
-using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
 {

@@ -10,11 +10,13 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Journal;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor;
 using Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main;
 using Device=Alrinia.FX.App.CDT2.Ui.Device;
+using PreciseDateTime = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper.PreciseDateTime;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Logger
 {

@@ -13,6 +13,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Timer = System.Timers.Timer;
+using PreciseDateTime = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper.PreciseDateTime;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
 {

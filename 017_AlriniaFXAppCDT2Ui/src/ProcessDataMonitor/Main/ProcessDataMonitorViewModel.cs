@@ -51,7 +51,11 @@ using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using PreciseDateTime = Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper.PreciseDateTime;
+using MarkerPositionDialog = Alrinia.FX.App.CDT2.Ui.EventLogViewer.Marker.TimeMarkerPositionDialog;
+using MarkerPositionDialogViewModel = Alrinia.FX.App.CDT2.Ui.EventLogViewer.Marker.TimeMarkerPositionDialogViewModel;
 
 namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
 {
@@ -429,7 +433,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!SaveFileDialogEx.ShowDialog(ref defaultFileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, FileExtensionType.pdml, saveRecentlySelectedDirectory: true)))
+            if (!SaveFileDialogEx.ShowDialog(ref defaultFileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, FileExtensionType.Pdml, saveRecentlySelectedDirectory: true)))
             {
                 return;
             }
@@ -514,7 +518,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!SaveFileDialogEx.ShowDialog(ref defaultFileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, FileExtensionType.csv, saveRecentlySelectedDirectory: true)))
+            if (!SaveFileDialogEx.ShowDialog(ref defaultFileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, FileExtensionType.Csv, saveRecentlySelectedDirectory: true)))
             {
                 return;
             }
@@ -548,7 +552,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!OpenFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, new List<FileExtensionType> { FileExtensionType.pdml, FileExtensionType.log }, saveRecentlySelectedDirectory: true)))
+            if (!OpenFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, new List<FileExtensionType> { FileExtensionType.Pdml, FileExtensionType.Log }, saveRecentlySelectedDirectory: true)))
             {
                 return;
             }
@@ -711,7 +715,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!SaveFileDialogEx.ShowDialog(ref defaultFileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, new List<FileExtensionType> { FileExtensionType.pdmc, FileExtensionType.ltr, FileExtensionType.bin }, saveRecentlySelectedDirectory: true)))
+            if (!SaveFileDialogEx.ShowDialog(ref defaultFileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, new List<FileExtensionType> { FileExtensionType.Pdmc, FileExtensionType.Ltr, FileExtensionType.Bin }, saveRecentlySelectedDirectory: true)))
             {
                 return;
             }
@@ -778,7 +782,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
                 defaultDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
-            if (!OpenFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, new List<FileExtensionType> { FileExtensionType.all }, new List<FileGroupExtensionType> { FileGroupExtensionType.PdmcFiles }, saveRecentlySelectedDirectory: true)))
+            if (!OpenFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(defaultDirectory, FILE_OPEN_SAVE_KEY, new List<FileExtensionType> { FileExtensionType.All }, new List<FileGroupExtensionType> { FileGroupExtensionType.ConfigFiles }, saveRecentlySelectedDirectory: true)))
             {
                 return;
             }

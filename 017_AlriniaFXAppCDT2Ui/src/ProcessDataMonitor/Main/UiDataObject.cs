@@ -86,7 +86,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
 			Name = DataObject.DisplayName;
 		}
 
-		public Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType DataObjectType => DataObject.DataObjectType;
+		public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObjectType => DataObject.DataObjectType;
 
 		public ushort DataObjectId => DataObjectHelper.GetDataObjectId(DataObject.ID);
 		public DataObjectRenlanix DataObject { get; private set; }

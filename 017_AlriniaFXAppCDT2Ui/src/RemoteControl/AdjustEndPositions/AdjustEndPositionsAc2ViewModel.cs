@@ -12,6 +12,7 @@ using Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Position;
+using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using ReactiveUI;
 using AlriniaMessageBox = Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox.MessageBoxEx;
 
@@ -56,11 +57,11 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
 
         private string PrmActuatorType => Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.UsrTableDesiredDrvModuleOutShaftType);
 
-        private string PrmFwVersionMwgModule => Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.EstFwVersDisp6);
+        private string PrmFwVersionMwgModule => Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_4959_FwVersionMwgModule);
 
         public ObservableCollection<StrokeCalculationEntry> ModelSpecificStrokeCalculationEntries { get; }
         private List<StrokeCalculationEntry> StrokeCalculationEntries { get; }
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> DeleteSelectedStrokeCalculationEntryCommand { get; }
+        public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> DeleteSelectedStrokeCalculationEntryCommand { get; }
 
         public AdjustEndPositionsAc2ViewModel(PhysicalDeviceViewModel physicalDeviceViewModel,
             PositionViewModel positionViewModel, DriveCommandViewModel driveCommandViewModel,
@@ -146,7 +147,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                     {
                         switch (mwgVersion)
                         {
-                            case null or Enums.MwgVersion.Unknown:
+                            case null or Enums.MwgVersion.NotAvailable:
                             // This guard is checked for every sensor version, so a missing size
                             // selection always clears the value, whatever the version.
                             case var _ when selectedStrokeCalcEntry == null:

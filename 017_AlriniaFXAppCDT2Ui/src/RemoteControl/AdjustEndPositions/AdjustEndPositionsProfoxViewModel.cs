@@ -17,6 +17,7 @@ using Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Position;
+using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using ReactiveUI;
 
@@ -41,13 +42,13 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
         private readonly BehaviorSubjectEx<ProfoxType?> _profoxTypeSubject = new(null);
         private readonly BehaviorSubjectEx<ProfoxClmType?> _clmTypeSubject = new(null);
 
-        private string PrmProfoxType => DataObjectHelper.GetIdentifier(ParameterId.PrmProductVariantPflKategorie);
-        private string PrmProfoxQuarterTurnActuatorType => DataObjectHelper.GetIdentifier(ParameterId.PrmProductVariantPflCqm);
-        private string PrmProfoxMultiTurnActuatorType => DataObjectHelper.GetIdentifier(ParameterId.PrmProductVariantPflCmm);
-        private string PrmProfoxLinearActuatorType => DataObjectHelper.GetIdentifier(ParameterId.PrmProductVariantPflClm);
-        private string PrmAbsolutePositionLimitActivationIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PrmPflLAbsolutPositionLimitaktivierung);
-        private string PrmAbsolutePositionLimitOpenIdentfier => DataObjectHelper.GetIdentifier(ParameterId.PrmPflLAbsolutPositionLimitOeffnen);
-        private string PrmAbsolutePositionLimitCloseIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PrmPflLAbsolutPositionLimitSchliessen);
+        private string PrmProfoxType => DataObjectHelper.GetIdentifier(ParameterId.PRM_5520_ProfoxType);
+        private string PrmProfoxQuarterTurnActuatorType => DataObjectHelper.GetIdentifier(ParameterId.PRM_5521_ProfoxQuarterTurnActuatorType);
+        private string PrmProfoxMultiTurnActuatorType => DataObjectHelper.GetIdentifier(ParameterId.PRM_5522_ProfoxMultiTurnActuatorType);
+        private string PrmProfoxLinearActuatorType => DataObjectHelper.GetIdentifier(ParameterId.PRM_5523_ProfoxLinearActuatorType);
+        private string PrmAbsolutePositionLimitActivationIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_6448_AbsolutePositionLimitActivation);
+        private string PrmAbsolutePositionLimitOpenIdentfier => DataObjectHelper.GetIdentifier(ParameterId.PRM_6449_AbsolutePositionLimitOpen);
+        private string PrmAbsolutePositionLimitCloseIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_6450_AbsolutePositionLimitClose);
 
         //data objects for linear profox, since set endposition is in discrete mode not stroke mode
         //those data objects are only read once and used to check the entered end positions against the limits

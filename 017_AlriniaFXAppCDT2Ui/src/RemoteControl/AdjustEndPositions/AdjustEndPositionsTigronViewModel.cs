@@ -4,7 +4,9 @@ using Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Position;
+using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using System;
+using ReactiveUI;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 using System.Reactive.Disposables.Fluent;
@@ -166,17 +168,17 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
 		public TigronMaxTurns? MaxTurns
 		{
 			get { return _maxTurnsSubject.GetSubject(nameof(MaxTurns)).Value; }
-			set { _maxTurnsSubject.GetSubject(nameof(MaxTurns)).OnNext(value); RaisePropertyChanged();
+			set { _maxTurnsSubject.GetSubject(nameof(MaxTurns)).OnNext(value); this.RaisePropertyChanged();
 			}
 		}
 		public TigronActuatorSize? ActuatorSize
 		{
 			get { return _actuatorSizeSubject.GetSubject(nameof(ActuatorSize)).Value; }
-			set { _actuatorSizeSubject.GetSubject(nameof(ActuatorSize)).OnNext(value); RaisePropertyChanged(); }
+			set { _actuatorSizeSubject.GetSubject(nameof(ActuatorSize)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 
-		private string PrmTigronActuatorSize => DataObjectHelper.GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.TigronMaxStrokeQInc);
-		private string PrmTigronMaxTurns => DataObjectHelper.GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.TigronMaxStrokeThetaInc);
+		private string PrmTigronActuatorSize => DataObjectHelper.GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_5614_TigronActuatorSize);
+		private string PrmTigronMaxTurns => DataObjectHelper.GetIdentifier(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.PRM_5615_TigronMaxTurns);
 		#endregion
 
 		private readonly Client.Modules.Utils.Common.Logic.Rx.BehaviorSubjectEx<TigronActuatorSize?> _actuatorSizeSubject = new Client.Modules.Utils.Common.Logic.Rx.BehaviorSubjectEx<TigronActuatorSize?>();

@@ -14,6 +14,7 @@ using Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Position;
+using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using ReactiveUI;
 using System;
 using System.Collections.Generic;
@@ -27,6 +28,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.Models;
 using DataObjectHelper = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper.DataObjectHelper;
 using ParameterId = Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
 {
@@ -998,17 +1000,17 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                 .Subscribe().DisposeWith(this.CompositeDisposable);
         }
 
-        public ReactiveCommand<Unit, Unit> ToggleSelectEndPositionOpenCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> ToggleSelectEndPositionOpenCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> ToggleSelectEndPositionCloseCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> ToggleSelectEndPositionCloseCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> ToggleSelectSetBothEndPositionsCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> ToggleSelectSetBothEndPositionsCommand { get; }
 
-        public ReactiveCommand<Unit, bool> SetEndPositionCommand { get; }
+        public ReactiveCommand<RxVoid, bool> SetEndPositionCommand { get; }
 
-        public ReactiveCommand<Unit, bool> SetEndPositionWithStrokeCommand { get; }
+        public ReactiveCommand<RxVoid, bool> SetEndPositionWithStrokeCommand { get; }
 
-        public ReactiveCommand<Unit, bool> SetEndPositionsRelativeToActualPositionCommand { get; }
+        public ReactiveCommand<RxVoid, bool> SetEndPositionsRelativeToActualPositionCommand { get; }
 
         public DataObjectRenlanix<DataObjectValueEnum> Prm606MwgVersionDataObject { get; }
 
@@ -2205,7 +2207,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
             // A null user level is treated as insufficient; level 4 is the minimum, as in the
             // command gates.
             if (this._physicalDeviceViewModel.DeviceAuthorizationService.CurrentDeviceUserLevel == null ||
-                this._physicalDeviceViewModel.DeviceAuthorizationService.CurrentDeviceUserLevel < 4)
+                this._physicalDeviceViewModel.DeviceAuthorizationService.CurrentDeviceUserLevel.Value < 4)
             {
                 MessageBoxEx.ShowError(this.View, SoftwareTexts.T_InsufficientUserLevel);
                 return false;

@@ -14,15 +14,17 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
+using Alrinia.FX.App.CDT2.Ui.RemoteControl.TakeControl;
 using ReactiveUI;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using RxVoid = ReactiveUI.Primitives.RxVoid;
 
 namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand
 {
@@ -211,7 +213,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand
         /// </summary>
         private async Task DriveSlowImpl(ushort procDataIdentifier, DriveDirection driveDirection)
         {
-            if (driveDirection == DriveDirection.Unknown)
+            if (driveDirection == DriveDirection.Undefined)
             {
                 throw new InvalidOperationException($"invalid drive direction '{driveDirection}'");
             }
@@ -562,9 +564,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand
         private string PzdIsDrivingIdentifier => ProcDataId.PzdIsDriving.GetIdentifier();
         private string PzdIsDrivingOpenIdentifier => ProcDataId.PzdIsDrivingOpen.GetIdentifier();
         private string PzdIsDrivingCloseIdentifier => ProcDataId.PzdIsDrivingClose.GetIdentifier();
-        private string PrmSelfHoldingBehaviorIdentifier => ParameterId.PrmSelfHoldingBehavior.GetIdentifier();
-        private string PzdEndPositionOpenReachedIdentifier => ProcDataId.PzdEndPositionOpenReached.GetIdentifier();
-        private string PzdEndPositionCloseReachedIdentifier => ProcDataId.PzdEndPositionCloseReached.GetIdentifier();
+        private string PrmSelfHoldingBehaviorIdentifier => ParameterId.PRM_12_SelfHoldingBehavior.GetIdentifier();
+        private string PzdEndPositionOpenReachedIdentifier => ProcDataId.PZD_258_EndPositionOpenReached.GetIdentifier();
+        private string PzdEndPositionCloseReachedIdentifier => ProcDataId.PZD_259_EndPositionCloseReached.GetIdentifier();
         private string PzdRotationalSpeedOpenIdentifier => ProcDataId.PzdRotationalSpeedOpen.GetIdentifier();
         private string PzdRotationalSpeedCloseIdentifier => ProcDataId.PzdRotationalSpeedClose.GetIdentifier();
         private string PzdSpeedSpecificationEndPositionIdentifier => ProcDataId.PzdSpeedSpecificationEndPosition.GetIdentifier();
@@ -884,15 +886,15 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.DriveCommand
             }
         }
 
-        public ReactiveCommand<Unit, Unit> DriveOpenCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DriveOpenCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> DriveOpenSlowCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DriveOpenSlowCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> DriveCloseCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DriveCloseCommand { get; }
 
-        public ReactiveCommand<Unit, Unit> DriveCloseSlowCommand { get; }
+        public ReactiveCommand<RxVoid, RxVoid> DriveCloseSlowCommand { get; }
 
-        public ReactiveCommand<Unit, bool> StopCommand { get; }
+        public ReactiveCommand<RxVoid, bool> StopCommand { get; }
 
         /// <summary>
         /// Own dataObject necessary because its state is needed in xaml UI, but the other dataObject triggers update on each RemotecontrolViewModel instance update

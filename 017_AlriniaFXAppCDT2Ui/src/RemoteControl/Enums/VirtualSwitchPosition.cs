@@ -8,6 +8,12 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums
         Undefined,
         Local,
         Off,
-        Remote
+        Remote,
+
+        /// <summary>
+        /// The position that takes process control away from the remote control system so the
+        /// device is operated locally: the same value as Local.
+        /// </summary>
+        ProcessControlDisabledLocally = Local
     }
 }

@@ -32,7 +32,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper
         }
     }
 
-    public class DataObjectRawValueParser
+    public static class DataObjectRawValueParser
     {
         public static bool? ConvertUshortStringToNullableBool(string responseValue)
         {
@@ -66,7 +66,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper
             return result;
         }
 
-        public static uint? ConvertUintStringToNullableUint(string responseValue)
+        public static uint? ConvertUintStringToNullableUint(this string responseValue)
         {
             if (!uint.TryParse(responseValue, out var result))
             {

@@ -19,29 +19,29 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.IntermediatePositions
 
         public ObservableCollection<IntermediatePosition> IntermediatePositions { get; }
 
-        private string PrmIntermediatePosition1StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV20_InterPos_01_GS_Mod);
-        private string PrmIntermediatePosition1Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV20_InterPos_01_Val);
+        private string PrmIntermediatePosition1StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_28_IntermediatePosition1State);
+        private string PrmIntermediatePosition1Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_20_IntermediatePosition1);
 
-        private string PrmIntermediatePosition2StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV41_InterPos_02_GS_Mod);
-        private string PrmIntermediatePosition2Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV41_InterPos_02);
+        private string PrmIntermediatePosition2StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_468_IntermediatePosition2State);
+        private string PrmIntermediatePosition2Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_466_IntermediatePosition2);
 
-        private string PrmIntermediatePosition3StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_03_GS_Mod);
-        private string PrmIntermediatePosition3Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_03);
+        private string PrmIntermediatePosition3StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_472_IntermediatePosition3State);
+        private string PrmIntermediatePosition3Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_470_IntermediatePosition3);
 
-        private string PrmIntermediatePosition4StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV42_InterPos_04_GS_Mod);
-        private string PrmIntermediatePosition4Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV42_InterPos_04);
+        private string PrmIntermediatePosition4StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_476_IntermediatePosition4State);
+        private string PrmIntermediatePosition4Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_474_IntermediatePosition4);
 
-        private string PrmIntermediatePosition5StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_05_GS_Mod);
-        private string PrmIntermediatePosition5Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_05);
+        private string PrmIntermediatePosition5StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_480_IntermediatePosition5State);
+        private string PrmIntermediatePosition5Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_478_IntermediatePosition5);
 
-        private string PrmIntermediatePosition6StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV42_InterPos_06_GS_Mod);
-        private string PrmIntermediatePosition6Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV42_InterPos_06);
+        private string PrmIntermediatePosition6StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_484_IntermediatePosition6State);
+        private string PrmIntermediatePosition6Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_482_IntermediatePosition6);
 
-        private string PrmIntermediatePosition7StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_07_GS_Mod);
-        private string PrmIntermediatePosition7Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_07);
+        private string PrmIntermediatePosition7StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_488_IntermediatePosition7State);
+        private string PrmIntermediatePosition7Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_486_IntermediatePosition7);
 
-        private string PrmIntermediatePosition8StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_08_GS_Mod);
-        private string PrmIntermediatePosition8Identifier => DataObjectHelper.GetIdentifier(ParameterId.PMV40_InterPos_08);
+        private string PrmIntermediatePosition8StateIdentifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_492_IntermediatePosition8State);
+        private string PrmIntermediatePosition8Identifier => DataObjectHelper.GetIdentifier(ParameterId.PRM_490_IntermediatePosition8);
 
         public IntermediatePositionsViewModel(PhysicalDeviceViewModel physicalDeviceViewModel)
             : base(physicalDeviceViewModel)

@@ -10,8 +10,9 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
@@ -40,33 +41,33 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
         
         public ObservableCollection<ILedViewModel> Leds { get; }
 
-        private string PrmHardwareVariantDependentLedColorConfiguration => DataObjectHelper.GetIdentifier(ParameterId.CustomerLedColorConfiguration);
+        private string PrmHardwareVariantDependentLedColorConfiguration => DataObjectHelper.GetIdentifier(ParameterId.PRM_2267_LedColorConfiguration);
 
         // P56
-        private string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLed1);
-        private string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLed2);
-        private string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLed3);
-        private string PrmIndicatorLed4 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLed4);
-        private string PrmIndicatorLed5 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLed5);
+        private string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_160_IndicatorLed1);
+        private string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_557_IndicatorLed2);
+        private string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_561_IndicatorLed3);
+        private string PrmIndicatorLed4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_565_IndicatorLed4);
+        private string PrmIndicatorLed5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_569_IndicatorLed5);
 
-        private string PrmP56IndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor1);
-        private string PrmP56IndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor2);
-        private string PrmP56IndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor3);
-        private string PrmP56IndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor4);
-        private string PrmP56IndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor5);
+        private string PrmP56IndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
+        private string PrmP56IndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4137_IndicatorLedColor2);
+        private string PrmP56IndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4138_IndicatorLedColor3);
+        private string PrmP56IndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4139_IndicatorLedColor4);
+        private string PrmP56IndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4140_IndicatorLedColor5);
 
         // P173
         //Standard
-        private string PrmP173IndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.StandardIndicatorLedColor5);
-        private string PrmP173IndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.StandardIndicatorLedColor4);
-        private string PrmP173IndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor3);
-        private string PrmP173IndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.StandardIndicatorLedColor2);
-        private string PrmP173IndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.IndicatorLedColor1);
+        private string PrmP173IndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
+        private string PrmP173IndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5392_IndicatorLedColor2_RGB);
+        private string PrmP173IndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4138_IndicatorLedColor3);
+        private string PrmP173IndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5390_IndicatorLedColor4_RGB);
+        private string PrmP173IndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
         //DortaNix
-        private string PrmP173DortaNixIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.DortaNixIndicatorLedColor2);
-        private string PrmP173DortaNixIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.DortaNixIndicatorLedColor3);
-        private string PrmP173DortaNixIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.DortaNixIndicatorLedColor4);
-        private string PrmP173DortaNixIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.DortaNixIndicatorLedColor5);
+        private string PrmP173DortaNixIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5795_IndicatorLedColor2_RYB);
+        private string PrmP173DortaNixIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5796_IndicatorLedColor3_DuoLed);
+        private string PrmP173DortaNixIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5797_IndicatorLedColor4_RYB);
+        private string PrmP173DortaNixIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5798_IndicatorLedColor5_DuoLed);
 
         // P70 / P215
         private string IndicatorP70P215Led1 => DataObjectHelper.GetIdentifier(ProcDataId.NextStateOpeningIndication);
@@ -117,7 +118,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                 {
                     // Monitoring is switched off per object number as Proc data, which matches how
                     // the indicators are registered.
-                    await RenlanixService.WriteMonitoringAsync(led.Indicator.ObjectIdNumber, DataObjectType.Proc, false); // important to deregister the monitoring properly
+                    await RenlanixService.WriteMonitoringAsync(led.Indicator.ObjectIdNumber, DataObjectType.ProcData, false); // important to deregister the monitoring properly
                 }
             }
         }
@@ -233,10 +234,10 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                     ProductType.P173 => new Dictionary<string, Action<string>>
                     {
                         { PrmP173IndicatorLedColor1, o => UpdateLedColor(o, 0) },
-                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Standard ? PrmP173IndicatorLedColor2 : PrmP173DortaNixIndicatorLedColor2, o => UpdateLedColor(o, 1) },
-                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Standard ? PrmP173IndicatorLedColor3 : PrmP173DortaNixIndicatorLedColor3, o => UpdateLedColor(o, 2) },
-                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Standard ? PrmP173IndicatorLedColor4 : PrmP173DortaNixIndicatorLedColor4, o => UpdateLedColor(o, 3) },
-                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Standard ? PrmP173IndicatorLedColor5 : PrmP173DortaNixIndicatorLedColor5, o => UpdateLedColor(o, 4) },
+                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Default ? PrmP173IndicatorLedColor2 : PrmP173DortaNixIndicatorLedColor2, o => UpdateLedColor(o, 1) },
+                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Default ? PrmP173IndicatorLedColor3 : PrmP173DortaNixIndicatorLedColor3, o => UpdateLedColor(o, 2) },
+                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Default ? PrmP173IndicatorLedColor4 : PrmP173DortaNixIndicatorLedColor4, o => UpdateLedColor(o, 3) },
+                        { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Default ? PrmP173IndicatorLedColor5 : PrmP173DortaNixIndicatorLedColor5, o => UpdateLedColor(o, 4) },
                         { PrmIndicatorLed5, o => UpdateLedIndicatorProcData(o, 0) },
                         { PrmIndicatorLed4, o => UpdateLedIndicatorProcData(o, 1) },
                         { PrmIndicatorLed3, o => UpdateLedIndicatorProcData(o, 2) },

@@ -160,13 +160,13 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                         // 900 and actual 1000, that is 900 + 4096 - 1000 = 3996.
                                         if (actual.Value > open.Value)
                                         {
-                                            uint incrementStrokeIfActualIsClose = actual.Value - close.Value;
-                                            uint incrementStrokeIfActualIsOpen = open.Value +
+                                            uint incrementsStrokeIfActualIsClose = actual.Value - close.Value;
+                                            uint incrementsStrokeIfActualIsOpen = open.Value +
                                                                                  Inputs.MwgResolutionIncrements.Value -
                                                                                  actual.Value;
 
-                                            SetActualIncrementsStrokes(incrementStrokeIfActualIsClose,
-                                                incrementStrokeIfActualIsOpen);
+                                            SetActualIncrementsStrokes(incrementsStrokeIfActualIsClose,
+                                                incrementsStrokeIfActualIsOpen);
                                         }
                                         else if (actual.Value < close.Value)
                                         {
@@ -450,12 +450,12 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                         }
                                         else if (actual.Value > close.Value)
                                         {
-                                            uint incrementStrokeIfActualIsClose = Inputs.MwgResolutionIncrements.Value -
+                                            uint incrementsStrokeIfActualIsClose = Inputs.MwgResolutionIncrements.Value -
                                                                                   actual.Value + close.Value;
-                                            uint incrementStrokeIfActualIsOpen = actual.Value - open.Value;
+                                            uint incrementsStrokeIfActualIsOpen = actual.Value - open.Value;
 
-                                            SetActualIncrementsStrokes(incrementStrokeIfActualIsClose,
-                                                incrementStrokeIfActualIsOpen);
+                                            SetActualIncrementsStrokes(incrementsStrokeIfActualIsClose,
+                                                incrementsStrokeIfActualIsOpen);
                                         }
 
                                         #endregion

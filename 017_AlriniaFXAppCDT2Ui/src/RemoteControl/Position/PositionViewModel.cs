@@ -8,6 +8,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Helper;
@@ -32,23 +33,23 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
         private const uint MaxStrokeProfox = 16384249;
         private const uint MaxStrokeTigronAc2 = 64000;
 
-        private string PzdPosition { get { return DataObjectHelper.GetIdentifier(ProcDataId.PositionFeedback); } }
-        private string PzdPositionCalmed { get { return DataObjectHelper.GetIdentifier(ProcDataId.PositionFeedbackCalmed); } }
-        private string PrmEndPositionModeOpen { get { return DataObjectHelper.GetIdentifier(ParameterId.EndPostionModeOpen); } }
-        private string PrmEndPositionModeClose { get { return DataObjectHelper.GetIdentifier(ParameterId.EndPositionModeClose); } }
-        private string PrmRotation { get { return DataObjectHelper.GetIdentifier(ParameterId.Rotation); } }
-        private string PrmMwgPositionOpen { get { return DataObjectHelper.GetIdentifier(ParameterId.MwgPositionOpen); } }
-        private string PrmMwgPositionClose { get { return DataObjectHelper.GetIdentifier(ParameterId.MwgPositionClose); } }
-        private string PzdMwgAbsolutePosition { get { return DataObjectHelper.GetIdentifier(ProcDataId.MwgAbsolutePosition); } }
+        private string PzdPosition { get { return DataObjectHelper.GetIdentifier(ProcDataId.PZD_2_Position); } }
+        private string PzdPositionCalmed { get { return DataObjectHelper.GetIdentifier(ProcDataId.PZD_709_PositionCalmed); } }
+        private string PrmEndPositionModeOpen { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_9_EndPositionOpenMode); } }
+        private string PrmEndPositionModeClose { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_578_EndPositionCloseMode); } }
+        private string PrmRotation { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_79_Rotation); } }
+        private string PrmMwgPositionOpen { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_1559_MwgPositionOpen); } }
+        private string PrmMwgPositionClose { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_1560_MwgPositionClose); } }
+        private string PzdMwgAbsolutePosition { get { return DataObjectHelper.GetIdentifier(ProcDataId.PZD_410_MwgAbsolutePosition); } }
         private string PzdCalculatedStroke { get { return DataObjectHelper.GetIdentifier(ProcDataId.CalculatedStroke); } }
 
-        private string PrmMaxStrokeAc2Tigron { get { return DataObjectHelper.GetIdentifier(ParameterId.StrokeOpen); } }
+        private string PrmMaxStrokeAc2Tigron { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_2859_MaxStrokeU16); } }
         
-		private string PrmMwgPositionOpen32Bit { get { return DataObjectHelper.GetIdentifier(ParameterId.MwgPositionOpen32Bit); } }
-        private string PrmMwgPositionClose32Bit { get { return DataObjectHelper.GetIdentifier(ParameterId.MwgPositionClose32Bit); } }
-        private string PzdMwgAbsolutePosition32Bit { get { return DataObjectHelper.GetIdentifier(ProcDataId.MwgAbsolutePosition32Bit); } }
+		private string PrmMwgPositionOpen32Bit { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_5538_MwgPositionOpen_Pfx); } }
+        private string PrmMwgPositionClose32Bit { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_5539_MwgPositionClose_Pfx); } }
+        private string PzdMwgAbsolutePosition32Bit { get { return DataObjectHelper.GetIdentifier(ProcDataId.PZD_1954_MwgAbsolutePosition_32Bit); } }
         private string PzdCalculatedStroke32Bit { get { return DataObjectHelper.GetIdentifier(ProcDataId.CalculatedStroke32Bit); } }
-        private string PrmMaxStrokeProfox { get { return DataObjectHelper.GetIdentifier(ParameterId.MaxUnitofMeasureLimitOpen); } }
+        private string PrmMaxStrokeProfox { get { return DataObjectHelper.GetIdentifier(ParameterId.PRM_6256_MaxStrokeU32); } }
 		
         private string PrmPositionEncoderSelection { get { return DataObjectHelper.GetIdentifier(ParameterId.PositionEncoderSelection); } }
 
@@ -171,7 +172,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
 						 // Looked up with the same identifier as PrmMaxStrokeProfox, so the
 						 // presence check matches the value subscribed below.
 						 var dataObject = _physicalDeviceViewModel.RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix
-                                          .GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ParameterId.MaxUnitofMeasureLimitOpen));
+                                          .GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6256_MaxStrokeU32));
 						 // The parameter for maxStroke is only added when the device provides it.
 						 
                         if (dataObject != null)

@@ -47,11 +47,11 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.RotationalSpeed
 
         private string PzdSarvNumberOfRevolutions => DataObjectHelper.GetIdentifier(ProcDataId.PzdSarvNumberOfRevolutions);
 
-        private string PrmSarvNominalSpeed => DataObjectHelper.GetIdentifier(ParameterId.PrmSarvNominalSpeed);
+        private string PrmSarvNominalSpeed => DataObjectHelper.GetIdentifier(ParameterId.PRM_5114_NominalSpeed);
 
-        private string PrmSarvNumberOfRevolutionsRangeMin => DataObjectHelper.GetIdentifier(ParameterId.PrmSarvNumberOfRevolutionsRangeMin);
+        private string PrmSarvNumberOfRevolutionsRangeMin => DataObjectHelper.GetIdentifier(ParameterId.PRM_5111_SarvNumberOfRevolutionsMin);
 
-        private string PrmSarvNumberOfRevolutionsRangeMax => DataObjectHelper.GetIdentifier(ParameterId.PrmSarvNumberOfRevolutionsRangeMax);
+        private string PrmSarvNumberOfRevolutionsRangeMax => DataObjectHelper.GetIdentifier(ParameterId.PRM_5112_SarvNumberOfRevolutionsMax);
 
         private void UpdateNominalSpeed(string responseValue)
         {

@@ -10,7 +10,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
-using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.RemoteControl.Enums;
@@ -21,35 +21,35 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
 {
     public class TorqueViewModel : RemoteControlBaseViewModel
     {
-        private static string PrmTorqueLimitNmOpen => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_OPEN);
-        private static string PrmTorqueLimitNmClose => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_CLOSE);
-        private static string PrmTorqueLimitNmOpenMax => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_OPEN_MAX);
-        private static string PrmTorqueLimitNmCloseMax => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_CLOSE_MAX);
-        private static string PrmTorqueLimitNmOpenProfox => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_OPEN_PROFOX);
-        private static string PrmTorqueLimitNmCloseProfox => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_CLOSE_PROFOX);
-        private static string PrmTorqueLimitNmOpenMaxProfox => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_OPEN_MAX_PROFOX);
-        private static string PrmTorqueLimitNmCloseMaxProfox => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_LIMIT_NM_CLOSE_MAX_PROFOX);
+        private static string PrmTorqueLimitNmOpen => DataObjectHelper.GetIdentifier(ParameterId.PRM_2036_TrippingTorqueLimitNmOpen);
+        private static string PrmTorqueLimitNmClose => DataObjectHelper.GetIdentifier(ParameterId.PRM_2041_TrippingTorqueLimitNmClose);
+        private static string PrmTorqueLimitNmOpenMax => DataObjectHelper.GetIdentifier(ParameterId.PRM_2179_TrippingTorqueOpenMax);
+        private static string PrmTorqueLimitNmCloseMax => DataObjectHelper.GetIdentifier(ParameterId.PRM_2181_TrippingTorqueCloseMax);
+        private static string PrmTorqueLimitNmOpenProfox => DataObjectHelper.GetIdentifier(ParameterId.PRM_5767_TrippingTorqueOpenPrecise);
+        private static string PrmTorqueLimitNmCloseProfox => DataObjectHelper.GetIdentifier(ParameterId.PRM_5768_TrippingTorqueClosePrecise);
+        private static string PrmTorqueLimitNmOpenMaxProfox => DataObjectHelper.GetIdentifier(ParameterId.PRM_5770_TrippingTorqueOpenMaxPrecise);
+        private static string PrmTorqueLimitNmCloseMaxProfox => DataObjectHelper.GetIdentifier(ParameterId.PRM_5772_TrippingTorqueCloseMaxPrecise);
         private static string PzdTorquePercentOpenCalmed => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_PERCENT_OPEN_CALMED);
         private static string PzdTorquePercentCloseCalmed => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_PERCENT_CLOSE_CALMED);
-        private static string PzdTorqueNmOpenCalmed => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_NM_OPEN_CALMED);
-        private static string PzdTorqueNmCloseCalmed => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_NM_CLOSE_CALMED);
+        private static string PzdTorqueNmOpenCalmed => DataObjectHelper.GetIdentifier(ProcDataId.PZD_1543_TorqueNmOpenCalmed);
+        private static string PzdTorqueNmCloseCalmed => DataObjectHelper.GetIdentifier(ProcDataId.PZD_1544_TorqueNmCloseCalmed);
         private static string PzdTorqueLbsOpenCalmed => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_LBS_OPEN_CALMED);
         private static string PzdTorqueLbsCloseCalmed => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_LBS_CLOSE_CALMED);
-        private static string PzdTorqueNmOpenCalmedProfox => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_NM_OPEN_CALMED_PROFOX);
-        private static string PzdTorqueNmCloseCalmedProfox => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_NM_CLOSE_CALMED_PROFOX);
+        private static string PzdTorqueNmOpenCalmedProfox => DataObjectHelper.GetIdentifier(ProcDataId.PZD_2077_TorqueNmOpenCalmedNewScale);
+        private static string PzdTorqueNmCloseCalmedProfox => DataObjectHelper.GetIdentifier(ProcDataId.PZD_2078_TorqueNmCloseCalmedNewScale);
         private static string PzdTorqueLbsOpenCalmedProfox => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_LBS_OPEN_CALMED_PROFOX);
         private static string PzdTorqueLbsCloseCalmedProfox => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_LBS_CLOSE_CALMED_PROFOX);
 
         private static string PzdTorquePercentOpen => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_PERCENT_OPEN);
         private static string PzdTorquePercentClose => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_PERCENT_CLOSE);
-        private static string PzdTorqueNmOpen => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_NM_OPEN);
-        private static string PzdTorqueNmClose => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_NM_CLOSE);
+        private static string PzdTorqueNmOpen => DataObjectHelper.GetIdentifier(ProcDataId.PZD_146_TorqueNmOpen);
+        private static string PzdTorqueNmClose => DataObjectHelper.GetIdentifier(ProcDataId.PZD_3_TorqueNmClose);
         private static string PzdTorqueLbsOpen => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_LBS_OPEN);
         private static string PzdTorqueLbsClose => DataObjectHelper.GetIdentifier(ProcDataId.TORQUE_LBS_CLOSE);
-        private static string PzdLastDriveDirectionOpen => DataObjectHelper.GetIdentifier(ProcDataId.LAST_DRIVE_DIRECTION_OPEN);
-        private static string PzdLastDriveDirectionClose => DataObjectHelper.GetIdentifier(ProcDataId.LAST_DRIVE_DIRECTION_CLOSE);
+        private static string PzdLastDriveDirectionOpen => DataObjectHelper.GetIdentifier(ProcDataId.PZD_660_LastDriveDirectionOpen);
+        private static string PzdLastDriveDirectionClose => DataObjectHelper.GetIdentifier(ProcDataId.PZD_661_LastDriveDirectionClose);
 
-        private static string PrmSelectedTorqueUnit => DataObjectHelper.GetIdentifier(ParameterId.TORQUE_UNIT_SELECT);
+        private static string PrmSelectedTorqueUnit => DataObjectHelper.GetIdentifier(ParameterId.PRM_2182_TorqueUnit);
         /// <summary>
         /// The stream starts as Undefined so the combined stream can emit before any direction flag
         /// has been read.

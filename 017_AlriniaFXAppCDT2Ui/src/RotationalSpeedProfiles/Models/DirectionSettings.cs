@@ -12,6 +12,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using MoreLinq;
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 
 namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Models;
@@ -44,7 +45,7 @@ public class DirectionSettings : DisposableReactiveObject
                 return;
             }
 
-            RaiseAndSetIfChanged(ref _isValid, value);
+            this.RaiseAndSetIfChanged(ref _isValid, value);
             IsValidChanged?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -92,8 +92,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Models
         {
             _dataDefinitionServiceRenlanix = dataDefinitionServiceRenlanix;
 
-            SettingsCloseToOpen = new DirectionSettings(dataDefinitionServiceRenlanix, MotorDirection.Closing);
-            SettingsOpenToClose = new DirectionSettings(dataDefinitionServiceRenlanix, MotorDirection.Opening);
+            SettingsCloseToOpen = new DirectionSettings(dataDefinitionServiceRenlanix, MotorDirection.Close);
+            SettingsOpenToClose = new DirectionSettings(dataDefinitionServiceRenlanix, MotorDirection.Open);
 
             Init();
         }

@@ -12,6 +12,7 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Media;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
@@ -77,6 +78,49 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
         public bool CanTakeControl { get; set; }
 
         public bool IsConnectedToDevice => _renlanixService != null;
+
+        /// <summary>
+        /// Takes the device service and data definition from the profiles service. The device data
+        /// objects (position, speed, switch, service mode, end positions, motor runs) are looked
+        /// up in its data definition; their value changes are followed only while a device is
+        /// connected, and so is the connection state.
+        /// </summary>
+        protected DirectionViewModelBase(RotationalSpeedProfilesService rotationalSpeedProfilesServiceService, Window view)
+        {
+            _rotationalSpeedProfilesServiceService = rotationalSpeedProfilesServiceService;
+            _renlanixService = rotationalSpeedProfilesServiceService.RenlanixService;
+            _view = view;
+
+            RenderableSeriesChart = new ObservableCollection<IRenderableSeriesViewModel>();
+            AnnotationsChart = new AnnotationCollection();
+            DataSeries = new XyDataSeries<double, double>();
+            DataSeriesDeviceValues = new XyDataSeries<double, double>();
+            _operatingTimeStopwatch = new Stopwatch();
+
+            var repository = rotationalSpeedProfilesServiceService.DataDefinitionServiceRenlanix?.DataObjectRepositoryRenlanix;
+            PositionPzd = repository?.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ProcDataId.PZD_2_Position));
+            RotationalSpeedPzd = repository?.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ProcDataId.PzdSarvNumberOfRevolutions));
+            ServiceModeDo = repository?.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ParameterId.PRM_2175_AllowedSwitchPositionsForServiceOperationMode));
+            SwitchPositionDo = repository?.GetRenlanix<DataObjectValueEnum>(DataObjectHelper.GetIdentifier(ProcDataId.PZD_112_ControlSwitchPosition));
+            EndPositionOpen = repository?.GetRenlanix<DataObjectValueBool>(DataObjectHelper.GetIdentifier(ProcDataId.PZD_258_EndPositionOpenReached));
+            EndPositionClose = repository?.GetRenlanix<DataObjectValueBool>(DataObjectHelper.GetIdentifier(ProcDataId.PZD_259_EndPositionCloseReached));
+            MotorRunsOpen = repository?.GetRenlanix<DataObjectValueBool>(DataObjectHelper.GetIdentifier(ProcDataId.OutputMotorRunsCW));
+            MotorRunsClose = repository?.GetRenlanix<DataObjectValueBool>(DataObjectHelper.GetIdentifier(ProcDataId.OutputMotorRunsCCW));
+
+            if (IsConnectedToDevice)
+            {
+                PositionPzd?.Value.ValueObs.GetSubject().Subscribe(OnPositionPzdValueChanged).DisposeWith(CompositeDisposable);
+                RotationalSpeedPzd?.Value.ValueObs.GetSubject().Subscribe(OnRotationalSpeedPzdValueChanged).DisposeWith(CompositeDisposable);
+                ServiceModeDo?.Value.ValueObs.GetSubject().Subscribe(OnServiceModeValueChanged).DisposeWith(CompositeDisposable);
+                SwitchPositionDo?.Value.ValueObs.GetSubject().Subscribe(OnSwitchPositionValueChanged).DisposeWith(CompositeDisposable);
+                EndPositionOpen?.Value.ValueObs.GetSubject().Subscribe(OnEndPositionOpenValueChanged).DisposeWith(CompositeDisposable);
+                EndPositionClose?.Value.ValueObs.GetSubject().Subscribe(OnEndPositionCloseValueChanged).DisposeWith(CompositeDisposable);
+                MotorRunsOpen?.Value.ValueObs.GetSubject().Subscribe(OnMotorRunsOpenValueChanged).DisposeWith(CompositeDisposable);
+                MotorRunsClose?.Value.ValueObs.GetSubject().Subscribe(OnMotorRunsCloseValueChanged).DisposeWith(CompositeDisposable);
+
+                _renlanixService.ConnectionChanged += RenlanixServiceConnectionChanged;
+            }
+        }
 
         private RelayCommand _cancelSettingsCmd;
         public RelayCommand CancelSettingsCmd => _cancelSettingsCmd ?? (_cancelSettingsCmd = _cancelSettingsCmd = new RelayCommand(() =>
@@ -153,9 +197,10 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
             // stopped by StopControlRun.
             if (IsConnectedToDevice)
             {
-                PositionPzd.StopMonitoring(this);
-                SwitchPositionDo.StopMonitoring(this);
-                ServiceModeDo.StopMonitoring(this);
+                _renlanixService.ConnectionChanged -= RenlanixServiceConnectionChanged;
+                _ = PositionPzd.StopMonitoringAsync(this);
+                _ = SwitchPositionDo.StopMonitoringAsync(this);
+                _ = ServiceModeDo.StopMonitoringAsync(this);
             }
         }
 

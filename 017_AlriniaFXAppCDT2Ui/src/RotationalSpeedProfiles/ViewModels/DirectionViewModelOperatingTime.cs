@@ -132,7 +132,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
             int currentIndex = 0;
             int maxIndex = activePoints.Count - 1;
             decimal lastYValue;
-            if (DirectionSettings.MotorDirection == MotorDirection.Cw)
+            if (DirectionSettings.MotorDirection == MotorDirection.Open)
             {
                 currentPos = new decimal();
                 lastYValue = 100 * (decimal)SelectedUnitItemY.Factor;
@@ -149,7 +149,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
                     currentIndex++;
                 }
             }
-            else if (DirectionSettings.MotorDirection == MotorDirection.Cc)
+            else if (DirectionSettings.MotorDirection == MotorDirection.Close)
             {
                 currentPos = 100 * (decimal)SelectedUnitItemY.Factor;
                 lastYValue = 0;

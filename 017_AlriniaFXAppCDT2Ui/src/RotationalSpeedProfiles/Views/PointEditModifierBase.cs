@@ -165,25 +165,25 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Views
             newX += (int) System.Math.Round(offsetX);
             newY += System.Math.Round(offsetY, 1);
 
-            if (newY > metadata.YMax)
+            if (newY > (double)metadata.YMax)
             {
-                newY = metadata.YMax;
+                newY = (double)metadata.YMax;
             } 
-            else if (newY < metadata.YMin)
+            else if (newY < (double)metadata.YMin)
             {
-                newY = metadata.YMin;
+                newY = (double)metadata.YMin;
             }
 
             // This is the gap to the previous point. For example, with the previous X at 10, a new
             // X of 14, XMin 2 and XMax 20, the gap of 4 is accepted. A gap at or beyond either
             // limit drops the whole move, including the Y change.
             var timeUpToNextPoint = newX - xySeries.XValues[index - 1];
-            if (timeUpToNextPoint <= metadata.XMin)
+            if (timeUpToNextPoint <= (double)metadata.XMin)
             {
                 return;
             }
 
-            if (timeUpToNextPoint >= metadata.XMax)
+            if (timeUpToNextPoint >= (double)metadata.XMax)
             {
                 return;
             }

@@ -38,7 +38,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 			// CustomDuty is always listed alongside the real third-party types.
 			return EnumHelper
 				.GetValues<FieldbusDeviceType>()
-				.Where(x => x == FieldbusDeviceType.FieldbusDevicetypeCustomDuty || FieldDeviceViewModel.GetIsThirdPartyDevice(x))
+				.Where(x => x == FieldbusDeviceType.Undefined || FieldDeviceViewModel.GetIsThirdPartyDevice(x))
 				.Select(thirdPartyFieldbusDeviceType => new ValueDisplayItem<FieldbusDeviceType>(thirdPartyFieldbusDeviceType, FieldDeviceProxyViewModel.GetDisplayName(thirdPartyFieldbusDeviceType)))
 				.ToList();
 		}
@@ -136,7 +136,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 			var workingPath = Cdt2Settings.UserSettings.DefaultWorkingPath;
 
-			if (!SaveFileDialogEx.ShowDialog(ref file, new FileDialogSettings(workingPath, null, FileExtensionType.Sima2ThirdPartyDeviceDefinition, "Save SIMA² third-party device definition", true)))
+			if (!SaveFileDialogEx.ShowDialog(ref file, new FileDialogSettings(workingPath, null, FileExtensionType.S2DD, "Save SIMA² third-party device definition", true)))
 				return false;
 
 			// The chosen directory is remembered and saved to the settings before the write. It
@@ -193,7 +193,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 			string file = null;
 
 			var workingPath = Cdt2Settings.UserSettings.DefaultWorkingPath;
-			if (!OpenFileDialogEx.ShowDialog(ref file, new FileDialogSettings(workingPath, null, FileExtensionType.Sima2ThirdPartyDeviceDefinition, "Open SIMA² third-party device definition", true)))
+			if (!OpenFileDialogEx.ShowDialog(ref file, new FileDialogSettings(workingPath, null, FileExtensionType.S2DD, "Open SIMA² third-party device definition", true)))
 				return;
 
 			Cdt2Settings.UserSettings.DefaultWorkingPath = Path.GetDirectoryName(file);
@@ -356,7 +356,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 			if (LastSavedHash == null && CurrentHash == null || LastSavedHash == CurrentHash)
 				return true;
 
-			var result = MessageBoxEx.ShowQuestion((Window)View, "File has changed. Do you want to save the changes now?", "Save changes", MessageBoxResult.No, MessageBoxImage.Question, buttons: MessageBoxButton.YesNo);
+			var result = MessageBoxEx.ShowQuestion((Window)View, "File has changed. Do you want to save the changes now?", "Save changes", MessageBoxResult.No, MessageBoxImage.Question, messageBoxButton: MessageBoxButton.YesNo);
 
 			if (result == MessageBoxResult.Cancel)
 				return false;
@@ -425,7 +425,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 		{
 			// CustomDuty is offered in the device type list but counts as "no identifier
 			// selected", so it cannot be saved.
-			if (fdvm.FieldbusDeviceType == FieldbusDeviceType.FieldbusDevicetypeCustomDuty)
+			if (fdvm.FieldbusDeviceType == FieldbusDeviceType.Undefined)
 			{
 				journalViewModel.Items.AddError("No 3rd party device type (Identifier) selected for 3rd party device '" + fdvm.Name + "'.", fdvm);
 				result = false;
@@ -489,7 +489,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 		}
 		private static void NumericCommandConsistencyCheck(FieldDeviceProxyViewModel fdvm, JournalViewModel journalViewModel, NumericCommandDefinitionViewModel vm, ref bool result)
 		{
-			if (vm.CmdNumericDefinitionType == CmdNumericDefinitionType.CmdNumericUnknown)
+			if (vm.CmdNumericDefinitionType == CmdNumericDefinitionType.CmdNumericDefinitionUndefined)
 			{
 				journalViewModel.Items.AddError("Command type undefined for Numeric Command of 3rd party device '" + fdvm.Name + "'.", vm);
 				result = false;
@@ -510,7 +510,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 		private static void BitCommandConsistencyCheck(FieldDeviceProxyViewModel fdvm, JournalViewModel journalViewModel, DriveCommandDefinitionViewModel vm, ref bool result)
 		{
-			if (vm.CmdDefinitionType == CmdDefinitionType.CmdUnknown)
+			if (vm.CmdDefinitionType == CmdDefinitionType.CmdDefinitionUndefined)
 			{
 				journalViewModel.Items.AddError("Command type undefined for Bit Command of 3rd party device '" + fdvm.Name + "'.", vm);
 				result = false;
@@ -539,7 +539,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 		private static void NumericIndicationConsistencyCheck(FieldDeviceProxyViewModel fdvm, JournalViewModel journalViewModel, NumericIndicationDefinitionViewModel vm, ref bool result)
 		{
-			if (vm.IndNumericDefinitionType == IndNumericDefinitionType.IndNumericUnkown)
+			if (vm.IndNumericDefinitionType == IndNumericDefinitionType.IndNumericDefinitionUndefined)
 			{
 				journalViewModel.Items.AddError("Indication type undefined for Numeric Indication of 3rd party device '" + fdvm.Name + "'.", vm);
 				result = false;
@@ -560,7 +560,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 		private static void BitIndicationConsistencyCheck(FieldDeviceProxyViewModel fdvm, JournalViewModel journalViewModel, BitIndicationDefinitionViewModel vm, ref bool result)
 		{
-			if (vm.IndBitDefinitionType == IndBitDefinitionType.IndBitUnknown)
+			if (vm.IndBitDefinitionType == IndBitDefinitionType.IndBitDefinitionUndefined)
 			{
 				journalViewModel.Items.AddError("Indication type undefined for Bit Indication of 3rd party device '" + fdvm.Name + "'.", vm);
 				result = false;
@@ -581,7 +581,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 		private static void WriteCommEntryConsistencyCheck(FieldDeviceProxyViewModel fdvm, JournalViewModel journalViewModel, FieldDeviceCommEntryViewModel commEntry, ref bool result)
 		{
-			if (commEntry.FunctionCode == FieldbusFunctionCode.FieldbusFunctionCodeUnknown)
+			if (commEntry.FunctionCode == FunctionCode.UndefinedFc)
 			{
 				journalViewModel.Items.AddError("Undefined function code selected in write segment of 3rd party device '" + fdvm.Name + "'.", commEntry);
 				result = false;
@@ -590,7 +590,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 		private static void ReadCommEntryConsistencyCheck(FieldDeviceProxyViewModel fdvm, JournalViewModel journalViewModel, FieldDeviceCommEntryViewModel commEntry, ref bool result)
 		{
-			if (commEntry.FunctionCode == FieldbusFunctionCode.FieldbusFunctionCodeUnknown)
+			if (commEntry.FunctionCode == FunctionCode.UndefinedFc)
 			{
 				journalViewModel.Items.AddError("Undefined function code selected in read segment of 3rd party device '" + fdvm.Name + "'.", commEntry);
 				result = false;

@@ -46,7 +46,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
             // Offered device types include Unknown and every type that is not third-party, except
             // Mixed and Limitorque.
             var knownDeviceTypes = EnumHelper.GetValues<FieldbusDeviceType>()
-                .Where(x => (x == FieldbusDeviceType.Unknown || !FieldDeviceViewModel.GetIsThirdPartyDevice(x))
+                .Where(x => (x == FieldbusDeviceType.Undefined || !FieldDeviceViewModel.GetIsThirdPartyDevice(x))
                     && x != FieldbusDeviceType.Mixed && x != FieldbusDeviceType.Limitorque);
 
             var knownFieldbusDeviceTypeStrings = new List<ValueDisplayItem<FieldbusDeviceType>>();
@@ -353,7 +353,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
             var workingPath = Cdt2Settings.UserSettings.DefaultWorkingPath;
            
             var resultOk = OpenFileDialogEx.ShowDialog(ref fileName,
-                new FileDialogSettings(workingPath, null, FileExtensionType.SIMA2_NETWORK_DEFINITION_FILE_PATTERN,
+                new FileDialogSettings(workingPath, null, FileExtensionType.S2ND,
                     "Open SIMA² Network Definition File",
                     true));
             if (!resultOk)
@@ -461,7 +461,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
             var workingPath = Cdt2Settings.UserSettings.DefaultWorkingPath;
 
             var resultOk = SaveFileDialogEx.ShowDialog(ref fileName,
-                new FileDialogSettings(workingPath, null, FileExtensionType.SIMA2_NETWORK_DEFINITION_FILE_PATTERN,
+                new FileDialogSettings(workingPath, null, FileExtensionType.S2ND,
                     "Save SIMA² Network Definition File",
                     true));
             if (!resultOk)

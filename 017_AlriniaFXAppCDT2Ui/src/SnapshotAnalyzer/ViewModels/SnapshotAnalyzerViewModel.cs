@@ -15,6 +15,7 @@ using System.Windows;
 using System.Windows.Threading;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Client.Modules.Core.Common.Logic.Base.Files;
+using Alrinia.Client.Modules.Core.Common.Logic.Excel.Excel;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.Ac2EvtLogFile;
@@ -34,6 +35,8 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
+using TextType = Alrinia.Client.Modules.Utils.Common.Logic.Text.TextType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
@@ -560,7 +563,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
         public RelayCommand SelectFilesCmd => _selectFilesCmd ??= new RelayCommand(() =>
         {
             var selectedFiles = new List<string>();
-            if (!OpenFileDialogEx.ShowDialog(selectedFiles, new FileDialogSettings(SpecialFolders.UserDocumentsPathSnapshots, "SnapshotAnalyzerSelectFiles", FileExtensionType.ALL, FileGroupExtensionType.ALL_FXAC_SNAPSHOTS, SoftwareTexts.T_SnapshotAnalyzerViewModel_SelectFiles, true)))
+            if (!OpenFileDialogEx.ShowDialog(selectedFiles, new FileDialogSettings(SpecialFolders.UserDocumentsPathSnapshots, "SnapshotAnalyzerSelectFiles", FileExtensionType.All, FileGroupExtensionType.SnapshotFiles, SoftwareTexts.T_SnapshotAnalyzerViewModel_SelectFiles, true)))
             {
                 return;
             }
@@ -682,7 +685,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 var index = 1;
                 // Only .csf files are converted; each text file is written into the chosen folder
                 // under the same name with the text extension.
-                var allOutstarFiles = SnapshotFileNames.Where(x => x.EndsWith(FileExtensions.GetDotExtension(FileExtensionType.CSF))).ToList();
+                var allOutstarFiles = SnapshotFileNames.Where(x => x.EndsWith(FileExtensions.GetDotExtension(FileExtensionType.Csf))).ToList();
                 foreach (var file in allOutstarFiles)
                 {
                     if (_cancellationTokenSource.Token.IsCancellationRequested)
@@ -693,14 +696,14 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                     ProgressInPercent = 100 * index / allOutstarFiles.Count;
 
                     var directoryBase = Path.GetDirectoryName(file);
-                    var targetFile = Path.ChangeExtension(file.Replace(directoryBase, folderPath), FileExtensions.GetDotExtension(FileExtensionType.CST));
+                    var targetFile = Path.ChangeExtension(file.Replace(directoryBase, folderPath), FileExtensions.GetDotExtension(FileExtensionType.Cst));
                     FileConverter.ConvertToAscii(file, targetFile);
                     index++;
                 }
             });
 
             ConvertToCSTInProgress = false;
-        }, () => SnapshotFileNames.Any(x => x.EndsWith(FileExtensions.GetDotExtension(FileExtensionType.CSF))));
+        }, () => SnapshotFileNames.Any(x => x.EndsWith(FileExtensions.GetDotExtension(FileExtensionType.Csf))));
 
         #endregion
 
@@ -1149,9 +1152,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                     {
                         var eventLog = await EventLogFactory.Create(eventFile.FileName, snapshotFileObj.ProductType, snapshotFileObj.Variant, eventFile.DeviceIdentType.GetGeneration());
                         EventLogAnalysisValues? analysis = null;
-                        // The analysis writes its result through the ref argument, so analysis is
+                        // The analysis writes its result through the out argument, so analysis is
                         // set once this call returns.
-                        new EventLogAnalysis(eventLog, EventLogAnalysisValueFlags.All, SelectedEventClasses).AnalyzeOverallEvents(ref analysis, false);
+                        new EventLogAnalysis(eventLog, EventLogAnalysisValueFlags.All, SelectedEventClasses).AnalyzeOverallEvents(out analysis, false);
                         // Metadata is added again from the event log, but AddMetaDataToRow skips
                         // any key that is already set, so the values from the snapshot file added
                         // earlier win and this call only fills gaps.
@@ -1470,7 +1473,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 }
 
                 string? filePath = null;
-                if (!OpenFileDialogEx.ShowDialog(ref filePath, new FileDialogSettings(path ?? Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "SnapshotAnalyzerOpen", FileExtensionType.SAC, null, true)))
+                if (!OpenFileDialogEx.ShowDialog(ref filePath, new FileDialogSettings(path ?? Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "SnapshotAnalyzerOpen", FileExtensionType.Sac, null, true)))
                 {
                     return;
                 }
@@ -1545,7 +1548,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
         private void Save()
         {
             var fileName = $"{DateTime.Now.ToDirectoryString()}_SnapshotAnalyzerCollection.sac";
-            if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "SnapshotAnalyzerSave", FileExtensionType.SAC, null, true)))
+            if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "SnapshotAnalyzerSave", FileExtensionType.Sac, null, true)))
             {
                 return;
             }

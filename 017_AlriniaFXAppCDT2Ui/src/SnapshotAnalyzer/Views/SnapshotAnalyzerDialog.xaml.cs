@@ -4,8 +4,8 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
-using Alrinia.Common.Statistics.Events;
-using Alrinia.Common.Statistics.Enums;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
+using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
 
 namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.Views
 {

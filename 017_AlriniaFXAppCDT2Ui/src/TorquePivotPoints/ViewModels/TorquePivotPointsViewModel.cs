@@ -287,7 +287,7 @@ public class TorquePivotPointsViewModel : BaseWindowViewModel
 
         IsBusy = true;
 
-        DataDefinitionServiceRenlanix = new DataDefinitionServiceRenlanix();
+        DataDefinitionServiceRenlanix = new DataDefinitionServiceRenlanix(null);
         await DataDefinitionServiceRenlanix.LoadFromStreamProviderAsync(
             new Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider.
                 ResourceStreamProviderDataDefinition());
@@ -318,7 +318,7 @@ public class TorquePivotPointsViewModel : BaseWindowViewModel
 
     void OnLanguageChanged(object sender, EventArgs e)
     {
-        InfoText = LocalizationService.Instance.CurrentCulture.LanguageType == LanguageType.DE
+        InfoText = LocalizationService.Instance.CurrentCulture.LanguageType == LanguageType.German
             ? _tppService.InfoTextDE
             : _tppService.InfoTextEN;
     }
@@ -338,11 +338,11 @@ public class TorquePivotPointsViewModel : BaseWindowViewModel
             {
                 //  Source value not found (ie. isn't a PAS resource value): create dummy source value instead
                 var sourceValue =
-                    DataObjectFactoryRenlanix.CreateDummyScaled(pair.ObjectId, Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Int16);
+                    DataObjectFactoryRenlanix.CreateDummyScaled(pair.ObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.Int16);
 
                 //  Create target value and set CSV (MWG) value
                 var targetValue =
-                    DataObjectFactoryRenlanix.CreateDummyScaled(pair.ObjectId, Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType.Int16);
+                    DataObjectFactoryRenlanix.CreateDummyScaled(pair.ObjectId, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType.Int16);
                 // A value without a data definition gets Int16 dummy source and target objects,
                 // and the model is flagged false.
                 targetValue.ValueAbstract.SetValueBase(pair.UnscaledValue);

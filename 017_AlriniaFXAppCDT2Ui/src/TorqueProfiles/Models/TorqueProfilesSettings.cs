@@ -10,7 +10,6 @@ using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using System.Reactive.Disposables.Fluent;
 using System.Reactive;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
-using MoreLinq.Extensions;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System.Threading.Tasks;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Utils.Common.Logic.Attributes;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
@@ -138,6 +139,59 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
         #region Public Methods
 
         /// <summary>
+        /// Starts listening to the device's messages, switches on monitoring of the running state,
+        /// the file saved state and the switch position, reads their current values and then the
+        /// settings. Runs once; without a service nothing is done.
+        /// </summary>
+        public async Task Init()
+        {
+            if (_renlanixService == null || _initialized)
+                return;
+
+            _initialized = true;
+            _renlanixService.UnrequestedProtocolReceived += RenlanixServiceOnUnrequestedProtocolReceived;
+
+            foreach (var objectId in MonitoredObjectIds)
+            {
+                await _renlanixService.WriteMonitoringAsync(objectId, true);
+            }
+
+            var runningStateResponse = await _renlanixService.ReadDataObjectAsync(TorqueProfilesObjectId.RUNNING_STATE_PZD_ID.GetObjectId());
+            if (!runningStateResponse.Error && int.TryParse(runningStateResponse.Value, out var runningState))
+            {
+                RunningState = (TorqueProfilesRunningState)runningState;
+            }
+
+            var switchPositionResponse = await _renlanixService.ReadDataObjectAsync(TorqueProfilesObjectId.SWITCH_POSITION_ID.GetObjectId());
+            if (!switchPositionResponse.Error && int.TryParse(switchPositionResponse.Value, out var switchPosition))
+            {
+                SwitchPosition = (SwitchPositionType)switchPosition;
+            }
+
+            await Settings.Read();
+        }
+
+        /// <summary>
+        /// Stops listening and monitoring when Init ran, and disposes the settings.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_initialized)
+            {
+                _initialized = false;
+                _renlanixService.UnrequestedProtocolReceived -= RenlanixServiceOnUnrequestedProtocolReceived;
+
+                foreach (var objectId in MonitoredObjectIds)
+                {
+                    // Not awaited: Dispose is synchronous; the writes only switch monitoring off.
+                    _ = _renlanixService.WriteMonitoringAsync(objectId, false);
+                }
+            }
+
+            Settings.Dispose();
+        }
+
+        /// <summary>
         /// Returns false without waiting when the run cannot start or the start write fails;
         /// otherwise returns true only after the device reports the run over and the file saved.
         /// </summary>
@@ -271,6 +325,17 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
         #region Private Methods
 
         /// <summary>
+        /// The data objects whose device messages RenlanixServiceOnUnrequestedProtocolReceived
+        /// handles.
+        /// </summary>
+        private static string[] MonitoredObjectIds => new[]
+        {
+            TorqueProfilesObjectId.RUNNING_STATE_PZD_ID.GetObjectId(),
+            TorqueProfilesObjectId.FILE_SAVED_PZD_ID.GetObjectId(),
+            TorqueProfilesObjectId.SWITCH_POSITION_ID.GetObjectId()
+        };
+
+        /// <summary>
         /// Each message updates at most one property; messages without a data object or with
         /// another ID are ignored.
         /// </summary>
@@ -283,19 +348,19 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
             {
                 // The device value is cast straight to the enum, so the device numbers must match
                 // the enum values.
-                RunningState = (TorqueProfilesRunningState)e.Protocol.DataObject.ValueAbstract.SelectedValue.ValueListItem.Value;
+                RunningState = (TorqueProfilesRunningState)((DataObjectValueEnum)e.Protocol.DataObject.ValueAbstract).SelectedValue.ValueListItem.Value;
                 return;
             }
 
             if (e.Protocol.DataObject.ID == TorqueProfilesObjectId.FILE_SAVED_PZD_ID.GetObjectId())
             {
-                FileSaveState = (TorqueProfilesRunningState)e.Protocol.DataObject.ValueAbstract.SelectedValue.ValueListItem.Value;
+                FileSaveState = (TorqueProfilesRunningState)((DataObjectValueEnum)e.Protocol.DataObject.ValueAbstract).SelectedValue.ValueListItem.Value;
                 return;
             }
 
             if (e.Protocol.DataObject.ID == TorqueProfilesObjectId.SWITCH_POSITION_ID.GetObjectId())
             {
-                SwitchPosition = (SwitchPositionType)e.Protocol.DataObject.ValueAbstract.SelectedValue.ValueListItem.Value;
+                SwitchPosition = (SwitchPositionType)((DataObjectValueEnum)e.Protocol.DataObject.ValueAbstract).SelectedValue.ValueListItem.Value;
                 return;
             }
         }

@@ -119,9 +119,9 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
         {
             switch (movingType)
             {
-                case TorquePositionMovingType.CloseOpen:
+                case TorquePositionMovingType.FromCloseToOpen:
                     return new TranslatableString("T_TorqueProfilesSettingsViewModel_CloseOpen");
-                case TorquePositionMovingType.OpenClose:
+                case TorquePositionMovingType.FromOpenToClose:
                     return new TranslatableString("T_TorqueProfilesSettingsViewModel_OpenClose");
             }
 

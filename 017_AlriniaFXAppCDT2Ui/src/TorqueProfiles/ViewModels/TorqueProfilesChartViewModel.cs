@@ -126,8 +126,8 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
 
             // The open chart shows the CloseOpen movement and the close chart shows OpenClose, so
             // each is named after the direction it ends in.
-            OpenChartViewModel = new MovingTypeChartViewModel(TorquePositionMovingType.CloseOpen);
-            CloseChartViewModel = new MovingTypeChartViewModel(TorquePositionMovingType.OpenClose);
+            OpenChartViewModel = new MovingTypeChartViewModel(TorquePositionMovingType.FromCloseToOpen);
+            CloseChartViewModel = new MovingTypeChartViewModel(TorquePositionMovingType.FromOpenToClose);
         }
 
         #endregion

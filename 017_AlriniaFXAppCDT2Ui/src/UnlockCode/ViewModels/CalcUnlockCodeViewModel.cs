@@ -14,6 +14,8 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Common.Statistics.Events;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
+using Alrinia.FX.App.CDT2.Ui.UnlockCode.Models;
+using Alrinia.FX.App.CDT2.Ui.UnlockCode.Services;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using MoreLinq;
@@ -28,6 +30,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 
 namespace Alrinia.FX.App.CDT2.Ui.UnlockCode.ViewModels;
 

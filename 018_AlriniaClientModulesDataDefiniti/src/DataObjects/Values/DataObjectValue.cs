@@ -20,7 +20,13 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         public bool Initialized
         {
             get => _initialized;
-            protected set => RaiseAndSetIfChanged(ref _initialized, value);
+            protected set
+            {
+                if (RaiseAndSetIfChanged(ref _initialized, value))
+                {
+                    TryInvokeOnMainThread(() => { InitializedObs.GetSubject().OnNext(value); });
+                }
+            }
         }
 
         public bool IsValid
@@ -139,6 +145,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         public BehaviorSubjectEx<bool> IsValidObs { get; } = new(false);
 
+        public BehaviorSubjectEx<bool> InitializedObs { get; } = new(false);
+
         public BehaviorSubjectEx<bool> IsReadOnlyObs { get; } = new(false);
 
         public BehaviorSubjectEx<bool> IsChangedObs { get; } = new(false);
@@ -153,6 +161,16 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         protected DataObjectValue(string id)
         {
             ID = id;
+        }
+
+        /// <summary>
+        /// Sets whether the value counts as valid and where it came from, without validating the
+        /// value again.
+        /// </summary>
+        public void SetValidity(bool isValid, OriginOfValue origin)
+        {
+            IsValid = isValid;
+            OriginOfValue = origin;
         }
 
         public abstract bool SetValueBase(byte[] valueRaw, OriginOfValue origin = OriginOfValue.Actuator);

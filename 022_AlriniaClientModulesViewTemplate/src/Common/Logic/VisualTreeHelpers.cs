@@ -34,6 +34,21 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic
         }
 
         /// <summary>
+        /// The nearest ancestor in the visual tree that is of the given type (or derives from it);
+        /// null when there is none.
+        /// </summary>
+        public static DependencyObject FindAncestor(DependencyObject element, System.Type ancestorType)
+        {
+            var parent = element == null ? null : VisualTreeHelper.GetParent(element);
+            while (parent != null && !ancestorType.IsInstanceOfType(parent))
+            {
+                parent = VisualTreeHelper.GetParent(parent);
+            }
+
+            return parent;
+        }
+
+        /// <summary>
         /// All descendants of type T, depth-first in tree order.
         /// </summary>
         public static IEnumerable<T> FindChildren<T>(DependencyObject parent) where T : class

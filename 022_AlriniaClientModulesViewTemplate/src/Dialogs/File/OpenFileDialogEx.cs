@@ -37,7 +37,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
 
             fileName = dlg.FileName;
 
-            if (!string.IsNullOrWhiteSpace(settings.PathKey))
+            if (!string.IsNullOrWhiteSpace(settings.PathKey) && settings.SaveLastFolder)
             {
                 FilePathsConfigProvider.Save(settings.PathKey, fileName);
             }
@@ -66,7 +66,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             fileNames.AddRange(dlg.FileNames);
 
             // Only the folder of the first selected file is remembered.
-            FilePathsConfigProvider.Save(dialogSettings.PathKey, dlg.FileNames[0]);
+            if (dialogSettings.SaveLastFolder)
+                FilePathsConfigProvider.Save(dialogSettings.PathKey, dlg.FileNames[0]);
 
             return true;
         }
@@ -77,7 +78,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             var title = string.IsNullOrEmpty(settings.Title) ? SoftwareTexts.T_CreateSerialNolistScreen_Open_3742 : settings.Title;
             var initialDirectory = settings.InitialDirectory;
 
-            if (!string.IsNullOrWhiteSpace(settings.PathKey))
+            if (!string.IsNullOrWhiteSpace(settings.PathKey) && !settings.OverrideRecentFiles)
             {
                 // A failed TryGet may still overwrite initialDirectory. Both a missing key and a
                 // folder that no longer exists reset it to InitialDirectory.

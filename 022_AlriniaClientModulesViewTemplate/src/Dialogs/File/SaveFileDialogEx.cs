@@ -45,7 +45,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
 
             fileName = dlg.FileName;
 
-            if (!string.IsNullOrWhiteSpace(settings.PathKey))
+            if (!string.IsNullOrWhiteSpace(settings.PathKey) && settings.SaveLastFolder)
             {
                 // The folder is stored before any extension is appended, which does not change it.
                 FilePathsConfigProvider.Save(settings.PathKey, fileName);
@@ -80,7 +80,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             var title = string.IsNullOrEmpty(settings.Title) ? SoftwareTexts.T_CreateSerialNolistScreen_SaveAs_3744 : settings.Title;
             var initialDirectory = settings.InitialDirectory;
 
-            if (!string.IsNullOrWhiteSpace(settings.PathKey))
+            if (!string.IsNullOrWhiteSpace(settings.PathKey) && !settings.OverrideRecentFiles)
             {
                 if (!FilePathsConfigProvider.TryGet(settings.PathKey, out initialDirectory) || !System.IO.Directory.Exists(initialDirectory))
                 {

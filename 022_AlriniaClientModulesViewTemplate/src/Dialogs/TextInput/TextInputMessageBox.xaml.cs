@@ -61,6 +61,15 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.TextInput
             return dialog;
         }
 
+        /// <summary>
+        /// Shows the dialog modally like Show with a pattern; OK needs an input of minCharacters to
+        /// maxCharacters characters (any characters).
+        /// </summary>
+        public static TextInputMessageBox Show(Window owner, string caption, string message, string currentValue, int minCharacters, int maxCharacters)
+        {
+            return Show(owner, caption, message, currentValue, $"^[\\s\\S]{{{minCharacters},{maxCharacters}}}$");
+        }
+
         private void OkClick(object sender, RoutedEventArgs e)
         {
             if (IsInputValid)

@@ -59,6 +59,12 @@ namespace Alrinia.FX.App.Common.Ui.Window.Base
         }
 
         /// <summary>
+        /// How the view model closed its window: true after OK (DialogResult true), false after
+        /// Cancel or while the window is open.
+        /// </summary>
+        public bool Result { get; private set; }
+
+        /// <summary>
         /// Set by derived view models while they close the window, so a second close request can
         /// be refused.
         /// </summary>
@@ -121,6 +127,8 @@ namespace Alrinia.FX.App.Common.Ui.Window.Base
             {
                 return;
             }
+
+            Result = dialogResult;
 
             // Setting DialogResult closes a modal window; a modeless one must not get it.
             if (View.IsShownModal())

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpf.Charts: a chart control showing its diagram, an XY diagram and its Y axis.
+// Stand-in for DevExpress.Xpf.Charts: a chart control showing its diagram (with its series), an XY diagram and its Y axis.
 using System.Windows;
 using System.Windows.Controls;
 
@@ -16,6 +16,8 @@ namespace DevExpress.Xpf.Charts
 
     public abstract class Diagram : ItemsControl
     {
+        /// <summary>The series the diagram shows (its items).</summary>
+        public ItemCollection Series => Items;
     }
 
     public class Axis2D : FrameworkElement

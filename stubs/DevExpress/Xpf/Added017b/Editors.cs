@@ -42,6 +42,13 @@ namespace DevExpress.Xpf.Editors
             set => SetValue(EditValueProperty, value);
         }
 
+        /// <summary>Whether the drop-down list is open (the combo box's own drop-down).</summary>
+        public bool IsPopupOpen
+        {
+            get => IsDropDownOpen;
+            set => IsDropDownOpen = value;
+        }
+
         public event RoutedEventHandler SelectedIndexChanged
         {
             add => AddHandler(SelectedIndexChangedEvent, value);

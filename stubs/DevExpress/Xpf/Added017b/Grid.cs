@@ -363,6 +363,7 @@ namespace DevExpress.Xpf.Grid
             if (!AllowDragDrop || e.LeftButton != MouseButtonState.Pressed || SelectedItems.Count == 0)
                 return;
             var start = new StartRecordDragEventArgs { Records = SelectedItems.Cast<object>().ToArray() };
+            start.Data.SetData(typeof(DevExpress.Xpf.Core.RecordDragDropData), new DevExpress.Xpf.Core.RecordDragDropData(start.Records));
             StartRecordDrag?.Invoke(this, start);
             if (start.Handled)
                 return;

@@ -26,5 +26,19 @@ namespace DevExpress.Xpf.Core.Native
             }
             return null;
         }
+
+        /// <summary>
+        /// The element itself or its nearest ancestor of type T: along the visual parents (else
+        /// logical), or only along the logical parents when <paramref name="useLogicalTree"/> is set.
+        /// </summary>
+        public static T FindLayoutOrVisualParentObject<T>(DependencyObject child, bool useLogicalTree) where T : DependencyObject
+        {
+            if (!useLogicalTree)
+                return (T)FindLayoutOrVisualParentObject(child, x => x is T);
+            var current = child;
+            while (current != null && !(current is T))
+                current = LogicalTreeHelper.GetParent(current);
+            return (T)current;
+        }
     }
 }

@@ -60,5 +60,7 @@ namespace DevExpress.Xpf.Core
     public static class GlobalTheme
     {
         public static string ThemeName { get; set; }
+
+        public static string DevExpressThemeName { get; set; }
     }
 }

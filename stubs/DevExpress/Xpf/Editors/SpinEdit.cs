@@ -19,6 +19,9 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty MaxValueProperty =
             DependencyProperty.Register(nameof(MaxValue), typeof(decimal?), typeof(SpinEdit), new PropertyMetadata(null));
 
+        public static readonly DependencyProperty ValueProperty =
+            DependencyProperty.Register(nameof(Value), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(0m));
+
         public static readonly DependencyProperty IncrementProperty =
             DependencyProperty.Register(nameof(Increment), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(1m));
 
@@ -38,6 +41,12 @@ namespace DevExpress.Xpf.Editors
         {
             get => (decimal?)GetValue(MaxValueProperty);
             set => SetValue(MaxValueProperty, value);
+        }
+
+        public decimal Value
+        {
+            get => (decimal)GetValue(ValueProperty);
+            set => SetValue(ValueProperty, value);
         }
 
         public decimal Increment

@@ -42,6 +42,10 @@ namespace DevExpress.Xpf.Grid
             DependencyProperty.Register(nameof(Width), typeof(GridColumnWidth?), typeof(BaseColumn),
                 new PropertyMetadata(null, (d, e) => ((BaseColumn)d).SyncWidth()));
 
+        public static readonly DependencyProperty VisibleProperty =
+            DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(BaseColumn),
+                new PropertyMetadata(true, (d, e) => ((BaseColumn)d).SyncVisible()));
+
         private DataGridColumn _viewColumn;
 
         public double ActualHeaderWidth => (double)GetValue(ActualHeaderWidthProperty);
@@ -61,6 +65,13 @@ namespace DevExpress.Xpf.Grid
             set => SetValue(WidthProperty, value);
         }
 
+        /// <summary>Whether the column is shown.</summary>
+        public bool Visible
+        {
+            get => (bool)GetValue(VisibleProperty);
+            set => SetValue(VisibleProperty, value);
+        }
+
         /// <summary>The column of the view that shows this column.</summary>
         internal DataGridColumn ViewColumn
         {
@@ -76,6 +87,7 @@ namespace DevExpress.Xpf.Grid
                 descriptor.AddValueChanged(_viewColumn, OnViewColumnWidthChanged);
                 SyncHeader();
                 SyncWidth();
+                SyncVisible();
             }
         }
 
@@ -97,6 +109,12 @@ namespace DevExpress.Xpf.Grid
         {
             if (_viewColumn != null)
                 _viewColumn.Width = Width.HasValue ? new DataGridLength(Width.Value.Value) : DataGridLength.Auto;
+        }
+
+        private void SyncVisible()
+        {
+            if (_viewColumn != null)
+                _viewColumn.Visibility = Visible ? Visibility.Visible : Visibility.Collapsed;
         }
     }
 

@@ -11,11 +11,16 @@ using DevExpress.Xpf.Grid;
 
 namespace DevExpress.Xpf.Printing
 {
-    public class PrintableControlLink : LinkBase
+    public partial class PrintableControlLink : LinkBase
     {
         private readonly DataViewBase _view;
 
         public PrintableControlLink(DataViewBase view) : base(string.Empty)
+        {
+            _view = view ?? throw new ArgumentNullException(nameof(view));
+        }
+
+        public PrintableControlLink(DataViewBase view, string documentName) : base(documentName)
         {
             _view = view ?? throw new ArgumentNullException(nameof(view));
         }

@@ -26,5 +26,12 @@ namespace DevExpress.Xpf.Ribbon
             }
             base.OnContextMenuOpening(e);
         }
+
+        /// <summary>Lays the ribbon's items out anew, so items merged in since are shown.</summary>
+        public void RequestReMerge()
+        {
+            Items.Refresh();
+            InvalidateMeasure();
+        }
     }
 }

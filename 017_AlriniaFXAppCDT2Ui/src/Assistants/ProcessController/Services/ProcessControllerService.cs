@@ -171,19 +171,19 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.Services
             // unless the field already differs from Undefined.
             SelectedPredefinedSetting = EPredefinedSetting.Undefined;
 
-            Create(ref _proportionalGain, DataObjectHelper.GetIdentifier(ParameterId.PidKp));
-            Create(ref _resetTime, DataObjectHelper.GetIdentifier(ParameterId.PidTn));
-            Create(ref _rateTime, DataObjectHelper.GetIdentifier(ParameterId.PidTd));
-            Create(ref _setpointSource, DataObjectHelper.GetIdentifier(ParameterId.SetpointSource));
-            Create(ref _internalSetpoint, DataObjectHelper.GetIdentifier(ParameterId.ProcessControllerSetpoint));
-            Create(ref _controlSwitchPosition, DataObjectHelper.GetIdentifier(ProcDataId.CommandSwitchPosition));
-            Create(ref _modulatingBehaviour, DataObjectHelper.GetIdentifier(ParameterId.ModulatingBehavior));
-            Create(ref _deadTime, DataObjectHelper.GetIdentifier(ParameterId.DeadTime));
+            Create(ref _proportionalGain, DataObjectHelper.GetIdentifier(ParameterId.PRM_225_ProportionalGainKp));
+            Create(ref _resetTime, DataObjectHelper.GetIdentifier(ParameterId.PRM_226_ResetTimeTi));
+            Create(ref _rateTime, DataObjectHelper.GetIdentifier(ParameterId.PRM_227_RateTimeTd));
+            Create(ref _setpointSource, DataObjectHelper.GetIdentifier(ParameterId.PRM_218_SetpointSource));
+            Create(ref _internalSetpoint, DataObjectHelper.GetIdentifier(ParameterId.PRM_3589_InternalSetpoint));
+            Create(ref _controlSwitchPosition, DataObjectHelper.GetIdentifier(ProcDataId.PZD_112_ControlSwitchPosition));
+            Create(ref _modulatingBehaviour, DataObjectHelper.GetIdentifier(ParameterId.PRM_4270_ModulatingBehaviour));
+            Create(ref _deadTime, DataObjectHelper.GetIdentifier(ParameterId.PRM_86_Totzeit));
             Create(ref _outerDeadBandOpen, DataObjectHelper.GetIdentifier(ProcDataId.OuterDeadbandOpen));
             Create(ref _outerDeadBandClose, DataObjectHelper.GetIdentifier(ProcDataId.OuterDeadbandClose));
             Create(ref _innerDeadBandOpen, DataObjectHelper.GetIdentifier(ProcDataId.InnerDeadbandOpen));
             Create(ref _innerDeadBandClose, DataObjectHelper.GetIdentifier(ProcDataId.InnerDeadbandClose));
-            Create(ref _actualPosition, DataObjectHelper.GetIdentifier(ProcDataId.ActualPosition));
+            Create(ref _actualPosition, DataObjectHelper.GetIdentifier(ProcDataId.PZD_2_Position));
             Create(ref _setpoint, DataObjectHelper.GetIdentifier(ProcDataId.ControllerSetpoint));
             Create(ref _processSetpoint, DataObjectHelper.GetIdentifier(ProcDataId.ProcessSetpointMA0));
             Create(ref _processActual, DataObjectHelper.GetIdentifier(ProcDataId.ActualProcessValueMA0));
@@ -192,7 +192,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.Services
             // The subjects may emit off the UI thread. Counting on the main scheduler keeps
             // MotorStarts changes and their notifications on the thread WPF bindings expect. Both
             // subscriptions end with CompositeDisposable on dispose.
-            MotorDrivesOpen.Value.ValueBaseObs.GetSubject().ObserveOn(RxSchedulers.MainThreadScheduler).Subscribe(x =>
+            ReactiveUI.Primitives.LinqExtensions.ObserveOn(MotorDrivesOpen.Value.ValueBaseObs.GetSubject(), RxSchedulers.MainThreadScheduler).Subscribe(x =>
             {
                 if (x.GetValueOrDefault())
                 {
@@ -203,7 +203,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.Services
                 }
             }).DisposeWith(CompositeDisposable);
 
-            MotorDrivesClose.Value.ValueBaseObs.GetSubject().ObserveOn(RxSchedulers.MainThreadScheduler).Subscribe(x =>
+            ReactiveUI.Primitives.LinqExtensions.ObserveOn(MotorDrivesClose.Value.ValueBaseObs.GetSubject(), RxSchedulers.MainThreadScheduler).Subscribe(x =>
             {
                 if (x.GetValueOrDefault())
                 {
@@ -323,22 +323,22 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.Services
             switch (value)
             {
                 case EPredefinedSetting.SlowProcess:
-                    ProportionalGain?.Value.SetValue(gain);
-                    RateTime?.Value.SetValue(0);
-                    ResetTime?.Value.SetValue(resetTime);
+                    ProportionalGain?.Value.SetValue(gain, OriginOfValue.UserInput);
+                    RateTime?.Value.SetValue(0, OriginOfValue.UserInput);
+                    ResetTime?.Value.SetValue(resetTime, OriginOfValue.UserInput);
                     return;
                 case EPredefinedSetting.MidProcess:
-                    ProportionalGain?.Value.SetValue(gain);
-                    RateTime?.Value.SetValue(0);
+                    ProportionalGain?.Value.SetValue(gain, OriginOfValue.UserInput);
+                    RateTime?.Value.SetValue(0, OriginOfValue.UserInput);
                     // Mid and fast presets reuse the locals by value: reset time becomes 50 and
                     // 10, the same numbers named rateTime and deadTime. Rate time itself stays 0
                     // in every preset and gain stays 1.
-                    ResetTime?.Value.SetValue(rateTime);
+                    ResetTime?.Value.SetValue(rateTime, OriginOfValue.UserInput);
                     return;
                 case EPredefinedSetting.FastProcess:
-                    ProportionalGain?.Value.SetValue(gain);
-                    RateTime?.Value.SetValue(0);
-                    ResetTime?.Value.SetValue(deadTime);
+                    ProportionalGain?.Value.SetValue(gain, OriginOfValue.UserInput);
+                    RateTime?.Value.SetValue(0, OriginOfValue.UserInput);
+                    ResetTime?.Value.SetValue(deadTime, OriginOfValue.UserInput);
                     return;
                 case EPredefinedSetting.Undefined:
                     return;

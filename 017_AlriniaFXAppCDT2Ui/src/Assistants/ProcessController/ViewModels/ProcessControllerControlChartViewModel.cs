@@ -125,7 +125,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.ViewModels {
             var fileResult = OpenFileDialogEx.ShowDialog(_view, ref activeFile, new FileDialogSettings(
                 filePath,
                 "SaveProcessControllerData",
-                FileExtensionType.ProcessControllerFile,
+                FileExtensionType.Xml,
                 null,
                 true));
             

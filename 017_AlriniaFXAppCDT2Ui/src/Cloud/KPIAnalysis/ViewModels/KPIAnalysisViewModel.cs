@@ -112,8 +112,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
                          // The default name starts with a timestamp so repeated exports do not
                          // overwrite each other; spaces are removed from the localised title to
                          // keep the file name compact.
-                         string fileName = DateTime.Now.ToDirectoryString() + "_" + T_Ribbon_KPIAnalysis.Replace(" ", "") + FileExtensions.GetFilterExtension(FileExtensionType.Excel);
-                         if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "KPIAnalysisViewModel", FileExtensionType.Excel)))
+                         string fileName = DateTime.Now.ToDirectoryString() + "_" + T_Ribbon_KPIAnalysis.Replace(" ", "") + FileExtensions.GetFilterExtension(FileExtensionType.Xlsx);
+                         if (!SaveFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "KPIAnalysisViewModel", FileExtensionType.Xlsx)))
                              return;
                          // The overview is built first because it also produces the list ordered
                          // by serial number that the file sheet reuses, so both sheets list
@@ -564,7 +564,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
         private async void SelectDirectory()
         {
             string directoryPath = null;
-            if (!FolderBrowserEx.ShowDialog(Environment.SpecialFolder.Personal, ref directoryPath, T_OpenDots, "KPIAnalysisSelectDirectory"))
+            if (!FolderBrowserEx.ShowDialog(Environment.SpecialFolder.Personal, out directoryPath, T_OpenDots, "KPIAnalysisSelectDirectory"))
                 return;
             
             List<string> fileNames = new List<string>();
@@ -573,8 +573,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
             {
                 // Both snapshot file types are collected from the folder and all subfolders; an
                 // unreadable folder aborts before any analysis.
-                fileNames = Directory.GetFiles(directoryPath, FileExtensions.GetFilterExtension(FileExtensionType.Aumacloud), SearchOption.AllDirectories).ToList();
-                fileNames.AddRange(Directory.GetFiles(directoryPath, FileExtensions.GetFilterExtension(FileExtensionType.Alrinia), SearchOption.AllDirectories));
+                fileNames = Directory.GetFiles(directoryPath, FileExtensions.GetFilterExtension(FileExtensionType.Cst), SearchOption.AllDirectories).ToList();
+                fileNames.AddRange(Directory.GetFiles(directoryPath, FileExtensions.GetFilterExtension(FileExtensionType.Csf), SearchOption.AllDirectories));
             }
             catch (Exception ex)
             {
@@ -597,7 +597,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
         private async void SelectFiles()
         {
             List<string> fileNames = new List<string>();
-            if (!OpenFileDialogEx.ShowDialog(fileNames, new FileDialogSettings(Environment.SpecialFolder.Personal, "KPIAnalysisSelectFiles", new List<FileExtensionType>() { FileExtensionType.Alrinia }, new List<FileGroupExtensionType>() { FileGroupExtensionType.Aumacloud })))
+            if (!OpenFileDialogEx.ShowDialog(fileNames, new FileDialogSettings(Environment.SpecialFolder.Personal, "KPIAnalysisSelectFiles", new List<FileExtensionType>() { FileExtensionType.Csf }, new List<FileGroupExtensionType>() { FileGroupExtensionType.SnapshotFiles })))
                 return;
 
             // Files picked by hand are always analysed in full, without the latest-only reduction.

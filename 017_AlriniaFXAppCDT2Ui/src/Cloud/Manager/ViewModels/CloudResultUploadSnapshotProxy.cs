@@ -1,4 +1,5 @@
 using Alrinia.Common.Cloud.Provider.Results;
+using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink.Extensions;
 
 namespace Alrinia.FX.App.CDT2.Ui.Cloud.Manager.ViewModels;
 

@@ -26,6 +26,8 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.ApplicationError;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.FX.Logic.Email;
+using LogFilesService = Alrinia.FX.App.CDT2.Ui.Common.Services.LogFilesService;
 
 namespace Alrinia.FX.App.CDT2.Ui.Common.Settings.ViewModels
 {

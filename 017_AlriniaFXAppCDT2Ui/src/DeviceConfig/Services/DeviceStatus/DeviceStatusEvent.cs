@@ -154,7 +154,7 @@ public class DeviceStatusEvent : DisposableNotifyObject
         // An empty value means undefined, whatever the bad-status flag says.
         if (string.IsNullOrEmpty(DataObject.ValueAbstract.GetValueAsString()))
         {
-            State = DeviceStatusEventState.Undefine;
+            State = DeviceStatusEventState.Undefined;
             return;
         }
         
@@ -173,7 +173,7 @@ public class DeviceStatusEvent : DisposableNotifyObject
         
         // A passive reading leaves an undefined state as it is. Only a reading that is active, or
         // a bad status, moves the event out of undefined.
-        if (desiredState == DeviceStatusEventState.Passive && State == DeviceStatusEventState.Undefine)
+        if (desiredState == DeviceStatusEventState.Passive && State == DeviceStatusEventState.Undefined)
         {
             return;
         }

@@ -6,6 +6,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus
 {

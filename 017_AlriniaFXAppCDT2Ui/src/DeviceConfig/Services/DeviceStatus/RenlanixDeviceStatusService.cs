@@ -241,7 +241,7 @@ public class RenlanixDeviceStatusService
         {
             return false;
         }
-        var response = await _deviceService.WriteMonitoringsAsync(dataObjects, value: false);
+        var response = await _deviceService.WriteMonitoringsAsync(dataObjects, enable: false);
         if (response.Error)
         {
             return false;
@@ -264,7 +264,7 @@ public class RenlanixDeviceStatusService
         {
             return false;
         }
-        var response = await _deviceService.WriteMonitoringsAsync(dataObjects, value: true);
+        var response = await _deviceService.WriteMonitoringsAsync(dataObjects, enable: true);
         if (response.Error)
         {
             return false;
@@ -281,7 +281,7 @@ public class RenlanixDeviceStatusService
         {
             return false;
         }
-        var response = await _deviceService.WriteMonitoringAsync(dataObjectId, value: false);
+        var response = await _deviceService.WriteMonitoringAsync(dataObjectId, enable: false);
         if (response.Error)
         {
             return false;
@@ -297,7 +297,7 @@ public class RenlanixDeviceStatusService
         {
             return false;
         }
-        var response = await _deviceService.WriteMonitoringAsync(dataObjectId, value: true);
+        var response = await _deviceService.WriteMonitoringAsync(dataObjectId, enable: true);
         if (response.Error)
         {
             return false;

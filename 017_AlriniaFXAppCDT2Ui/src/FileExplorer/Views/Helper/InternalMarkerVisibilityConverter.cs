@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using DevExpress.Xpf.Core;
+using DevExpress.Xpf.Grid;
 
 namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views.Helper
 {

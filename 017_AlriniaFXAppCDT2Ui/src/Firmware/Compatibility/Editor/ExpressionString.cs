@@ -8,6 +8,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
 using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using GalaSoft.MvvmLight;
 
 namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor

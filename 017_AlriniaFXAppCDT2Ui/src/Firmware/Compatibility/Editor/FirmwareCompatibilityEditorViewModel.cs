@@ -138,7 +138,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
             var fileName = string.Empty;
             if (!OpenFileDialogEx.ShowDialog(ref fileName, new FileDialogSettings(Environment.SpecialFolder.Personal, "FirmwareCompatibilityEditorValidateSnapshot", new List<FileExtensionType>
             {
-                FileExtensionType.Snapshot,
+                FileExtensionType.Csf,
                 FileExtensionType.Cdump,
                 FileExtensionType.Bdata
             }, saveLastFolder: true)))

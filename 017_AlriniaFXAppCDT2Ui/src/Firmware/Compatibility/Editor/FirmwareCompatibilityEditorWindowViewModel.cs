@@ -33,12 +33,10 @@ public class FirmwareCompatibilityEditorWindowViewModel : BaseWindowViewModel, I
         FirmwareCompatibilityEditorViewModel = new(viewModel, compatibilityFileService);
         // Busy and message updates may arrive from other threads, so they are marshalled to the UI
         // thread before touching bound properties.
-        FirmwareCompatibilityEditorViewModel.IsBusy.GetSubject()
-                                                   .ObserveOn(RxSchedulers.MainThreadScheduler)
+        ReactiveUI.Primitives.LinqExtensions.ObserveOn(FirmwareCompatibilityEditorViewModel.IsBusy.GetSubject(), RxSchedulers.MainThreadScheduler)
                                                    .Subscribe(x => IsBusy = x)
                                                    .DisposeWith(_compositeDisposable);
-        FirmwareCompatibilityEditorViewModel.BusyMessage.GetSubject()
-                                                   .ObserveOn(RxSchedulers.MainThreadScheduler)
+        ReactiveUI.Primitives.LinqExtensions.ObserveOn(FirmwareCompatibilityEditorViewModel.BusyMessage.GetSubject(), RxSchedulers.MainThreadScheduler)
                                                    .Subscribe(x => BusyMessage = x)
                                                    .DisposeWith(_compositeDisposable);
     }

@@ -175,7 +175,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
                         if (compOp != ComparisonOperatorNumeric.Equal)
                             throw new WrongComparisonOperatorException(compOp.ToString(), nameof(ExpressionEqualBase));
                         expressionEqualBase.DataObject.ValueAbstract.SetValueBase(context.split[++splitCounter],
-                            Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File_Extern);
+                            Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
                         break;
                     }
 
@@ -239,7 +239,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
                 throw new WrongComparisonOperatorException("NULL", nameof(ExpressionNumeric));
             var s = context.split[++splitCounterLocal];
             expressionNumeric.DataObject.ValueAbstract.SetValueBase(s,
-                Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File_Extern);
+                Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
             expressionNumeric.SelectedOperator = compOp;
         }
     }

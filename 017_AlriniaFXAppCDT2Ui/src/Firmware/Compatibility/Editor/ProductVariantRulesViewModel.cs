@@ -6,6 +6,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
@@ -91,7 +92,7 @@ public class ProductVariantRulesViewModel : ViewModelBase
     public RelayCommand<FirmwareRule> DeleteRuleCmd => _deleteRuleCmd ??= new RelayCommand<FirmwareRule>(x =>
     {
         if (MessageBoxEx.ShowQuestion(View, SoftwareTexts.T_TabContentViewModel_DoYouWantToDeleteRule.Replace("$RULE_ID$", x.ID),
-                title: SoftwareTexts.T_Global_Delete_3832, defaultValue: MessageBoxResult.No) != MessageBoxResult.Yes)
+                caption: SoftwareTexts.T_Global_Delete_3832, defaultButton: MessageBoxResult.No) != MessageBoxResult.Yes)
         {
             return;
         }
@@ -127,7 +128,7 @@ public class ProductVariantRulesViewModel : ViewModelBase
             _productVariant.Variant,
             null,
             null,
-            new UserInfoManager(UserRoleRenlanix.EnergademoDeveloper),
+            new UserInfoManager(UserLevels.Alrinia),
             new ResourceStreamProviderDataDefinition(
                 _productVariant.ProductType,
                 _productVariant.Variant,

@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml.Serialization;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Files
 {
     /// <summary>

@@ -189,7 +189,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
                 {
                     // Expression
                     // if there is an expression the next entries must be parsable to a expression
-                    case EscapeCharacters.EscapeSequenceExpression:
+                    case var _ when ruleString == EscapeCharacters.EscapeSequenceExpression:
                     {
                         // The escape must be followed by the data object identifier; if it is
                         // missing, this index runs past the list.
@@ -206,7 +206,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
                             var (result, readResult) = await renlanixService.ReadDataObjectAndCheckAsync((int)dataObj.ObjectIdNumber, dataObj.DataObjectType, string.Empty);
                             if (result.AllOK)
                             {
-                                dataObj.ValueAbstract.SetValueBase(readResult, OriginOfValue.ReadFromActuator);
+                                dataObj.ValueAbstract.SetValueBase(readResult, OriginOfValue.Actuator);
                                 dataObj.ValueAbstract.ReadWriteState = ReadWriteState.New;
                                 dataObj.ValueAbstract.OriginOfValue = OriginOfValue.Faceplate;
                             }
@@ -230,7 +230,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
                     }
                     
                     // when escape rule, create the code of this rule
-                    case EscapeCharacters.EscapeSequenceRule:
+                    case var _ when ruleString == EscapeCharacters.EscapeSequenceRule:
                         int ruleIdx = ++i;
                        // A referenced rule is inlined by recursion. An unknown ID throws, and
                        // rules that reference each other in a cycle recurse without end.

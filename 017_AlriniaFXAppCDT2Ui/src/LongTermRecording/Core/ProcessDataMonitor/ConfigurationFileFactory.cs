@@ -10,6 +10,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor.OldSchema;
 
 using MoreLinq;

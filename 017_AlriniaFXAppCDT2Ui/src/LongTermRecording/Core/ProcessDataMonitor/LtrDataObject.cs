@@ -30,7 +30,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.ProcessDataMonitor
             }
         }
 
-        public Alrinia.Common.DataDefinition.Base.Enums.DataObjects.DataObjectType DataObjectType =>
+        public Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType DataObjectType =>
             DataObject.DataObjectType;
 
         /// <summary>

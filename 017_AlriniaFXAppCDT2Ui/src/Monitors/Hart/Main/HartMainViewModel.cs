@@ -21,7 +21,9 @@ using Alrinia.Client.Modules.Utils.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.Utils.Common.Logic.TreeView;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
@@ -41,6 +43,7 @@ using Alrinia.FX.App.Common.CS2.Core.HART;
 using Commands = Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands;
 using DataObject = Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.DataObject;
 using ICommand = Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands.ICommand;
+using Logger = Alrinia.Client.Modules.Utils.Common.Logic.Logger;
 
 namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 {
@@ -640,7 +643,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             }
             else
             {
-                msg = SoftwareTexts.Connect + "...";
+                msg = SoftwareTexts.T_ConnectDialog_Connect_245 + "...";
 
                 // The event is reset before connecting so that ExecuteConnect waits until the
                 // connection handler has finished loading definitions.

@@ -9,8 +9,10 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.Service.Renlanix;
+using DataTypeConverter = Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.BitString;
 using Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject;

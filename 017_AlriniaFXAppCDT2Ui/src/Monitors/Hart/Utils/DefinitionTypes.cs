@@ -16,7 +16,9 @@ using System.Text.RegularExpressions;
 using ProtoReader = Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.DataObject;
 using Alrinia.Common.DataDefinition.Renlanix;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix;
+using DataTypeConverter = Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject;
 using Alrinia.FX.App.Common.CS2.Core.HART;
 
@@ -484,7 +486,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                     dataObject.ValueString = "?";
                     return;
                 }
-                dataObject.ElementType = (ushort)DataTypeConverter.DataTypeExtensionsRepository.GetExtension(targetDataObject.DataType).DataTypeRenlanix;
+                dataObject.ElementType = (ushort)DataTypeConverter.DataTypeExtensionsRepository.GetExtension((Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType)targetDataObject.DataType).DataTypeRenlanix;
                 dataObject.DataType = targetDataObject.DataType.ToString();
                 switch (targetDataObject.ValueAbstract)
                 {

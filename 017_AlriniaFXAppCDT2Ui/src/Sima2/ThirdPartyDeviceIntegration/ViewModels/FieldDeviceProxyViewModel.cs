@@ -529,17 +529,17 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
         {
             return thirdPartyFieldbusDeviceType switch
             {
-                FieldbusDeviceType.ThirdPartyFieldbusDeviceUndefined => "Undefined",
-                FieldbusDeviceType.ThirdPartyFieldbusDevice1
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice2
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice3
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice4
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice5
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice6
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice7
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice8
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice9
-                    or FieldbusDeviceType.ThirdPartyFieldbusDevice10 => "Device Type " + thirdPartyFieldbusDeviceType.ToString().Substring(3),
+                FieldbusDeviceType.Undefined => "Undefined",
+                FieldbusDeviceType.Tpd01
+                    or FieldbusDeviceType.Tpd02
+                    or FieldbusDeviceType.Tpd03
+                    or FieldbusDeviceType.Tpd04
+                    or FieldbusDeviceType.Tpd05
+                    or FieldbusDeviceType.Tpd06
+                    or FieldbusDeviceType.Tpd07
+                    or FieldbusDeviceType.Tpd08
+                    or FieldbusDeviceType.Tpd09
+                    or FieldbusDeviceType.Tpd10 => "Device Type " + thirdPartyFieldbusDeviceType.ToString().Substring(3),
                 _ => throw new System.ArgumentOutOfRangeException(nameof(thirdPartyFieldbusDeviceType), thirdPartyFieldbusDeviceType, null)
             };
         }

@@ -114,7 +114,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
         {
             var defaultFilename = "Sima2SingleTpdDef.s2dd";
             var defaultWorkingPath = _cdt2Settings.UserSettings.DefaultWorkingPath;
-            var fileDialogSettings = new FileDialogSettings(defaultWorkingPath, null, Alrinia.Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Sima2ThirdPartyDeviceDefinitionFile, "Export SIMA² third-party device definition");
+            var fileDialogSettings = new FileDialogSettings(defaultWorkingPath, null, Alrinia.Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.S2DD, "Export SIMA² third-party device definition");
             if (!SaveFileDialogEx.ShowDialog(ref defaultFilename, fileDialogSettings))
                 return;
 
@@ -153,7 +153,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
             var fileDialogSettings = new FileDialogSettings(
                 defaultWorkingPath,
                 null,
-                Alrinia.Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.Sima2ThirdPartyDeviceDefinitionFile,
+                Alrinia.Client.Modules.Core.Common.Logic.Base.Files.FileExtensionType.S2DD,
                 "Import SIMA² third-party device definition");
             if (!OpenFileDialogEx.ShowDialog(ref filename, fileDialogSettings))
                 return;

@@ -47,6 +47,25 @@ namespace Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection.M
 
         public IObservable<Tuple<double, double>> ReadWriteBytesPerSecond => _readWriteBytesPerSecond;
 
+        public IObservable<Tuple<string, string>> ReadWriteBytesPerSecondText =>
+            _readWriteBytesPerSecond.Select(x => Tuple.Create(ConvertToTextValue(x.Item1), ConvertToTextValue(x.Item2)));
+
+        /// <summary>
+        /// Each subscriber gets the running maxima of the rates measured after it subscribed.
+        /// </summary>
+        public IObservable<Tuple<double, double>> ReadWriteBytesPerSecondMax =>
+            _readWriteBytesPerSecond.Scan((max, x) => Tuple.Create(Math.Max(max.Item1, x.Item1), Math.Max(max.Item2, x.Item2)));
+
+        public string GetDataUnitText()
+        {
+            return DataTransferUnit == DataTransferUnit.KBytes ? "KB/s" : "B/s";
+        }
+
+        public string ConvertToTextValue(double value)
+        {
+            return $"{value:0.##} {GetDataUnitText()}";
+        }
+
         public void AddNumberOfReadBytes(int count)
         {
             Interlocked.Add(ref _readBytes, count);

@@ -10,5 +10,11 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Common.Disc
         public string Address { get; set; }
 
         public string Description { get; set; }
+
+        /// <summary>
+        /// Link Manager Protocol version of the adapter's Bluetooth controller; null when it is not
+        /// known.
+        /// </summary>
+        public int? LmpVersion { get; set; }
     }
 }

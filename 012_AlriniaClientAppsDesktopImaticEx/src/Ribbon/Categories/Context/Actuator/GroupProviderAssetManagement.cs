@@ -71,9 +71,8 @@ public class GroupProviderAssetManagement(CenterPanelActuator centerPanelActuato
                 }
             }, ActuatorViewModel.IsConnectedObs.GetSubject("CreateItems")
                 .CombineLatest(
-                    ActuatorViewModel.ActuatorSubject.GetSubject("CreateItems")
-                        .Select(x => x.Authorization.CurrentUserLevelObs)
-                        .Switch(),
+                    Observable.Switch(ActuatorViewModel.ActuatorSubject.GetSubject("CreateItems")
+                        .Select(x => x.Authorization.CurrentUserLevelObs)),
                     (connected, userLevel) => connected)
                 .Do(x => { })
                 .ObserveOn(MainThreadHelper.MainThreadScheduler)),
@@ -102,9 +101,8 @@ public class GroupProviderAssetManagement(CenterPanelActuator centerPanelActuato
                 }
             }, ActuatorViewModel.IsConnectedObs.GetSubject("CreateItems")
                 .CombineLatest(
-                    ActuatorViewModel.ActuatorSubject.GetSubject("CreateItems")
-                        .Select(x => x.Authorization.CurrentUserLevelObs)
-                        .Switch(),
+                    Observable.Switch(ActuatorViewModel.ActuatorSubject.GetSubject("CreateItems")
+                        .Select(x => x.Authorization.CurrentUserLevelObs)),
                     (connected, userLevel) => connected)
                 .Do(x => { })
                 .ObserveOn(MainThreadHelper.MainThreadScheduler)),

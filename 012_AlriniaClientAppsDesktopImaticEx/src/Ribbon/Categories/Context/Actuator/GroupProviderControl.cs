@@ -61,9 +61,8 @@ public class GroupProviderControl(CenterPanelActuator centerPanelActuator) : Gro
                 await imaticDataDefinitionFacade.FaultAcknowledge.WriteValueAsync();
             }, ActuatorViewModel.IsConnectedObs.GetSubject("CreateFaultAcknowledgeBtn")
                 .CombineLatest(
-                    ActuatorViewModel.ActuatorSubject.GetSubject("CreateFaultAcknowledgeBtn")
-                        .Select(x => x.Authorization.CurrentUserLevelObs)
-                        .Switch(),
+                    Observable.Switch(ActuatorViewModel.ActuatorSubject.GetSubject("CreateFaultAcknowledgeBtn")
+                        .Select(x => x.Authorization.CurrentUserLevelObs)),
                     (connected, userLevel) => connected && userLevel.Level > 1)
                 .Do(x =>
                 {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Reactive.Disposables;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
@@ -18,7 +19,7 @@ public class GroupProviderDeviceLevel(CenterPanelActuator centerPanelActuator) :
 
     protected override List<ItemBase> CreateItems()
     {
-        ItemList userLevelList = new (null, ActuatorViewModel.AuthorizationViewModel.AvailableDeviceLevels);
+        ItemList userLevelList = new (null, ActuatorViewModel.AuthorizationViewModel.AvailableDeviceLevels, false);
 
         // The level list is read-only while disconnected and becomes editable once a connection
         // exists; the subscription ends with the group's disposables.

@@ -88,8 +88,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                             CopyableMessageBox.Show(Application.Current.MainWindow, ex);
                         }
                     }, ActuatorViewModel.IsConnectedObs
-                        .CombineLatest(ActuatorViewModel.ActuatorSubject.Select(x => x.Authorization.CurrentUserLevelObs)
-                                .Switch(), (connected, userLevel) => connected)
+                        .CombineLatest(Observable.Switch(ActuatorViewModel.ActuatorSubject.Select(x => x.Authorization.CurrentUserLevelObs)), (connected, userLevel) => connected)
                         .Do(_ => { })
                         .ObserveOn(MainThreadHelper.MainThreadScheduler), null),
                     Drawings
@@ -123,8 +122,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                             CopyableMessageBox.Show(Application.Current.MainWindow, ex);
                         }
                     }, ActuatorViewModel.IsConnectedObs
-                        .CombineLatest(ActuatorViewModel.ActuatorSubject.Select(x => x.Authorization.CurrentUserLevelObs)
-                                .Switch(), (connected, userLevel) => connected)
+                        .CombineLatest(Observable.Switch(ActuatorViewModel.ActuatorSubject.Select(x => x.Authorization.CurrentUserLevelObs)), (connected, userLevel) => connected)
                         .Do(_ => { })
                         .ObserveOn(MainThreadHelper.MainThreadScheduler), null),
                     Drawings

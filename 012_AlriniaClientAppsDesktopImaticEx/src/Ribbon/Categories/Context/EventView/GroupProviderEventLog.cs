@@ -32,8 +32,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
         {
             return new System.Collections.Generic.List<ItemBase>
             {
-                (_refreshButton = new ItemButton(cmd: _eventVm.ReadEventLogCmd,
-                                                 textId: nameof(SoftwareTexts.T_Ribbon_Parameter_Read), icon: Modules.ViewTemplates.FX.View.Resources.Drawings.PackIcon(MaterialDesignThemes.Wpf.PackIconKind.TableRefresh))),
+                (_refreshButton = new ItemButton(command: _eventVm.ReadEventLogCmd,
+                                                 displayTextId: nameof(SoftwareTexts.T_Ribbon_Parameter_Read), smallImage: Modules.ViewTemplates.FX.View.Resources.Drawings.PackIcon(MaterialDesignThemes.Wpf.PackIconKind.TableRefresh))),
                 _eventVm.EventCountItemNumeric
             };
         }

@@ -29,8 +29,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
         {
             return new System.Collections.Generic.List<ItemBase>
             {
-                new ItemButton(cmd: _eventVm.SaveFileAsCmd,
-                               textId: nameof(SoftwareTexts.T_Ribbon_ExportCSV), icon: Drawings.PackIcon(PackIconKind.ContentSave))
+                new ItemButton(command: _eventVm.SaveFileAsCmd,
+                               displayTextId: nameof(SoftwareTexts.T_Ribbon_ExportCSV), smallImage: Drawings.PackIcon(PackIconKind.ContentSave))
             };
         }
     }

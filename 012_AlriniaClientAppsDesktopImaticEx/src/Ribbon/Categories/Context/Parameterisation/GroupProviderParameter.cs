@@ -193,7 +193,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                     // device.
                     await Task.Delay(1000);
                     await SelectedDataObject.DataObject.ReadCommand.Execute();
-                }, SelectedDataObjectObs.CombineLatest(ParameterisationViewModel.ActuatorViewModel.IsConnectedObs.GetSubject(nameof(CreateItems)), ParameterisationViewModel.IsBusyObs, SelectedDataObjectObs.WhereNotNull().Select(x=> x.DataObject.CanWriteCommandExecuteObs.GetSubject(nameof(CreateItems))).Switch(),(selectedDataObject, isConnected, isBusy, canWriteCommandExecuteObs) => selectedDataObject != null && isConnected && !isBusy && canWriteCommandExecuteObs)).DisposeWith(CompositeDisposable);
+                }, SelectedDataObjectObs.CombineLatest(ParameterisationViewModel.ActuatorViewModel.IsConnectedObs.GetSubject(nameof(CreateItems)), ParameterisationViewModel.IsBusyObs, Observable.Switch(SelectedDataObjectObs.WhereNotNull().Select(x=> x.DataObject.CanWriteCommandExecuteObs.GetSubject(nameof(CreateItems)))),(selectedDataObject, isConnected, isBusy, canWriteCommandExecuteObs) => selectedDataObject != null && isConnected && !isBusy && canWriteCommandExecuteObs)).DisposeWith(CompositeDisposable);
 
             _readButton.Command = ReactiveCommand.Create(async () => 
                 {

@@ -53,7 +53,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                 baudRateList.Add(new TranslatableValueDisplayItem<int>( baudRate, new TranslatableString( baudRate.ToString(), true)));
             }
 
-            _baudRateList = new ItemList("T_ConnectDialog_BaudRate_445",new TranslatableSelectableList(baudRateList));
+            _baudRateList = new ItemList("T_ConnectDialog_BaudRate_445",new TranslatableSelectableList(baudRateList), false);
         }
 
         private void RecentConnectionsOnItemRemoved(object sender, TranslatableValueDisplayItem translatableValueDisplayItem)
@@ -84,7 +84,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
         protected override List<ItemBase> CreateItems()
         {
             var vm = ViewModelProvider.Instance;
-            _connectionTypeItems = new ItemList("T_Ribbon_ConnectionType", vm.ActuatorConnectorViewModel.ConnectionTypes);
+            _connectionTypeItems = new ItemList("T_Ribbon_ConnectionType", vm.ActuatorConnectorViewModel.ConnectionTypes, false);
 
             // Each change of the connection type rebuilds the recent list filtered to that type.
             _connectionTypeItems.TranslatableSelectableList.SelectedItemObs.Do(x =>

@@ -30,8 +30,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
         {
             return new System.Collections.Generic.List<ItemBase>
             {
-                new ItemButton(cmd: ReactiveUI.ReactiveCommand.Create(CreateParameterisation),
-                               textId: nameof(SoftwareTexts.T_ExampleParameterization), icon: Drawings.PackIcon(PackIconKind.VariableBox))
+                new ItemButton(command: ReactiveUI.ReactiveCommand.Create(CreateParameterisation),
+                               displayTextId: nameof(SoftwareTexts.T_ExampleParameterization), smallImage: Drawings.PackIcon(PackIconKind.VariableBox))
             };
 
             // Builds version lists per device family, lets the user pick one in a modal dialog,

@@ -48,7 +48,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
 
             // The command accepts an existing connection so the firmware update window can hand
             // its connection over; a null parameter means a new plain connection is chosen.
-            _terminalButton = new ItemButton(cmd: ReactiveUI.ReactiveCommand.Create<IDeviceConnection>(dc =>
+            _terminalButton = new ItemButton(command: ReactiveUI.ReactiveCommand.Create<IDeviceConnection>(dc =>
                                                 {
                                                     try
                                                     {
@@ -79,11 +79,11 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                                                         CopyableMessageBox.Show(System.Windows.Application.Current.MainWindow, e);
                                                     }
                                                 }),
-                                                textId: nameof(SoftwareTexts.T_Ribbon_TerminalNewConnection),
-                                                icon: Drawings.PackIcon(PackIconKind.ConsoleNetwork));
+                                                displayTextId: nameof(SoftwareTexts.T_Ribbon_TerminalNewConnection),
+                                                smallImage: Drawings.PackIcon(PackIconKind.ConsoleNetwork));
             // Mirror of the terminal command; the flag asks the connection selection to show its
             // warning.
-            _firmwareUpdateButton = new ItemButton(cmd: ReactiveUI.ReactiveCommand.Create<IDeviceConnection>(dc =>
+            _firmwareUpdateButton = new ItemButton(command: ReactiveUI.ReactiveCommand.Create<IDeviceConnection>(dc =>
                                                    {
                                                        var deviceConnection = dc;
                                                        if (deviceConnection == null) deviceConnection = SelectPlainDeviceConnection(true);
@@ -105,8 +105,8 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                                                            }
                                                        }
                                                    }),
-                                                   textId: nameof(SoftwareTexts.T_Ribbon_FirmwareUpdate),
-                                                   icon: Drawings.PackIcon(PackIconKind.Firmware));
+                                                   displayTextId: nameof(SoftwareTexts.T_Ribbon_FirmwareUpdate),
+                                                   smallImage: Drawings.PackIcon(PackIconKind.Firmware));
             // Visibility is only recalculated on settings changes and actuator list changes, not
             // when the items are created.
             SettingsManager.Instance.SettingsChangedSubject.GetSubject(nameof(CreateItems))

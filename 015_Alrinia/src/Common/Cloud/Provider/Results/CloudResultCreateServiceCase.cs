@@ -15,6 +15,17 @@ namespace Alrinia.Common.Cloud.Provider.Results
     {
     }
 
+    /// <summary>
+    /// Carries over every field of the outcome of the service-case call itself (invalid serial
+    /// numbers, server errors, exception), so the attachment upload can add its ErrorFiles.
+    /// </summary>
+    public CloudResultCreateServiceCase(CloudResultAddServiceCase addResult)
+      : base(addResult.Result, addResult.FileResponseCode, addResult.Id, addResult.InvalidSerialNumbers,
+             addResult.ServerErrors, addResult.UploadServiceRequestResult, addResult.FailedFileUploads)
+    {
+      Exception = addResult.Exception;
+    }
+
     public List<FileInfo> ErrorFiles { get; set; }
   }
 }

@@ -36,7 +36,7 @@ namespace Alrinia.Automation.Sima2.Fieldbus {
             "UmVkdW5kYW5jeVR5cGUSCAoETm9uZRAAEgwKCExpbmVGdWxsEAESCAoETG9v",
             "cBAEQiGqAh5BdW1hLkF1dG9tYXRpb24uU2ltYTIuRmllbGRidXNiBnByb3Rv",
             "Mw==")),
-          new pbr::FileDescriptor[] { global::Alrinia.Automation.Sima2.ProcessImage.SimaProcessimageReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::Alrinia.Automation.Sima2.Fieldbus.SimaProcessimageReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(new[] { typeof(global::Alrinia.Automation.Sima2.Fieldbus.FieldbusRedundancyType), }, null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Automation.Sima2.Fieldbus.Fielddevice), global::Alrinia.Automation.Sima2.Fieldbus.Fielddevice.Parser, new[]{ "Address", "TopologyPosition", "DeviceType", "VirtualAddress", "ProcessImageOffset" }, null, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Alrinia.Automation.Sima2.Fieldbus.FieldbusTopology), global::Alrinia.Automation.Sima2.Fieldbus.FieldbusTopology.Parser, new[]{ "Redundancytype", "Devices" }, null, null, null, null),

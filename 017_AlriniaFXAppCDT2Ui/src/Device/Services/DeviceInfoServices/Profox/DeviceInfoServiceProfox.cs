@@ -2,6 +2,7 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Services;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using System.Collections.Generic;
 using System;

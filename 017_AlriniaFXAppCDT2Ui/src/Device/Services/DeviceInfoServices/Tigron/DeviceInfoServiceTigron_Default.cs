@@ -1,4 +1,5 @@
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron

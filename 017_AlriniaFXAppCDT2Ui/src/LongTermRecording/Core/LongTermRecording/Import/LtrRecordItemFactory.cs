@@ -4,6 +4,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 
 namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import
@@ -90,7 +91,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import
             if (dataObject != null)
             {
                 item.Id = id;
-                item.Data = DataTypeExtensionsRepository.GetExtension(dataObject.DataType).ConvertToString(datapoint);
+                item.Data = DataTypeExtensionsRepository.GetExtension((Alrinia.Common.DataDefinition.Renlanix.Enums.DataObject.DataType)dataObject.DataType).ConvertToString(datapoint);
             }
             else
             {

@@ -1,4 +1,5 @@
 using System;
+using ReactiveUI;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 
 namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.Models
@@ -15,7 +16,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 			get { return _actualPositionSubject.GetSubject(nameof(ActualPosition)).Value; }
 			// Equal values return early, so neither the subject nor PropertyChanged fires and
 			// subscribers see only real changes.
-			set { if (Equals(_actualPositionSubject.GetSubject(nameof(ActualPosition)).Value, value)) return; _actualPositionSubject.GetSubject(nameof(ActualPosition)).OnNext(value); RaisePropertyChanged();
+			set { if (Equals(_actualPositionSubject.GetSubject(nameof(ActualPosition)).Value, value)) return; _actualPositionSubject.GetSubject(nameof(ActualPosition)).OnNext(value); this.RaisePropertyChanged();
 			}
 		}
 		/// <summary>
@@ -28,7 +29,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? Close
 		{
 			get { return _closeSubject.GetSubject(nameof(Close)).Value; }
-			set { if (Equals(_closeSubject.GetSubject(nameof(Close)).Value, value)) return; _closeSubject.GetSubject(nameof(Close)).OnNext(value); RaisePropertyChanged();
+			set { if (Equals(_closeSubject.GetSubject(nameof(Close)).Value, value)) return; _closeSubject.GetSubject(nameof(Close)).OnNext(value); this.RaisePropertyChanged();
 			}
 		}
 		public IObservable<double?> CloseObs => _closeSubject.GetSubject(nameof(CloseObs));
@@ -37,7 +38,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? Open
 		{
 			get { return _openSubject.GetSubject(nameof(Open)).Value; }
-			set { if (Equals(_openSubject.GetSubject(nameof(Open)).Value, value)) return; _openSubject.GetSubject(nameof(Open)).OnNext(value); RaisePropertyChanged();
+			set { if (Equals(_openSubject.GetSubject(nameof(Open)).Value, value)) return; _openSubject.GetSubject(nameof(Open)).OnNext(value); this.RaisePropertyChanged();
 			}
 		}
 
@@ -47,7 +48,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? Stroke
 		{
 			get { return _strokeSubject.GetSubject(nameof(Stroke)).Value; }
-			set { if (Equals(_strokeSubject.GetSubject(nameof(Stroke)).Value, value)) return; _strokeSubject.GetSubject(nameof(Stroke)).OnNext(value); RaisePropertyChanged();
+			set { if (Equals(_strokeSubject.GetSubject(nameof(Stroke)).Value, value)) return; _strokeSubject.GetSubject(nameof(Stroke)).OnNext(value); this.RaisePropertyChanged();
 			}
 		}
 		public IObservable<double?> StrokeObs => _strokeSubject.GetSubject(nameof(StrokeObs));
@@ -60,7 +61,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
         public double? CalculatedStroke
         {
             get { return _calculatedStrokeSubject.GetSubject(nameof(CalculatedStroke)).Value; }
-            set { if (Equals(_calculatedStrokeSubject.GetSubject(nameof(CalculatedStroke)).Value, value)) return; _calculatedStrokeSubject.GetSubject(nameof(CalculatedStroke)).OnNext(value); RaisePropertyChanged();
+            set { if (Equals(_calculatedStrokeSubject.GetSubject(nameof(CalculatedStroke)).Value, value)) return; _calculatedStrokeSubject.GetSubject(nameof(CalculatedStroke)).OnNext(value); this.RaisePropertyChanged();
             }
         }
         public IObservable<double?> CalculatedStrokeObs => _calculatedStrokeSubject.GetSubject(nameof(CalculatedStrokeObs));

@@ -1,4 +1,5 @@
 using System;
+using ReactiveUI;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 
 namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.Models
@@ -14,7 +15,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public bool CalculationViaTotalStrokeAndCurrentValvePosition
 		{
 			get { return _calculationViaTotalStrokeAndCurrentValvePositionSubject.GetSubject(nameof(CalculationViaTotalStrokeAndCurrentValvePosition)).Value; }
-			set { if (Equals(_calculationViaTotalStrokeAndCurrentValvePositionSubject.GetSubject(nameof(CalculationViaTotalStrokeAndCurrentValvePosition)).Value, value)) return; _calculationViaTotalStrokeAndCurrentValvePositionSubject.GetSubject(nameof(CalculationViaTotalStrokeAndCurrentValvePosition)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_calculationViaTotalStrokeAndCurrentValvePositionSubject.GetSubject(nameof(CalculationViaTotalStrokeAndCurrentValvePosition)).Value, value)) return; _calculationViaTotalStrokeAndCurrentValvePositionSubject.GetSubject(nameof(CalculationViaTotalStrokeAndCurrentValvePosition)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<bool> CalculationViaTotalStrokeAndCurrentValvePositionObs => _calculationViaTotalStrokeAndCurrentValvePositionSubject.GetSubject(nameof(CalculationViaTotalStrokeAndCurrentValvePositionObs));
 
@@ -22,7 +23,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double CurrentValvePositionPercent
 		{
 			get { return _currentValvePositionPercentSubject.GetSubject(nameof(CurrentValvePositionPercent)).Value; }
-			set { if (Equals(_currentValvePositionPercentSubject.GetSubject(nameof(CurrentValvePositionPercent)).Value, value)) return; _currentValvePositionPercentSubject.GetSubject(nameof(CurrentValvePositionPercent)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_currentValvePositionPercentSubject.GetSubject(nameof(CurrentValvePositionPercent)).Value, value)) return; _currentValvePositionPercentSubject.GetSubject(nameof(CurrentValvePositionPercent)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<double> CurrentValvePositionPercentObs => _currentValvePositionPercentSubject.GetSubject(nameof(CurrentValvePositionPercentObs));
 
@@ -30,7 +31,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? TotalUnitBasedStroke
 		{
 			get { return _totalUnitBasedStrokeSubject.GetSubject(nameof(TotalUnitBasedStroke)).Value; }
-			set { if (Equals(_totalUnitBasedStrokeSubject.GetSubject(nameof(TotalUnitBasedStroke)).Value, value)) return; _totalUnitBasedStrokeSubject.GetSubject(nameof(TotalUnitBasedStroke)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_totalUnitBasedStrokeSubject.GetSubject(nameof(TotalUnitBasedStroke)).Value, value)) return; _totalUnitBasedStrokeSubject.GetSubject(nameof(TotalUnitBasedStroke)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<double?> TotalUnitBasedStrokeObs => _totalUnitBasedStrokeSubject.GetSubject(nameof(TotalUnitBasedStrokeObs));
 
@@ -38,7 +39,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? UnitBasedActual
 		{
 			get { return _unitBasedActualSubject.GetSubject(nameof(UnitBasedActual)).Value; }
-			set { if (Equals(_unitBasedActualSubject.GetSubject(nameof(UnitBasedActual)).Value, value)) return; _unitBasedActualSubject.GetSubject(nameof(UnitBasedActual)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_unitBasedActualSubject.GetSubject(nameof(UnitBasedActual)).Value, value)) return; _unitBasedActualSubject.GetSubject(nameof(UnitBasedActual)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<double?> UnitBasedActualObs => _unitBasedActualSubject.GetSubject(nameof(UnitBasedActualObs));
 
@@ -46,7 +47,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? UnitBasedClose
 		{
 			get { return _unitBasedCloseSubject.GetSubject(nameof(UnitBasedClose)).Value; }
-			set { if (Equals(_unitBasedCloseSubject.GetSubject(nameof(UnitBasedClose)).Value, value)) return; _unitBasedCloseSubject.GetSubject(nameof(UnitBasedClose)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_unitBasedCloseSubject.GetSubject(nameof(UnitBasedClose)).Value, value)) return; _unitBasedCloseSubject.GetSubject(nameof(UnitBasedClose)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<double?> UnitBasedCloseObs => _unitBasedCloseSubject.GetSubject(nameof(UnitBasedCloseObs));
 
@@ -54,7 +55,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? UnitBasedOpen
 		{
 			get { return _unitBasedOpenSubject.GetSubject(nameof(UnitBasedOpen)).Value; }
-			set { if (Equals(_unitBasedOpenSubject.GetSubject(nameof(UnitBasedOpen)).Value, value)) return; _unitBasedOpenSubject.GetSubject(nameof(UnitBasedOpen)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_unitBasedOpenSubject.GetSubject(nameof(UnitBasedOpen)).Value, value)) return; _unitBasedOpenSubject.GetSubject(nameof(UnitBasedOpen)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<double?> UnitBasedOpenObs => _unitBasedOpenSubject.GetSubject(nameof(UnitBasedOpenObs));
 
@@ -62,7 +63,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public double? UnitBasedStroke
 		{
 			get { return _unitBasedStrokeSubject.GetSubject(nameof(UnitBasedStroke)).Value; }
-			set { if (Equals(_unitBasedStrokeSubject.GetSubject(nameof(UnitBasedStroke)).Value, value)) return; _unitBasedStrokeSubject.GetSubject(nameof(UnitBasedStroke)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_unitBasedStrokeSubject.GetSubject(nameof(UnitBasedStroke)).Value, value)) return; _unitBasedStrokeSubject.GetSubject(nameof(UnitBasedStroke)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<double?> UnitBasedStrokeObs => _unitBasedStrokeSubject.GetSubject(nameof(UnitBasedStrokeObs));
 
@@ -70,7 +71,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public uint? IncrementsClose
 		{
 			get { return _incrementsCloseSubject.GetSubject(nameof(IncrementsClose)).Value; }
-			set { if (Equals(_incrementsCloseSubject.GetSubject(nameof(IncrementsClose)).Value, value)) return; _incrementsCloseSubject.GetSubject(nameof(IncrementsClose)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_incrementsCloseSubject.GetSubject(nameof(IncrementsClose)).Value, value)) return; _incrementsCloseSubject.GetSubject(nameof(IncrementsClose)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<uint?> IncrementsCloseObs => _incrementsCloseSubject.GetSubject(nameof(IncrementsCloseObs));
 
@@ -78,7 +79,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public uint? IncrementsOpen
 		{
 			get { return _incrementsOpenSubject.GetSubject(nameof(IncrementsOpen)).Value; }
-			set { if (Equals(_incrementsOpenSubject.GetSubject(nameof(IncrementsOpen)).Value, value)) return; _incrementsOpenSubject.GetSubject(nameof(IncrementsOpen)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_incrementsOpenSubject.GetSubject(nameof(IncrementsOpen)).Value, value)) return; _incrementsOpenSubject.GetSubject(nameof(IncrementsOpen)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<uint?> IncrementsOpenObs => _incrementsOpenSubject.GetSubject(nameof(IncrementsOpenObs));
 
@@ -86,7 +87,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.MwgCalculator.
 		public uint? IncrementsStroke
 		{
 			get { return _incrementsStrokeSubject.GetSubject(nameof(IncrementsStroke)).Value; }
-			set { if (Equals(_incrementsStrokeSubject.GetSubject(nameof(IncrementsStroke)).Value, value)) return; _incrementsStrokeSubject.GetSubject(nameof(IncrementsStroke)).OnNext(value); RaisePropertyChanged(); }
+			set { if (Equals(_incrementsStrokeSubject.GetSubject(nameof(IncrementsStroke)).Value, value)) return; _incrementsStrokeSubject.GetSubject(nameof(IncrementsStroke)).OnNext(value); this.RaisePropertyChanged(); }
 		}
 		public IObservable<uint?> IncrementsStrokeObs => _incrementsStrokeSubject.GetSubject(nameof(IncrementsStrokeObs));
 	}
