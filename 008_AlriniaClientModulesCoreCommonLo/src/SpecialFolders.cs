@@ -15,6 +15,7 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base
         private const string ConfigsFolderName = "Configs";
         private const string LogsFolderName = "Logs";
         private const string LegalTextsFolderName = "LegalTexts";
+        private const string RecentConnectionsFileName = "RecentConnections.xml";
 
         private static string _applicationName;
 
@@ -36,7 +37,31 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Base
 
         public static string RoamingLegalTextsPath => Path.Combine(RoamingPath, LegalTextsFolderName);
 
+        /// <summary>File of the recently used connections, in the configuration folder.</summary>
+        public static string RoamingRecentConnectionsFilePath => Path.Combine(RoamingConfigsPath, RecentConnectionsFileName);
+
         /// <summary>Folder for files that are not kept.</summary>
         public static string TempPath => Path.Combine(Path.GetTempPath(), FirstLevelFolderName, ApplicationName);
+
+        /// <summary>
+        /// Deletes the temp folder with all its content. Files still in use keep the folder; it is
+        /// then left for the next run.
+        /// </summary>
+        public static void DeleteTempFolder()
+        {
+            if (!Directory.Exists(TempPath))
+                return;
+
+            try
+            {
+                Directory.Delete(TempPath, true);
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+        }
     }
 }

@@ -215,15 +215,15 @@ public partial class MainWindow : BaseWindow
     {
         return connectionType switch
         {
-            ConnectionType.None => AlriniaConnectionMedium.None,
+            ConnectionType.Unknown => AlriniaConnectionMedium.None,
             ConnectionType.NetworkDiscovery => AlriniaConnectionMedium.NetworkDiscovery,
-            ConnectionType.Bluetooth => AlriniaConnectionMedium.BluetoothClassic,
-            ConnectionType.BluetoothLowEnergy => AlriniaConnectionMedium.BluetoothLowEnergy,
-            ConnectionType.SerialPort => AlriniaConnectionMedium.SerialPort,
-            ConnectionType.InfraredSerialPort => AlriniaConnectionMedium.SerialPortInfrared,
+            ConnectionType.Bluetooth => AlriniaConnectionMedium.Bluetooth,
+            ConnectionType.BluetoothLE => AlriniaConnectionMedium.BluetoothLE,
+            ConnectionType.Serial => AlriniaConnectionMedium.Serial,
+            ConnectionType.SerialInfrared => AlriniaConnectionMedium.SerialInfrared,
             ConnectionType.Ethernet => AlriniaConnectionMedium.Ethernet,
-            ConnectionType.DebugConnection => AlriniaConnectionMedium.DummyDevice,
-            ConnectionType.SimulationFile => AlriniaConnectionMedium.File,
+            ConnectionType.TestConnection => AlriniaConnectionMedium.DummyDevice,
+            ConnectionType.Virtual => AlriniaConnectionMedium.File,
             _ => throw new ArgumentOutOfRangeException(nameof(connectionType), connectionType, null)
         };
     }

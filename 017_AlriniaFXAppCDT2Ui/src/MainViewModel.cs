@@ -3,8 +3,6 @@ using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.Statistics.Common.Logic;
-using Alrinia.Client.Modules.Statistics.Common.Logic.Enums;
-using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
 using Alrinia.FX.App.CDT2.Ui.Account.Models;
 using System;
 using System.Collections.Generic;
@@ -62,7 +60,7 @@ using Alrinia.Common.Service.Renlanix.Services;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Statistics.Enums;
 using Alrinia.Common.Statistics.Events;
-using Alrinia.FX.App.CDT2.Ui.ClickOnceUpdate;
+using Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate;
 using Alrinia.FX.App.CDT2.Ui.Cloud.Manager.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Cloud.Manager.Views;
 using Alrinia.FX.App.CDT2.Ui.Cloud.ServiceRequest;
@@ -112,6 +110,11 @@ using Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusTcp;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart;
 using Alrinia.FX.App.CDT2.Ui.Monitors.Hart;
+using AlriniaView = Alrinia.Client.Modules.Statistics.Common.Logic.Enums.AlriniaView;
+using ViewUsageEvent = Alrinia.Client.Modules.Statistics.Common.Logic.Models.ViewUsageEvent;
+using AppStartEvent = Alrinia.Client.Modules.Statistics.Common.Logic.Models.AppStartEvent;
+using DeviceSearchEvent = Alrinia.Client.Modules.Statistics.Common.Logic.Models.DeviceSearchEvent;
+using DEBUG = Alrinia.Client.Modules.Utils.Common.Logic.Logger.DEBUG;
 using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;
 
 namespace Alrinia.FX.App.CDT2.Ui
@@ -435,7 +438,7 @@ namespace Alrinia.FX.App.CDT2.Ui
             {
                 return _openModbusRtuMonitorCommand ?? (_openModbusRtuMonitorCommand = _openModbusRtuMonitorCommand = new RelayCommand(() =>
                 {
-                    OpenFieldbusMonitor(FieldbusType.ModbusRtuMaster);
+                    OpenFieldbusMonitor(FieldbusType.ModbusRtu);
                 }));
             }
         }
@@ -471,7 +474,7 @@ namespace Alrinia.FX.App.CDT2.Ui
             {
                 return _openHartMonitorCommand ?? (_openHartMonitorCommand = _openHartMonitorCommand = new RelayCommand(() =>
                 {
-                    OpenFieldbusMonitor(FieldbusType.HART);
+                    OpenFieldbusMonitor(FieldbusType.Hart);
                 }));
             }
         }
@@ -509,7 +512,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                 {
                     // The demo monitor is opened with the Sima TCP Modbus fieldbus type, which the
                     // key table maps to "DemoMonitor".
-                    OpenFieldbusMonitor(FieldbusType.SimaTcpModbusIsWrongName);
+                    OpenFieldbusMonitor(FieldbusType.Testbus);
                 }));
             }
         }
@@ -544,11 +547,11 @@ namespace Alrinia.FX.App.CDT2.Ui
         /// </summary>
         private readonly Dictionary<FieldbusType, string> _fieldbusTypeWindowKeyDict = new()
         {
-            { FieldbusType.SimaTcpModbusIsWrongName, "DemoMonitor" },
-            { FieldbusType.HART, "HartMonitor" },
-            { FieldbusType.ModbusRtuMaster, "ModbusMonitor" },
+            { FieldbusType.Testbus, "DemoMonitor" },
+            { FieldbusType.Hart, "HartMonitor" },
+            { FieldbusType.ModbusRtu, "ModbusMonitor" },
             { FieldbusType.ModbusTcp, "ModbusMonitor" },
-            { FieldbusType.Sima, "ModbusMonitor" },
+            { FieldbusType.SIMA, "ModbusMonitor" },
             { FieldbusType.Profibus, "ProfibusMonitor" },
             { FieldbusType.Profinet, "ProfinetMonitor" },
             { FieldbusType.EthernetIp, "EthernetIpMonitor" }
@@ -878,7 +881,7 @@ namespace Alrinia.FX.App.CDT2.Ui
         /// <returns><c>true</c> if a field bus monitor of the specified type is open; otherwise, <c>false</c>.</returns>
         public bool IsFieldbusMonitorOpen(ConnectionType connectionType)
         {
-            // Connection types with no entry map to FieldbusType.Unknown, which has no entry in
+            // Connection types with no entry map to FieldbusType.Undefined, which has no entry in
             // the key table and would throw here. Callers pass only fieldbus connection types.
             return WindowHelper.IsOpen(_fieldbusTypeWindowKeyDict[MapToFieldbusType(connectionType)]);
         }
@@ -1316,7 +1319,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                                                               {
                                                                   switch (e.Result)
                                                                   {
-                                                                      case ECloudResult.Success:
+                                                                      case ECloudResult.OK:
                                                                           AlriniaStatisticsLogger.SendEvent(new SnapshotUploadEvent(SnapshotUploadResponse.SnapshotSuccessfulUploaded, 200));
                                                                           break;
                                                                       case ECloudResult.Failed:
@@ -1326,18 +1329,18 @@ namespace Alrinia.FX.App.CDT2.Ui
                                                                       case ECloudResult.WrongConfiguration:
                                                                           AlriniaStatisticsLogger.SendEvent(new SnapshotUploadEvent(SnapshotUploadResponse.SnapshotNotSelected, 200));
                                                                           break;
-                                                                      case ECloudResult.NoUser:
+                                                                      case ECloudResult.NotLoggedIn:
                                                                           AlriniaStatisticsLogger.SendEvent(new SnapshotUploadEvent(SnapshotUploadResponse.NoLoginOrPermissionToUploadSnapshot, 200));
                                                                           break;
-                                                                      case ECloudResult.NoConnection:
+                                                                      case ECloudResult.Broken:
                                                                           AlriniaStatisticsLogger.SendEvent(new SnapshotUploadEvent(SnapshotUploadResponse.TransferErrorSnapshotNotUploaded, 200));
                                                                           break;
-                                                                      case ECloudResult.InvalidFile:
+                                                                      case ECloudResult.SnapshotInvalid:
                                                                           AlriniaStatisticsLogger.SendEvent(new SnapshotUploadEvent(SnapshotUploadResponse.InvalidSnapshotFile, 200));
                                                                           break;
 
-                                                                      case ECloudResult.Unknown:
-                                                                      case ECloudResult.Duplicate:
+                                                                      case ECloudResult.UnknownError:
+                                                                      case ECloudResult.SnapshotAlreadyExists:
                                                                       case ECloudResult.SnapshotsDeleted:
                                                                       case ECloudResult.DevicesDeleted:
                                                                       default:
@@ -1851,7 +1854,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                             {
                                 // An invalid source value clears the device value and blocks
                                 // writing, so it cannot be sent.
-                                dataObjectDevice.ValueAbstract.SetValueBase(null, OriginOfValue.File);
+                                dataObjectDevice.ValueAbstract.SetValueBase((byte[])null, OriginOfValue.File);
                                 dataObjectDevice.ValueAbstract.ReadWriteState = ReadWriteState.NotAllowedToWriteBecauseInvalidValue;
                                 dataObjectDevice.ValueAbstract.OriginOfValue = OriginOfValue.InvalidValue;
                             }
@@ -1894,7 +1897,7 @@ namespace Alrinia.FX.App.CDT2.Ui
         #region Analyze PhysicalDevice
         private async void LoadParameterConfigFromServer()
         {
-            var erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.ParameterConfig);
+            var erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.ConfigParameter);
 
             // If the user cancels here we do not need to go further
             if (!await WindowHelper.ShowWindowModalAsync(ViewModelLocator.Instance.MainView, new ERPDownloadWindow(), erpDownloadViewModel))
@@ -2113,12 +2116,12 @@ namespace Alrinia.FX.App.CDT2.Ui
             // connected-device check in OpenFieldbusMonitor never matches.
             return fieldbusType switch
             {
-                FieldbusType.ModbusRtuMaster => ConnectionType.ModbusRtu,
+                FieldbusType.ModbusRtu => ConnectionType.ModbusRTU,
                 FieldbusType.ModbusTcp => ConnectionType.ModbusTcp,
                 FieldbusType.Profibus => ConnectionType.ProfibusDP,
-                FieldbusType.Profinet => ConnectionType.ProfinetIO,
+                FieldbusType.Profinet => ConnectionType.Profinet,
                 FieldbusType.EthernetIp => ConnectionType.EthernetIp,
-                FieldbusType.Sima => ConnectionType.Sima,
+                FieldbusType.SIMA => ConnectionType.SimaTunneling,
                 _ => ConnectionType.Unknown
             };
         }
@@ -2130,16 +2133,16 @@ namespace Alrinia.FX.App.CDT2.Ui
         /// <returns>The mapped field bus type.</returns>
         private FieldbusType MapToFieldbusType(ConnectionType connectionType)
         {
-            // Non-fieldbus types map to FieldbusType.Unknown, which has no window key.
+            // Non-fieldbus types map to FieldbusType.Undefined, which has no window key.
             return connectionType switch
             {
-                ConnectionType.ModbusRtu => FieldbusType.ModbusRtuMaster,
+                ConnectionType.ModbusRTU => FieldbusType.ModbusRtu,
                 ConnectionType.ModbusTcp => FieldbusType.ModbusTcp,
                 ConnectionType.ProfibusDP => FieldbusType.Profibus,
-                ConnectionType.ProfinetIO => FieldbusType.Profinet,
+                ConnectionType.Profinet => FieldbusType.Profinet,
                 ConnectionType.EthernetIp => FieldbusType.EthernetIp,
-                ConnectionType.Sima => FieldbusType.Sima,
-                _ => FieldbusType.Unknown
+                ConnectionType.SimaTunneling => FieldbusType.SIMA,
+                _ => FieldbusType.Undefined
             };
         }
 
@@ -2161,7 +2164,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                 return;
             }
 
-            if (fbusType == FieldbusType.HART)
+            if (fbusType == FieldbusType.Hart)
             {
                 OpenHartMonitor(uniqueKey);
                 return;
@@ -2334,7 +2337,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                 {
                     // Sima has no direct connect from a favourite; its discovery has to be started
                     // instead.
-                    if (favoriteConnection.ConnectionType == ConnectionType.Sima)
+                    if (favoriteConnection.ConnectionType == ConnectionType.SimaTunneling)
                     {
                         MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_DeviceDiscoveryWindow_FavoriteConnection + ": " + SoftwareTexts.T_CommunicationInterface_NotPossible_333 + "\n" +
                                                                           SoftwareTexts.T_Fieldbus_StartWithDiscovery,
@@ -2556,15 +2559,15 @@ namespace Alrinia.FX.App.CDT2.Ui
                     }
 
                 case ConnectionType.ModbusTcp:
-                case ConnectionType.Sima:
+                case ConnectionType.SimaTunneling:
                     {
-                        var isSi = SelectedConnection == ConnectionType.Sima;
-                        var fieldbusType = isSi ? FieldbusType.Sima : FieldbusType.ModbusTcp;
+                        var isSi = SelectedConnection == ConnectionType.SimaTunneling;
+                        var fieldbusType = isSi ? FieldbusType.SIMA : FieldbusType.ModbusTcp;
                         // Both branches give the same text: fieldbusType is Sima exactly when isSi
                         // is true, so the key is always "<type>Monitor".
-                        var monitorKey = isSi ? $"{ConnectionType.Sima}Monitor" : $"{fieldbusType}Monitor";
-                        var connectionType = isSi ? ConnectionType.Sima : ConnectionType.ModbusTcp;
-                        string? winTitle = isSi ? ConnectionType.Sima.ToString() : null;
+                        var monitorKey = isSi ? $"{ConnectionType.SimaTunneling}Monitor" : $"{fieldbusType}Monitor";
+                        var connectionType = isSi ? ConnectionType.SimaTunneling : ConnectionType.ModbusTcp;
+                        string? winTitle = isSi ? ConnectionType.SimaTunneling.ToString() : null;
                         var titlePre = $"{fieldbusType} {SoftwareTexts.T_ConnectionSettings_ConnectionSettings_572}";
 
                         // The settings dialog is always built for Modbus TCP, for Sima as well;
@@ -2616,10 +2619,10 @@ namespace Alrinia.FX.App.CDT2.Ui
                         break;
                     }
 
-                case ConnectionType.ModbusRtu:
+                case ConnectionType.ModbusRTU:
                     {
-                        var titlePre = $"{ConnectionType.ModbusRtu} {SoftwareTexts.T_ConnectionSettings_ConnectionSettings_572}";
-                        var modbusConnectionViewModel = new ModbusConnectionViewModel(FieldbusType.ModbusRtuMaster, titlePre);
+                        var titlePre = $"{ConnectionType.ModbusRTU} {SoftwareTexts.T_ConnectionSettings_ConnectionSettings_572}";
+                        var modbusConnectionViewModel = new ModbusConnectionViewModel(FieldbusType.ModbusRtu, titlePre);
 
                         // The user might cancel the complicated modbus settings dialog so the whole discovery must be aborted
                         if (!WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, new ModbusConnectionView(), modbusConnectionViewModel))
@@ -2638,7 +2641,7 @@ namespace Alrinia.FX.App.CDT2.Ui
 
                         var rtuDocumentsPath = SpecialFolders.AppDocumentsPathFieldbus;
 
-                        var frmModbusSavedSettings = new SavedSettings($"{FieldbusType.ModbusRtuMaster}Monitor", new FieldbusMonitorSettings(), rtuDocumentsPath);
+                        var frmModbusSavedSettings = new SavedSettings($"{FieldbusType.ModbusRtu}Monitor", new FieldbusMonitorSettings(), rtuDocumentsPath);
                         frmModbusSavedSettings.Load(true);
 
                         var modbusDiscoveryViewModel = new ModbusDiscoveryViewModel(modbusConnectionViewModel.SelectedAdapter, frmModbusSavedSettings.Settings as FieldbusMonitorSettings);
@@ -2671,7 +2674,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                         break;
                     }
 
-                case ConnectionType.ProfinetIO:
+                case ConnectionType.Profinet:
                 case ConnectionType.EthernetIp:
                     {
                         var titlePre = $"{SelectedConnection} {SoftwareTexts.T_ConnectionSettings_ConnectionSettings_572}";
@@ -2706,7 +2709,7 @@ namespace Alrinia.FX.App.CDT2.Ui
 
             switch (selectedConnection)
             {
-                case ConnectionType.ModbusRtu:
+                case ConnectionType.ModbusRTU:
                     {
                         var comPortConfig = modbusConfiguration.GetComPortConfiguration();
 
@@ -2722,7 +2725,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                         break;
                     }
 
-                case ConnectionType.Sima:
+                case ConnectionType.SimaTunneling:
                     {
                         var tcpIpConfig = modbusConfiguration.GetSimaConfiguration();
 

@@ -120,6 +120,64 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base
         MonitoringAndMarkedAction = 8,
         /// <summary>Output process data of the actuator (event-log simulation entries).</summary>
         [Description("Prozessdatum Ausgang")]
-        ProcDataTVO = 9
+        ProcDataTVO = 9,
+
+        // Names the CDT2 screens (017) use for the same kinds (same values, same texts): process
+        // data (monitoring and status data, commands and states of a recording configuration,
+        // digital inputs, the process data a port parameter names, simulated process data) and
+        // parameters (settings, signals, values read by number, RAM settings, local dummy
+        // objects); digital outputs are output process data.
+        [Description("Prozessdatum")]
+        CD_Monitoring = ProcessData,
+        [Description("Prozessdatum")]
+        CD_Status = ProcessData,
+        [Description("Prozessdatum")]
+        Command = ProcessData,
+        [Description("Prozessdatum")]
+        Status = ProcessData,
+        [Description("Prozessdatum")]
+        DataObjectPrd = ProcessData,
+        [Description("Parameter")]
+        DataObjectPrm = Parameter,
+        [Description("Prozessdatum")]
+        IODIN = ProcessData,
+        [Description("Prozessdatum Ausgang")]
+        IODOUT = ProcDataTVO,
+        [Description("Prozessdatum")]
+        PROCESS_VALUE = ProcessData,
+        [Description("Prozessdatum")]
+        Value = ProcessData,
+        [Description("Prozessdatum")]
+        VL_Enum = ProcessData,
+        [Description("Prozessdatum")]
+        Uint8 = ProcessData,
+        [Description("Prozessdatum")]
+        Const = ProcessData,
+        [Description("Prozessdatum")]
+        RawPzd = ProcessData,
+        [Description("Parameter")]
+        Param = Parameter,
+        [Description("Parameter")]
+        SIGNAL = Parameter,
+        [Description("Parameter")]
+        VALUE = Parameter,
+        [Description("Parameter")]
+        Int16 = Parameter,
+        [Description("Parameter")]
+        Uint16 = Parameter,
+        [Description("Parameter")]
+        Unsigned16 = Parameter,
+        [Description("Parameter")]
+        RawValue = Parameter,
+        [Description("Parameter")]
+        NonPersistent = Parameter,
+        [Description("Parameter")]
+        RAM = Parameter,
+        [Description("Parameter")]
+        LocalModifiable = Parameter,
+        [Description("Read-write parameter")]
+        Number_Variable_Read_Write = ReadWriteParameter,
+        [Description("Write-only parameter")]
+        WriteOnly = WriteOnlyParameter
     }
 }

@@ -13,6 +13,10 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
         EthernetIp = 5,
         Hart = 6,
         Testbus = 7,
-        SIMA =8
+        SIMA =8,
+        // Kinds the fieldbus monitor of CDT2 (017) offers besides the buses above: Profinet read
+        // from a packet capture, and a scripted bus.
+        ProfinetPcap = 9,
+        Script = 10
     }
 }

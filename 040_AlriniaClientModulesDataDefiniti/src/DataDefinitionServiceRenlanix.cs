@@ -207,6 +207,38 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         }
 
         /// <summary>
+        /// Creates a service for the device of a configuration file (its ident, when the file names
+        /// one), loads the definition of the file's version that the provider delivers and writes
+        /// the file's values into it, as loaded from a file and without validation.
+        /// </summary>
+        public static async Task<DataDefinitionServiceRenlanix> CreateLoadAndSetValues(FileDatasetRenlanix dataset,
+            IDataDefinitionStreamProvider resourceStreamProvider, IUserInfoManager userInfoManager)
+        {
+            if (dataset == null)
+            {
+                throw new ArgumentNullException(nameof(dataset));
+            }
+
+            var productVariant = new ProductVariant(ProductType.Unknown, null);
+            if (dataset.DeviceTypeSpecified)
+            {
+                try
+                {
+                    productVariant = ((int)dataset.DeviceType).MapToDeviceIdentType().MapToProductVariant();
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    // An ident without a product keeps the unknown product.
+                }
+            }
+
+            var service = new DataDefinitionServiceRenlanix(productVariant.ProductType, productVariant.Variant, userInfoManager);
+            await service.LoadFromStreamProviderAsync(resourceStreamProvider, dataset.Version);
+            service.SetValuesFromDataset(dataset, validate: false, isFileLoading: true);
+            return service;
+        }
+
+        /// <summary>
         /// Writes the values of a configuration file (parameters, process data and channels) into
         /// the data objects; ids the definition does not know are skipped. isFileLoading marks the
         /// values as loaded from a file, else as exchanged with a device; ignoreMwgParameter leaves

@@ -93,5 +93,86 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
 
 		[Description(@"TextId für ein Prozessabbild-Byte (Ausgang)")]
 		T_ID_RESERVE_OUTPUT,
+
+		/// <summary>
+		/// Text ids of the device descriptions that the fieldbus monitor of CDT2 (017) gives a display
+		/// type of its own. They follow the members above, so the numbers above stay as they are.
+		/// </summary>
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_ACT_VALVUE_POS,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SETPOINT_POS,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_ACT_VALVE_POS_FLOAT,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SETPOINT_POS_FLOAT,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SYSTEM_PRESSURE,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_PROCESS_ACTUAL_VALUE_FLOAT,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_MOTOR_TORQUE,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_PROCESS_SETPOINT_PERCENT,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_ACT_VALVE_POS_PERCENT,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_E5004,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_DEVICE_TYPE,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SWITCH_STATES_G1,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SWITCH_STATES_G2,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SWITCH_STATES_G3,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SETPOINT_POS_PERCENT,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_MOD_SERIAL_NO_12ASCII_789,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_Value_674,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_IntermediatePositions_14,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_DEVICE_INFO_1,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_DEVICE_INFO_2,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_DEVICE_INFO_3,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_L2B_F470_CURR_POSITION,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_JOB_THREE_POINT_LOWERING,
+
+		[Description(@"TextId für ein Prozessabbild-Register")]
+		T_ID_SWITCH_AND_TORQUE_STATES,
+
+		/// <summary>
+		/// No text id: the value a text id that does not parse leaves (T_ID_UNDEFINED).
+		/// </summary>
+		None = T_ID_UNDEFINED
 	}
 }

@@ -33,7 +33,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart
         /// <summary>
         /// Set when the device answers but the response cannot be used.
         /// </summary>
-        ResponseError
+        ResponseError,
+
+        /// <summary>
+        /// The device's response code 0x16 (invalid selection), which some Renlanix devices send
+        /// for a command they carried out; the HART monitor of CDT2 (017) counts it as success.
+        /// </summary>
+        RenlanixRcInvalidSelection
     }
 
     public enum ConnectionStatus

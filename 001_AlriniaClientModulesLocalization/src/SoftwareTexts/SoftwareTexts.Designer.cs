@@ -1347,5 +1347,11 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts
                 return ResourceManager.GetString("T_StartFirmwareUpdate_AllFilesAreTransferredTheDeviceMustRestartedManuallyPleaseWait", resourceCulture);
             }
         }
+        
+        public static string AppFileAlreadyExistsTitle {
+            get {
+                return ResourceManager.GetString("AppFileAlreadyExistsTitle", resourceCulture);
+            }
+        }
     }
 }

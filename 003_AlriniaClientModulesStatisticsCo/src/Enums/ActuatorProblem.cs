@@ -19,5 +19,7 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Enums
         MissingFilePrmDatBin = 1,
         [DisplayName("Missing File Event Log")]
         MissingFileEventLog = 2,
+        [DisplayName("Coding Module Defect")]
+        CodierModulDefekt = 4,
     }
 }

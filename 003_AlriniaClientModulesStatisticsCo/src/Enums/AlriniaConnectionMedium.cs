@@ -32,6 +32,16 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Enums
         /// New media should take the next free number so existing values keep their meaning.
         /// </summary>
         [DisplayName("SIMA Tunneling")]
-        SimaTunneling = 10
+        SimaTunneling = 10,
+        [DisplayName("None")]
+        None = 11,
+        [DisplayName("Network Discovery")]
+        NetworkDiscovery = 12,
+        [DisplayName("Ethernet")]
+        Ethernet = 13,
+        [DisplayName("Dummy Device")]
+        DummyDevice = 14,
+        [DisplayName("File")]
+        File = 15
     }
 }

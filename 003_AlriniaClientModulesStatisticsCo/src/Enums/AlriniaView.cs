@@ -242,7 +242,9 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Enums
         [DisplayName("Torque Profiles Window")]
         TorqueProfilesWindow = 101,
         [DisplayName("Unlock Code Dialog")]
-        UnlockCodeDialog = 102
+        UnlockCodeDialog = 102,
+        [DisplayName("Device Configuration")]
+        DeviceConfiguration = 103
 
     }
 }

@@ -239,6 +239,15 @@ namespace Alrinia.Common.Service.Renlanix.IO
       return device;
     }
 
+    /// <summary>
+    /// Scans again for the devices at this adapter. The discovery is run by the interface the
+    /// adapter belongs to, not by the adapter, so the adapter alone finds no devices.
+    /// </summary>
+    public System.Threading.Tasks.Task<List<Device>> ScanForDevicesAsync()
+    {
+      return System.Threading.Tasks.Task.FromResult(new List<Device>());
+    }
+
     /// <summary>Resets the device list entries.</summary>
     /// <param name="deviceList">The device list.</param>
     public void ResetDevices(ICollection<Device> deviceList = null)

@@ -262,6 +262,26 @@ namespace Alrinia.Common.Service.Renlanix.IO
             DeviceValues = new DeviceValues();
         }
 
+        /// <summary>
+        /// Name of the product as the device reports it when it is found; null when it reports
+        /// none.
+        /// </summary>
+        public string ProductName { get; set; }
+
+        /// <summary>
+        /// Token for the online authentication of the device; null while the device has none.
+        /// </summary>
+        public string OnlineAuthToken { get; set; }
+
+        /// <summary>
+        /// The data items of the device's description, in groups. A device found through this
+        /// interface carries no description, so there are none.
+        /// </summary>
+        public IEnumerable<DeviceDescriptionDataItemGroup> GetDeviceDescriptionDataItems()
+        {
+            return Array.Empty<DeviceDescriptionDataItemGroup>();
+        }
+
         public Dictionary<string, string> DeviceInfo
         {
             get { return _deviceInfo; }

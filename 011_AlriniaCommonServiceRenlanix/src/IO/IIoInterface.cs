@@ -41,6 +41,8 @@ namespace Alrinia.Common.Service.Renlanix.IO
         string LastErrorMessage { get; set; }
         byte[] ReadRegister(Device device, int registerAddr, ModbusRegisterType registerTyp);
         int ServiceId { get; set; }
+        Setting<Adapter> SettingAdapter { get; set; }
+        Setting<Device> SettingDevice { get; set; }
         Setting<int> SettingConnectTimeout { get; set; }
         Setting<int> SettingDiscoveryTimeout { get; set; }
         Setting<int> SettingMaxConnectTries { get; set; }

@@ -208,7 +208,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                     var possibleValues = new List<IEnumSelectionValue>
                     {
                         new EnumSelectionValue(SoftwareTexts.Bluetooth, "Bluetooth") { Value = 0, Tag = ConnectionType.Bluetooth },
-                        new EnumSelectionValue(SoftwareTexts.T_Serial_COM_Interface, "T_Serial_COM_Interface") { Value = 1, Tag = ConnectionType.UART },
+                        new EnumSelectionValue(SoftwareTexts.T_Serial_COM_Interface, "T_Serial_COM_Interface") { Value = 1, Tag = ConnectionType.Serial },
                     };
                     settingDefinitions.Add(new EnumApplicationSettingDefinition(settingType)
                     {

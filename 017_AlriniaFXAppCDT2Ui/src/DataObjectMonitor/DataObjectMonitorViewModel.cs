@@ -241,7 +241,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
         {
             // On close, global simulation is stopped locally; StopGlobalSimulation skips the
             // device write when not connected.
-            if (e.NewState == ServiceState.Closed)
+            if (e.NewState == ServiceState.Disconnected)
             {
                 if (GlobalSimulationStarted)
                 {
@@ -249,7 +249,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
                     StopGlobalSimulation();
                 }
             }
-            else if (e.NewState == ServiceState.Open)
+            else if (e.NewState == ServiceState.Connected)
             {
                 // After reconnecting, every added row is read again so the shown values match the
                 // device.

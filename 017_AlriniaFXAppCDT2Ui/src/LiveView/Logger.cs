@@ -99,7 +99,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
             }
 
             // Any state other than CONNECTED counts as a dropped connection while logging.
-            if (e.NewState == ServiceState.CONNECTED)
+            if (e.NewState == ServiceState.Connected)
             {
                 return;
             }

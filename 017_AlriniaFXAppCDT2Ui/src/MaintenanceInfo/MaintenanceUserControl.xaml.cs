@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -120,7 +121,7 @@ namespace Alrinia.FX.App.CDT2.Ui.MaintenanceInfo
                     new FileDialogSettings(
                         Environment.SpecialFolder.Desktop,
                         "MaintenanceSaveScreenshot",
-                        new[]
+                        new List<FileExtensionType>
                     {
                         FileExtensionType.Png,
                         FileExtensionType.Jpg,

@@ -41,9 +41,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
                 RotationalSpeedViewModel = new RotationalSpeed.RotationalSpeedViewModel(physicalDeviceViewModel);
             }
 
-            if (physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Ac2 ||
-                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Tigron ||
-                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Profox)
+            if (physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC2 ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.TIGRON ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.PROFOX)
             {
                 TorqueViewModel = new Torque.TorqueViewModel(physicalDeviceViewModel);
             }

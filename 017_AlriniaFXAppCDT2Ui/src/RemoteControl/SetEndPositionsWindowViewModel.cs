@@ -45,9 +45,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
 
             // Torque is only shown for these three product types. The end-position adjuster is
             // nested inside this check, so any other product type never gets one.
-            if (physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Ac2 ||
-                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Tigron ||
-                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Profox)
+            if (physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC2 ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.TIGRON ||
+                physicalDeviceViewModel.ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.PROFOX)
             {
                 TorqueViewModel = new Torque.TorqueViewModel(physicalDeviceViewModel);
 
@@ -57,13 +57,13 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
                     // the default branch throws only if that check and these cases stop matching.
                     switch (ProductType)
                     {
-                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Ac2:
+                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.AC2:
                             AdjustEndPositionsViewModel = new AdjustEndPositions.AdjustEndPositionsAc2ViewModel(physicalDeviceViewModel, PositionViewModel, DriveCommandViewModel, TakeControlViewModel);
                             break;
-                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Tigron:
+                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.TIGRON:
                             AdjustEndPositionsViewModel = new AdjustEndPositions.AdjustEndPositionsTigronViewModel(physicalDeviceViewModel, PositionViewModel, DriveCommandViewModel, TakeControlViewModel);
                             break;
-                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Profox:
+                        case Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.PROFOX:
                             AdjustEndPositionsViewModel = new AdjustEndPositions.AdjustEndPositionsProfoxViewModel(physicalDeviceViewModel, PositionViewModel, DriveCommandViewModel, TakeControlViewModel);
                             break;
                         default:

@@ -40,6 +40,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels;
 using Alrinia.FX.App.CDT2.Ui.Journal;
+using Alrinia.FX.App.Common.CS2.Core.Service;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
@@ -135,10 +136,10 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
 
             _permissionService = user.PermissionService;
 
-            _deviceAuthorizationService = new DeviceAuthorizationService(UserLevelType.Partner);
+            _deviceAuthorizationService = new DeviceAuthorizationService(UserLevelType.Service);
             _deviceAuthorizationService.UpdateDeviceUserLevels(
-                _permissionService.UserInfoManager.UserLevelSubject.GetSubject(nameof(StartCollecting)).Value.Level < (byte)UserLevelType.Partner
-                    ? (byte)UserLevelType.Partner
+                _permissionService.UserInfoManager.UserLevelSubject.GetSubject(nameof(StartCollecting)).Value.Level < (byte)UserLevelType.Service
+                    ? (byte)UserLevelType.Service
                     : _permissionService.UserInfoManager.UserLevelSubject.GetSubject(nameof(StartCollecting)).Value.Level);
 
             var progressHandler = new ProgressHandler();
@@ -178,7 +179,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                                 // reports kilobytes; DataRate stays null until the first run
                                 // creates the helper.
                                 var measurement = _service.StartDataTransferRateInfo();
-                                measurement.DataTransferUnit = DataTransferUnit.KiloBytes;
+                                measurement.DataTransferUnit = DataTransferUnit.KBytes;
                                 _dataRate = measurement.ReadWriteBytesPerSecond.Select(x => x.Item1)
                                     .ToProperty(this, nameof(DataRate));
 
@@ -310,7 +311,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                             {
                                 // A snapshot the cloud already holds is reported as
                                 // AlreadyUploaded instead of Failed.
-                                UploadStatus = result.Result == ECloudResult.SnapshotDuplicated
+                                UploadStatus = result.Result == ECloudResult.SnapshotAlreadyExists
                                     ? UploadStatus.AlreadyUploaded
                                     : UploadStatus.Failed;
                             }
@@ -541,47 +542,53 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
 
         public async Task<bool> ConnectAsync(CancellationToken ct)
         {
-            _service = new RenlanixService();
+            _service = ServiceFactory.CreateRenlanix(Device.ConnectionType);
+            // The service connects to the device set on its interface, found through its adapter.
+            _service.Interface.SettingAdapter.Value = Device.Adapter;
+            _service.Interface.SettingDevice.Value = Device;
             Service = _service;
-            _service.OnConnectionChanged += IOService_OnConnectionChanged;
+            _service.ConnectionChanged += IOService_OnConnectionChanged;
             _service.ServiceExceptionAnnounced += ServiceOnServiceExceptionAnnounced;
 
             AppResponseConnected result;
             try
             {
                 result = await Task.Run(async () =>
-                    await _service.ConnectDeviceAsync(Device, ct), ct);
+                    await _service.ConnectDeviceAsync(ct), ct);
             }
             catch (Exception)
             {
-                result = new AppResponseConnected(AppReqResult.UnknownError);
+                result = new AppResponseConnected { Error = true };
             }
 
-            if (result.IsCancelled)
+            if (ct.IsCancellationRequested)
             {
                 return false;
             }
 
-            if (result.HasError)
+            // A connect that threw has no protocol; its exception was announced through
+            // ServiceExceptionAnnounced already.
+            if (result.Error)
             {
-                AddRenlanixProtocolErrors(_service.LastProtocol);
+                if (result.ServiceProtocol != null)
+                    AddRenlanixProtocolErrors(result.ServiceProtocol);
                 return false;
             }
 
-            if (result.HasWarning)
+            if (result.Warning)
             {
-                AddRenlanixProtocolErrors(_service.LastProtocol);
+                AddRenlanixProtocolErrors(result.ServiceProtocol);
             }
 
             // Serial number, data definition, device info and log availability are set up only for
-            // Modbus addresses. Without them _renlanixDeviceInfoService stays null and the next
-            // call throws.
-            if (_service.CurrentDeviceIdent.AddressType == DeviceAddressType.Modbus)
+            // a device that reported its ident (Modbus-addressed, an actuator) at connect. Without
+            // them _renlanixDeviceInfoService stays null and the next call throws.
+            if (_service.CurrentDeviceValues.AreValid)
             {
                 // A serial number already known for the device is kept, and only a missing one is
                 // taken from the connect response.
-                if (string.IsNullOrEmpty(Device.SerialNumber))
-                    Device.SerialNumber = result.DeviceValues.SerialNumber;
+                if (string.IsNullOrEmpty(Device.SerialNo))
+                    Device.SerialNo = _service.CurrentDeviceValues.SerialNumber;
                 var snapshotCollectorError = await InitAfterConnection(ct);
                 if (snapshotCollectorError != SnapshotCollectorError.NoError)
                 {
@@ -684,9 +691,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
 
             //if this is a bluetooth device, check the bluetooth chip
             var bluetoothResult = await PhysicalDeviceViewModel.GetBluetoothChipName(_service, cancellationToken);
-            if (bluetoothResult.hasError)
+            if (bluetoothResult.retIsInvalid)
                 return SnapshotCollectorError.ConnectionFailed;
-            BluetoothChipName = bluetoothResult.bluetoothChipName;
+            BluetoothChipName = bluetoothResult.retStr;
 
             // These flags decide whether DownloadSnapshotFilesSilent reads the event log and chart
             // files at all.
@@ -831,6 +838,22 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             }
 
             IsConnected = false;
+        }
+
+        /// <summary>
+        /// Releases the service of the last connection: its handlers are detached and it is
+        /// disposed, so the next ConnectAsync starts with a new one.
+        /// </summary>
+        private void DisposeService()
+        {
+            if (_service is null)
+                return;
+
+            _service.ConnectionChanged -= IOService_OnConnectionChanged;
+            _service.ServiceExceptionAnnounced -= ServiceOnServiceExceptionAnnounced;
+            _service.Dispose();
+            _service = null;
+            Service = null;
         }
 
         private void IOService_OnConnectionChanged(object? sender, ServiceStateEventArgs e)

@@ -32,7 +32,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         /// Origins the CDT2 screens (017) set or test: a value from an Excel import, from an asset
         /// management snapshot, from the faceplate, from the device's HMI, set by the client
         /// program, loaded into a model, taken from a value model (chart data), a value marked
-        /// invalid, no value at all, and HTTP metadata of a parameter with no physical device.
+        /// invalid, no value at all, HTTP metadata of a parameter with no physical device, and a
+        /// value read for a definition object (a port's process data).
         /// </summary>
         Excel,
         AssetManagement,
@@ -44,6 +45,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         InvalidValue,
         NO_VALUE,
         HTTP_PARAMETER_METADATA_NO_PHYSICAL_DEVICE,
+        Definition,
         // Other names for the same origins, used by the data definition views.
         Device = Actuator,
         FileLoaded = File,

@@ -20,6 +20,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         Ok        = OK,
         Succeeded = OK,
         Processed = OK,
-        Faulted   = Error
+        Faulted   = Error,
+        // States the CDT2 screens (017) set or show: a value the device does not let be written, a
+        // value taken from a file that may be written, and one that may not because it is invalid.
+        ReadOnly  = 5,
+        AllowedToWrite = 6,
+        NotAllowedToWriteBecauseInvalidValue = 7
     }
 }

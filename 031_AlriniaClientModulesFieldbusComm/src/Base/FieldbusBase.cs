@@ -292,6 +292,14 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
             }
             return s;
         }
+        /// <summary>
+        /// A setting under its own prefix, without text id and text; assessibility tells whether
+        /// the user may see and change it (a user value).
+        /// </summary>
+        public Setting<T> Add<T>(SettingGroup group, T defaultValue, string prefix, string name, bool assessibility = true)
+        {
+            return Add<T>(group, assessibility, prefix, name, null, null, defaultValue);
+        }
         public Setting Update(string id, object value, Dictionary<string, string> valueList = null, object min = null, object max = null)
         {
             Setting s = Get(id);

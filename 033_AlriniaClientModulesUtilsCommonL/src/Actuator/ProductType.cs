@@ -174,5 +174,74 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator
         [Description("MotionControl")]
         MotionControl = 95,
 
+        // Product types the CDT2 screens (017) name that the list above did not hold. They take the
+        // next free numbers; no display or folder name is known for them here.
+        [Description("A")]
+        A = 96,
+        [Description("AC_PRO_DUO")]
+        AC_PRO_DUO = 97,
+        [Description("Acv")]
+        Acv = 98,
+        [Description("Advanced")]
+        Advanced = 99,
+        [Description("CDT")]
+        CDT = 100,
+        [Description("CXM")]
+        CXM = 101,
+        [Description("Favas_CM")]
+        Favas_CM = 102,
+        [Description("GBD")]
+        GBD = 103,
+        [Description("Innovex")]
+        Innovex = 104,
+        [Description("Intelligent")]
+        Intelligent = 105,
+        [Description("IntelligentPlus")]
+        IntelligentPlus = 106,
+        [Description("LinearLite")]
+        LinearLite = 107,
+        [Description("Lite")]
+        Lite = 108,
+        [Description("MatrixDriveController")]
+        MatrixDriveController = 109,
+        [Description("NPosIoPro")]
+        NPosIoPro = 110,
+        [Description("NonRenlanix")]
+        NonRenlanix = 111,
+        [Description("Other")]
+        Other = 112,
+        [Description("P70S")]
+        P70S = 113,
+        [Description("PlantNode")]
+        PlantNode = 114,
+        [Description("ProfiAC")]
+        ProfiAC = 115,
+        [Description("ProfoxCE")]
+        ProfoxCE = 116,
+        [Description("R1")]
+        R1 = 117,
+        [Description("RST3")]
+        RST3 = 118,
+        [Description("RXP")]
+        RXP = 119,
+        [Description("RenlanixCdtPro")]
+        RenlanixCdtPro = 120,
+        [Description("Reserved")]
+        Reserved = 121,
+        [Description("SAX")]
+        SAX = 122,
+        [Description("SGM")]
+        SGM = 123,
+        [Description("SQ")]
+        SQ = 124,
+        [Description("Sav")]
+        Sav = 125,
+        [Description("Ultimate")]
+        Ultimate = 126,
+        [Description("Worcester")]
+        Worcester = 127,
+        [Description("Ws01")]
+        Ws01 = 128,
+
     }
 }

@@ -27,6 +27,12 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection
         // Kinds the device views name but never offer: a local socket and a virtual (simulated) device.
         LocalSocket = 17,
         Virtual = 18,
+        // Kinds the ImaticExplorer (012) reports to usage statistics: a device found by network
+        // discovery and a device reached over Ethernet.
+        NetworkDiscovery = 19,
+        Ethernet = 20,
+        // A remote connection through an MQTT broker, which the CDT2 device services (017) list.
+        MqttRemote = 21,
         // Other names for the same kinds, used by the device connection views.
         Undefined = Unknown,
         BluetoothUwp = BluetoothLE,

@@ -16,5 +16,13 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection
                    connectionType == ConnectionType.BluetoothWt11 ||
                    connectionType == ConnectionType.BluetoothClassic;
         }
+
+        /// <summary>
+        /// Either Bluetooth family.
+        /// </summary>
+        public static bool IsBluetooth(this ConnectionType connectionType)
+        {
+            return connectionType.IsBluetoothLE() || connectionType.IsBluetoothClassic();
+        }
     }
 }

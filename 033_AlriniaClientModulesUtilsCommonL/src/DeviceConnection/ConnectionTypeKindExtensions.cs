@@ -19,6 +19,15 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection
         }
 
         /// <summary>
+        /// The two Modbus variants (Modbus RTU over a serial line and Modbus TCP).
+        /// </summary>
+        public static bool IsModbus(this ConnectionType connectionType)
+        {
+            return connectionType == ConnectionType.ModbusCom ||
+                   connectionType == ConnectionType.ModbusTcp;
+        }
+
+        /// <summary>
         /// The links that reach the device over an IP network (Modbus TCP, Profinet and
         /// EtherNet/IP).
         /// </summary>

@@ -31,6 +31,26 @@ public static class ZipUtilNative
         }
     }
     /// <summary>
+    /// Zips the given files into zipFile, replacing it; each entry is named after its file
+    /// (without its folder). Files are opened with read/write sharing like above.
+    /// </summary>
+    public static void ZipFiles(System.Collections.Generic.IEnumerable<string> files, string zipFile)
+    {
+        using var zipStream = new FileStream(zipFile, FileMode.Create, FileAccess.Write, FileShare.None);
+        using var archive = new ZipArchive(zipStream, ZipArchiveMode.Create);
+
+        foreach (var file in files)
+        {
+            var entry = archive.CreateEntry(Path.GetFileName(file), CompressionLevel.Optimal);
+            entry.LastWriteTime = File.GetLastWriteTime(file);
+
+            using var source = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
+            using var target = entry.Open();
+            source.CopyTo(target);
+        }
+    }
+
+    /// <summary>
     /// Unzips the first entry of the zip archive in zipStream into a rewound memory stream.
     /// zipStream stays open and owned by the caller. An archive without entries throws.
     /// </summary>

@@ -7,6 +7,10 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Model
         /// </summary>
         Invalid = 0,
         Gen1 = 1,
-        Gen2 = 2
+        Gen2 = 2,
+        // Generations the torque pivot points of CDT2 (017) tell apart; the article name helpers
+        // here do not yet give them.
+        Generation3 = 3,
+        GenerationerksLean = 4
     }
 }

@@ -18,6 +18,16 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Character
         RuntimeTorque,
         PressureTime,
         TurnsTorque,
-        FrequencyAcceleration
+        FrequencyAcceleration,
+
+        // Chart kinds the chart viewer of CDT2 (017) tells apart whose file codes are not known
+        // here: they take codes at the top of the range that no chart file header holds, until the
+        // real codes are filled in.
+        Output = 65530,
+        Current = 65531,
+        Template_Torque_OpenClose = 65532,
+        Template_Torque_OpenCloseHysterese = 65533,
+        Fax_Torque_OpenClose = 65534,
+        Fax_Torque_OpenCloseHysterese = 65535
     }
 }

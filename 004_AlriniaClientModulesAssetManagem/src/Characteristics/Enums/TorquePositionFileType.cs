@@ -14,6 +14,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Character
         Reference = TorqueFileSubType.Reference,
         Compare = TorqueFileSubType.Comparison,
         AutoMin = TorqueFileSubType.AutoMin,
-        AutoMax = TorqueFileSubType.AutoMax
+        AutoMax = TorqueFileSubType.AutoMax,
+        // File numbers the torque profiles of CDT2 (017) take charts from, whose numbers are not
+        // known here: they take numbers at the top of the range that no chart file header holds,
+        // until the real numbers are filled in.
+        TRQx = 65534,
+        POS3 = 65535
     }
 }

@@ -46,6 +46,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
         System = 36,
         Simulation = 37,
         AnalogCommand = 38,
+        // Classes the customer view of the CDT2 event log viewer (017) shows, whose codes are not
+        // known here: they take codes just below LastEvent that no event log holds, until the
+        // real codes are filled in.
+        ActuatorEvents = 65532,
+        ActuatorAlarms = 65533,
+        GatewayAlarms = 65534,
         LastEvent = 65535
     }
 }

@@ -74,5 +74,10 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         Task<AppResponseDeleteFile> WriteDeleteFileAsync(string filePath);
         Task<AppResponseDeleteDirectory> WriteDeleteDirectoryAsync(string dirPath);
         void Dispose();
+
+        StateAuthServer StateAuthServer { get; }
+        Task<AppResponse> ActuatorAuthenticationLightAsync(string sharedPassword);
+        bool IsNetworkWriteAction();
+        Task LoginInfoAsync();
     }
 }

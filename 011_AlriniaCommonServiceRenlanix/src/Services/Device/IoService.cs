@@ -3666,6 +3666,35 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             throw new NotImplementedException("ReadUserLevelAsync");
         }
 
+        /// <summary>
+        /// State of the password request to the authorization server; 0 while no request failed.
+        /// </summary>
+        public StateAuthServer StateAuthServer { get; protected set; }
+
+        /// <summary>
+        /// Authenticates at the device with the shared password of the authorization server.
+        /// </summary>
+        public virtual async Task<AppResponse> ActuatorAuthenticationLightAsync(string sharedPassword)
+        {
+            throw new NotImplementedException("ActuatorAuthenticationLightAsync");
+        }
+
+        /// <summary>
+        /// True while a write over the network link is running.
+        /// </summary>
+        public virtual bool IsNetworkWriteAction()
+        {
+            throw new NotImplementedException("IsNetworkWriteAction");
+        }
+
+        /// <summary>
+        /// Refreshes the login information of the device.
+        /// </summary>
+        public virtual async Task LoginInfoAsync()
+        {
+            throw new NotImplementedException("LoginInfoAsync");
+        }
+
         public virtual async Task<AppResponseUserLevel> WriteUserLevelAsync(byte userLevel, string password)
         {
             throw new NotImplementedException("WriteUserLevelAsync");

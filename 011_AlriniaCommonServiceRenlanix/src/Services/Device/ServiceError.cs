@@ -33,6 +33,13 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         WrongStatus = 22,
         SameFilenameInFolder = 23,
         ConnectionError = 24,
+        // Errors the CDT2 screens (017) tell apart: the device's configuration (coding module) is
+        // wrong, a wrong password, an invalid network IP address, and invalid motion data of an
+        // unlock code.
+        WrongConfiguration = 25,
+        WrongPassword = 26,
+        InvalidNetworkIPAddress = 27,
+        MOTIION_DATA_INVALID = 28,
 
         Warning = 100,
         WrongStatusWarning = 101,

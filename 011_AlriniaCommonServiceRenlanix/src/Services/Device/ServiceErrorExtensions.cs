@@ -120,6 +120,19 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                     communicationErrorType = CommunicationError.CommunicationTimeout;
                     break;
 
+                case ServiceError.WrongConfiguration:
+                    communicationErrorType = CommunicationError.ErrorNotSpecified;
+                    break;
+
+                case ServiceError.WrongPassword:
+                    communicationErrorType = CommunicationError.InvalidAccessRights;
+                    break;
+
+                case ServiceError.InvalidNetworkIPAddress:
+                case ServiceError.MOTIION_DATA_INVALID:
+                    communicationErrorType = CommunicationError.InvalidInput;
+                    break;
+
                 // Any ServiceError without a case throws here, so each new enum member needs a
                 // case added.
                 default:

@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ProcessData;

@@ -246,7 +246,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.Models
         /// The only switch that reads the restrictions list, and here true means less access, not
         /// more.
         /// </summary>
-        public bool HasOnlyAccessFromIntranet => UserRestrictions.Contains(EUserRestriction.HasOnlyAccessFromIntranet);
+        public bool HasOnlyAccessFromIntranet => UserRestrictions.Contains(EUserRestriction.AST_HAS_ONLY_ACCESS_FROM_INTRANET);
         #endregion
 
         #region EndPositions

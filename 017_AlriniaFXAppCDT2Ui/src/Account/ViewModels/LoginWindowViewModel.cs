@@ -341,7 +341,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 if (!_cancelLogin)
                 {
                     LoginResult = result.Item2;
-                    if (LoginResult == ECloudResult.MailAddressNotVerified)
+                    if (LoginResult == ECloudResult.EmailNotVerified)
                     {
                         NotVerifiedUserName = UserName;
                     }

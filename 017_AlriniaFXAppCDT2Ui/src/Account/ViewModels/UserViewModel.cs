@@ -135,26 +135,26 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
                 switch (loginResult)
                 {
-                    case ECloudResult.Success:
+                    case ECloudResult.OK:
                         return Tuple.Create(true, loginResult);
 
-                    case ECloudResult.LoginInvalidLogin:
+                    case ECloudResult.InvalidUsernameOrPassword:
                         infoText = SoftwareTexts.T_LoginWindow_UsernameOrPasswordIsInvalid;
                         break;
 
-                    case ECloudResult.TimeOut:
+                    case ECloudResult.Timeout:
                         infoText = SoftwareTexts.T_ServiceError_TheRequestWasCanceled;
                         break;
 
-                    case ECloudResult.ConnectionBroke:
+                    case ECloudResult.Broken:
                         infoText = SoftwareTexts.T_MainViewModel_YourAreNotConToInternetOfflinePermissionsAreLoaded;
                         break;
                     
-                    case ECloudResult.UnexpectedError:
+                    case ECloudResult.UnknownError:
                         infoText = SoftwareTexts.T_ServiceError_UnknownErrorOccured;
                         break;
 
-                    case ECloudResult.UsernameNotVerified:
+                    case ECloudResult.EmailNotVerified:
                         infoText = SoftwareTexts.T_Login_UserNameNotVerifiedMessage
                             .Replace("$USERNAME$", username);
                         break;
@@ -169,7 +169,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 Application.Current.Dispatcher?.Invoke(() =>
                     MessageBoxEx.ShowInfo(view, infoText), DispatcherPriority.Input);
 
-                if (loginResult == ECloudResult.ConnectionBroke || loginResult == ECloudResult.UnexpectedError)
+                if (loginResult == ECloudResult.Broken || loginResult == ECloudResult.UnknownError)
                     return Tuple.Create(await SetOfflinePermissionsWithMessage(), loginResult);
 
                 return Tuple.Create(false, loginResult);

@@ -30,11 +30,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
             PrmIndicatorLedColorList = new List<string>(5) { PrmIndicatorLedColor1, PrmIndicatorLedColor2, PrmIndicatorLedColor3, PrmIndicatorLedColor4, PrmIndicatorLedColor5 };
         }
 
-        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
-        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5390_IndicatorLedColor4_RGB);
+        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
+        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5392_IndicatorLedColor2_RGB);
         public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4138_IndicatorLedColor3);
-        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5392_IndicatorLedColor2_RGB);
-        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
+        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5390_IndicatorLedColor4_RGB);
+        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
         public override List<string> PrmIndicatorLedList { get; }
         public override List<string> PrmIndicatorLedColorList { get; }
     }
@@ -51,7 +51,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
             PrmIndicatorLedColorList = new List<string>(5) { PrmIndicatorLedColor1, PrmIndicatorLedColor2, PrmIndicatorLedColor3, PrmIndicatorLedColor4, PrmIndicatorLedColor5 };
         }
 
-        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
+        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
         public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5795_IndicatorLedColor2_RYB);
         public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5796_IndicatorLedColor3_DuoLed);
         public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5797_IndicatorLedColor4_RYB);

@@ -23,11 +23,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation.LedParameter
         /// Colours 1, 2, 4 and 5 use P56-specific or swapped parameters; light 1 takes colour
         /// parameter 5, which belongs to the same device LED as its indicator.
         /// </summary>
-        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_5393_IndicatorLedColor1_RGB);
-        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4137_IndicatorLedColor2);
+        public override string PrmIndicatorLedColor1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4140_IndicatorLedColor5);
+        public override string PrmIndicatorLedColor2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4139_IndicatorLedColor4);
         public override string PrmIndicatorLedColor3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4138_IndicatorLedColor3);
-        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4139_IndicatorLedColor4);
-        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4140_IndicatorLedColor5);
+        public override string PrmIndicatorLedColor4 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4137_IndicatorLedColor2);
+        public override string PrmIndicatorLedColor5 => DataObjectHelper.GetIdentifier(ParameterId.PRM_4136_IndicatorLedColor1);
         public override string PrmIndicatorLed1 => DataObjectHelper.GetIdentifier(ParameterId.PRM_569_IndicatorLed5);
         public override string PrmIndicatorLed2 => DataObjectHelper.GetIdentifier(ParameterId.PRM_565_IndicatorLed4);
         public override string PrmIndicatorLed3 => DataObjectHelper.GetIdentifier(ParameterId.PRM_561_IndicatorLed3);

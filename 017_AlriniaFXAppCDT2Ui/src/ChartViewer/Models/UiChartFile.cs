@@ -158,7 +158,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.Models
         /// Starts as Invalid so that the first real type assigned in the constructor differs and
         /// runs the setter's side effects.
         /// </summary>
-        private ChartFileType _fileType = ChartFileType.Invalid;
+        private ChartFileType _fileType = ChartFileType.Undefined;
         public ChartFileType FileType
         {
             get { return _fileType; }

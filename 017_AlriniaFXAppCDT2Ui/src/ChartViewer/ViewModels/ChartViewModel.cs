@@ -922,7 +922,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.ViewModels
 			summand = default;
 			// A setting in Nm is an absolute offset, converted into the selected Y unit and added
 			// to each value.
-			if (setting.CurrentValue.ValueSettingScaled.Unit == UnitTypeBase.Nm)
+			if (setting.CurrentValue.ValueSettingScaled.Unit == UnitTypeBase.Newtonmeter)
 			{
 				summand = uiChartFile.ChartFileTorquePosition.GetTorqueSettingValue((int)setting.CurrentValue.ValueSettingScaled.Value.Value, SelectedUnitItemY.AxisUnit);
 				return;

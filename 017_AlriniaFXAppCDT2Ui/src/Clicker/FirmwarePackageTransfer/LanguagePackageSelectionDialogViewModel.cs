@@ -1,5 +1,6 @@
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Common.Service.Renlanix.Language;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Language;
 using Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Base;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using System;

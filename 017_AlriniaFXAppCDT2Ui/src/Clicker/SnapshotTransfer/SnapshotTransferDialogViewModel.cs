@@ -37,6 +37,7 @@ using Alrinia.FX.App.CDT2.Ui.Device.ViewModels;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
 using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
@@ -431,7 +432,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
                 
                 // Without the metadata file the proxy is still listed, with an unknown product
                 // type, as long as its default device ident type is in the supported list.
-                snapshotProxy.ProductType = ProductType.UNKNOWN;
+                snapshotProxy.ProductType = ProductType.Unknown;
 
                 return snapshotProxy;
             }

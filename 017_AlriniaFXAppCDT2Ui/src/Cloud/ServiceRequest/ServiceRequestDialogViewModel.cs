@@ -34,7 +34,6 @@ using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using GalaSoft.MvvmLight.CommandWpf;
 using ReactiveUI.Fody.Helpers;
-using Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service.Models;
 using AttachmentFile = Alrinia.Client.Modules.Utils.Common.Logic.Files.AttachmentFile;
 using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;
 
@@ -117,7 +116,7 @@ public class ServiceRequestDialogViewModel : BaseWindowViewModel, ICancelableBus
         Subject = subject;
         Description = problemDescription;
         ServiceCaseTypes = new List<ValueDescriptionItem>();
-        foreach (ServiceCaseType type in EnumHelper<ServiceCaseType>.GetValues(ServiceCaseType.Other, ServiceCaseType.Complaint))
+        foreach (ServiceCaseType type in EnumHelper<ServiceCaseType>.GetValues(new[] { ServiceCaseType.Other, ServiceCaseType.Complaint }))
         {
             string text;
             switch (type)
@@ -187,7 +186,7 @@ public class ServiceRequestDialogViewModel : BaseWindowViewModel, ICancelableBus
             stringBuilder.AppendLine(SoftwareTexts.T_ServiceRequest_PleaseCorrect);
             MessageBoxEx.ShowError(View, stringBuilder.ToString());
         }
-        else if (result.Result != ECloudResult.Success)
+        else if (result.Result != ECloudResult.OK)
         {
             MessageBoxEx.ShowError(View, SoftwareTexts.T_ServiceRequest_ErrorOccuredWhileCreatingServiceCase + " " + result.Result.GetText());
         }
@@ -301,7 +300,7 @@ public class ServiceRequestDialogViewModel : BaseWindowViewModel, ICancelableBus
         // dialog. On success OnCreateServiceCaseCompleted resets it as well.
         base.IsBusy = false;
         ExceuteResult(cloudResult);
-        if (cloudResult.Result == ECloudResult.Success)
+        if (cloudResult.Result == ECloudResult.OK)
         {
             // The dialog closes only on success, so after an error the user can correct the input
             // and resend.

@@ -169,7 +169,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
         private bool IsBluetoothConnection(FavoriteConnection connection)
         {
             return connection.ConnectionType == ConnectionType.BluetoothClassic ||
-                   connection.ConnectionType == ConnectionType.BluetoothLowEnergy;
+                   connection.ConnectionType == ConnectionType.BluetoothLE;
         }
 
         /// <summary>

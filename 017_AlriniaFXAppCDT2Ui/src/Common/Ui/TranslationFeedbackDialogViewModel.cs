@@ -69,7 +69,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
                 // Only the screenshot path goes in; the mail text is built from the fields above.
                 var attachments = new List<string> { _path };
 
-                EmailOverEml.OpenDefaultMailApp(SpecialFolders.TempPath, false, subject, body, "translation-feedback@vendor.example", attachments);
+                EmailOverEml.OpenDefaultMailApp(SpecialFolders.TempPath, false, subject, body, "translation-feedback@vendor.example", attachments.ToArray());
 
                 // The temp file is deleted right after the mail app call, so the attachment must
                 // be taken up during that call.

@@ -14,7 +14,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Models
         /// </summary>
         public static string GetDisplayText(this ServiceError serviceError, string message)
         {
-            if (serviceError == ServiceError.CommunicationError)
+            if (serviceError == ServiceError.ConnectionError)
             {
                 return message;
             }

@@ -58,27 +58,27 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
         public static IReadOnlyList<DeviceUserLevel> AllDeviceUserLevels { get; } = new List<DeviceUserLevel>
         {
-            new DeviceUserLevel(UserLevelType.OBSERVER)
+            new DeviceUserLevel(UserLevelType.Observer)
             {
                 DisplayString = new Alrinia.Client.Modules.Localization.Common.Logic.Service.TranslatableString("T_Users_Observer_110")
             },
-            new DeviceUserLevel(UserLevelType.OPERATOR)
+            new DeviceUserLevel(UserLevelType.Operator)
             {
                 DisplayString = new Alrinia.Client.Modules.Localization.Common.Logic.Service.TranslatableString("T_Users_Operator_111")
             },
-            new DeviceUserLevel(UserLevelType.MAINTENANCE_STAFF)
+            new DeviceUserLevel(UserLevelType.Maintenance)
             {
                 DisplayString = new Alrinia.Client.Modules.Localization.Common.Logic.Service.TranslatableString("T_Users_MaintenanceStaff_112")
             },
-            new DeviceUserLevel(UserLevelType.DEVICE_SPECIALIST)
+            new DeviceUserLevel(UserLevelType.Specialist)
             {
                 DisplayString = new Alrinia.Client.Modules.Localization.Common.Logic.Service.TranslatableString("T_Users_DeviceSpecialist_113")
             },
-            new DeviceUserLevel(UserLevelType.SERVICE)
+            new DeviceUserLevel(UserLevelType.Service)
             {
                 DisplayString = new Alrinia.Client.Modules.Localization.Common.Logic.Service.TranslatableString("T_Users_Service")
             },
-            new DeviceUserLevel(UserLevelType.ALRINIA)
+            new DeviceUserLevel(UserLevelType.Renlanix)
             {
                 DisplayString = new Alrinia.Client.Modules.Localization.Common.Logic.Service.TranslatableString("T_Users_ALRINIA")
             }
@@ -176,7 +176,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
             // The field is set directly, so no events are raised during construction. It stays
             // null if the highest level excludes OBSERVER.
-            _currentDeviceUserLevel = DeviceUserLevels.FirstOrDefault(x => x.UserLevel == UserLevelType.OBSERVER);
+            _currentDeviceUserLevel = DeviceUserLevels.FirstOrDefault(x => x.UserLevel == UserLevelType.Observer);
         }
         #endregion
 
@@ -209,7 +209,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
             {
                 // The level is no longer offered, so the user falls back to OBSERVER and is
                 // warned.
-                this.CurrentDeviceUserLevel = AllDeviceUserLevels.FirstOrDefault(x => x.UserLevel == UserLevelType.OBSERVER);
+                this.CurrentDeviceUserLevel = AllDeviceUserLevels.FirstOrDefault(x => x.UserLevel == UserLevelType.Observer);
                 MessageBoxEx.ShowWarning(ViewModelLocator.Instance.MainView, SoftwareTexts.T_DeviceAutohorizationService_UserLevelNotValidAnymore);
             }
         }
@@ -299,9 +299,18 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
             CurrentDeviceUserLevel = deviceUserLevel;
         }
 
+        /// <summary>
+        /// Called when a check of the access to the device has finished: the commands are asked
+        /// again whether they can run, as the access may have changed.
+        /// </summary>
+        public void OnCheckAccessFinished()
+        {
+            CommandManager.InvalidateRequerySuggested();
+        }
+
         public async Task<TextResult> LogoutAsync()
         {
-            return await LoginAsync(UserLevelType.OBSERVER, string.Empty);
+            return await LoginAsync(UserLevelType.Observer, string.Empty);
         }
 
         #endregion
@@ -391,7 +400,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
             // Rejects re-entry while a request or a device-driven change is in progress; the
             // finally block resets the flag on every exit, including the early return below.
-            if (this.BlockLevelChangeRequest || userLevel == UserLevelType.NONE)
+            if (this.BlockLevelChangeRequest || userLevel == UserLevelType.Undefined)
             {
                 return false;
             }
@@ -401,7 +410,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
             try
             {
                 // stop simulation if set if user should be logged off
-                if (userLevel == UserLevelType.OBSERVER && this.CurrentDeviceUserLevel?.UserLevel > userLevel &&
+                if (userLevel == UserLevelType.Observer && this.CurrentDeviceUserLevel?.UserLevel > userLevel &&
                     this.RenlanixService.IsAnyGlobalSimulationActive)
                 {
                     // ask user if he is sure - stopping the simulation
@@ -416,7 +425,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                 }
 
                 // Be sure, that "emergency control" is disabled on device, when going to observer level
-                if (userLevel == UserLevelType.OBSERVER && this.CurrentDeviceUserLevel?.UserLevel >= UserLevelType.OPERATOR &&
+                if (userLevel == UserLevelType.Observer && this.CurrentDeviceUserLevel?.UserLevel >= UserLevelType.Operator &&
                     RenlanixDeviceInfoService.IsAutoLooseControlOnDeviceLevelOperatorSupported == false)
                 {
                     var eStateResult = await this.RenlanixService.ReadDataObjectAsync(
@@ -430,7 +439,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
                 // Lowering the level, logging out or supplying a password writes directly. Raising
                 // the level without a password opens the password window instead.
-                if (userLevel == UserLevelType.OBSERVER || this.CurrentDeviceUserLevel?.UserLevel > userLevel || !string.IsNullOrEmpty(passwort))
+                if (userLevel == UserLevelType.Observer || this.CurrentDeviceUserLevel?.UserLevel > userLevel || !string.IsNullOrEmpty(passwort))
                 {
                     var result = await LoginAsync(userLevel, passwort);
 

@@ -95,7 +95,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// Gets a value indicating whether the device verifies that password length is equal to 4. 
         /// </summary>
         public bool HasPasswordLengthOfFour =>
-                SupportedFeatureTypes.Contains(FeatureType.PasswordLenthOfFour);
+                SupportedFeatureTypes.Contains(FeatureType.PasswordLengthOfFour);
 
         /// <summary>
         /// Gets a value indicating whether the device verifies that password length is equal to 6.
@@ -128,8 +128,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
             {
                 // Maintenance counts as supported when at least one of the six maintenance areas
                 // is supported. Reset of values is not part of this check.
-                return SupportedFeatureTypes.Contains(FeatureType.MaintenanceLubricant)
-                || SupportedFeatureTypes.Contains(FeatureType.MaintenanceContactors)
+                return SupportedFeatureTypes.Contains(FeatureType.MaintananceLubricant)
+                || SupportedFeatureTypes.Contains(FeatureType.MaintenanceContactor)
                 || SupportedFeatureTypes.Contains(FeatureType.MaintenanceElectronics)
                 || SupportedFeatureTypes.Contains(FeatureType.MaintenanceInterval)
                 || SupportedFeatureTypes.Contains(FeatureType.MaintenanceMechanics)
@@ -142,7 +142,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsMaintenanceContactorSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.MaintenanceContactors); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.MaintenanceContactor); }
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsMaintenanceLubricantSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.MaintenanceLubricant); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.MaintananceLubricant); }
         }
 
         public bool IsMaintenanceMechanicsSupported
@@ -205,7 +205,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsCalmedTorqueProcessDataForRCSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.CalmedTorqueProcessDataForRCS); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.CalmedTorqueProcessDataForRemoteControl); }
         }
 
 
@@ -222,7 +222,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsEnableFunctionSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.EnableFunctionIfUnlockIsDone); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.EnableFunction); }
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsRemoteControlLooseControlFixSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.RCLooseControlFix); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.RemoteControlLooseControlFix); }
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsSetEndPositionsWithStrokeSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndPositionsWithStroke); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndpositionsWithStroke); }
         }
 
         /// <summary>
@@ -273,7 +273,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsSetEndPositionsViaToolSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndPositionsViaTool); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndpositionsViaTool); }
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsSetEndpositionRelativeToCurrentPositionSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndpositionRelativeToCurrentPosition); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndPositionRelativeToCurrentPosition); }
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsSetEndpositionRelativeToCurrentPositionExtendedSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndpositionRelativeToCurrentPositionExtended); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.SetEndPositionRelativeToCurrentPositionExtended); }
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsSetMpvPortSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.SetMpvPort); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.SetMpvHomeport); }
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsConfigurationFunctionSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.ConfigurationFunciton); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.ConfigurationFunction); }
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsValidAnswerOnLoginWithCurrentUserLevelSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.ValidAnswerOnLoginWithCurrentUserLevelSupported); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.ValidAnswerOnLoginWithCurrentUserLevel); }
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsDeviceLevelLoginSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.DeviceLevelLoginForOperatorUserLevel); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.DeviceLevel); }
         }
 
         /// <summary>
@@ -517,7 +517,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsPhysicalOperationModeSwitchSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.PhysicalOperationModeSwitch); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.HasPhysicalOperationModeSwitch); }
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
         /// </summary>
         public bool IsVirtualOperationModeSwitchSupported
         {
-            get { return SupportedFeatureTypes.Contains(FeatureType.VirtualOperationModeSwitch); }
+            get { return SupportedFeatureTypes.Contains(FeatureType.HasVirtualOperationModeSwitch); }
         }
 
 
@@ -609,7 +609,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
             // narrow this by overriding.
             return new List<DataObjectType>(
                 from DataObjectType x in Enum.GetValues(typeof(DataObjectType))
-                where x != DataObjectType.Unknown
+                where x != DataObjectType.Undefined
                 select x
             );
         }
@@ -969,8 +969,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                     // a plain motor device.
                     switch (dataDefinitionService.DeviceIdentType)
                     {
-                        case DeviceIdentType.AC2_ACP:
-                        case DeviceIdentType.AC2_AMP:
+                        case DeviceIdentType.AC2:
+                        case DeviceIdentType.AC2_Facelift:
                             switch (dataDefinitionService.ProductVariantAC2)
                             {
                                 case ProductVariantAC2.Standard:
@@ -1013,7 +1013,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                             break;
 
                         case DeviceIdentType.AC2_FQM:
-                        case DeviceIdentType.A2K:
+                        case DeviceIdentType.AC2_Facelift_FQM:
                             deviceInfo = new DeviceInfoServiceAC2_FQM(embeddedVersion, dataDefinitionService.DeviceIdentType);
                             break;
                         default:
@@ -1023,11 +1023,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
 
                     break;
 
-                case ProductType.Sxy:
+                case ProductType.SGx:
                     deviceInfo = new DeviceInfoServiceSxy(embeddedVersion);
                     break;
 
-                case ProductType.Tigron:
+                case ProductType.TIGRON:
                     // A Tigron without a variant value gets the default class.
                     if (dataDefinitionService.ProductVariant.Variant.HasValue)
                     {
@@ -1036,10 +1036,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                         {
                             // The None variant deliberately yields no device info, which makes
                             // Create return null.
-                            case ProductVariantTigron.None:
+                            case ProductVariantTigron.Undefined:
                                 deviceInfo = null;
                                 break;
-                            case ProductVariantTigron.Default:
+                            case ProductVariantTigron.Standard:
                                 deviceInfo = new DeviceInfoServiceTigron_Default(embeddedVersion);
                                 break;
                             case ProductVariantTigron.Safety:
@@ -1056,7 +1056,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                     }
                     break;
 
-                case ProductType.Profox:
+                case ProductType.PROFOX:
                     if (dataDefinitionService.ProductVariant.Variant.HasValue)
                     {
                         var variant = (ProductVariantProfox)dataDefinitionService.ProductVariant.Variant.Value;
@@ -1064,10 +1064,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                         {
                             // As with Tigron, the None variant yields no device info and Create
                             // returns null.
-                            case ProductVariantProfox.None:
+                            case ProductVariantProfox.Undefined:
                                 deviceInfo = null;
                                 break;
-                            case ProductVariantProfox.Default:
+                            case ProductVariantProfox.Standard:
                                 deviceInfo = new DeviceInfoServiceProfox(embeddedVersion);
                                 break;
                             default:
@@ -1085,7 +1085,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                     deviceInfo = new DeviceInfoServiceMEC3(embeddedVersion);
                     break;
 
-                case ProductType.RST_X100:
+                case ProductType.RSTX100:
                     deviceInfo = new DeviceInfoServiceRSTX100(embeddedVersion);
                     break;
 

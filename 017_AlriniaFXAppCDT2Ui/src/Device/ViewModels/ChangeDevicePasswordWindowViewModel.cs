@@ -75,15 +75,15 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             CurrentDeviceUserLevel = DeviceAuthorizationService.CurrentDeviceUserLevel;
             // Offers only levels at or below the logged-in level, strictly between OperatorEx and
             // Service, so neither of those two end levels can be chosen here.
-            AvailableUserLevels = new ObservableCollection<DeviceUserLevel>(DeviceAuthorizationService.AllDeviceUserLevels.Where(x => x.UserLevel <= CurrentDeviceUserLevel.UserLevel && x.UserLevel < UserLevelType.Service && x.UserLevel > UserLevelType.OperatorEx));
+            AvailableUserLevels = new ObservableCollection<DeviceUserLevel>(DeviceAuthorizationService.AllDeviceUserLevels.Where(x => x.UserLevel <= CurrentDeviceUserLevel.UserLevel && x.UserLevel < UserLevelType.Service && x.UserLevel > UserLevelType.Observer));
 
             // Select a device user level by default. (A device user level which exists in the device.)
-            if (CurrentDeviceUserLevel.UserLevel == UserLevelType.OperatorEx)
+            if (CurrentDeviceUserLevel.UserLevel == UserLevelType.Observer)
             {
                 // OperatorEx is itself excluded from the list, so an OperatorEx login defaults to
                 // OperatorPlus; SingleOrDefault yields null if that level is not offered, which
                 // later fails validation.
-                SelectedDeviceUserLevel = AvailableUserLevels.SingleOrDefault(x => x.UserLevel == UserLevelType.OperatorPlus);
+                SelectedDeviceUserLevel = AvailableUserLevels.SingleOrDefault(x => x.UserLevel == UserLevelType.Operator);
             }
             else
             {

@@ -18,6 +18,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.FX.App.CDT2.Ui.Common.Settings.Models;
 using Alrinia.FX.App.Common.Ui.Window.Base;

@@ -271,7 +271,7 @@ public class DeviceDiscoveryViewModel : BaseWindowViewModel, ICancelableProgress
         ServiceType = serviceType;
         ConnectionType = connectionType;
 
-        if (ConnectionType == ConnectionType.Bluetooth || ConnectionType == ConnectionType.BluetoothLowEnergy)
+        if (ConnectionType == ConnectionType.Bluetooth || ConnectionType == ConnectionType.BluetoothLE)
         {
             ShowBluetoothDetails = true;
         }
@@ -366,7 +366,7 @@ public class DeviceDiscoveryViewModel : BaseWindowViewModel, ICancelableProgress
                         }
                         CloseCancel();
                     }
-                    else if (Service != null && Service?.ConnectionType != ConnectionType.RS485)
+                    else if (Service != null && Service?.ConnectionType != ConnectionType.Serial)
                     {
                         throw;
                     }
@@ -425,7 +425,7 @@ public class DeviceDiscoveryViewModel : BaseWindowViewModel, ICancelableProgress
         };
 
         // Only Bluetooth and RS485 connections offer a cancel button.
-        if (ConnectionType == ConnectionType.Bluetooth || ConnectionType == ConnectionType.RS485)
+        if (ConnectionType == ConnectionType.Bluetooth || ConnectionType == ConnectionType.Serial)
         {
             ShowCancelButton = true;
             CancelButtonTitle = SoftwareTexts.T_CancelEstablishingConnection;

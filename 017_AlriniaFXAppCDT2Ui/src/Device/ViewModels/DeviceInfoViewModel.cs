@@ -17,6 +17,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using MoreLinq;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 {

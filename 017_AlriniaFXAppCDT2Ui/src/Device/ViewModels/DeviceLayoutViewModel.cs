@@ -186,7 +186,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
       // The passed service replaces the stored one even when it is null; OpenDeviceConfigFile can
       // later set it again.
       _renlanixDeviceInfoService = renlanixDeviceInfoService;
-      var chartViewerFileList = fileNameDict.Where(x => x.ControlFileType == ControlFileType.RecordingDataset).Select(x => x.FileName).ToList();
+      var chartViewerFileList = fileNameDict.Where(x => x.ControlFileType == ControlFileType.ChartFile).Select(x => x.FileName).ToList();
       // Chart recordings open together in one chart viewer panel, and only if the user has chart
       // viewer access.
       if (chartViewerFileList.Any() && ViewModelLocator.Instance.UserViewModel.PermissionService.Permissions.HasChartViewerAccess)
@@ -194,7 +194,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         OpenChartViewerFiles(chartViewerFileList.ToArray(), fileName);
       }
 
-      var eventLogViewerFileList = fileNameDict.Where(x => x.ControlFileType == ControlFileType.EventLogXml).Select(x => x.FileName).ToList();
+      var eventLogViewerFileList = fileNameDict.Where(x => x.ControlFileType == ControlFileType.EventLogFile).Select(x => x.FileName).ToList();
       // Each event log file opens its own viewer panel, in order, and only if the user has event
       // log viewer access.
       if (eventLogViewerFileList.Any() && ViewModelLocator.Instance.UserViewModel.PermissionService.Permissions.HasELVAccess)
@@ -205,7 +205,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         }
       }
 
-      var deviceConfigFileList = fileNameDict.Where(x => x.ControlFileType == ControlFileType.DeviceConfigXml).Select(x => x.FileName).ToList();
+      var deviceConfigFileList = fileNameDict.Where(x => x.ControlFileType == ControlFileType.DeviceConfigFile).Select(x => x.FileName).ToList();
       if (deviceConfigFileList.Any())
       {
         foreach (var deviceConfigFile in deviceConfigFileList)
@@ -376,7 +376,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
     {
       // Checks run in order and the last matching one wins. Panels of any other type are not
       // reported.
-      var alriniaView = AlriniaView.None;
+      var alriniaView = AlriniaView.Undefined;
       if (panelViewModel is DeviceConfigViewModel)
       {
         alriniaView = AlriniaView.DeviceConfiguration;
@@ -422,7 +422,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         alriniaView = AlriniaView.DataObjectMonitor;
       }
 
-      if (alriniaView == AlriniaView.None)
+      if (alriniaView == AlriniaView.Undefined)
       {
         return;
       }

@@ -152,31 +152,31 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // StartAsync treats as no lockout.
             switch (level.UserLevel)
             {
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level2:
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Operator:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
                             DataObjectHelper.GetIdentifier(ProcDataId.PZD_1927_LevelTimeoutOperator));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level3:
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Maintenance:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
                             DataObjectHelper.GetIdentifier(ProcDataId.PZD_1928_LevelTimeoutMaintenance));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level4:
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Specialist:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
                             DataObjectHelper.GetIdentifier(ProcDataId.PZD_1929_LevelTimeoutSpecialist));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level5:
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Service:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<
                             Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values.DataObjectValueScaled>(
                             DataObjectHelper.GetIdentifier(ProcDataId.PZD_1930_LevelTimeoutService));
-                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Level6:
+                case Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Renlanix:
                     return _renlanixService.DataDefinitionService
                         .DataObjectRepositoryRenlanix
                         .GetRenlanix<

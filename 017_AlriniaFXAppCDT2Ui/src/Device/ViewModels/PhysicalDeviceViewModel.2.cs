@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
@@ -39,7 +40,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 if (args.PropertyName.Equals(nameof(firmwareProgressHandler.ProgressInPercent)))
                 {
-                    Progress = firmwareProgressHandler.ProgressInPercent;
+                    Progress = (double)firmwareProgressHandler.ProgressInPercent;
                 }
                 else if (args.PropertyName.Equals(nameof(firmwareProgressHandler.DetailInfo)) || args.PropertyName.Equals(nameof(firmwareProgressHandler.TransferRate)))
                 {
@@ -423,6 +424,31 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         private async void ResetErrors() => await ResetErrors(Application.Current.MainWindow);
 
+
+        /// <summary>
+        /// Requests control of the device for a move command; false when the request reports an
+        /// error, which is shown only when showMessages is set.
+        /// </summary>
+        private async Task<bool> TakeControl(Window messageboxOwner, bool showMessages)
+        {
+            var result = await RenlanixService.WriteMoveRequestAsync();
+            if (result.Error)
+            {
+                if (showMessages)
+                {
+                    MessageBoxEx.Show(
+                        messageboxOwner,
+                        SoftwareTexts.T_RemoteControlDialogViewModel_DuringTakeOverControlAnErrorOccurred + "\n\n " + result.ErrorMessageId,
+                        SoftwareTexts.T_Error,
+                        MessageBoxButton.OK,
+                        MessageBoxImage.Hand);
+                }
+
+                return false;
+            }
+
+            return true;
+        }
 
         private async Task ReleaseControl(Window messageboxOwner, bool showMessages)
         {

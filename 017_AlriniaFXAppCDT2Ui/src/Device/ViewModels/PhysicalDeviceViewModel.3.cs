@@ -33,8 +33,10 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Core.Common.Logic;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.General.Actuator;
+using ProductType = Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Client.Modules.Statistics.Common.Logic.Models;
@@ -81,7 +83,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             FirmwareVersion = IOService.CurrentDeviceValues.FirmwareVersion.Trim();
             // Only the parsed version is used here, to reject firmware strings that cannot be
             // parsed; the variant part is discarded.
-            FirmwareVersion.GetVersionAndVariantFromFirmware(out var firmwareVersion, out _);
+            EmbeddedVersion.GetVersionAndVariantFromFirmware(FirmwareVersion, out var firmwareVersion, out _);
             if (firmwareVersion == null)
             {
                 // Busy state is cleared before the error box so the busy layer does not remain
@@ -375,7 +377,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 serialNumberDO.ValueAbstract.ValueObs.GetSubject().Subscribe(_ =>
                 {
-                    if (serialNumberDO.ValueAbstract.ReadWriteState == ReadWriteState.ReadWrite)
+                    if (serialNumberDO.ValueAbstract.ReadWriteState == ReadWriteState.OK)
                     {
                         SerialNumber = serialNumberDO.ValueAbstract.GetValueAsString();
                     }
@@ -386,7 +388,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 orderNumberDO.ValueAbstract.ValueObs.GetSubject().Subscribe(_ =>
                 {
-                    if (orderNumberDO.ValueAbstract.ReadWriteState == ReadWriteState.ReadWrite)
+                    if (orderNumberDO.ValueAbstract.ReadWriteState == ReadWriteState.OK)
                     {
                         OrderNumber = orderNumberDO.ValueAbstract.GetValueAsString();
                     }
@@ -397,7 +399,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 deviceTagDO.ValueAbstract.ValueObs.GetSubject().Subscribe(_ =>
                 {
-                    if (deviceTagDO.ValueAbstract.ReadWriteState == ReadWriteState.ReadWrite)
+                    if (deviceTagDO.ValueAbstract.ReadWriteState == ReadWriteState.OK)
                     {
                         DeviceTag = deviceTagDO.ValueAbstract.GetValueAsString();
                     }

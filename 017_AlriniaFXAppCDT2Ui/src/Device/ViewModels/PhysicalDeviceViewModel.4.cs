@@ -16,7 +16,9 @@ using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.General.Actuator;
+using ProductType = Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.Services;
@@ -82,13 +84,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         private async Task<(bool IsLoaded, string LoadedFileName, uint? Crc)> ReadAndSaveDataDefFromDevice(CancellationToken cancellationToken)
         {
             var (loadResult, fileNameToLoad, crc) = await DatadefinitionFromDeviceService.TryLoadDataDefFromLocalFolder(RenlanixService, cancellationToken);
-            if (loadResult == LoadDataDefFromLocalFolderResult.Success)
+            if (loadResult == LoadDataDefFromLocalFolderResult.OK)
             {
                 Log.Info("Load Data Definition " + Path.GetFileName(fileNameToLoad) + " from already read.");
                 return (true, fileNameToLoad, crc);
             }
 
-            if (loadResult == LoadDataDefFromLocalFolderResult.FileMissing)
+            if (loadResult == LoadDataDefFromLocalFolderResult.DatedefLocalNotAvailable)
             {
                 BusyMessage = SoftwareTexts.T_PhysicalDevieViewModel_DatadefIsLoadedFromDevice;
                 InvokeInitProgressChanged(new InitProgress { IsIndeterminate = true });
@@ -425,16 +427,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 // Every branch below makes its own level request, so when the level is not ST1 at
                 // the start, the device is asked for ST1 twice before returning.
-                if ((DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel != UserLevelType.ST1))
+                if ((DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel != UserLevelType.Observer))
                 {
-                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.ST1, "");
+                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Observer, "");
                 }
 
                 // When the popup setting is off, the session always stays at ST1, whatever
                 // permissions the user has.
                 if (!_cdt2Settings.UserSettings.ShowDeviceLoginPopup)
                 {
-                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.ST1, "");
+                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Observer, "");
                     return;
                 }
 
@@ -442,17 +444,17 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 // password.
                 if (_permissionService.Permissions.HasDeviceLevel6)
                 {
-                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.OE, RenlanixDeviceInfoService.GetDeviceHighestPwd());
+                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Renlanix, RenlanixDeviceInfoService.GetDeviceHighestPwd());
                     return;
                 }
 
                 if (_permissionService.Permissions.HasDeviceLevel5)
                 {
-                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.WE, RenlanixDeviceInfoService.GetDeviceServicePwd());
+                    await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Service, RenlanixDeviceInfoService.GetDeviceServicePwd());
                     return;
                 }
 
-                await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.ST1, "");
+                await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Observer, "");
             }
             catch (Exception e)
             {
@@ -526,9 +528,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             return IsConnected && !IsBusy &&
                    !this.IsCommunicationActive &&
                    this.IsRemoteControlSupported &&
-                   ((this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.ST2)
+                   ((this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.Operator)
                     || (this.ProductType == ProductType.SQ
-                         && this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.ST2));
+                         && this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.Operator));
         }
 
         private bool CanExecuteShowSetEndPositionsDialog()
@@ -538,9 +540,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             return IsConnected && !IsBusy &&
                    !this.IsCommunicationActive &&
                    this.IsRemoteControlSupported && RenlanixDeviceInfoService.IsSetEndPositionsViaToolSupported && 
-                   ((this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.ST4) 
+                   ((this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.Specialist) 
                         || (this.ProductType == ProductType.SQ 
-                             && this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.ST4));
+                             && this.DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= UserLevelType.Specialist));
         }
 
         private async Task<bool> CheckAndLoadFromSelection(CDT2Settings settings)

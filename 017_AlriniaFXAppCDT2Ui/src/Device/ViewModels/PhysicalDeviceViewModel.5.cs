@@ -18,6 +18,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Helper;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.DataDefinition.Base.Enums.DataObjects;
+using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
@@ -278,7 +279,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             logFilesAvailability.EventLogAvailable = resp.DirectoryInfo.DirectoryObjects.Any(x => x.Name == EventLogFileName);
             if (!logFilesAvailability.EventLogAvailable && updateUserStatistics && service.CurrentDeviceValues != null)
-                AlriniaStatisticsLogger.SendEvent(new ActuatorErrorOccuredEvent(ActuatorProblem.EventLogfileNotAvailable, service.CurrentDeviceValues.FirmwareVersion, service.CurrentDeviceValues.SerialNumber, service.CurrentDeviceValues.OrderNumer));
+                AlriniaStatisticsLogger.SendEvent(new ActuatorErrorOccuredEvent(ActuatorProblem.MissingFileEventLog, service.CurrentDeviceValues.FirmwareVersion, service.CurrentDeviceValues.SerialNumber, service.CurrentDeviceValues.OrderNumer));
 
             // Counts any file ending in ".bin", in any letter case, as a chart file. Directories
             // are excluded.
@@ -506,7 +507,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             Log.Info("Snapshot creation started.");
 
             var progressVM = new ProgressViewModel(SoftwareTexts.T_PhysicalDeviceViewModel_TheSnapshotIsCreated, DownloadSnapshotFiles);
-            if (!await ViewModelLocator.Instance.MainView.ShowWindowModalAsync(new ProgressWindow(), progressVM))
+            if (!await WindowHelper.ShowWindowModalAsync(ViewModelLocator.Instance.MainView, new ProgressWindow(), progressVM))
                 return;
 
             // The progress window has finished when the modal call returns true, so reading Result

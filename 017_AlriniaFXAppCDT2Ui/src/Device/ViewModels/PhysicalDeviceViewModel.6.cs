@@ -359,7 +359,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 // blanks.
                 List<DataObjectRenlanix> readWriteDataObjectsRenlanix = RenlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetAllRenlanix()
                     .Where(x => !x.IsCommandoParameter 
-                                && x.ValueAbstract.ReadWriteState == ReadWriteState.ReadWrite 
+                                && x.ValueAbstract.ReadWriteState == ReadWriteState.OK 
                                 && (!x.CanMonitor || (x.CanMonitor && !string.IsNullOrEmpty(x.ValueAbstract.GetValueAsString()))))
                     .ToList();
                 // Saves only the filtered writable set into targetDir. This runs only after a
@@ -507,7 +507,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // If RenlanixService is null the whole chain is null and the lifted comparison is
             // false, so the level prompt is skipped and the unlock dialog opens directly.
             // Otherwise any level below Distributor must be raised first.
-            if ((int?)RenlanixService?.UserInfoManager.UserLevelSubject.GetSubject(nameof(ShowEnterUnlockCodeDialog)).Value.Level < (int)UserLevelType.Distributor)
+            if ((int?)RenlanixService?.UserInfoManager.UserLevelSubject.GetSubject(nameof(ShowEnterUnlockCodeDialog)).Value.Level < (int)UserLevelType.Service)
             {
                 var result = MessageBoxEx.ShowQuestion(
                     SoftwareTexts.T_APP_WrongUserLevel,
@@ -523,7 +523,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
                 // A refused or failed level change leaves the dialog unopened. The user stays at
                 // the current level.
-                if (!await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Distributor))
+                if (!await DeviceAuthorizationService.RequestUserLevelChange(UserLevelType.Service))
                 {
                     return;
                 }
@@ -588,8 +588,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // level still yields the list up to Distributor, while Distributor or higher passes
             // through unchanged.
             DeviceAuthorizationService.UpdateDeviceUserLevels(
-                userLevel < (byte)UserLevelType.Distributor
-                    ? (byte)UserLevelType.Distributor
+                userLevel < (byte)UserLevelType.Service
+                    ? (byte)UserLevelType.Service
                     : userLevel);
         }
 
@@ -608,7 +608,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 if (DeviceAuthorizationService.CurrentDeviceUserLevel == null
                     || appUserLevel.UserLevel != (int)DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel)
                 {
-                    await DeviceAuthorizationService.LoginAsync(UserLevelType.Device, string.Empty);
+                    await DeviceAuthorizationService.LoginAsync(UserLevelType.Observer, string.Empty);
                 }
             }
         }

@@ -90,7 +90,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     // both, the warning entry starts with the error text as well.
                     sb.Append(Models.Extensions.GetDisplayText(protocol.Error, protocol.ErrorMessage));
                     sb.Append(dobjTxt);
-                    if (protocol.Error == ServiceError.ResponseError)
+                    if (protocol.Error == ServiceError.UnknownResponseData)
                     {
                         sb.Append($" => {protocol.ResponseDataString}");
                     }
@@ -215,7 +215,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 UseNamedPrefix = false,
                 NamedPrefix = adapterName
             };
-            var savedSettings = new SavedSettings(ConnectionType.ModbusSimaTunneling.ToString() + "Adapter", modbusSimaSettings, settingsFolder);
+            var savedSettings = new SavedSettings(ConnectionType.SimaTunneling.ToString() + "Adapter", modbusSimaSettings, settingsFolder);
             savedSettings.Load(true);
             return savedSettings.Settings as ModbusTcpAdapterSettings;
         }

@@ -15,6 +15,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.BusyLayer;
 using Alrinia.Common.General.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.Common.CS2.Core;
@@ -107,11 +108,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                         SetProfibusToUserValue(IOService.Interface as Alrinia.Common.Service.Renlanix.IO.IProfibusInterface);
                         break;
 
-                    case ConnectionType.Modbus:
+                    case ConnectionType.ModbusCom:
                         SetModbusToUserValue(IOService.Interface as ModbusComInterface);
                         break;
 
-                    case ConnectionType.Sima:
+                    case ConnectionType.SimaTunneling:
                         SetSimaToUserValue(IOService.Interface as ModbusSimaTunnelingInterface);
                         break;
 
@@ -153,7 +154,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
                                 errorMessage += Environment.NewLine + SoftwareTexts.T_DeviceConfigViewModel_TheConfigCouldNotBereadPleaseContactYourServicePartner;
                             }
-                            else if (appResponseConnected.ServiceProtocol.Error == ServiceError.NotSupported)
+                            else if (appResponseConnected.ServiceProtocol.Error == ServiceError.ServiceInterfaceNotSupported)
                             {
                                 errorMessage += Environment.NewLine + SoftwareTexts.T_ServiceError_ServiceInterfaceNotSupported;
                             }
@@ -274,7 +275,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     Log.Debug("Check Auto Login ...");
 
                     // Auto login runs only when the product type is known.
-                    if (ProductType != ProductType.Unbekannt)
+                    if (ProductType != ProductType.Unknown)
                     {
                         await CheckAutoLogin();
                     }

@@ -251,11 +251,11 @@ public PhysicalDeviceViewModel(Alrinia.Common.Service.Renlanix.IO.Device device,
     ShowConfigFileTransferDialogCommand = new RelayCommand(ShowConfigFileTransferDialog, () => IsReady && RenlanixDeviceInfoService.IsClickerConfigFileTransferSupported);
     // Memory cleanup is offered only for the Clicker product type; no device feature flag is
     // checked.
-    DoMemoryCleanupCommand = new RelayCommand(DoMemoryCleanup, () => IsReady && ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.Clicker);
+    DoMemoryCleanupCommand = new RelayCommand(DoMemoryCleanup, () => IsReady && ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.RSTX100);
     OpenProcessControllerDialogCmd = new RelayCommand(OpenProcessControllerDialog, () => IsReady && RenlanixDeviceInfoService.IsProcessControllerSupported);
     // Resetting operational and maintenance data needs Administration level, the highest level
     // checked here.
-    ResetOperationalAndMaintenanceDataCommand = new RelayCommand(ResetOperationalAndMaintenanceData, () => IsReady && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Administration && RenlanixDeviceInfoService.IsResetOfOperationalAndMaintenanceDataSupported);
+    ResetOperationalAndMaintenanceDataCommand = new RelayCommand(ResetOperationalAndMaintenanceData, () => IsReady && DeviceAuthorizationService.CurrentDeviceUserLevel.UserLevel >= Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Renlanix && RenlanixDeviceInfoService.IsResetOfOperationalAndMaintenanceDataSupported);
     SetAsPreferredFavoriteConnectionCommand = new RelayCommand(SetAsPreferredFavoriteConnection, () =>
     {
         // A null result means the device is not in the favourites list, and then the command stays

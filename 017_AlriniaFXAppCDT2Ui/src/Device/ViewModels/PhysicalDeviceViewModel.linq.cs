@@ -149,6 +149,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         public InternetConnectionObserver InternetConnectionObserver => InternetConnectionObserver.Instance;
 
+        /// <summary>
+        /// Whether the computer is online, as the internet connection observer reports it.
+        /// </summary>
+        public bool IsOnline => InternetConnectionObserver.IsOnline;
+
+        /// <summary>
+        /// The values the connected device reported; null without an IO service.
+        /// </summary>
+        public Alrinia.Common.Service.Renlanix.Services.DeviceInfo.DeviceValues CurrentDeviceValues => IOService?.CurrentDeviceValues;
+
         public DataObjectRenlanix<DataObjectValueEnum> BluetoothModuleTypeDataObject { get; private set; }
 
         public SubscriptionOverviewViewModel SubscriptionOverviewViewModel

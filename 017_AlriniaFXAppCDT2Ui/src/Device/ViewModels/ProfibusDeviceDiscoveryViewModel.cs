@@ -138,11 +138,11 @@ public class ProfibusDeviceDiscoveryViewModel : DeviceDiscoveryViewModel
     {
         switch (baudrate)
         {
-            case 0: return ProfibusBaudrate.BaudRate93_75KBit;
-            case 1: return ProfibusBaudrate.BaudRate187_5KBit;
-            case 2: return ProfibusBaudrate.BaudRate500KBit;
-            case 3: return ProfibusBaudrate.BaudRate750KBit;
-            default: return ProfibusBaudrate.BaudRate1_5MBit;
+            case 0: return ProfibusBaudrate.Baud93750;
+            case 1: return ProfibusBaudrate.Baud187500;
+            case 2: return ProfibusBaudrate.Baud500000;
+            case 3: return ProfibusBaudrate.Baud750000;
+            default: return ProfibusBaudrate.Baud1500000;
         }
     }
 }

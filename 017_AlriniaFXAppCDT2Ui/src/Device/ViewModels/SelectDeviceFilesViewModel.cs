@@ -136,21 +136,21 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             // Only the first event log and device configuration are shown; removal in CloseOK
             // still applies to every file of that type.
-            var eventLog = file.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.EVENTLOG);
+            var eventLog = file.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.EventLogFile);
             if (eventLog is not null)
             {
                 EventLogFileName = Path.GetFileName(eventLog.FileName);
                 EventLogFileChecked = true;
             }
             
-            var deviceConfig = file.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DEVICECONFIGURATION);
+            var deviceConfig = file.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfigFile);
             if (deviceConfig is not null)
             {
                 DeviceConfigFileName = Path.GetFileName(deviceConfig.FileName);
                 DeviceConfigFileChecked = true;
             }
 
-            var chartFiles = file.Files.Where(x => x.ControlFileType == ControlFileType.CHART).ToList();
+            var chartFiles = file.Files.Where(x => x.ControlFileType == ControlFileType.ChartFile).ToList();
             if (chartFiles.Any())
             {
                 ChartFileNames = new ObservableCollectionEx<string>(chartFiles.Select(x => Path.GetFileName(x.FileName)));
@@ -248,15 +248,15 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         {
             if (!EventLogFileChecked)
             {
-                _fileDict.RemoveWhere(x => x.ControlFileType == ControlFileType.EVENTLOG);
+                _fileDict.RemoveWhere(x => x.ControlFileType == ControlFileType.EventLogFile);
             }
 
             if (!DeviceConfigFileChecked)
             {
-                _fileDict.RemoveWhere(x => x.ControlFileType == ControlFileType.DEVICECONFIGURATION);
+                _fileDict.RemoveWhere(x => x.ControlFileType == ControlFileType.DeviceConfigFile);
             }
 
-            var chartFiles = _fileDict.Where(x => x.ControlFileType == ControlFileType.CHART).ToList();
+            var chartFiles = _fileDict.Where(x => x.ControlFileType == ControlFileType.ChartFile).ToList();
             if (chartFiles.Any())
             {
                 // ChartFileNames is set whenever the snapshot had chart files, so it is not null

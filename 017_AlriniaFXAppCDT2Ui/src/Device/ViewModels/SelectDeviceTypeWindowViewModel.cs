@@ -126,7 +126,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // always listed.
             DeviceTypes = new ObservableCollectionEx<ValueDisplayItem<ProductVariant>>(
                 ProductVariantsFactory.CreateRenlanixVariants(ApplicationInfo.IsReleaseVersion)
-                    .Where(x => x.Value.ProductType != ProductType.RST100 || productType == ProductType.RST100));
+                    .Where(x => x.Value.ProductType != ProductType.RSTX100 || productType == ProductType.RSTX100));
             FirmwareVersions = new ObservableCollectionEx<ValueDisplayItem<GenerationVersion>>();
             DataDefinitionVersions = new ObservableCollectionEx<ValueDisplayItem<GenerationVersion>>();
 
@@ -289,7 +289,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         {
             // Generations up to and including AC4 get no suffix. A later generation is appended in
             // parentheses, so "2.1.0" becomes "2.1.0 (<generation>)".
-            if (generation <= EGeneration.AC4)
+            if (generation <= EGeneration.Gen1)
                 return;
 
             sb.Append($" ({generation})");
@@ -303,14 +303,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             var versions = productVariant.ProductType switch
             {
                 ProductType.AC2 => DeviceInfoServiceAC2.Versions,
-                ProductType.SX => DeviceInfoServiceSxy.Versions,
-                ProductType.Tigron => DeviceInfoServiceTigron.Versions,
-                ProductType.Profox => DeviceInfoServiceProfox.Versions,
+                ProductType.SGx => DeviceInfoServiceSxy.Versions,
+                ProductType.TIGRON => DeviceInfoServiceTigron.Versions,
+                ProductType.PROFOX => DeviceInfoServiceProfox.Versions,
                 ProductType.MEC3 => DeviceInfoServiceMEC3.Versions,
                 ProductType.Innovex => null,
                 ProductType.R1 or ProductType.RXP => null,
                 ProductType.RST3 => null,
-                ProductType.RST100 => DeviceInfoServiceRSTX100.Versions,
+                ProductType.RSTX100 => DeviceInfoServiceRSTX100.Versions,
                 _ => throw new ArgumentOutOfRangeException(),
             };
 

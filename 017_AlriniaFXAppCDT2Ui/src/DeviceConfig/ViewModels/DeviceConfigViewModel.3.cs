@@ -123,7 +123,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 // A parser error in the service protocol is reported to statistics with the device
                 // identity. It gets its own message, pointing the user to a service partner,
                 // instead of the generic read error.
-                if (response?.ServiceProtocol.HasError == true && response.ServiceProtocol.Error == ServiceError.ParserError)
+                if (response?.ServiceProtocol.HasError == true && response.ServiceProtocol.Error == ServiceError.WrongProtobufData)
                 {
                     IsBusy = false;
 

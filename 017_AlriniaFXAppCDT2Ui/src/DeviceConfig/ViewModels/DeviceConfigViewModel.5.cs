@@ -76,7 +76,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 
                 // Only the first XML evaluable file in the snapshot is applied, and any further
                 // evaluable files are ignored.
-                var fileEvaluable = snapshotFile.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.XML_Evaluable);
+                var fileEvaluable = snapshotFile.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfigFile);
                 if (fileEvaluable == null)
                 {
                     MessageBoxEx.Show(ViewModelLocator.Instance.MainView,

@@ -606,7 +606,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             {
                 return _loadParameterConfigFromServerCmd ?? (_loadParameterConfigFromServerCmd = new RelayCommand(() =>
                 {
-                    var erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.ParameterConfig, SerialNumber, false);
+                    var erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.ConfigParameter, SerialNumber, false);
                     if (!WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, new ERPDownloadWindow(), erpDownloadViewModel))
                     {
                         return;

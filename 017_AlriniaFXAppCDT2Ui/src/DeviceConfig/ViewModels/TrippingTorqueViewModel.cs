@@ -141,7 +141,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             }
 
             //ESD-DO
-            if (this._dataDefinitionService.DeviceIdentType == DeviceIdentType.Smartlon_AC_smp_ESD || this._dataDefinitionService.DeviceIdentType == DeviceIdentType.Smartlon_AC_pro_ESD)
+            if (this._dataDefinitionService.DeviceIdentType == DeviceIdentType.TIGRON_Safety || this._dataDefinitionService.DeviceIdentType == DeviceIdentType.TIGRON_Safety_AI)
             {
                 this.TrippingTorqueEsdDataObject = _dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>(DataObjectHelper.GetIdentifier(ParameterId.PRM_6299_TORQUE_SWITCHOFF_ESD));
 
@@ -208,7 +208,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 }
 
                 //ESD-DO
-                if (this.DeviceIdentType == DeviceIdentType.Smartlon_AC_smp_ESD || this.DeviceIdentType == DeviceIdentType.Smartlon_AC_pro_ESD)
+                if (this.DeviceIdentType == DeviceIdentType.TIGRON_Safety || this.DeviceIdentType == DeviceIdentType.TIGRON_Safety_AI)
                 {
                     if (this.TrippingTorqueEsdDataObject is not null)
                     {
@@ -285,7 +285,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             }
 
             // Safety Check for Trip-DO
-            if (this.DeviceIdentType == DeviceIdentType.Smartlon_AC_smp_ESD || this.DeviceIdentType == DeviceIdentType.Smartlon_AC_pro_ESD)
+            if (this.DeviceIdentType == DeviceIdentType.TIGRON_Safety || this.DeviceIdentType == DeviceIdentType.TIGRON_Safety_AI)
             {
                 // The open-direction warning needs all three of these: the motor direction is
                 // Open, the new nominal value is above the ESD tripping torque, and at least one
@@ -370,7 +370,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             var calculators = new System.Collections.Generic.List<UnitCalculator>();
             // Only a ft-lbf calculator is registered. Conversions to other units depend on what
             // DataObjectSettingScaledSeveralUnits itself supports.
-            calculators.Add(new UnitCalculator(UnitTypeBase.Ft_lbf, NModToFtLbf, FtLbfToNmod));
+            calculators.Add(new UnitCalculator(UnitTypeBase.Footpound, NModToFtLbf, FtLbfToNmod));
 
             dataObjectSetting = new DataObjectSettingScaledSeveralUnits(dataObj, calculators);
             return true;
@@ -427,7 +427,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             {
                 TorqueUnitType.Invalid => UnitTypeBase.Invalid,
                 TorqueUnitType.Nm => UnitTypeBase.NewtonMeter,
-                TorqueUnitType.Ftlb => UnitTypeBase.Ft_lbf,
+                TorqueUnitType.Ftlb => UnitTypeBase.Footpound,
                 TorqueUnitType.Percent => UnitTypeBase.Percent,
                 TorqueUnitType.kN => UnitTypeBase.DeciNewton,
                 _ => throw new ArgumentOutOfRangeException(nameof(torqueUnitType), torqueUnitType, null)
@@ -444,7 +444,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 {
                     UnitTypeBase.Invalid => TorqueUnitType.Invalid,
                     UnitTypeBase.NewtonMeter => TorqueUnitType.Nm,
-                    UnitTypeBase.Ft_lbf => TorqueUnitType.Ftlb,
+                    UnitTypeBase.Footpound => TorqueUnitType.Ftlb,
                     UnitTypeBase.Percent => TorqueUnitType.Percent,
                     UnitTypeBase.DeciNewton => TorqueUnitType.kN,
                     _ => throw new ArgumentOutOfRangeException(nameof(defaultType), defaultType, null)

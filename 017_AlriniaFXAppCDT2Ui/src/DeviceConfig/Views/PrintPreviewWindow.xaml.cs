@@ -28,7 +28,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views
         {
             // Uses the same view kind as OnLoaded, because ExtendedPrintPreview is read from the
             // same view model. If OnLoaded never ran, _vm is null and this throws.
-            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(this._vm.ExtendedPrintPreview ? AlriniaView.PrintPreviewPeeks : AlriniaView.PrintPreviewParameterList, this.Guid.ToString(), false));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(this._vm.ExtendedPrintPreview ? AlriniaView.PrintPreviewExtended : AlriniaView.PrintPreview, this.Guid.ToString(), false));
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)
@@ -42,7 +42,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Views
             }
 
             // Reports an open event; OnClosed sends the matching close event with the same Guid.
-            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(this._vm.ExtendedPrintPreview ? AlriniaView.PrintPreviewPeeks : AlriniaView.PrintPreviewParameterList, this.Guid.ToString(), true));
+            AlriniaStatisticsLogger.SendEvent(new ViewUsageEvent(this._vm.ExtendedPrintPreview ? AlriniaView.PrintPreviewExtended : AlriniaView.PrintPreview, this.Guid.ToString(), true));
 
         }
 

@@ -307,10 +307,10 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
             // parameters only in expert mode. Article characteristics are hidden for measured
             // values, and lifecycle events are hidden for article characteristics.
             ShowOrderPositions = valueTypeToDownload != ERPValueType.MeasureValues
-                                 && valueTypeToDownload != ERPValueType.CharacteristicsArticle
-                                 && (ViewModelLocator.Instance.Settings.UserSettings.ExpertMode || (valueTypeToDownload != ERPValueType.ConfigurationParameters));
+                                 && valueTypeToDownload != ERPValueType.OnlyCurrentProductCharacteristics
+                                 && (ViewModelLocator.Instance.Settings.UserSettings.ExpertMode || (valueTypeToDownload != ERPValueType.ConfigParameter));
             ShowArticelCharacteristics = valueTypeToDownload != ERPValueType.MeasureValues;
-            ShowLifecycleEvents = valueTypeToDownload != ERPValueType.CharacteristicsArticle;
+            ShowLifecycleEvents = valueTypeToDownload != ERPValueType.OnlyCurrentProductCharacteristics;
 
             Servers =
                 new List<string>
@@ -377,7 +377,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
         {
             ERPService service = new ERPService();
 
-            service.ERPProviders.FirstOrDefault(x => x.Version == ERPWebServiceVersion.ByOrderNumbers)?.SetServerName(SelectedServer);
+            service.ERPProviders.FirstOrDefault(x => x.Version == ERPWebServiceVersion.V1)?.SetServerName(SelectedServer);
 
             ERPResultArticles articlesResult = await service.ReadOrderAndArticlesAsync(serialOrOrderNumber);
 
@@ -391,9 +391,9 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
         {
             if (ValueTypeToDownload != ERPValueType.MeasureValues)
             {
-                // A missing position maps to ProductType.Invalid, and missing serial or order
+                // A missing position maps to ProductType.Unknown, and missing serial or order
                 // numbers are passed on as null.
-                SelectedUserDataset = ERPDataToUserDatasetMapper.GetUserDataset(configParamValues, SelectedArticle?.SerialNumber, SelectedOrderPosition?.OrderNumber, SelectedOrderPosition?.ProductType ?? ProductType.Invalid, firmwareVersion);
+                SelectedUserDataset = ERPDataToUserDatasetMapper.GetUserDataset(configParamValues, SelectedArticle?.SerialNumber, SelectedOrderPosition?.OrderNumber, SelectedOrderPosition?.ProductType ?? ProductType.Unknown, firmwareVersion);
             }
         }
 
@@ -412,7 +412,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 
             Application.Current.Dispatcher.Invoke(async () =>
             {
-                if (ValueTypeToDownload == ERPValueType.ConfigurationParameters)
+                if (ValueTypeToDownload == ERPValueType.ConfigParameter)
                 {
                     await lifecycleEvent.ReadConfigParamValues();
                     // Busy is lowered before the error box, so the box does not appear behind the
@@ -513,8 +513,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 
                     switch (ValueTypeToDownload)
                     {
-                        case ERPValueType.ConfigurationParameters:
-                        case ERPValueType.CharacteristicsArticle:
+                        case ERPValueType.ConfigParameter:
+                        case ERPValueType.OnlyCurrentProductCharacteristics:
                             articles = await order.GetArticlesConfigurableAsync();
                             break;
                         case ERPValueType.MeasureValues:
@@ -548,7 +548,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
             if (article == null)
                 return;
 
-            if (ValueTypeToDownload == ERPValueType.ConfigurationParameters)
+            if (ValueTypeToDownload == ERPValueType.ConfigParameter)
             {
                 SetBusyOn();
 
@@ -580,7 +580,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
                 });
             }
 
-            if (ValueTypeToDownload == ERPValueType.CharacteristicsArticle)
+            if (ValueTypeToDownload == ERPValueType.OnlyCurrentProductCharacteristics)
             {
                 SetBusyOn();
 
@@ -627,7 +627,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
                 // Outside expert mode only the first parameterization events are offered.
                 lifecycleEvents = lifecycleEvents
                                  .Where(x => ViewModelLocator.Instance.Settings.UserSettings.ExpertMode ||
-                                             x.ActionType == ERPActionType.FirstParameterization)
+                                             x.ActionType == ERPActionType.Production)
                                  .ToList();
 
                 LifecycleEvents.AddRange(lifecycleEvents);
@@ -730,7 +730,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 
                 // A number that the server cannot resolve is skipped without a message, and the
                 // batch continues with the next number.
-                if (articlesResult.Error == ERPError.NoError)
+                if (articlesResult.Error == ERPError.OK)
                 {
                     articleTrees.Clear();
                     articleTrees.AddRange(await articlesResult.Order.GetArticlesConfigurableAsync());
@@ -744,7 +744,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 
                         //Read all live cycle events
                         List<ERPLifecycleEvent> lifeCycleEvents =
-                            await erpArticleTree.ReadAndGetAllLifeCycleEvents(ERPValueType.ConfigurationParameters);
+                            await erpArticleTree.ReadAndGetAllLifeCycleEvents(ERPValueType.ConfigParameter);
 
                         //Download all dataset and save them with filename
 

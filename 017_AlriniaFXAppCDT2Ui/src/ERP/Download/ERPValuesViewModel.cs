@@ -74,7 +74,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
         {
             _valueTypeToDownload = valueTypeToDownload;
             _lifecycleEvent = lifecycleEvent;
-            var prefix = valueTypeToDownload == ERPValueType.Config ? SoftwareTexts.T_Ribbon_Dataset : SoftwareTexts.T_ERPDownloadWindow_MeasureValues;
+            var prefix = valueTypeToDownload == ERPValueType.ConfigParameter ? SoftwareTexts.T_Ribbon_Dataset : SoftwareTexts.T_ERPDownloadWindow_MeasureValues;
             Title = prefix + " - " + lifecycleEvent.ActionType + " - " + lifecycleEvent.Article.SerialNumber;
         }
 
@@ -109,11 +109,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
             {
                 switch (_valueTypeToDownload)
                 {
-                    case ERPValueType.Config:
+                    case ERPValueType.ConfigParameter:
                         await _lifecycleEvent.ReadConfigParamValues();
                         characteristics = ToERPValues(_lifecycleEvent.ConfigParamValues);
                         break;
-                    case ERPValueType.Measure:
+                    case ERPValueType.MeasureValues:
                         await _lifecycleEvent.ReadMeasureValues();
                         characteristics = ToERPValues(_lifecycleEvent.MeasureValues);
                         break;

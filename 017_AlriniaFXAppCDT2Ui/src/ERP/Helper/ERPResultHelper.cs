@@ -14,7 +14,7 @@ public static class ERPResultHelper
     /// </summary>
     public static bool CheckAndShowError(ERPResult result, Window view)
     {
-        if (result.Error != ERPError.None)
+        if (result.Error != ERPError.OK)
         {
             if (result.Exception == null)
                 MessageBoxEx.ShowWarning(view, result.ErrorText);

@@ -144,9 +144,9 @@ public class ERPUploadViewModel : BaseWindowViewModel
             // Input wins if both flags are set; neither set is rejected by CloseOKCanExecute
             // before this point.
             if (ServiceInputChecked)
-                actionType = ERPActionType.ServiceInput;
+                actionType = ERPActionType.ServiceIn;
             else if (ServiceOutputChecked)
-                actionType = ERPActionType.ServiceOutput;
+                actionType = ERPActionType.ServiceOut;
             else
             {
                 throw new Exception("Wrong actionType");

@@ -193,7 +193,7 @@ public class MotorAnalysisViewModel : ViewModelBase, IDisposable, IBusy
 
         // The analyzer is built once with only the motor-start and motor-run-time flags; other
         // figures depend on what those flags make it compute.
-        _eventLogAnalyzer = new EventLogAnalysis(_eventLog, EventLogAnalysisValueFlags.MotorStarts | EventLogAnalysisValueFlags.MotorRunTime);
+        _eventLogAnalyzer = new EventLogAnalysis(_eventLog, EventLogAnalysisValueFlags.MotorRun | EventLogAnalysisValueFlags.MotorRun);
 
         // Sending the peak hour as the shared range also comes back to this instance through its
         // own registration, so the figures are then recomputed for that hour.

@@ -349,7 +349,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                     dateTime = item.TimeStampCorrected;
                 }
 
-                if (item.EventStatus == EventStatus.BadStatus)
+                if (item.EventStatus == EventStatus.Bad)
                 {
                     if (currentStatus != dataSeriesBadStatus)
                     {
@@ -461,7 +461,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                 }
 
                 double dblVal;
-                if (item.EventStatus == EventStatus.BadStatus)
+                if (item.EventStatus == EventStatus.Bad)
                 {
                     dblVal = 1;
                     if (currentStatus != dataSeriesBadStatus)

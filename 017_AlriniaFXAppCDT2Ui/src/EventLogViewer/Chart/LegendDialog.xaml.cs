@@ -252,7 +252,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
             var eventCollection = new ObservableCollectionEx<UiEventBase>();
             for (var index = 0; index < 2; index++)
             {
-                var status = EventStatus.Valid;
+                var status = EventStatus.Good;
                 var sel = false;
                 var enumData = string.Empty;
                 var type = PlotTypes.Bool;
@@ -260,7 +260,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                 switch (val)
                 {
                     case ChartValues.BadStatus:
-                        status = index == 0 ? EventStatus.OutOfRange : EventStatus.Valid;
+                        status = index == 0 ? EventStatus.Bad : EventStatus.Good;
                         break;
                     case ChartValues.Selection:
                         sel = index == 0;

@@ -796,14 +796,14 @@ public class EventLogViewerViewModel : DeviceDocumentPanelViewModel
         var eventLogFile = EventLogFileFactory.Create(fileName);
 
 	    // Files whose header has no device ident type are treated as first generation.
-	    var generation = eventLogFile.EventLogFileHeader.DeviceIdentType != DeviceIdentType.Undefined
+	    var generation = eventLogFile.EventLogFileHeader.DeviceIdentType != DeviceIdentType.Unknown
 		    ? eventLogFile.EventLogFileHeader.DeviceIdentType.GetGeneration()
 		    : EGeneration.Gen1;
 
 	    ProductVariant productVariant;
 	    if (productType == ProductType.Renlanix)
 	    {
-		    if (eventLogFile.EventLogFileHeader.DeviceIdentType != DeviceIdentType.Undefined)
+		    if (eventLogFile.EventLogFileHeader.DeviceIdentType != DeviceIdentType.Unknown)
 		    {
 			    productVariant = eventLogFile.EventLogFileHeader.DeviceIdentType.MapToProductVariant();
 			    productType = productVariant.ProductType;

@@ -328,11 +328,11 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels
             // selected and confirmed. Deletion is only queued, not carried out here.
             foreach (FileSystemItem item in fileSystemItemsToDelete)
             {
-                if (item.FileSystemItemType == FileSystemItemType.Folder && item.SpecialItemType == SpecialItemType.None)
+                if (item.FileSystemItemType == FileSystemItemType.Folder && item.SpecialItemType == SpecialItemType.Undefined)
                 {
                     _fileOperationsQueueWorker.DeleteFolderFromDevice(item);
                 }
-                else if (item.FileSystemItemType == FileSystemItemType.File && item.SpecialItemType == SpecialItemType.None)
+                else if (item.FileSystemItemType == FileSystemItemType.File && item.SpecialItemType == SpecialItemType.Undefined)
                 {
                     _fileOperationsQueueWorker.DeleteFileFromDevice(item);
                 }

@@ -154,7 +154,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                 // drives or the computer node cannot be renamed this way.
                 if (_vm.LocalFileSystemViewModel.SelectedFolder is FileSystemItemLocalFolder item)
                 {
-                    if (item.SpecialItemType == SpecialItemType.None)
+                    if (item.SpecialItemType == SpecialItemType.Undefined)
                     {
                         if (item.IsBusy)
                             return;
@@ -183,7 +183,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                 {
                     if (_vm.LocalFileSystemViewModel.SelectedFolder is FileSystemItemLocalFolder cItem)
                     {
-                        if (cItem.SpecialItemType == SpecialItemType.None)
+                        if (cItem.SpecialItemType == SpecialItemType.Undefined)
                         {
                             if (cItem.IsBusy)
                                 return;
@@ -221,7 +221,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                 {
                     if (_vm.DeviceFileSystemViewModel.SelectedFolder is FileSystemItemDeviceFolder cItem)
                     {
-                        if (cItem.SpecialItemType == SpecialItemType.None)
+                        if (cItem.SpecialItemType == SpecialItemType.Undefined)
                         {
                             if (cItem.IsBusy)
                                 return;
@@ -248,7 +248,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
             var dc = textBlock.DataContext;
             if (dc is FileSystemItemLocalFolder folder)
             {
-                if (folder.SpecialItemType == SpecialItemType.None)
+                if (folder.SpecialItemType == SpecialItemType.Undefined)
                 {
                     if (folder.IsSelected)
                     {
@@ -279,7 +279,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                 return;
 
             var dc = textBlock.DataContext;
-            if (dc is FileSystemItemLocalFolder folder && folder.SpecialItemType == SpecialItemType.None && ReferenceEquals(_vm.LocalFileSystemViewModel.SelectedItem, folder))
+            if (dc is FileSystemItemLocalFolder folder && folder.SpecialItemType == SpecialItemType.Undefined && ReferenceEquals(_vm.LocalFileSystemViewModel.SelectedItem, folder))
             {
                 // Marks the click handled so the grid does not also process it as a row click on
                 // the already selected folder.
@@ -330,7 +330,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
 
             // Rename by slow click only applies to an ordinary folder that is already the selected
             // item; drives, the computer item and unselected rows fall through.
-            if (dc is FileSystemItemLocalFolder folder && folder.SpecialItemType == SpecialItemType.None && ReferenceEquals(_vm.LocalFileSystemViewModel.SelectedItem, folder))
+            if (dc is FileSystemItemLocalFolder folder && folder.SpecialItemType == SpecialItemType.Undefined && ReferenceEquals(_vm.LocalFileSystemViewModel.SelectedItem, folder))
             {
                 e.Handled = true;
 
@@ -373,7 +373,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                 {
                     // Files always qualify; folders qualify only when they are not drives,
                     // removable or network drives, or the computer item.
-                    if (!(_vm.LocalFileSystemViewModel.SelectedItem is FileSystemItemLocalFolder item) || item.SpecialItemType == SpecialItemType.None)
+                    if (!(_vm.LocalFileSystemViewModel.SelectedItem is FileSystemItemLocalFolder item) || item.SpecialItemType == SpecialItemType.Undefined)
                     {
                         // The busy check is made on the focused item only, while the delete below
                         // acts on every selected item.
@@ -400,7 +400,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
             {
                 if (_vm.LocalFileSystemViewModel.SelectedItem != null)
                 {
-                    if (!(_vm.LocalFileSystemViewModel.SelectedItem is FileSystemItemLocalFolder cItem) || cItem.SpecialItemType == SpecialItemType.None)
+                    if (!(_vm.LocalFileSystemViewModel.SelectedItem is FileSystemItemLocalFolder cItem) || cItem.SpecialItemType == SpecialItemType.Undefined)
                     {
                         if (_vm.LocalFileSystemViewModel.SelectedItem.IsBusy)
                             return;
@@ -431,7 +431,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
             {
                 if (_vm.DeviceFileSystemViewModel.SelectedItem != null)
                 {
-                    if (!(_vm.DeviceFileSystemViewModel.SelectedItem is FileSystemItemDeviceFolder cItem) || cItem.SpecialItemType == SpecialItemType.None)
+                    if (!(_vm.DeviceFileSystemViewModel.SelectedItem is FileSystemItemDeviceFolder cItem) || cItem.SpecialItemType == SpecialItemType.Undefined)
                     {
                         if (_vm.DeviceFileSystemViewModel.SelectedItem.IsBusy)
                             return;

@@ -70,7 +70,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility
                 var articleNumberLcbDataObject = dataDefToCheck.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(ParameterId.PRM_1754_Nameplate_Article_Number_LCB));
                 // A missing data object also counts as not readable, so the read below may be
                 // handed null.
-                if (articleNumberLcbDataObject?.ValueAbstract.ReadWriteState is not ReadWriteState.Readable)
+                if (articleNumberLcbDataObject?.ValueAbstract.ReadWriteState is not ReadWriteState.OK)
                 {
                     if (renlanixService != null)
                     {
@@ -79,7 +79,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility
                 }
 
                 var fullModelNumberMWG = dataDefToCheck.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(ParameterId.PRM_1879_Complete_Model_Ident_Number_MWG));
-                if (fullModelNumberMWG?.ValueAbstract.ReadWriteState is not ReadWriteState.Readable)
+                if (fullModelNumberMWG?.ValueAbstract.ReadWriteState is not ReadWriteState.OK)
                 {
                     if (renlanixService != null)
                     {
@@ -88,7 +88,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility
                 }
 
                 var snOssDataObject = dataDefToCheck.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(ParameterId.PRM_1875_Serial_No_OSS));
-                if (snOssDataObject?.ValueAbstract.ReadWriteState is not ReadWriteState.Readable)
+                if (snOssDataObject?.ValueAbstract.ReadWriteState is not ReadWriteState.OK)
                 {
                     if (renlanixService != null)
                     {

@@ -443,12 +443,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
         {
             return folderName switch
             {
-                "P56" => ProductType.AUT.GetFolderName(),
-                "P70" => ProductType.AUT1_2.GetFolderName(),
-                "P173" => ProductType.INV.GetFolderName(),
-                "P178" => ProductType.INV1_2.GetFolderName(),
-                "P215" => ProductType.NOE.GetFolderName(),
-                "P241" => ProductType.PEX1_2.GetFolderName(),
+                "P56" => ProductType.AC2.GetFolderName(),
+                "P70" => ProductType.SGx.GetFolderName(),
+                "P173" => ProductType.TIGRON.GetFolderName(),
+                "P178" => ProductType.PROFOX.GetFolderName(),
+                "P215" => ProductType.MEC3.GetFolderName(),
+                "P241" => ProductType.RSTX100.GetFolderName(),
                 _ => null
             };
         }
@@ -576,8 +576,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
             {
                 FirmwareDescriptionStatus.Undefined => SoftwareTexts.T_FirmwareDescriptionWrapper_Undefined,
                 FirmwareDescriptionStatus.Blocked => SoftwareTexts.T_FirmwareDescriptionWrapper_Blocked,
-                FirmwareDescriptionStatus.ReleasedForProduction => SoftwareTexts.T_FirmwareDescriptionWrapper_ReleasedForProduction,
-                FirmwareDescriptionStatus.ReleasedForService => SoftwareTexts.T_FirmwareDescriptionWrapper_ReleasedForService,
+                FirmwareDescriptionStatus.ReleaseForProduction => SoftwareTexts.T_FirmwareDescriptionWrapper_ReleasedForProduction,
+                FirmwareDescriptionStatus.ReleaseForService => SoftwareTexts.T_FirmwareDescriptionWrapper_ReleasedForService,
                 _ => throw new ArgumentOutOfRangeException(nameof(descriptionStatus), descriptionStatus, null)
             };
         }

@@ -737,7 +737,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
 
             // A version info file with an unknown product type is rejected before the variant is
             // switched.
-            if (firmwareVersion.ProductType == ProductType.NONE)
+            if (firmwareVersion.ProductType == ProductType.Unknown)
             {
                 Log.Warning($"FirmwareManagerViewModel: The firmware version is not valid. ProductType is unknown.");
                 MessageBoxEx.ShowError(View, SoftwareTexts.T_FirmwareManagerWindow_TheFirmwareVersionIsNotValid);

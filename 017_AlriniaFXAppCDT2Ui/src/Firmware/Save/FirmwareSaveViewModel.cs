@@ -395,8 +395,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
             UpdateChecked = true;
 
             DataDefinitionServiceRenlanix dataDefinitionService =
-                await DataDefinitionServiceRenlanix.CreateAndLoad(_productVariant.ProductType, _selectedFirmwareVersionItem.FirmwareVersionName,
-                    _selectedFirmwareVersionItem.DataDefVersionName, new UserInfoManager(6), new ResourceStreamProviderDataDefinition(_productVariant.ProductType, _productVariant.Variant, _productVariant.GetGeneration(_selectedFirmwareVersionItem.EmbeddedVersion.FirmwareVersion)));
+                await DataDefinitionServiceRenlanix.CreateAndLoad(_productVariant.ProductType, new EmbeddedVersion(_selectedFirmwareVersionItem.FirmwareVersionName,
+                    _selectedFirmwareVersionItem.DataDefVersionName), new UserInfoManager(6), new ResourceStreamProviderDataDefinition(_productVariant.ProductType, _productVariant.Variant, _productVariant.GetGeneration(_selectedFirmwareVersionItem.EmbeddedVersion.FirmwareVersion)));
 
             if (dataDefinitionService == null)
             {
@@ -706,7 +706,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                 return;
             }
 
-            SnapshotDetailFile snapshotDetailFileDeviceConfig = snapshot.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DEVICE_CONFIG);
+            SnapshotDetailFile snapshotDetailFileDeviceConfig = snapshot.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfigFile);
 
             void ShowMessageBoxNotValid()
             {
@@ -739,7 +739,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
 
         private void LoadFromServer()
         {
-            ERPDownloadViewModel erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.Article, null, false);
+            ERPDownloadViewModel erpDownloadViewModel = new ERPDownloadViewModel(ERPValueType.OnlyCurrentProductCharacteristics, null, false);
 
             if (!WindowHelper.ShowWindowModal(ViewModelLocator.Instance.MainView, new ERPDownloadWindow(), erpDownloadViewModel, ""))
                 return;

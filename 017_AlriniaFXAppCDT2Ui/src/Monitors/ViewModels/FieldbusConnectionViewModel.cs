@@ -52,13 +52,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
     }
 
     /// <summary>
-    /// Returns with nothing set for FieldbusType.None or when the driver cannot be created, so
+    /// Returns with nothing set for FieldbusType.Undefined or when the driver cannot be created, so
     /// Adapters, Fieldbus and FbusSettings stay null.
     /// </summary>
     public FieldbusConnectionViewModel(FieldbusType fbusType, string title, string settingsFolder = null,
       string baseName = null)
     {
-      if (fbusType == FieldbusType.None)
+      if (fbusType == FieldbusType.Undefined)
         return;
 
       IFieldbus fieldbus = null;

@@ -161,7 +161,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             DebugWriteLine($"=> Change State: {newState}");
 
             // StartCommunication
-            if (FbusDevice.CyclicState == CyclicState.Inactive)
+            if (FbusDevice.CyclicState == CyclicState.Off)
             {
                 // With an invalid device description the start is dropped without a journal entry,
                 // and the cyclic state is left unchanged.
@@ -276,7 +276,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     // 3.0 seconds.
                     _cyclicCounterSeconds = ++counter / devider;
 
-                    if (currentState == CyclicState.Active || currentState == CyclicState.OutputsReadOnly)
+                    if (currentState == CyclicState.Operate || currentState == CyclicState.Clear)
                     {
                         // Only the input image is refreshed cyclically; output items are refreshed
                         // once, through UpdateItems, when the state changes to Active or
@@ -284,7 +284,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                         UpdateImageByFieldbusData(true);
                         ParentViewModel.CyclicCounter = DevDesc.InputImage.UpdateCounter.ToString();
                     }
-                    else if (currentState == CyclicState.Passive)
+                    else if (currentState == CyclicState.Stop)
                     {
                         if (stateChanged)
                         {
@@ -562,7 +562,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     }
                     break;
                 case FieldbusType.ModbusTcp:
-                case FieldbusType.ModbusRTU:
+                case FieldbusType.ModbusRtu:
                     ModbusDeviceValues mbDevValues = FbusDevice.DeviceValues as ModbusDeviceValues;
                     if ((ProductType == Alrinia.Client.Modules.Utils.Common.Logic.Actuator.ProductType.MatrixDriveController) || 
                             (mbDevValues?.IsModbusVariantAM ?? false))
@@ -577,31 +577,31 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             }
             switch (register.DisplayType)
             {
-                case DisplayType.SliderWithPercentsSlider:
+                case DisplayType.Value0To100WithSliderDigits0_Bits8:
                     viewModel = GetValue0To100WithSliderDigits0_Bits8ViewModel(register, isReadOnly);
                     break;
-                case DisplayType.SliderWithPercents:
+                case DisplayType.Value0To100WithSliderDigits0_Bits16:
                     viewModel = GetValue0To100WithSliderDigits0_Bits16ViewModel(register, isReadOnly);
                     break;
-                case DisplayType.Slider:
+                case DisplayType.Value0To1000Digits1:
                     viewModel = GetValue0To1000Digits1ViewModel(register, false, isReadOnly, prfScal, register.Unit);
                     break;
-                case DisplayType.SliderWithButtonSpinner:
+                case DisplayType.Value0To1000Digits1WithSlider:
                     viewModel = GetValue0To1000Digits1ViewModel(register, true, isReadOnly, prfScal, register.Unit);
                     break;
-                case DisplayType.ProcessDataRepresentationWithSlider:
-                case DisplayType.ProcessDataRepresentation:
-                case DisplayType.ProcessDataRepresentationWithSpinner:
+                case DisplayType.MPV_Bits8Full:
+                case DisplayType.MPV_Bits2:
+                case DisplayType.MPV_Bits8:
                     viewModel = GetMPV_8BitsViewModel(register, isReadOnly, register.DisplayType);
                     break;
-                case DisplayType.ProcessDataRepresentation16WithSpinner:
-                case DisplayType.ProcessDataRepresentation16WithCombobox:
+                case DisplayType.MPV_Bits16:
+                case DisplayType.MPV_Bits16Full:
                     viewModel = GetMPV_16BitsViewModel(register, isReadOnly, register.DisplayType);
                     break;
-                case DisplayType.UInt8:
+                case DisplayType.Bits8:
                     viewModel = Get8BitsViewModel(register, isReadOnly);
                     break;
-                case DisplayType.UInt16:
+                case DisplayType.Bits16:
                     viewModel = Get16BitsViewModel(register, isReadOnly);
                     break;
                 case DisplayType.U16Constant0:
@@ -613,7 +613,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 case DisplayType.ValueDigits0:
                     viewModel = GetValueDigits0ViewModel(register, register.Unit);
                     break;
-                case DisplayType.SliderWithPercentsAndProcessDataRepresentation:
+                case DisplayType.Bits16_Value0To100AndBits8:
                     viewModel = GetValue0To100AndBits8(register, isReadOnly);
                     break;
                 default:
@@ -645,65 +645,65 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             {
                 case ETextId.T_ID_ACT_VALVUE_POS:
                 case ETextId.T_ID_SETPOINT_POS:
-                    dataItem.DisplayType = DisplayType.UInt16;
+                    dataItem.DisplayType = DisplayType.Bits16;
                     break;
                 case ETextId.T_ID_ACT_VALVE_POS_FLOAT:
                 case ETextId.T_ID_SETPOINT_POS_FLOAT:
-                    dataItem.DisplayType = DisplayType.SliderWithButtonSpinner;
+                    dataItem.DisplayType = DisplayType.Value0To1000Digits1WithSlider;
                     break;
                 case ETextId.T_ID_SYSTEM_PRESSURE:
                 case ETextId.T_ID_PROCESS_ACTUAL_VALUE_FLOAT:
-                    dataItem.DisplayType = DisplayType.Slider;
+                    dataItem.DisplayType = DisplayType.Value0To1000Digits1;
                     break;
                 case ETextId.T_ID_MOTOR_TORQUE:
                     dataItem.DisplayType = DisplayType.TorqueWithSlider;
                     break;
                 case ETextId.T_ID_PROCESS_SETPOINT_PERCENT:
-                    dataItem.DisplayType = DisplayType.SliderWithPercentsSlider;
+                    dataItem.DisplayType = DisplayType.Value0To100WithSliderDigits0_Bits8;
                     break;
                 case ETextId.T_ID_ACT_VALVE_POS_PERCENT:
                 case ETextId.T_ID_E5004:
-                    dataItem.DisplayType = DisplayType.SliderWithPercentsAndProcessDataRepresentation;
+                    dataItem.DisplayType = DisplayType.Bits16_Value0To100AndBits8;
                     break;
                 case ETextId.T_ID_DEVICE_TYPE:
                 case ETextId.T_ID_SWITCH_STATES_G1:
-                    dataItem.DisplayType = DisplayType.UInt16;
+                    dataItem.DisplayType = DisplayType.Bits16;
                     break;
                 case ETextId.T_ID_SWITCH_STATES_G2:
                     dataItem.DisplayType = DisplayType.ValueDigits0;
                     break;
                 case ETextId.T_ID_SWITCH_STATES_G3:
                 case ETextId.T_ID_SETPOINT_POS_PERCENT:
-                    dataItem.DisplayType = DisplayType.SliderWithPercents;
+                    dataItem.DisplayType = DisplayType.Value0To100WithSliderDigits0_Bits16;
                     break;
                 case ETextId.T_ID_MOD_SERIAL_NO_12ASCII_789:
-                    dataItem.DisplayType = DisplayType.ProcessDataRepresentation16WithCombobox;
+                    dataItem.DisplayType = DisplayType.MPV_Bits16Full;
                     break;
                 case ETextId.T_Value_674:
                     if (FbusDevice.DeviceDescription.IntermediatePositions > 0)
-                        dataItem.DisplayType = DisplayType.ProcessDataRepresentation16WithSpinner;
+                        dataItem.DisplayType = DisplayType.MPV_Bits16;
                     else
-                        dataItem.DisplayType = DisplayType.ProcessDataRepresentation16WithCombobox;
+                        dataItem.DisplayType = DisplayType.MPV_Bits16Full;
                     break;
                 case ETextId.T_IntermediatePositions_14:
-                    if (FbusDevice.DeviceDescription.IntermediatePositions > 4) dataItem.DisplayType = DisplayType.ProcessDataRepresentationWithSpinner;
-                    else if (FbusDevice.DeviceDescription.IntermediatePositions > 0) dataItem.DisplayType = DisplayType.ProcessDataRepresentation;
-                    else dataItem.DisplayType = DisplayType.ProcessDataRepresentationWithSlider;
+                    if (FbusDevice.DeviceDescription.IntermediatePositions > 4) dataItem.DisplayType = DisplayType.MPV_Bits8;
+                    else if (FbusDevice.DeviceDescription.IntermediatePositions > 0) dataItem.DisplayType = DisplayType.MPV_Bits2;
+                    else dataItem.DisplayType = DisplayType.MPV_Bits8Full;
                     break;
                 case ETextId.T_ID_DEVICE_INFO_1:
                 case ETextId.T_ID_DEVICE_INFO_2:
                 case ETextId.T_ID_DEVICE_INFO_3:
                 case ETextId.T_L2B_F470_CURR_POSITION:
-                    dataItem.DisplayType = DisplayType.Slider;
+                    dataItem.DisplayType = DisplayType.Value0To1000Digits1;
                     break;
                 case ETextId.T_ID_JOB_THREE_POINT_LOWERING:
-                    dataItem.DisplayType = DisplayType.Slider;
+                    dataItem.DisplayType = DisplayType.Value0To1000Digits1;
                     break;
                 case ETextId.T_ID_SWITCH_AND_TORQUE_STATES:
                     dataItem.DisplayType = DisplayType.ValueDigits0;
                     break;
                 case ETextId.None:
-                    dataItem.DisplayType = IsCombinedTextId(textIdStr) ? DisplayType.UInt16 : DisplayType.UInt8;
+                    dataItem.DisplayType = IsCombinedTextId(textIdStr) ? DisplayType.Bits16 : DisplayType.Bits8;
                     break;
                 default:
                     throw new NotSupportedException($"The TextId {textId} is not considered.");
@@ -1039,7 +1039,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             // Going to Inactive stops the cyclic loop and detaches the output handlers before the
             // items are cleared.
-            await ChangeCyclicState(CyclicState.Inactive);
+            await ChangeCyclicState(CyclicState.Off);
 
             ProcessImageInItems.Clear();
             ProcessImageOutItems.Clear();
@@ -1142,7 +1142,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             // background thread and with the device state unchanged.
             switch (FbusDevice.CyclicState)
             {
-                case CyclicState.Inactive:
+                case CyclicState.Off:
                     await FinishCommunicationAsync();
 
                     ResetItems(InOut.In);
@@ -1150,13 +1150,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     ParentViewModel.EnableFilterAlterable = true;
                     ParentViewModel.IsFilterAlterable = false;
                     break;
-                case CyclicState.Passive:
+                case CyclicState.Stop:
                     ResetItems(InOut.In);
                     ResetItems(InOut.Out);
                     ParentViewModel.EnableFilterAlterable = true;
                     ParentViewModel.IsFilterAlterable = false;
                     break;
-                case CyclicState.OutputsReadOnly:
+                case CyclicState.Clear:
                     UpdateItems(InOut.Out);
                     ParentViewModel.EnableFilterAlterable = false;
                     ParentViewModel.IsFilterAlterable = true;
@@ -1165,7 +1165,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     // again on Active.
                     EnableItems(InOut.Out, false);
                     break;
-                case CyclicState.Active:
+                case CyclicState.Operate:
                     UpdateItems(InOut.Out);
                     ParentViewModel.EnableFilterAlterable = false;
                     ParentViewModel.IsFilterAlterable = true;
@@ -1179,22 +1179,22 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             var ioEnabled = false;
             var isOutAccessible = false;
 
-            if (FbusDevice.CyclicState != CyclicState.Inactive)
+            if (FbusDevice.CyclicState != CyclicState.Off)
             {
                 if (IsAvailable)
                 {
                     switch (FbusDevice.CyclicState)
                     {
-                        case CyclicState.Passive: 
+                        case CyclicState.Stop: 
                             cyclicColor = Brushes.Gold;
                             colorFg = Brushes.Blue;
                             break;
-                        case CyclicState.OutputsReadOnly:
+                        case CyclicState.Clear:
                             cyclicColor = Brushes.Blue;
                             colorFg = Brushes.Yellow;
                             ioEnabled = true;
                             break;
-                        case CyclicState.Active:
+                        case CyclicState.Operate:
                             cyclicColor = Brushes.Green;
                             colorFg = Brushes.Yellow;
                             ioEnabled = isOutAccessible = true;

@@ -697,7 +697,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 {
                     if (HandledFieldbusType == FieldbusType.Profibus || HandledFieldbusType == FieldbusType.ModbusRtu || HandledFieldbusType == FieldbusType.ModbusTcp)
                     {
-                        return CurrentDeviceType == DeviceType.Ac01 || CurrentDeviceType == DeviceType.Ac2;
+                        return CurrentDeviceType == DeviceType.AC1 || CurrentDeviceType == DeviceType.AC2;
                     }
                 }
 
@@ -1494,13 +1494,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             // on IsWaiting; StateHasChanged and the IsWaiting setter invalidate them so the
             // buttons update.
             OffCommunicationCommand = new RelayCommand(OffCommunication, () => CurrentState != CyclicState.Off && !IsWaiting);
-            StartCommunicationCommand = new RelayCommand(StartCommunication, () => IsADeviceIsActiveOrSelected && CurrentState != CyclicState.Cyclic && !IsWaiting);
+            StartCommunicationCommand = new RelayCommand(StartCommunication, () => IsADeviceIsActiveOrSelected && CurrentState != CyclicState.Operate && !IsWaiting);
             StopCommunicationCommand = new RelayCommand(StopCommunication, () => IsADeviceIsSelected && CurrentState != CyclicState.Stop && !IsWaiting);
             ClearCommunicationCommand = new RelayCommand(ClearCommunication, () => IsADeviceIsActiveOrSelected && CurrentState != CyclicState.Clear && !IsWaiting);
             ShowHelpCommand = new RelayCommand(ShowHelp);
             ShowSettingsCommand = new RelayCommand(ShowSettings, () => CurrentState == CyclicState.Off && !IsWaiting);
             ShowConnectionSettingsCommand = new RelayCommand(ShowConnectionSettings, () => CurrentState == CyclicState.Off && !IsWaiting);
-            ShowMoveTestCommand = new RelayCommand(ShowMoveTest, () => IsADeviceIsActiveOrSelected && CurrentState != CyclicState.Cyclic && !IsWaiting);
+            ShowMoveTestCommand = new RelayCommand(ShowMoveTest, () => IsADeviceIsActiveOrSelected && CurrentState != CyclicState.Operate && !IsWaiting);
             // Also enabled during discovery, so the same button can stop a running search.
             SearchForDevicesCommand = new RelayCommand(DiscoverDevices, () => !IsADeviceIsActive && ((!IsWaiting || IsDeviceDiscoveringStarted) && SelectedAdapter != null));
             SelectedDeviceChangedCommand = new RelayCommand<SelectedItemChangedEventArgs>(SelectedDeviceChanged);
@@ -1548,7 +1548,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         /// </summary>
         private async void StartCommunication()
         {
-            _ = DoCommunication(CyclicState.Cyclic);
+            _ = DoCommunication(CyclicState.Operate);
         }
 
         private async void ClearCommunication()
@@ -1845,7 +1845,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                                 // short Discovery cyclic state, which is then returned to Off. A
                                 // failure is only written to debug output, so one device cannot
                                 // stop the check of the others.
-                                await adapterDevice.ChangeCyclicStateAsync(CyclicState.Discovery);
+                                await adapterDevice.ChangeCyclicStateAsync(CyclicState.AcyclicOnly);
                                 await adapterDevice.ReadDeviceValuesAsync();
                                 await adapterDevice.ChangeCyclicStateAsync(CyclicState.Off);
                             }
@@ -2407,7 +2407,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             if (cmd.Equals("#comstart"))
             {
-                await DoCommunication(CyclicState.Cyclic);
+                await DoCommunication(CyclicState.Operate);
             }
             else if (cmd.Equals("#comoff"))
             {
@@ -3216,7 +3216,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 case CyclicState.Clear:
                     BorderClearThickness = new Thickness(c);
                     break;
-                case CyclicState.Cyclic:
+                case CyclicState.Operate:
                     BorderOperateThickness = new Thickness(c);
                     break;
             }

@@ -106,7 +106,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             // Only the saved port name is restored; line settings always start at 115200, no
             // parity, one stop bit.
             _savedAdapterName = _cdt2Settings.UserSettings.SerialConnectionComPort;
-            BaudrateSetting.Value = GetBaudRateIndex(BaudRate.BaudRate_115200);
+            BaudrateSetting.Value = GetBaudRateIndex(BaudRate.BaudRate115200);
             ParitySetting.Value = (int)Parity.None;
             StopBitsSetting.Value = (int)StopBits.One;
             // Must run after Adapters is filled, because it looks up the saved adapter in that
@@ -142,12 +142,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             switch (SelectedBaudrate)
             {
-                case 0: return BaudRate.BaudRate_9600;
-                case 1: return BaudRate.BaudRate_19200;
-                case 2: return BaudRate.BaudRate_38400;
-                case 3: return BaudRate.BaudRate_57600;
+                case 0: return BaudRate.BaudRate9600;
+                case 1: return BaudRate.BaudRate19200;
+                case 2: return BaudRate.BaudRate38400;
+                case 3: return BaudRate.BaudRate57600;
             }
-            return BaudRate.BaudRate_115200;
+            return BaudRate.BaudRate115200;
         }
         /// <summary>
         /// Inverse of GetBaudRate; for example BaudRate_38400 gives 2, and any rate not listed
@@ -157,10 +157,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             switch (rate)
             {
-                case BaudRate.BaudRate_9600: return 0;
-                case BaudRate.BaudRate_19200: return 1;
-                case BaudRate.BaudRate_38400: return 2;
-                case BaudRate.BaudRate_57600: return 3;
+                case BaudRate.BaudRate9600: return 0;
+                case BaudRate.BaudRate19200: return 1;
+                case BaudRate.BaudRate38400: return 2;
+                case BaudRate.BaudRate57600: return 3;
             }
             return 4;
         }

@@ -52,8 +52,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             get
             {
                 if (IsModbusSelected) return FieldbusType.ModbusTcp;
-                if (IsProfibusSelected) return FieldbusType.ProfibusDp;
-                if (IsProfinetSelected) return FieldbusType.ProfinetIo;
+                if (IsProfibusSelected) return FieldbusType.Profibus;
+                if (IsProfinetSelected) return FieldbusType.Profinet;
                 return FieldbusType.EthernetIp;
             }
             // Only sets the chosen flag and never clears the others, so callers rely on the bound
@@ -62,8 +62,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             {
                 switch (value)
                 {
-                    case FieldbusType.ProfinetIo: IsProfinetSelected = true; break;
-                    case FieldbusType.ProfibusDp: IsProfibusSelected = true; break;
+                    case FieldbusType.Profinet: IsProfinetSelected = true; break;
+                    case FieldbusType.Profibus: IsProfibusSelected = true; break;
                     case FieldbusType.EthernetIp: IsEthernetIpSelected = true; break;
                     // Any type other than the three listed selects Modbus.
                     default: IsModbusSelected = true; break;

@@ -108,11 +108,11 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                                 }
 
                                 break;
-                            case ProductType.Matic:
+                            case ProductType.iMatic:
                                 strokeUnit = SoftwareTexts.T_AdjustEndPositionsViewModel_Revolutions;
                                 strokeName = SoftwareTexts.T_RemoteControlDialog_Stroke_3709;
                                 break;
-                            case ProductType.Profox:
+                            case ProductType.PROFOX:
                                 switch (actuatorType)
                                 {
                                     case ActuatorType.MultiTurn:
@@ -2294,7 +2294,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
 
             // Profox below firmware 1.2.2 skips the service-interface unlock and active checks.
             // All other products always need both.
-            if (this.ProductType != ProductType.Profox ||
+            if (this.ProductType != ProductType.PROFOX ||
                 DeviceInfoService.EmbeddedVersion.FirmwareVersion >= new Version(1, 2, 2)) // profox
             {
                 if (this.IsEndPositionCommandViaServiceInterfaceUnlocked.GetValueOrDefault() == false)
@@ -2307,7 +2307,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                 if (this.IsEndPositionCommandViaServiceInterfaceActive.GetValueOrDefault() == false)
                 {
                     MessageBoxEx.ShowError(this.View,
-                        this.ProductType == ProductType.Profox
+                        this.ProductType == ProductType.PROFOX
                             ? SoftwareTexts
                                 .T_RemoteControl_HintSetEndPositionViaServiceInterfaceNotActiveProfox
                             : SoftwareTexts

@@ -206,12 +206,12 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
             leds.Add(new SingleColorLedViewModel(Colors.Gold)
             {
                 OverrideToolTip = true,
-                ToolTip = LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetPZDIdentifier(78), TextType.Short)
+                ToolTip = LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetPZDIdentifier(78), TextType.Short, AlternativeTextType.Base)
             });
             leds.Add(new SingleColorLedViewModel(Colors.Red)
             {
                 OverrideToolTip = true,
-                ToolTip = LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetPZDIdentifier(79), TextType.Short)
+                ToolTip = LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetPZDIdentifier(79), TextType.Short, AlternativeTextType.Base)
             });
             // The tooltip here is a fixed software text rather than a data object name, so it does
             // not change with the data definition.

@@ -92,7 +92,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
         {
             // Only the 5-LED Cdt2/P215 layout has localized tooltips, on LEDs 1 to 3. The count
             // check keeps the indexing in range when the list is not built yet.
-            if ((_physicalDeviceViewModel.ProductType == ProductType.Cdt2 || _physicalDeviceViewModel.ProductType == ProductType.P215) && Leds.Count == 5)
+            if ((_physicalDeviceViewModel.ProductType == ProductType.SGx || _physicalDeviceViewModel.ProductType == ProductType.MEC3) && Leds.Count == 5)
             {
                 Leds[1].ToolTip = LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetPZDIdentifier(78));
                 Leds[2].ToolTip = LocalizationService.Instance.GetDataObjectText(DataObjectHelper.GetPZDIdentifier(79));
@@ -149,7 +149,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
             // Only P56 and P173 have a light colour variant. If the read fails, an error is shown
             // and the LED list stays empty, so _ledsInitialized stays false and all later messages
             // are ignored.
-            if (_physicalDeviceViewModel.ProductType == ProductType.P56 || _physicalDeviceViewModel.ProductType == ProductType.P173)
+            if (_physicalDeviceViewModel.ProductType == ProductType.AC2 || _physicalDeviceViewModel.ProductType == ProductType.TIGRON)
             {
                 var customerLedColorConfiguration = await RenlanixService.ReadDataObjectAsync(PrmHardwareVariantDependentLedColorConfiguration);
                 if (customerLedColorConfiguration.Error)
@@ -164,10 +164,10 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
 
             switch (_physicalDeviceViewModel.ProductType)
             {
-                case ProductType.P56:
+                case ProductType.AC2:
                     leds = LedsFactory.GetP56ProductSpecificLedIplementation(productSpecificConfigurationValue);
                     break;
-                case ProductType.P173:
+                case ProductType.TIGRON:
                     leds = LedsFactory.GetP173ProductSpecificLedIplementation(productSpecificConfigurationValue, out var p173HardwareVariantDependentLedConfiguration);
                     // Must be set before DataObjectsWithAction is first built, because the P173
                     // key choice depends on it.
@@ -176,8 +176,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                 case ProductType.P70S:
                     leds = new List<ILedViewModel>();
                     break;
-                case ProductType.Cdt2:
-                case ProductType.P215:
+                case ProductType.SGx:
+                case ProductType.MEC3:
                     leds = LedsFactory.GetP70P215ProductSpecificLedIplementation();
                     break;
                 default:
@@ -199,7 +199,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
         {
             // The indicator sources here are fixed data objects, in LED order 0 to 4. The other
             // types get their indicator from a parameter value in a message instead.
-            if (_physicalDeviceViewModel.ProductType == ProductType.Cdt2 || _physicalDeviceViewModel.ProductType == ProductType.P215)
+            if (_physicalDeviceViewModel.ProductType == ProductType.SGx || _physicalDeviceViewModel.ProductType == ProductType.MEC3)
             {
                 await UpdateLedIndicatorDataObject(IndicatorP70P215Led1, 0);
                 await UpdateLedIndicatorDataObject(IndicatorP70P215Led2, 1);
@@ -218,7 +218,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                 // keys to the default variant.
                 return _dataObjectsWithAction ?? (_dataObjectsWithAction = _physicalDeviceViewModel.ProductType switch
                 {
-                    ProductType.P56 => new Dictionary<string, Action<string>>
+                    ProductType.AC2 => new Dictionary<string, Action<string>>
                     {
                         { PrmP56IndicatorLedColor1, o => UpdateLedColor(o, 0) },
                         { PrmP56IndicatorLedColor2, o => UpdateLedColor(o, 1) },
@@ -231,7 +231,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                         { PrmIndicatorLed4, o => UpdateLedIndicatorProcData(o, 3) },
                         { PrmIndicatorLed5, o => UpdateLedIndicatorProcData(o, 4) },
                     },
-                    ProductType.P173 => new Dictionary<string, Action<string>>
+                    ProductType.TIGRON => new Dictionary<string, Action<string>>
                     {
                         { PrmP173IndicatorLedColor1, o => UpdateLedColor(o, 0) },
                         { HardwareConfig == P173HardwareVariantDependentLedConfiguration.Default ? PrmP173IndicatorLedColor2 : PrmP173DortaNixIndicatorLedColor2, o => UpdateLedColor(o, 1) },
@@ -245,8 +245,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                         { PrmIndicatorLed1, o => UpdateLedIndicatorProcData(o, 4) },
                     },
                     ProductType.P70S => new Dictionary<string, Action<string>>(),
-                    ProductType.Cdt2 => new Dictionary<string, Action<string>>(),
-                    ProductType.P215 => new Dictionary<string, Action<string>>(),
+                    ProductType.SGx => new Dictionary<string, Action<string>>(),
+                    ProductType.MEC3 => new Dictionary<string, Action<string>>(),
                     _ => throw new ArgumentOutOfRangeException($"Invalid product type {_physicalDeviceViewModel.ProductType} / {(int)_physicalDeviceViewModel.ProductType}")
                 });
             }

@@ -83,13 +83,13 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
             uint? maxStrokeIncrements = null;
             switch (physicalDeviceViewModel.ProductType)
             {
-                case ProductType.Ac2:
-                case ProductType.Tigron:
+                case ProductType.AC2:
+                case ProductType.TIGRON:
                     // 16-bit increment range (2^16) for these product types.
                     incrementsTotalMax = 65536u;
                     maxStrokeIncrements = MaxStrokeTigronAc2;
                     break;
-                case ProductType.Profox:
+                case ProductType.PROFOX:
                     // 24-bit increment range (2^24) for this product type, which reads the 32-bit
                     // position parameters.
                     incrementsTotalMax = 16777216u;
@@ -160,14 +160,14 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                 // position.
                 switch (RenlanixService.DataDefinitionServiceRenlanix.ProductVariant.ProductType)
                 {
-                    case ProductType.Ac2:
-                    case ProductType.Tigron:
+                    case ProductType.AC2:
+                    case ProductType.TIGRON:
                         _dataObjectsWithAction.Add(PrmMaxStrokeAc2Tigron, UpdateMaxAllowedStroke);
                         _dataObjectsWithAction.Add(PrmMwgPositionOpen, UpdateMwgPositionOpen);
                         _dataObjectsWithAction.Add(PrmMwgPositionClose, UpdateMwgPositionClose);
                         _dataObjectsWithAction.Add(PzdMwgAbsolutePosition, UpdateCurrentMwgPosition);
                         break;
-                    case ProductType.Profox:
+                    case ProductType.PROFOX:
 
 						 // Looked up with the same identifier as PrmMaxStrokeProfox, so the
 						 // presence check matches the value subscribed below.

@@ -418,13 +418,13 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Models
             EndPosSpeedReduction = CreateSpeedReductionMultiturn(RotationalSpeedProfilesObjId.ReductionEndPosActive,
                 RotationalSpeedProfilesObjId.ReductionEndPosRegion,
                 RotationalSpeedProfilesObjId.ReductionEndPosSpeed,
-                UnitTypeBase.Rpm,
+                UnitTypeBase.RoundsPerMinute,
                 SoftwareTexts.T_RotationalSpeedProfiles_EndPosition);
 
             SetPointSpeedReduction = CreateSpeedReductionMultiturn(RotationalSpeedProfilesObjId.ReductionSetpointActive,
                 RotationalSpeedProfilesObjId.ReductionSetpointRegion,
                 RotationalSpeedProfilesObjId.ReductionSetpointSpeed,
-                UnitTypeBase.Rpm,
+                UnitTypeBase.RoundsPerMinute,
                 SoftwareTexts.T_EventLogViewerNeu_SetpointPosition_4269);
 
             SpeedReductions.Add(EndPosSpeedReduction);

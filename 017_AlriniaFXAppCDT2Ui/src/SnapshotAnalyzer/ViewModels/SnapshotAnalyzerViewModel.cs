@@ -719,7 +719,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
 
             ProductTypes.AddRange(ProductVariantsFactory.CreateRenlanixVariants(ApplicationInfo.IsReleaseVersion));
 
-            ProductTypes.Add(ProductVariantsFactory.CreateProductVariantAndDisplayItem(ProductType.Ac1));
+            ProductTypes.Add(ProductVariantsFactory.CreateProductVariantAndDisplayItem(ProductType.AC1, null));
 
             SnapshotFileNames.CollectionChanged += SnapshotFilesOnCollectionChanged;
             _tempExtractionPath = Path.Combine(SpecialFolders.TempPath, "SnapshotAnalyzer");
@@ -767,7 +767,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             }
 
             IsBusy = true;
-            if (SelectedProductType.ProductType == ProductType.Ac1)
+            if (SelectedProductType.ProductType == ProductType.AC1)
             {
                 LoadAc1DataObjects();
             }
@@ -1118,7 +1118,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
 
                 if (IntegrateChartFileInfo)
                 {
-                    foreach (var file in snapshotFileObj.Files.Where(x => x.ControlFileType == ControlFileType.Parameters))
+                    foreach (var file in snapshotFileObj.Files.Where(x => x.ControlFileType == ControlFileType.ChartFile))
                     {
                         if (!string.IsNullOrEmpty(file.FileName))
                         {
@@ -1147,7 +1147,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 // reading and analysing it costs the most time per file.
                 if (IntegrateCloudKPIs || SelectedEventClasses.Any())
                 {
-                    var eventFile = snapshotFileObj.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.EventLog);
+                    var eventFile = snapshotFileObj.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.EventLogFile);
                     if (eventFile != null)
                     {
                         var eventLog = await EventLogFactory.Create(eventFile.FileName, snapshotFileObj.ProductType, snapshotFileObj.Variant, eventFile.DeviceIdentType.GetGeneration());
@@ -1402,8 +1402,8 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             // Setting this reloads the data objects, but only while not busy, because the setter
             // ignores changes when busy.
             SelectedProductType = hasAc1Snapshots
-                ? ProductTypes.Select(x => x.Value).First(y => y.ProductType == ProductType.Ac1)
-                : ProductTypes.Select(x => x.Value).First(y => y.ProductType == ProductType.LegacyAU);
+                ? ProductTypes.Select(x => x.Value).First(y => y.ProductType == ProductType.AC1)
+                : ProductTypes.Select(x => x.Value).First(y => y.ProductType == ProductType.AC2);
 
             try
             {
@@ -1486,11 +1486,11 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 // product and variant stored in the file.
                 if (collection.CollectionType == CollectionType.Ac1)
                 {
-                    _selectedProductType = ProductTypes.First(x => x.Value.ProductType == ProductType.Ac1).Value;
+                    _selectedProductType = ProductTypes.First(x => x.Value.ProductType == ProductType.AC1).Value;
                 }
                 else if (collection.CollectionType == CollectionType.Ac2)
                 {
-                    _selectedProductType = ProductTypes.First(x => x.Value.ProductType == ProductType.LegacyAU).Value;
+                    _selectedProductType = ProductTypes.First(x => x.Value.ProductType == ProductType.AC2).Value;
                 }
                 else
                 {
@@ -1664,7 +1664,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             List<string> errorList = new();
             await Task.Run(async () =>
             {
-                if (SelectedProductType!.ProductType == ProductType.Ac1)
+                if (SelectedProductType!.ProductType == ProductType.AC1)
                 {
                     AnalyzeAc1Snapshots(table, SelectedDataObjects.Cast<Ac1DataObject>().ToList());
                 }

@@ -10,6 +10,7 @@ using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.MessageBox;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.TextInput;
 using Alrinia.Common.Cloud.Provider.Models;
+using Alrinia.Common.Cloud.Provider.Enums;
 using Alrinia.FX.App.CDT2.Ui.Account.ViewModels;
 using Alrinia.FX.App.Common.Ui.Window.Base;
 using Alrinia.Client.Modules.Cloud.Common.Logic.Coralink;

@@ -71,7 +71,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
         public ObservableCollectionEx<SpecialMotorViewModel> Motors { get; }
 
         public SpecialMotorsOverviewViewModel()
-            : base(ProductType.SA)
+            : base(ProductType.Sa)
         {
             // Outside the designer this constructor throws, so runtime code must use the
             // constructor that takes the services.

@@ -176,7 +176,7 @@ public class TorquePivotPointsViewModel : BaseWindowViewModel
         () =>
         {
             var snr = DataDefinitionServiceRenlanix?.SerialNumber;
-            var erpModel = new ERPDownloadViewModel(ERPValueType.LifeCycleEventForMeasureValues, snr, false);
+            var erpModel = new ERPDownloadViewModel(ERPValueType.MeasureValues, snr, false);
 
             if (!WindowHelper.ShowWindowModal(View, new ERPDownloadWindow(), erpModel))
                 return;

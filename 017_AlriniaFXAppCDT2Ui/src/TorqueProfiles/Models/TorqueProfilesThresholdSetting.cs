@@ -163,7 +163,7 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Models
             else
             {
                 // DIRECTUNIT is taken to mean percent; any other unit picks newton-metre.
-                CurrentValue = _initialUnit == UnitTypeBase.DIRECTUNIT ? _percentageValue : _newtonMeterValue;
+                CurrentValue = _initialUnit == UnitTypeBase.Percent ? _percentageValue : _newtonMeterValue;
             }
 
             CurrentValueChanged?.Invoke(this, false);

@@ -140,8 +140,8 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
 
         /// <summary>
         /// Starts listening to the device's messages, switches on monitoring of the running state,
-        /// the file saved state and the switch position, reads their current values and then the
-        /// settings. Runs once; without a service nothing is done.
+        /// the file saved state and the switch position, reads the current running state and switch
+        /// position and then the settings. Runs once; without a service nothing is done.
         /// </summary>
         public async Task Init()
         {
@@ -153,19 +153,28 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
 
             foreach (var objectId in MonitoredObjectIds)
             {
-                await _renlanixService.WriteMonitoringAsync(objectId, true);
+                if (IsDefined(objectId))
+                {
+                    await _renlanixService.WriteMonitoringAsync(objectId, true);
+                }
             }
 
-            var runningStateResponse = await _renlanixService.ReadDataObjectAsync(TorqueProfilesObjectId.RUNNING_STATE_PZD_ID.GetObjectId());
-            if (!runningStateResponse.Error && int.TryParse(runningStateResponse.Value, out var runningState))
+            if (IsDefined(TorqueProfilesObjectId.RUNNING_STATE_PZD_ID.GetObjectId()))
             {
-                RunningState = (TorqueProfilesRunningState)runningState;
+                var runningStateResponse = await _renlanixService.ReadDataObjectAsync(TorqueProfilesObjectId.RUNNING_STATE_PZD_ID.GetObjectId());
+                if (!runningStateResponse.Error && int.TryParse(runningStateResponse.Value, out var runningState))
+                {
+                    RunningState = (TorqueProfilesRunningState)runningState;
+                }
             }
 
-            var switchPositionResponse = await _renlanixService.ReadDataObjectAsync(TorqueProfilesObjectId.SWITCH_POSITION_ID.GetObjectId());
-            if (!switchPositionResponse.Error && int.TryParse(switchPositionResponse.Value, out var switchPosition))
+            if (IsDefined(TorqueProfilesObjectId.SWITCH_POSITION_ID.GetObjectId()))
             {
-                SwitchPosition = (SwitchPositionType)switchPosition;
+                var switchPositionResponse = await _renlanixService.ReadDataObjectAsync(TorqueProfilesObjectId.SWITCH_POSITION_ID.GetObjectId());
+                if (!switchPositionResponse.Error && int.TryParse(switchPositionResponse.Value, out var switchPosition))
+                {
+                    SwitchPosition = (SwitchPositionType)switchPosition;
+                }
             }
 
             await Settings.Read();
@@ -183,8 +192,11 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
 
                 foreach (var objectId in MonitoredObjectIds)
                 {
-                    // Not awaited: Dispose is synchronous; the writes only switch monitoring off.
-                    _ = _renlanixService.WriteMonitoringAsync(objectId, false);
+                    if (IsDefined(objectId))
+                    {
+                        // Not awaited: Dispose is synchronous; the writes only switch monitoring off.
+                        _ = _renlanixService.WriteMonitoringAsync(objectId, false);
+                    }
                 }
             }
 
@@ -328,6 +340,14 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.Services
         /// The data objects whose device messages RenlanixServiceOnUnrequestedProtocolReceived
         /// handles.
         /// </summary>
+        /// <summary>
+        /// Data objects the device's definition lacks are neither monitored nor read.
+        /// </summary>
+        private bool IsDefined(string objectId)
+        {
+            return _renlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetRenlanix(objectId) != null;
+        }
+
         private static string[] MonitoredObjectIds => new[]
         {
             TorqueProfilesObjectId.RUNNING_STATE_PZD_ID.GetObjectId(),

@@ -233,7 +233,7 @@ public class CalcUnlockCodeViewModel : BaseWindowViewModel
         ProductVariants = [];
         ProductVariants.AddRange(ProductVariantsFactory.CreateRenlanixVariants(ApplicationInfo.IsReleaseVersion));
         ProductVariants.Add(
-            ProductVariantsFactory.CreateProductVariantAndDisplayItem(ProductType.Ac1));
+            ProductVariantsFactory.CreateProductVariantAndDisplayItem(ProductType.AC1, null));
     }
 
     /// <summary>
@@ -253,7 +253,7 @@ public class CalcUnlockCodeViewModel : BaseWindowViewModel
                          .ForEach(x => {functionList.Add(
                                       new TranslatableValueDisplayItem<string>(
                                           ((DataObjectRenlanix) x.DataObject).ObjectIdNumber.ToString(),
-                                          new TranslatableString(x.DataObject.ID,
+                                          new TranslatableString(x.DataObject.ID, alternativeTextType:
                                                                  dataDefinitionService.AlternativeTextType)));});
     }
 
@@ -301,7 +301,7 @@ public class CalcUnlockCodeViewModel : BaseWindowViewModel
         // leaves no editor, which disables calculation.
         SelectedUnlockTypeViewModel = SelectedUnlockType switch
                                       {
-                                          UnlockType.Function => SelectedProductType.ProductType == ProductType.Ac1 ? _functionVmAc1 : _functionVmRenlanix,
+                                          UnlockType.Function => SelectedProductType.ProductType == ProductType.AC1 ? _functionVmAc1 : _functionVmRenlanix,
                                           UnlockType.Parameter => _parameterVm,
                                           UnlockType.UserLevel => _userlevelVm,
                                           UnlockType.ParameterBatch => _batchVm,
@@ -315,7 +315,7 @@ public class CalcUnlockCodeViewModel : BaseWindowViewModel
         IsBusy = true;
 
         // Ac1 needs no data definition, because its function list is fixed in the constructor.
-        if (SelectedProductType.ProductType == ProductType.Ac1)
+        if (SelectedProductType.ProductType == ProductType.AC1)
         {
             UnlockTypes.ClearAndAddRange(UnlockTypesAc1);
         }

@@ -11,20 +11,20 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.En
         /// <summary>
         /// Each unit with its quantity and its size in the base unit of that quantity.
         /// </summary>
-        private static readonly Dictionary<UnitTypeBase, (string Quantity, double Size)> Units = new Dictionary<UnitTypeBase, (string, double)>
+        private static readonly Dictionary<UnitTypeBase, (string Quantity, decimal Size)> Units = new Dictionary<UnitTypeBase, (string, decimal)>
         {
-            { UnitTypeBase.Millisecond, ("time", 0.001) },
+            { UnitTypeBase.Millisecond, ("time", 0.001m) },
             { UnitTypeBase.Second, ("time", 1) },
             { UnitTypeBase.Minute, ("time", 60) },
             { UnitTypeBase.Hour, ("time", 3600) },
             { UnitTypeBase.Day, ("time", 86400) },
             { UnitTypeBase.Percent, ("ratio", 1) },
-            { UnitTypeBase.Promille, ("ratio", 0.1) },
+            { UnitTypeBase.Promille, ("ratio", 0.1m) },
             { UnitTypeBase.Newtonmeter, ("torque", 1) },
-            { UnitTypeBase.Footpound, ("torque", 1.3558179483314004) },
-            { UnitTypeBase.Milliampere, ("current", 0.001) },
+            { UnitTypeBase.Footpound, ("torque", 1.3558179483314004m) },
+            { UnitTypeBase.Milliampere, ("current", 0.001m) },
             { UnitTypeBase.Ampere, ("current", 1) },
-            { UnitTypeBase.Millivolt, ("voltage", 0.001) },
+            { UnitTypeBase.Millivolt, ("voltage", 0.001m) },
             { UnitTypeBase.Volt, ("voltage", 1) },
         };
 
@@ -34,7 +34,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.En
         /// side, gives 1. Units of different quantities, or of a quantity that has no factor (such
         /// as °C and °F), throw.
         /// </summary>
-        public static double GetUnitFactor(this UnitTypeBase unit, UnitTypeBase targetUnit)
+        public static decimal GetUnitFactor(this UnitTypeBase unit, UnitTypeBase targetUnit)
         {
             if (unit == targetUnit || unit == UnitTypeBase.Invalid || targetUnit == UnitTypeBase.Invalid)
             {

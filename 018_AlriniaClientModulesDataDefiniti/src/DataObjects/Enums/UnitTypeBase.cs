@@ -109,7 +109,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.En
         [UnitSign("Nm")]
         MomodValue = Newtonmeter,
         [UnitSign("kN")]
-        NM = KiloNewton
+        NM = KiloNewton,
+        // The thrust unit the tripping torque view of CDT2 (017) names for linear actuators,
+        // shown as kN.
+        [UnitSign("kN")]
+        DeciNewton = KiloNewton
         #endregion
     }
 }

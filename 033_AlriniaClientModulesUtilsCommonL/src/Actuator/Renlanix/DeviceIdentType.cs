@@ -54,6 +54,17 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
         /// Generic actuator: set in code for Seven devices, whose order number names no ident
         /// type; not a number a device reports.
         /// </summary>
-        Actuator = 100
+        Actuator = 100,
+
+        // Device idents the CDT2 device lists (017) name whose ident codes are not known here:
+        // negative values that no device reports (like Unknown) until the real codes are filled
+        // in. MapToProductVariant has no product for them.
+        RenlanixActuator231 = -2,
+        RenlanixActuator232 = -3,
+        RenlanixActuatorVariant23_2 = -4,
+        RenlanixActuatorVariant06_4 = -5,
+        RenlanixActuatorVariant61_4 = -6,
+        RenlanixActuatorVariant22_2Beta = -7,
+        RenlanixActuatorVariant18_2 = -8
     }
 }

@@ -316,7 +316,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Settings.Models
         /// Defaults to the two-letter code of the installed UI culture, for example "de" or "en".
         /// </summary>
         public string Language { get; set; } = System.Globalization.CultureInfo.InstalledUICulture.TwoLetterISOLanguageName;
-        public ConnectionType PreferredConnectionType { get; set; } = ConnectionType.BluetoothLe;
+        public ConnectionType PreferredConnectionType { get; set; } = ConnectionType.BluetoothLE;
         public bool AutoLogin { get; set; }
         public bool AutoReadConfiguration { get; set; }
         public ProductType PreferredProductType { get; set; }

@@ -65,7 +65,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Views.Ribbon
                 var item = e.AddedItems[0] as DeviceUserLevel;
 
                 // A selected item that is not a DeviceUserLevel is sent as Invalid.
-                var changed = await deviceLayoutViewModel.PhysicalDeviceViewModel.DeviceAuthorizationService.RequestUserLevelChange(item?.UserLevel ?? global::Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Invalid, string.Empty);
+                var changed = await deviceLayoutViewModel.PhysicalDeviceViewModel.DeviceAuthorizationService.RequestUserLevelChange(item?.UserLevel ?? global::Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Facade.Enums.UserLevelType.Undefined, string.Empty);
                 if (!changed)
                 {
                     // With no previous selection there is nothing to go back to, so the refused

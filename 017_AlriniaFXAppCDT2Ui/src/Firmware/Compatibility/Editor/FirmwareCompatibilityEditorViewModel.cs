@@ -160,7 +160,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
             }
 
             // The pattern yields no match when the snapshot has no device configuration file.
-            if ((SnapshotDetailFileDeviceConfig)snapshotFile.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfig) is not { } snapshotConfigurationFile)
+            if ((SnapshotDetailFileDeviceConfig)snapshotFile.Files.FirstOrDefault(x => x.ControlFileType == ControlFileType.DeviceConfigFile) is not { } snapshotConfigurationFile)
             {
                 IsBusy.GetSubject(nameof(ValidateSnapshotCmd)).OnNext(false);
                 MessageBoxEx.ShowError(View, SoftwareTexts.T_SnapshotAnalyzer_ThereIsNoDeviceConfigurationContained);

@@ -100,7 +100,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
         {
             var COP = EscapeCharacters.GetCompOperatorNumeric(current);
 
-            if (COP == ComparisonOperatorNumeric.None)
+            if (COP == ComparisonOperatorNumeric.Invalid)
                 return false;
 
             // The part is created through the command and then read back as the last collection
@@ -193,7 +193,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
         private static bool CreateRulePartOperand(FirmwareRulePartProvider firmwareRulePartProvider, string escapeSequence)
         {
             var logicalOperator = EscapeCharacters.GetLogicalOperator(escapeSequence);
-            if (logicalOperator == LogicalOperator.None) return false;
+            if (logicalOperator == LogicalOperator.Invalid) return false;
             firmwareRulePartProvider.AddLogicalOperatorCmd.Execute(logicalOperator);
             return true;
         }
@@ -208,7 +208,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
             while (true)
             {
                 var stringCompOp = EscapeCharacters.GetCompOperatorString(context.split[++splitCounterLocal]);
-                if (stringCompOp == ComparisonOperatorString.None)
+                if (stringCompOp == ComparisonOperatorString.Invalid)
                     throw new WrongComparisonOperatorException("NULL", nameof(ExpressionString));
                 var pattern = context.split[++splitCounterLocal];
                 expressionString.SelectedOperator = stringCompOp;
@@ -235,7 +235,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
             ref SplitContext context)
         {
             var compOp = EscapeCharacters.GetCompOperatorNumeric(context.split[++splitCounterLocal]);
-            if (compOp == ComparisonOperatorNumeric.None)
+            if (compOp == ComparisonOperatorNumeric.Invalid)
                 throw new WrongComparisonOperatorException("NULL", nameof(ExpressionNumeric));
             var s = context.split[++splitCounterLocal];
             expressionNumeric.DataObject.ValueAbstract.SetValueBase(s,

@@ -197,7 +197,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 
         private async Task<bool> DiscoverDeviceAsync(int address)
         {
-            Result res = Result.TimeOut;
+            Result res = Result.ServiceNoResponse;
             // Only one placeholder row for the address being searched exists at a time. An unfound
             // row is reused for the next address instead of adding rows.
             if (_lastAddedItem == null || _lastAddedItem.IsFound)
@@ -213,7 +213,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             {
                 if (address == 1 || address == 5)
                 {
-                    res = Result.OK;
+                    res = Result.Ok;
                 }
             }
             else
@@ -223,7 +223,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                 res = await HartApi.ConnectAsync(_portNumber, (byte)address, _discoveryRetries);
             }
 
-            var isFound = res == Result.OK;
+            var isFound = res == Result.Ok;
             if (isFound)
             {
                 // An address of -1 keeps the row's address and only marks it found.
@@ -617,7 +617,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 
         private async Task<Result> ExecuteConnect(bool fromConnectCommand = false)
         {
-            var res = WriteResult(Result.OK);
+            var res = WriteResult(Result.Ok);
 
             SetBusy();
 
@@ -683,7 +683,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             ConnectionInfo info = HartApi.ConnectionInfo;
             // Only OK plus Ready counts as connected. The port is stored for the next start only
             // in that case.
-            if (info.Result == Result.OK && info.Status == ConnectionStatus.Ready)
+            if (info.Result == Result.Ok && info.Status == ConnectionStatus.IsConnected)
             {
                 _cdt2Settings.UserSettings.HartMonitorComPort = SelectedComPort;
                 sb.Append(SoftwareTexts.T_HartMainViewModel_ConnectionEstablishedWith + " ");
@@ -725,7 +725,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             // dispatcher.
             await _dispatcher.BeginInvoke((Action)delegate
             {
-                IsConnected = info.Status == ConnectionStatus.Ready;
+                IsConnected = info.Status == ConnectionStatus.IsConnected;
             });
             if (!IsConnectionFromCommand)
             {
@@ -765,7 +765,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             // Any failing command closes the connection. The change counter rises once per run of
             // consecutive failures and resets on the next success. For example, fail, fail, ok,
             // fail gives 2.
-            if (ci.Result != Result.OK)
+            if (ci.Result != Result.Ok)
             {
                 if (!IsErrorCounting)
                 {
@@ -1115,7 +1115,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                 res = await HartApi.CmdReadProcDataAsync(strId);
             }
 
-            if (res != Result.OK)
+            if (res != Result.Ok)
             {
                 // On failure the caller gets a fresh object holding only the error text. Callers
                 // check HasError before using values.
@@ -1363,7 +1363,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             int cnt = 0;
             int id = 0;
             string strWait =  SoftwareTexts.T_IfaxPasForm_Reading_523 + "...";
-            Result res = Result.OK;
+            Result res = Result.Ok;
 
             SetBusy();
 
@@ -1422,7 +1422,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                 // The read runs only after the field shows the waiting text, so the user sees
                 // which slot is pending.
                 res = await HartApi.CmdReadParameterAsync(id);
-                if (res != Result.OK)
+                if (res != Result.Ok)
                 {
                     break;
                 }
@@ -1540,7 +1540,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
         {
             SetBusy();
 
-            Result res = Result.OK;
+            Result res = Result.Ok;
 
             // The reads are chained: Command048 runs only if Command000 succeeded.
             if (CheckResult(ref res))
@@ -2033,7 +2033,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 
         private async void ExecuteStartStopCycleModeCommand()
         {
-            Result res = Result.OK;
+            Result res = Result.Ok;
 
             // A second press only clears the flag. The running loop sees this at its next check
             // and winds down there.
@@ -2064,7 +2064,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                         if (IsConnected)
                         {
                             res = await Commands.Command<Command128>.Instance.ExecuteAsync();
-                            if (res == Result.OK)
+                            if (res == Result.Ok)
                             {
                                 res = await Commands.Command<Command130>.Instance.ExecuteAsync();
                             }
@@ -2137,7 +2137,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             Result res = await Commands.Command<Command128>.Instance.ExecuteAsync();
             // While cycle mode runs, the cycle loop itself reads Command130, so only the write is
             // sent here.
-            if (!IsInCycleMode && res == Result.OK)
+            if (!IsInCycleMode && res == Result.Ok)
             {
                 res = await Commands.Command<Command130>.Instance.ExecuteAsync();
                 UpdateProcDataInViewModels();
@@ -2343,7 +2343,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             SetBusy();
 
             HandleValuesForReading(null, false);
-            Result res = Result.OK;
+            Result res = Result.Ok;
             // The reads are chained. After the first failure, the rest are skipped, but the values
             // are still copied back.
             if (CheckResult(ref res))
@@ -2392,7 +2392,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 
             HandleValuesForWriting(null);
 
-            Result res = Result.OK;
+            Result res = Result.Ok;
             var cmds = new List<ICommand> { Commands.Command<Command006>.Instance, Commands.Command<Command017>.Instance, Commands.Command<Command018>.Instance, Commands.Command<Command022>.Instance };
             foreach (ICommand cmd in cmds)
             {
@@ -2416,7 +2416,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
         private async Task<Result> SendDevicesVariables()
         {
             HandleValuesForWriting(CommandValuesOfDeviceVariables);
-            Result res = Result.OK;
+            Result res = Result.Ok;
             if (CheckResult(ref res))
             {
                 res = await Commands.Command<Command009>.Instance.ExecuteAsync();
@@ -2510,10 +2510,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             // Fails, instead ok
             if (res == Result.RenlanixRcInvalidSelection)
             {
-                res = Result.OK;
+                res = Result.Ok;
             }
 
-            return res == Result.OK;
+            return res == Result.Ok;
         }
         #endregion UniversalHartCmds
     }

@@ -1,4 +1,5 @@
 using System.Reactive.Disposables.Fluent;
+using System;
 using System.Collections.Generic;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon;

@@ -31,5 +31,14 @@ namespace Alrinia.Common.Cloud.Provider.Enums
     EmailAlreadyVerified,
     OfflineFailed,
     TokenExpired,
+    // Results the snapshot upload and service requests of CDT2 (017) report: an upload that failed
+    // or was cancelled, a wrong upload configuration (no snapshot selected), snapshots or devices
+    // deleted meanwhile, and a SignalR timeout of a service request.
+    Failed,
+    Canceled,
+    WrongConfiguration,
+    SnapshotsDeleted,
+    DevicesDeleted,
+    SignalrTimeout,
   }
 }

@@ -50,9 +50,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
             return new List<ConnectionType>
             {
                 ConnectionType.Ethernet,
-                ConnectionType.Modbus,
+                ConnectionType.ModbusCom,
                 ConnectionType.Profinet,
-                ConnectionType.Can,
+                ConnectionType.CAN,
                 ConnectionType.MqttRemote
             };
         }

@@ -8,7 +8,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
     public class DeviceInfoServiceAC2_LPV : DeviceInfoServiceAC2
     {
         internal DeviceInfoServiceAC2_LPV(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
-            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.VirtualPositioner)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.LPV)
         {
 
         }

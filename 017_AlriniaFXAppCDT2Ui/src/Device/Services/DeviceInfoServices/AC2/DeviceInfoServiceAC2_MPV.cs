@@ -8,7 +8,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
     public class DeviceInfoServiceAC2_MPV : DeviceInfoServiceAC2
     {
         internal DeviceInfoServiceAC2_MPV(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
-            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.PIDPositioner)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.MPV)
         {
 
         }

@@ -10,7 +10,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
         public override string DeviceTypeName { get; } = "ACV 01.2";
 
         internal DeviceInfoServiceAC2_SARV(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
-            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.ShortDesignValve)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.SARV)
         {
 
         }

@@ -11,7 +11,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
         public override string DeviceTypeName { get; } = "ACV 01.2";
 
         internal DeviceInfoServiceAC2_SARV_SRF(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
-            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.ShortDesignManualValveAdapter)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.SARV_SRF)
         {
 
         }

@@ -8,7 +8,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2
     public class DeviceInfoServiceAC2_SRF : DeviceInfoServiceAC2
     {
         internal DeviceInfoServiceAC2_SRF(EmbeddedVersion embeddedVersion, DeviceIdentType deviceIdentType)
-            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.ManualValveAdapter)
+            : base(embeddedVersion, deviceIdentType, ProductVariantAC2.SRF)
         {
 
         }

@@ -37,7 +37,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.MEC3
             return new List<ConnectionType>
             {
                 ConnectionType.Bluetooth,
-                ConnectionType.Modbus,
+                ConnectionType.ModbusCom,
                 ConnectionType.MqttRemote
             };
         }

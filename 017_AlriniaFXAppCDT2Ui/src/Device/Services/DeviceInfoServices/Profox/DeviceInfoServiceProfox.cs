@@ -14,12 +14,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Profox
     /// </summary>
     public class DeviceInfoServiceProfox : RenlanixDeviceInfoService
     {
-        public static string DeviceName => ProductType.Profox.GetDisplayName();
-        public static IReadOnlyList<GenerationVersion> Versions => FirmwareVersionsResourceService.LoadVersions(ProductType.Profox);
+        public static string DeviceName => ProductType.PROFOX.GetDisplayName();
+        public static IReadOnlyList<GenerationVersion> Versions => FirmwareVersionsResourceService.LoadVersions(ProductType.PROFOX);
         public override string DeviceTypeName => DeviceName;
 
         internal DeviceInfoServiceProfox(EmbeddedVersion embeddedVersion) 
-            : base(embeddedVersion, ProductType.Profox, 0)
+            : base(embeddedVersion, ProductType.PROFOX, 0)
         {
         }
 
@@ -56,7 +56,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Profox
             return new List<ConnectionType>
             {
                 ConnectionType.Ethernet,
-                ConnectionType.Modbus,
+                ConnectionType.ModbusCom,
                 ConnectionType.MqttRemote
             };
         }

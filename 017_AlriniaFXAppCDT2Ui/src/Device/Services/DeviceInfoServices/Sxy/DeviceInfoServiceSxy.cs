@@ -16,15 +16,15 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Sxy
     /// </summary>
     public class DeviceInfoServiceSxy : RenlanixDeviceInfoService
     {
-        public static string DeviceName => ProductType.Sxy02_16.GetDisplayName();
-        public static IReadOnlyList<GenerationVersion> Versions => FirmwareVersionsResourceService.LoadVersions(ProductType.Sxy02_16);
+        public static string DeviceName => ProductType.SGx.GetDisplayName();
+        public static IReadOnlyList<GenerationVersion> Versions => FirmwareVersionsResourceService.LoadVersions(ProductType.SGx);
         public override string DeviceTypeName => DeviceName;
 
         /// <summary>
         /// Passes 0 as the product variant because SXY has no variant subclasses.
         /// </summary>
         internal DeviceInfoServiceSxy(EmbeddedVersion embeddedVersion) 
-            : base(embeddedVersion, ProductType.Sxy02_16, 0)
+            : base(embeddedVersion, ProductType.SGx, 0)
         {
         }
 
@@ -43,7 +43,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Sxy
             return new List<ConnectionType>
             {
                 ConnectionType.Bluetooth,
-                ConnectionType.Modbus,
+                ConnectionType.ModbusCom,
                 ConnectionType.MqttRemote
             };
         }

@@ -15,8 +15,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron
     /// </summary>
     public abstract class DeviceInfoServiceTigron : RenlanixDeviceInfoService
     {
-        public static string DeviceName => ProductType.Tigron.GetDisplayName();
-        public static IReadOnlyList<GenerationVersion> Versions => FirmwareVersionsResourceService.LoadVersions(ProductType.Tigron);
+        public static string DeviceName => ProductType.TIGRON.GetDisplayName();
+        public static IReadOnlyList<GenerationVersion> Versions => FirmwareVersionsResourceService.LoadVersions(ProductType.TIGRON);
 
         public override string DeviceTypeName => DeviceName;
 
@@ -24,7 +24,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron
         /// The AC2 variant enum is passed as None because Tigron variants are described by
         /// ProductVariantTigron on the subclasses instead.
         /// </summary>
-        protected DeviceInfoServiceTigron(EmbeddedVersion embeddedVersion) : base(embeddedVersion, ProductType.Tigron, ProductVariantAC2.None) { }
+        protected DeviceInfoServiceTigron(EmbeddedVersion embeddedVersion) : base(embeddedVersion, ProductType.TIGRON, ProductVariantAC2.Undefined) { }
 
         public override string GetDeviceHighestPwd()
         {
@@ -47,7 +47,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron
             return new List<ConnectionType>
             {
                 ConnectionType.Ethernet,
-                ConnectionType.Modbus,
+                ConnectionType.ModbusCom,
                 ConnectionType.MqttRemote
             };
         }

@@ -10,8 +10,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron
     /// </summary>
     public class DeviceInfoServiceTigron_Default : DeviceInfoServiceTigron
     {
-        public static new string DeviceName => ProductType.Tigron.GetDisplayName();
-        public static ProductVariantTigron Variant = ProductVariantTigron.Default;
+        public static new string DeviceName => ProductType.TIGRON.GetDisplayName();
+        public static ProductVariantTigron Variant = ProductVariantTigron.Standard;
         /// <summary>
         /// Computed once at type initialisation, so if Variant is reassigned later, VariantNumber
         /// keeps the old value.

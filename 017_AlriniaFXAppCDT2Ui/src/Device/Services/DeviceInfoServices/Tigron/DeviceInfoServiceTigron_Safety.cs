@@ -10,7 +10,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron
     /// </summary>
     public class DeviceInfoServiceTigron_Safety : DeviceInfoServiceTigron
     {
-        public static new string DeviceName => ProductType.Tigron.GetDisplayName();
+        public static new string DeviceName => ProductType.TIGRON.GetDisplayName();
         public static ProductVariantTigron Variant = ProductVariantTigron.Safety;
         /// <summary>
         /// Computed once at type initialisation from Variant; reassigning Variant later does not

@@ -75,7 +75,12 @@ namespace Alrinia.Common.Statistics.Enums
         /// The spelling of this member is part of the reported name only where ToString() is used.
         /// </summary>
         ExternalApllicationError = 912,
-        JsonSerializationError = 913
+        JsonSerializationError = 913,
+        /// <summary>
+        /// A parser error in the service protocol, reported by the device configuration view of
+        /// CDT2 (017); its code is not known here, so it takes the next free number.
+        /// </summary>
+        PARERROR = 914
     }
 
     public enum RemoteControlViewTypes
