@@ -124,5 +124,6 @@ public enum ProcDataId
     TORQUE_WARNING_OPEN = -54,
     ThermalError = -55,
     TorqueStateClosing = -56,
-    TorqueStateOpening = -57
+    TorqueStateOpening = -57,
+    DeviceTag = -58
 }

@@ -2018,7 +2018,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                         {
                             // Text ids starting with "T_HART" are software texts. All others are
                             // looked up as data-object texts.
-                            string txt = txtId.StartsWith("T_HART") ? LocalizationService.Instance.GetText(txtId) : LocalizationService.Instance.GetDataObjectText(bit.TextId, TextType.GeneralText);
+                            string txt = txtId.StartsWith("T_HART") ? LocalizationService.Instance.GetText(txtId) : LocalizationService.Instance.GetDataObjectText(bit.TextId, TextType.GeneralText, AlternativeTextType.None);
                             bit.Name = txt;
                         }
                     }
