@@ -121,34 +121,5 @@ public enum DataTypeRenlanix
     [DataTypeSize(4)] BITENUM = 36,
 
     // Name the PROFIBUS interface (049) gives octet-string parameters of unknown length.
-    [DataTypeSize(4)] OctetString = Os4,
-
-    // Names the HART monitor of CDT2 (017) gives the same codes: its byte-size table lists them in
-    // the order and with the sizes of the HART names above (049 HartDefTypes), entry by entry.
-    [DataTypeSize(1)] Unsigned8 = UINT8,
-    [DataTypeSize(2)] Integer16 = INT16,
-    [DataTypeSize(2)] Unsigned16 = UINT16,
-    [DataTypeSize(2)] ListEnum = BITENUM_16,
-    [DataTypeSize(4)] Integer32 = INT32,
-    [DataTypeSize(4)] Unsigned32 = UINT32,
-    [DataTypeSize(12)] VisibleString10 = VisibleString8,
-    [DataTypeSize(22)] VisibleString20 = VisibleString16,
-    [DataTypeSize(32)] VisibleString30 = VisibleString24,
-    [DataTypeSize(2)] ValueListEnum = BITFIELD_16,
-    [DataTypeSize(4)] FloatingPoint = FLOAT,
-    [DataTypeSize(4)] Float32 = FLOAT,
-    [DataTypeSize(2)] UnsignedV16 = TIME16,
-    [DataTypeSize(4)] UnsignedV32 = TIME32,
-    [DataTypeSize(8)] Unsigned64 = TIME48,
-    [DataTypeSize(4)] ParameterOption = BITFIELD_32,
-    [DataTypeSize(4)] OctetString1 = BITENUM,
-    [DataTypeSize(8)] OctetString2 = CONSTAINTLESS,
-    [DataTypeSize(16)] OctetString4 = OCTETSTRING16,
-    [DataTypeSize(24)] OctetString6 = OCTETSTRING24,
-    [DataTypeSize(32)] OctetString8 = OCTETSTRING32,
-    [DataTypeSize(48)] OctetString12 = OCTETSTRING48,
-    [DataTypeSize(64)] OctetString16 = OCTETSTRING64,
-    [DataTypeSize(128)] OctetString20 = OCTETSTRING128,
-    [DataTypeSize(4)] TimeOfDay = BITENUM_32,
-    [DataTypeSize(4)] IpAddress = IP_ADDRESS
+    [DataTypeSize(4)] OctetString = Os4
 }

@@ -9,55 +9,55 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.Mapper
     public static class LanguageMapper
     {
         /// <summary>
-        /// Never fails: any interface language without a case gets Item2.
+        /// Never fails: any interface language without a case gets en_US.
         /// </summary>
         public static DeviceWebDataLanguageEnum MapToLanguageEnum(this LanguageType languageType)
         {
             switch (languageType)
             {
-                case LanguageType.Chinese: return DeviceWebDataLanguageEnum.Item11;
-                case LanguageType.English: return DeviceWebDataLanguageEnum.Item2;
-                case LanguageType.French: return DeviceWebDataLanguageEnum.Item3;
-                case LanguageType.German: return DeviceWebDataLanguageEnum.Item1;
-                case LanguageType.Italian: return DeviceWebDataLanguageEnum.Item5;
-                case LanguageType.Polish: return DeviceWebDataLanguageEnum.Item7;
-                case LanguageType.Danish: return DeviceWebDataLanguageEnum.Item17;
-                case LanguageType.Russian: return DeviceWebDataLanguageEnum.Item6;
-                case LanguageType.Spanish: return DeviceWebDataLanguageEnum.Item4;
-                case LanguageType.Swedish: return DeviceWebDataLanguageEnum.Item21;
-                // ChineseTaiwan maps to TU, so its documents show the same flag as Item8.
+                case LanguageType.Chinese: return DeviceWebDataLanguageEnum.zh_CN;
+                case LanguageType.English: return DeviceWebDataLanguageEnum.en_US;
+                case LanguageType.French: return DeviceWebDataLanguageEnum.fr_FR;
+                case LanguageType.German: return DeviceWebDataLanguageEnum.de_DE;
+                case LanguageType.Italian: return DeviceWebDataLanguageEnum.it_IT;
+                case LanguageType.Polish: return DeviceWebDataLanguageEnum.pl_PL;
+                case LanguageType.Danish: return DeviceWebDataLanguageEnum.da_DK;
+                case LanguageType.Russian: return DeviceWebDataLanguageEnum.ru_RU;
+                case LanguageType.Spanish: return DeviceWebDataLanguageEnum.es_ES;
+                case LanguageType.Swedish: return DeviceWebDataLanguageEnum.sv_SE;
+                // ChineseTaiwan maps to TU, so its documents show the same flag as Turkish (tr_TR).
                 case LanguageType.ChineseTaiwan: return DeviceWebDataLanguageEnum.TU;
-                // EnglishUS maps to Item1, not to the Item2 that English uses.
-                case LanguageType.EnglishUS: return DeviceWebDataLanguageEnum.Item1;
-                case LanguageType.Turkish: return DeviceWebDataLanguageEnum.Item8;
-                case LanguageType.Hungarian: return DeviceWebDataLanguageEnum.Item10;
-                case LanguageType.Czech: return DeviceWebDataLanguageEnum.Item13;
-                case LanguageType.Romanian: return DeviceWebDataLanguageEnum.Item14;
-                case LanguageType.Japanese: return DeviceWebDataLanguageEnum.Item15;
-                case LanguageType.Bulgarian: return DeviceWebDataLanguageEnum.Item16;
-                case LanguageType.Greek: return DeviceWebDataLanguageEnum.Item18;
-                case LanguageType.Finnish: return DeviceWebDataLanguageEnum.Item19;
-                case LanguageType.Korean: return DeviceWebDataLanguageEnum.Item20;
-                case LanguageType.Vietnamese: return DeviceWebDataLanguageEnum.Item22;
-                case LanguageType.Arabic: return DeviceWebDataLanguageEnum.Item23;
-                case LanguageType.Estonian: return DeviceWebDataLanguageEnum.Item24;
-                case LanguageType.Dutch: return DeviceWebDataLanguageEnum.Item12;
-                case LanguageType.Croatian: return DeviceWebDataLanguageEnum.Item25;
-                case LanguageType.Lithuanian: return DeviceWebDataLanguageEnum.Item26;
-                case LanguageType.Latvian: return DeviceWebDataLanguageEnum.Item27;
-                case LanguageType.Norwegian: return DeviceWebDataLanguageEnum.Item28;
-                case LanguageType.Slovak: return DeviceWebDataLanguageEnum.Item29;
-                case LanguageType.Slovenian: return DeviceWebDataLanguageEnum.Item30;
-                case LanguageType.Serbian: return DeviceWebDataLanguageEnum.Item31;
-                case LanguageType.Thai: return DeviceWebDataLanguageEnum.Item32;
-                case LanguageType.Indonesian: return DeviceWebDataLanguageEnum.Item33;
-                case LanguageType.Persian: return DeviceWebDataLanguageEnum.Item34;
-                case LanguageType.Macedonian: return DeviceWebDataLanguageEnum.Item35;
-                // Item2 is the value that English maps to, so an unmapped language asks for the same
+                // EnglishUS maps to de_DE, not to the en_US that English uses.
+                case LanguageType.EnglishUS: return DeviceWebDataLanguageEnum.de_DE;
+                case LanguageType.Turkish: return DeviceWebDataLanguageEnum.tr_TR;
+                case LanguageType.Hungarian: return DeviceWebDataLanguageEnum.hu_HU;
+                case LanguageType.Czech: return DeviceWebDataLanguageEnum.cs_CZ;
+                case LanguageType.Romanian: return DeviceWebDataLanguageEnum.ro_RO;
+                case LanguageType.Japanese: return DeviceWebDataLanguageEnum.ja_JP;
+                case LanguageType.Bulgarian: return DeviceWebDataLanguageEnum.bg_BG;
+                case LanguageType.Greek: return DeviceWebDataLanguageEnum.el_GR;
+                case LanguageType.Finnish: return DeviceWebDataLanguageEnum.fi_FI;
+                case LanguageType.Korean: return DeviceWebDataLanguageEnum.ko_KR;
+                case LanguageType.Vietnamese: return DeviceWebDataLanguageEnum.vi_VN;
+                case LanguageType.Arabic: return DeviceWebDataLanguageEnum.ar_SA;
+                case LanguageType.Estonian: return DeviceWebDataLanguageEnum.et_EE;
+                case LanguageType.Dutch: return DeviceWebDataLanguageEnum.nl_NL;
+                case LanguageType.Croatian: return DeviceWebDataLanguageEnum.hr_HR;
+                case LanguageType.Lithuanian: return DeviceWebDataLanguageEnum.lt_LT;
+                case LanguageType.Latvian: return DeviceWebDataLanguageEnum.lv_LV;
+                case LanguageType.Norwegian: return DeviceWebDataLanguageEnum.no_NO;
+                case LanguageType.Slovak: return DeviceWebDataLanguageEnum.sk_SK;
+                case LanguageType.Slovenian: return DeviceWebDataLanguageEnum.sl_SI;
+                case LanguageType.Serbian: return DeviceWebDataLanguageEnum.sr_Latn_CS;
+                case LanguageType.Thai: return DeviceWebDataLanguageEnum.th_TH;
+                case LanguageType.Indonesian: return DeviceWebDataLanguageEnum.id_ID;
+                case LanguageType.Persian: return DeviceWebDataLanguageEnum.fa_IR;
+                case LanguageType.Macedonian: return DeviceWebDataLanguageEnum.mk_MK;
+                // en_US is the value that English maps to, so an unmapped language asks for the same
                 // documents as English.
                 default:
                     //Default language
-                    return DeviceWebDataLanguageEnum.Item2;
+                    return DeviceWebDataLanguageEnum.en_US;
             }
         }
     }

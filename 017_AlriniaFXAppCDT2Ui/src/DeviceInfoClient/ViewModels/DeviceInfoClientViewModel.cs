@@ -963,7 +963,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
             if (item.DocType is DeviceWebDataDocumentTypeDocType.OperatingManual or DeviceWebDataDocumentTypeDocType.WiringDiagram)
                 fileName += "_" + item.Additional;
 
-            foreach (var lang in item.AvailableLanguages.Where(s => s != DeviceWebDataLanguageEnum.UNKNOWN))
+            foreach (var lang in item.AvailableLanguages.Where(s => s != DeviceWebDataLanguageEnum.undefined))
             {
                 var langAbr = Enum.GetName(typeof(DeviceWebDataLanguageEnum), lang);
                 if (langAbr != null)

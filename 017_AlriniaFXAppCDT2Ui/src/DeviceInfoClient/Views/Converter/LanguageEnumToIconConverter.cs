@@ -18,80 +18,80 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.Views.Converter
             // cases below; any value with no case gets the unknown flag.
             switch (value as DeviceWebDataLanguageEnum? ?? default(DeviceWebDataLanguageEnum))
             {
-                case DeviceWebDataLanguageEnum.Item0:
+                case DeviceWebDataLanguageEnum.undefined:
                     return Drawings.FlagUnknown;
-                case DeviceWebDataLanguageEnum.Item1:
+                case DeviceWebDataLanguageEnum.de_DE:
                     return Drawings.FlagDe;
-                case DeviceWebDataLanguageEnum.Item2:
+                case DeviceWebDataLanguageEnum.en_US:
                     return Drawings.FlagEn;
-                case DeviceWebDataLanguageEnum.Item3:
+                case DeviceWebDataLanguageEnum.fr_FR:
                     return Drawings.FlagFr;
-                case DeviceWebDataLanguageEnum.Item4:
+                case DeviceWebDataLanguageEnum.es_ES:
                     return Drawings.FlagEs;
-                case DeviceWebDataLanguageEnum.Item5:
+                case DeviceWebDataLanguageEnum.it_IT:
                     return Drawings.FlagIt;
-                case DeviceWebDataLanguageEnum.Item6:
+                case DeviceWebDataLanguageEnum.ru_RU:
                     return Drawings.FlagRu;
-                case DeviceWebDataLanguageEnum.Item7:
+                case DeviceWebDataLanguageEnum.pl_PL:
                     return Drawings.FlagPl;
-                case DeviceWebDataLanguageEnum.Item8:
+                case DeviceWebDataLanguageEnum.tr_TR:
                     return Drawings.FlagTr;
-                // TU and Item8 both show the same flag.
+                // TU and tr_TR both show the same flag.
                 case DeviceWebDataLanguageEnum.TU:
                     return Drawings.FlagTr;
                 // Item9 has no case here and falls through to the unknown flag.
-                case DeviceWebDataLanguageEnum.Item10:
+                case DeviceWebDataLanguageEnum.hu_HU:
                     return Drawings.FlagHu;
-                case DeviceWebDataLanguageEnum.Item11:
+                case DeviceWebDataLanguageEnum.zh_CN:
                     return Drawings.FlagZh;
-                case DeviceWebDataLanguageEnum.Item12:
+                case DeviceWebDataLanguageEnum.nl_NL:
                     return Drawings.FlagNl;
-                case DeviceWebDataLanguageEnum.Item13:
+                case DeviceWebDataLanguageEnum.cs_CZ:
                     return Drawings.FlagCs;
-                case DeviceWebDataLanguageEnum.Item14:
+                case DeviceWebDataLanguageEnum.ro_RO:
                     return Drawings.FlagRo;
-                case DeviceWebDataLanguageEnum.Item15:
+                case DeviceWebDataLanguageEnum.ja_JP:
                     return Drawings.FlagJa;
-                case DeviceWebDataLanguageEnum.Item16:
+                case DeviceWebDataLanguageEnum.bg_BG:
                     return Drawings.FlagBg;
-                case DeviceWebDataLanguageEnum.Item17:
+                case DeviceWebDataLanguageEnum.da_DK:
                     return Drawings.FlagDa;
-                case DeviceWebDataLanguageEnum.Item18:
+                case DeviceWebDataLanguageEnum.el_GR:
                     return Drawings.FlagEl;
-                case DeviceWebDataLanguageEnum.Item19:
+                case DeviceWebDataLanguageEnum.fi_FI:
                     return Drawings.FlagFi;
-                case DeviceWebDataLanguageEnum.Item20:
+                case DeviceWebDataLanguageEnum.ko_KR:
                     return Drawings.FlagKo;
-                case DeviceWebDataLanguageEnum.Item21:
+                case DeviceWebDataLanguageEnum.sv_SE:
                     return Drawings.FlagSv;
-                case DeviceWebDataLanguageEnum.Item22:
+                case DeviceWebDataLanguageEnum.vi_VN:
                     return Drawings.FlagVn;
-                case DeviceWebDataLanguageEnum.Item23:
+                case DeviceWebDataLanguageEnum.ar_SA:
                     return Drawings.FlagAr;
-                case DeviceWebDataLanguageEnum.Item24:
+                case DeviceWebDataLanguageEnum.et_EE:
                     return Drawings.FlagEt;
-                case DeviceWebDataLanguageEnum.Item25:
+                case DeviceWebDataLanguageEnum.hr_HR:
                     return Drawings.FlagHr;
-                case DeviceWebDataLanguageEnum.Item26:
+                case DeviceWebDataLanguageEnum.lt_LT:
                     return Drawings.FlagLt;
-                case DeviceWebDataLanguageEnum.Item27:
+                case DeviceWebDataLanguageEnum.lv_LV:
                     return Drawings.FlagLv;
-                case DeviceWebDataLanguageEnum.Item28:
+                case DeviceWebDataLanguageEnum.no_NO:
                     return Drawings.FlagNo;
-                case DeviceWebDataLanguageEnum.Item29:
+                case DeviceWebDataLanguageEnum.sk_SK:
                     return Drawings.FlagSk;
-                case DeviceWebDataLanguageEnum.Item30:
+                case DeviceWebDataLanguageEnum.sl_SI:
                     return Drawings.FlagSl;
-                case DeviceWebDataLanguageEnum.Item31:
+                case DeviceWebDataLanguageEnum.sr_Latn_CS:
                     return Drawings.FlagSr;
-                case DeviceWebDataLanguageEnum.Item32:
+                case DeviceWebDataLanguageEnum.th_TH:
                     return Drawings.FlagTh;
-                case DeviceWebDataLanguageEnum.Item33:
+                case DeviceWebDataLanguageEnum.id_ID:
                     return Drawings.FlagId;
                 // Item23 and Item34 share one flag.
-                case DeviceWebDataLanguageEnum.Item34:
+                case DeviceWebDataLanguageEnum.fa_IR:
                     return Drawings.FlagAr;
-                case DeviceWebDataLanguageEnum.Item35:
+                case DeviceWebDataLanguageEnum.mk_MK:
                     return Drawings.FlagMk;
                 default:
                     return Drawings.FlagUnknown;

@@ -198,7 +198,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
         /// </summary>
         public decimal ConvertToDecimalValue(DataTypeRenlanix dataType, float scalFactor, string rawValue)
         {
-            if (dataType == DataTypeRenlanix.Float32)
+            if (dataType == DataTypeRenlanix.FLOAT)
             {
                 var test = float.Parse(rawValue, CultureInfo.InvariantCulture) * scalFactor;
                 // Clamps to the decimal range first, since Convert.ToDecimal throws on a float

@@ -51,34 +51,34 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
             switch (dataType)
             {
 
-                case DataTypeRenlanix.Unsigned8:
+                case DataTypeRenlanix.UINT8:
                     return data[0].ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.Integer16:
+                case DataTypeRenlanix.INT16:
                     // Multi-byte numbers arrive most significant byte first. For example bytes
                     // 0x01,0x02 give 258, and 0xFF,0xFE as Integer16 give -2.
                     return ((Int16)(data[1] + (data[0] << 8))).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.Unsigned16:
-                case DataTypeRenlanix.ValueListEnum:
-                case DataTypeRenlanix.ListEnum:
+                case DataTypeRenlanix.UINT16:
+                case DataTypeRenlanix.BITFIELD_16:
+                case DataTypeRenlanix.BITENUM_16:
                     return ((UInt16)(data[1] + (data[0] << 8))).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.Integer32:
+                case DataTypeRenlanix.INT32:
                     return (data[3] + (data[2] << 8) + (data[1] << 16) + (data[0] << 24)).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.Unsigned32:
-                case DataTypeRenlanix.ParameterOption:
+                case DataTypeRenlanix.UINT32:
+                case DataTypeRenlanix.BITFIELD_32:
                     return ((UInt32)(data[3] + (data[2] << 8) + (data[1] << 16) + (data[0] << 24))).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.TimeOfDay:
+                case DataTypeRenlanix.BITENUM_32:
                     return ((UInt32)(data[3] + (data[2] << 8) + (data[1] << 16) + (data[0] << 24))).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.VisibleString10:
+                case DataTypeRenlanix.VisibleString8:
                     return ToChar(data, 10);
-                case DataTypeRenlanix.VisibleString20:
+                case DataTypeRenlanix.VisibleString16:
                     return ToChar(data, 20);
-                case DataTypeRenlanix.VisibleString30:
+                case DataTypeRenlanix.VisibleString24:
                     return ToChar(data, 30);
                 case DataTypeRenlanix.VisibleString32:
                     // VisibleString32 reads 40 characters. This matches the 40 that GetByteSize
                     // returns for it.
                     return ToChar(data, 40);
-                case DataTypeRenlanix.FloatingPoint:
+                case DataTypeRenlanix.FLOAT:
                     {
                         var b3 = new byte[4];
                         float v;
@@ -92,23 +92,23 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         return v.ToString(System.Globalization.CultureInfo.CurrentCulture);
                     }
 
-                case DataTypeRenlanix.UnsignedV16:
+                case DataTypeRenlanix.TIME16:
                     return ((UInt16)(data[1] + (data[0] << 8))).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.UnsignedV32:
+                case DataTypeRenlanix.TIME32:
                     return ((UInt32)(data[3] + (data[2] << 8) + (data[1] << 16) + (data[0] << 24))).ToString(CultureInfo.InvariantCulture);
-                case DataTypeRenlanix.Unsigned64:
+                case DataTypeRenlanix.TIME48:
                     return ((UInt64)data[7] + ((UInt64)data[6] << 8) + ((UInt64)data[5] << 16) + ((UInt64)data[4] << 24) + ((UInt64)data[3] << 32) + ((UInt64)data[2] << 40) + ((UInt64)data[1] << 48) + ((UInt64)data[0] << 56)).ToString(CultureInfo.InvariantCulture);
 
-                case DataTypeRenlanix.OctetString1:
-                case DataTypeRenlanix.OctetString2:
-                case DataTypeRenlanix.OctetString4:
-                case DataTypeRenlanix.OctetString6:
-                case DataTypeRenlanix.OctetString8:
-                case DataTypeRenlanix.OctetString12:
-                case DataTypeRenlanix.OctetString16:
-                case DataTypeRenlanix.OctetString20:
+                case DataTypeRenlanix.BITENUM:
+                case DataTypeRenlanix.CONSTAINTLESS:
+                case DataTypeRenlanix.OCTETSTRING16:
+                case DataTypeRenlanix.OCTETSTRING24:
+                case DataTypeRenlanix.OCTETSTRING32:
+                case DataTypeRenlanix.OCTETSTRING48:
+                case DataTypeRenlanix.OCTETSTRING64:
+                case DataTypeRenlanix.OCTETSTRING128:
                     return ToOctetString(data);
-                case DataTypeRenlanix.IpAddress:
+                case DataTypeRenlanix.IP_ADDRESS:
                     return ToIpAddress(data);
 
                 default:
@@ -167,8 +167,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
             // value gives a single zero byte for every type except the visible strings. The
             // visible strings fall through and are written as all zeros.
             if(value.StartsWith("?") || (string.IsNullOrEmpty(value) && 
-                dataType !=  DataTypeRenlanix.VisibleString10 && dataType != DataTypeRenlanix.VisibleString20
-                 && dataType != DataTypeRenlanix.VisibleString30 && dataType != DataTypeRenlanix.VisibleString32))
+                dataType !=  DataTypeRenlanix.VisibleString8 && dataType != DataTypeRenlanix.VisibleString16
+                 && dataType != DataTypeRenlanix.VisibleString24 && dataType != DataTypeRenlanix.VisibleString32))
             {
                 byte[] nullValue = { 0 };
                 return nullValue;
@@ -179,26 +179,26 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
             byte[] outData = new byte[GetByteSize(dataType)];
             switch (dataType)
             {
-                case DataTypeRenlanix.Unsigned8:
+                case DataTypeRenlanix.UINT8:
                     outData[0] = Convert.ToByte(value);
                     break;
-                case DataTypeRenlanix.Integer16:
+                case DataTypeRenlanix.INT16:
                     {
                         Int16 temp = Convert.ToInt16(value);
                         outData[0] = (byte)(temp >> 8);
                         outData[1] = (byte)(temp);
                         break;
                     }
-                case DataTypeRenlanix.Unsigned16:
-                case DataTypeRenlanix.ValueListEnum:
-                case DataTypeRenlanix.ListEnum:
+                case DataTypeRenlanix.UINT16:
+                case DataTypeRenlanix.BITFIELD_16:
+                case DataTypeRenlanix.BITENUM_16:
                     {
                         UInt16 temp = Convert.ToUInt16(value);
                         outData[0] = (byte)(temp >> 8);
                         outData[1] = (byte)(temp);
                         break;
                     }
-                case DataTypeRenlanix.Integer32:
+                case DataTypeRenlanix.INT32:
                     {
                         Int32 temp = Convert.ToInt32(value);
                         outData[0] = (byte)(temp >> 24);
@@ -207,9 +207,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         outData[3] = (byte)(temp);
                         break;
                     }
-                case DataTypeRenlanix.Unsigned32:
-                case DataTypeRenlanix.ParameterOption:
-                case DataTypeRenlanix.TimeOfDay:
+                case DataTypeRenlanix.UINT32:
+                case DataTypeRenlanix.BITFIELD_32:
+                case DataTypeRenlanix.BITENUM_32:
                     {
                         UInt32 temp = Convert.ToUInt32(value);
                         outData[0] = (byte)(temp >> 24);
@@ -218,9 +218,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         outData[3] = (byte)(temp);
                         break;
                     }
-                case DataTypeRenlanix.VisibleString10:
-                case DataTypeRenlanix.VisibleString20:
-                case DataTypeRenlanix.VisibleString30:
+                case DataTypeRenlanix.VisibleString8:
+                case DataTypeRenlanix.VisibleString16:
+                case DataTypeRenlanix.VisibleString24:
                 case DataTypeRenlanix.VisibleString32:
                     {
                         int i;
@@ -233,7 +233,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                             outData[i] = 0x00;
                         break;
                     }
-                case DataTypeRenlanix.FloatingPoint:
+                case DataTypeRenlanix.FLOAT:
                     {
                         // The bytes from BitConverter are written in reverse, so on a
                         // little-endian machine the stored float is most significant byte first.
@@ -244,14 +244,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         break;
                     }
 
-                case DataTypeRenlanix.UnsignedV16:
+                case DataTypeRenlanix.TIME16:
                     {
                         UInt16 temp = Convert.ToUInt16(value);
                         outData[0] = (byte)(temp >> 8);
                         outData[1] = (byte)(temp);
                         break;
                     }
-                case DataTypeRenlanix.UnsignedV32:
+                case DataTypeRenlanix.TIME32:
                     {
                         UInt32 temp = Convert.ToUInt32(value);
                         outData[0] = (byte)(temp >> 24);
@@ -260,7 +260,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         outData[3] = (byte)(temp);
                         break;
                     }
-                case DataTypeRenlanix.Unsigned64:
+                case DataTypeRenlanix.TIME48:
                     {
                         UInt64 temp = Convert.ToUInt64(value);
                         outData[0] = (byte)(temp >> 56);
@@ -274,18 +274,18 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         break;
                     }
 
-                case DataTypeRenlanix.OctetString1:
-                case DataTypeRenlanix.OctetString2:
-                case DataTypeRenlanix.OctetString4:
-                case DataTypeRenlanix.OctetString6:
-                case DataTypeRenlanix.OctetString8:
-                case DataTypeRenlanix.OctetString12:
-                case DataTypeRenlanix.OctetString16:
-                case DataTypeRenlanix.OctetString20:
+                case DataTypeRenlanix.BITENUM:
+                case DataTypeRenlanix.CONSTAINTLESS:
+                case DataTypeRenlanix.OCTETSTRING16:
+                case DataTypeRenlanix.OCTETSTRING24:
+                case DataTypeRenlanix.OCTETSTRING32:
+                case DataTypeRenlanix.OCTETSTRING48:
+                case DataTypeRenlanix.OCTETSTRING64:
+                case DataTypeRenlanix.OCTETSTRING128:
                     DataFromOctetString(value, outData, outData.Length);
                     break;
 
-                case DataTypeRenlanix.IpAddress:
+                case DataTypeRenlanix.IP_ADDRESS:
                     // IpAddress returns its own array and does not use outData.
                     return DataFromIpAddress(value);
             }
@@ -342,59 +342,59 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
         {
             switch (datatype)
             {
-                case DataTypeRenlanix.Unsigned8:
+                case DataTypeRenlanix.UINT8:
                     return 1;
-                case DataTypeRenlanix.Integer16:
+                case DataTypeRenlanix.INT16:
                     return 2;
-                case DataTypeRenlanix.Unsigned16:
-                case DataTypeRenlanix.ListEnum:
+                case DataTypeRenlanix.UINT16:
+                case DataTypeRenlanix.BITENUM_16:
                     return 2;
-                case DataTypeRenlanix.Integer32:
+                case DataTypeRenlanix.INT32:
                     return 4;
-                case DataTypeRenlanix.Unsigned32:
+                case DataTypeRenlanix.UINT32:
                     return 4;
-                case DataTypeRenlanix.VisibleString10:
+                case DataTypeRenlanix.VisibleString8:
                     return 10;
-                case DataTypeRenlanix.VisibleString20:
+                case DataTypeRenlanix.VisibleString16:
                     return 20;
-                case DataTypeRenlanix.VisibleString30:
+                case DataTypeRenlanix.VisibleString24:
                     return 30;
                 case DataTypeRenlanix.VisibleString32:
                     return 40;
-                case DataTypeRenlanix.ValueListEnum:
+                case DataTypeRenlanix.BITFIELD_16:
                     return 2;
-                case DataTypeRenlanix.FloatingPoint:
+                case DataTypeRenlanix.FLOAT:
                     return 4;
-                case DataTypeRenlanix.UnsignedV16:
+                case DataTypeRenlanix.TIME16:
                     return 2;
 
                 // The OctetString sizes here are larger than their names suggest. For example
                 // OctetString1 is 4 bytes and OctetString20 is 128. Any change must stay in step
                 // with the length check in DataFromOctetString.
-                case DataTypeRenlanix.OctetString1:
-                case DataTypeRenlanix.UnsignedV32:
+                case DataTypeRenlanix.BITENUM:
+                case DataTypeRenlanix.TIME32:
                     return 4;
-                case DataTypeRenlanix.OctetString2:
-                case DataTypeRenlanix.Unsigned64:
+                case DataTypeRenlanix.CONSTAINTLESS:
+                case DataTypeRenlanix.TIME48:
                     return 8;
-                case DataTypeRenlanix.ParameterOption:
+                case DataTypeRenlanix.BITFIELD_32:
                     return 4;
-                case DataTypeRenlanix.OctetString4:
+                case DataTypeRenlanix.OCTETSTRING16:
                     return 16;
-                case DataTypeRenlanix.OctetString6:
+                case DataTypeRenlanix.OCTETSTRING24:
                     return 24;
-                case DataTypeRenlanix.OctetString8:
+                case DataTypeRenlanix.OCTETSTRING32:
                     return 32;
-                case DataTypeRenlanix.OctetString12:
+                case DataTypeRenlanix.OCTETSTRING48:
                     return 48;
-                case DataTypeRenlanix.OctetString16:
+                case DataTypeRenlanix.OCTETSTRING64:
                     return 64;
-                case DataTypeRenlanix.OctetString20:
+                case DataTypeRenlanix.OCTETSTRING128:
                     return 128;
 
-                case DataTypeRenlanix.TimeOfDay:
+                case DataTypeRenlanix.BITENUM_32:
                     return 4;
-                case DataTypeRenlanix.IpAddress:
+                case DataTypeRenlanix.IP_ADDRESS:
                     return 4;
 
             }
@@ -406,7 +406,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
         {
             // These two types are handled as single-bit signals, not by their byte size. This is
             // what lets UpdateListOfPbInSign give them their own bit numbers.
-            if (datatype == DataTypeRenlanix.ValueListEnum || datatype == DataTypeRenlanix.ParameterOption)
+            if (datatype == DataTypeRenlanix.BITFIELD_16 || datatype == DataTypeRenlanix.BITFIELD_32)
                 return 1;
             return GetByteSize(datatype) * 8;
         }
