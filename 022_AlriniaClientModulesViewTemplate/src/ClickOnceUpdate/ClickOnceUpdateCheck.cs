@@ -1,4 +1,5 @@
 using System;
+using System.Deployment.Application;
 using System.Threading.Tasks;
 using System.Windows;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -57,7 +58,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate
                         // Persist = true keeps this trust entry for later runs, not only for the
                         // current process.
                         var appTrust = new System.Security.Policy.ApplicationTrust(appIdentity) { DefaultGrantSet = new System.Security.Policy.PolicyStatement(appPermissions), IsApplicationTrustedToRun = true, Persist = true };
-                        ApplicationSecurityManager.UserApplicationTrusts.Add(appTrust);
+                        System.Security.Policy.ApplicationSecurityManager.UserApplicationTrusts.Add(appTrust);
                     }
                     
                     // false here means the check does not persist its result as the next update to

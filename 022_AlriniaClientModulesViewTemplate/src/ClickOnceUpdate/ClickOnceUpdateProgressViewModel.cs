@@ -1,4 +1,5 @@
 using System;
+using System.Deployment.Application;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Threading;

@@ -51,5 +51,14 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Ribbon
         {
             e.Cancel = true;
         }
+
+        /// <summary>
+        /// Removes the selected entry of an item list; the list reports it through ItemRemoved.
+        /// </summary>
+        private void RemoveButton_OnClick(object sender, RoutedEventArgs e)
+        {
+            var list = ((ItemList)((FrameworkElement)sender).DataContext).TranslatableSelectableList;
+            list.Remove(list.SelectedItem);
+        }
     }
 }

@@ -1,10 +1,10 @@
+// Stand-in for the .NET Framework ClickOnce API (System.Deployment.Application): no application is network deployed.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate
+namespace System.Deployment.Application
 {
-    // ClickOnce (System.Deployment.Application) does not exist on .NET 10, so the application is
+    // ClickOnce does not exist on .NET 10, so the application is
     // never network deployed: CurrentDeployment throws as it does for an app not started through
     // ClickOnce, and the update check ends in its "no result" path. No instance is ever created.
     public sealed class ApplicationDeployment
@@ -58,12 +58,5 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate
         public DeploymentProgressState State { get; }
 
         public string Group { get; }
-    }
-
-    // ClickOnce's store of trusted applications (System.Security.Policy.ApplicationSecurityManager)
-    // does not exist on .NET 10 either; trusts added here last for this process only.
-    public static class ApplicationSecurityManager
-    {
-        public static List<System.Security.Policy.ApplicationTrust> UserApplicationTrusts { get; } = new List<System.Security.Policy.ApplicationTrust>();
     }
 }
