@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Input;
 using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.FX.App.Common.Ui.UserControls.SplashScreen;
 
@@ -7,7 +8,8 @@ namespace Alrinia.FX.App.CDT2.Ui
 {
     /// <summary>
     /// Main window of CDT2: hosts the main control, registers itself as ViewModelLocator.MainView
-    /// and, once loaded, closes the splash screen and starts the main view model.
+    /// and MainViewModel.MainView, passes its key presses to the main view model's key commands
+    /// and, once loaded, closes the splash screen, starts the main view model and checks for updates.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -16,9 +18,22 @@ namespace Alrinia.FX.App.CDT2.Ui
             InitializeComponent();
 
             ViewModelLocator.Instance.MainView = this;
+            ViewModelLocator.Instance.MainViewModel.MainView = this;
             DataContext = ViewModelLocator.Instance.MainViewModel;
 
+            PreviewKeyDown += MainWindowOnPreviewKeyDown;
+            PreviewKeyUp += MainWindowOnPreviewKeyUp;
             Loaded += MainWindowOnLoaded;
+        }
+
+        private void MainWindowOnPreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            ViewModelLocator.Instance.MainViewModel.KeyDownCommand.Execute(e);
+        }
+
+        private void MainWindowOnPreviewKeyUp(object sender, KeyEventArgs e)
+        {
+            ViewModelLocator.Instance.MainViewModel.KeyUpCommand.Execute(e);
         }
 
         /// <summary>
@@ -39,6 +54,9 @@ namespace Alrinia.FX.App.CDT2.Ui
             {
                 Log.Error(ex);
             }
+
+            // The silent update check of the start (skipped when the user turned update checks off).
+            ViewModelLocator.Instance.MainViewModel.AutoCheckForUpdates();
         }
     }
 }

@@ -219,16 +219,18 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
                 throw new ArgumentNullException(nameof(dataset));
             }
 
-            var productVariant = new ProductVariant(ProductType.Unknown, null);
-            if (dataset.DeviceTypeSpecified)
+            // DeviceType holds the product type; the ident (PRM_3633) names the variant as well.
+            var productVariant = new ProductVariant(dataset.GetProductType(), dataset.GetVariant());
+            var deviceIdentType = dataset.GetDeviceIdentType();
+            if (deviceIdentType != DeviceIdentType.INVALID)
             {
                 try
                 {
-                    productVariant = ((int)dataset.DeviceType).MapToDeviceIdentType().MapToProductVariant();
+                    productVariant = deviceIdentType.MapToProductVariant();
                 }
                 catch (ArgumentOutOfRangeException)
                 {
-                    // An ident without a product keeps the unknown product.
+                    // An ident without a product keeps the product type and variant the file names.
                 }
             }
 

@@ -9,7 +9,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Lists
 {
     /// <summary>
     /// List of translatable display items with one selected item. SelectedItemObs replays the
-    /// current selection and every change; ItemRemoved is raised for each item taken out of the list.
+    /// current selection and every change; ItemRemoved is raised for each item removed or replaced;
+    /// clearing the list to rebuild it reports none.
     /// </summary>
     public class TranslatableSelectableList : ObservableCollection<TranslatableValueDisplayItem>
     {
@@ -54,17 +55,12 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Lists
         }
 
         /// <summary>
-        /// Clear raises no old items, so each item is reported before the list is emptied.
+        /// Clearing the list also clears the selection.
         /// </summary>
         protected override void ClearItems()
         {
-            var removed = new List<TranslatableValueDisplayItem>(this);
             base.ClearItems();
             SelectedItem = null;
-            foreach (var item in removed)
-            {
-                ItemRemoved?.Invoke(this, item);
-            }
         }
     }
 

@@ -9,6 +9,15 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon
     /// </summary>
     public class RibbonProvider : RibbonProviderBase
     {
+        /// <summary>
+        /// The main view model links context categories into the categories provider as soon as
+        /// panels open, so the ribbon is built when the provider is created.
+        /// </summary>
+        public RibbonProvider()
+        {
+            Init();
+        }
+
         protected override CategoriesProviderBase CreateCategoriesProvider()
         {
             return new CategoriesProvider();

@@ -8,6 +8,14 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.StatusBar
     /// </summary>
     public class StatusBarProvider : StatusBarProviderBase
     {
+        /// <summary>
+        /// The status bar items exist as soon as the provider is created.
+        /// </summary>
+        public StatusBarProvider()
+        {
+            Init();
+        }
+
         protected override List<StatusItemBase> CreateStatusItems()
         {
             return new List<StatusItemBase>();

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
@@ -117,6 +119,21 @@ namespace Alrinia.Tests.DataDefinitionBase
             // Eight hex digits are read as the address number.
             value.SetValue("C0A8000B");
             Assert.Equal("192.168.0.11", value.GetValueAsString());
+        }
+
+        [Fact]
+        public void InitializedObs_TellsWhenAValueArrivesOrIsLost_OncePerChange()
+        {
+            // The torque pivot point comparison of CDT2 recomputes on these notifications.
+            var value = Torque();
+            var seen = new List<bool>();
+            using var subscription = value.InitializedObs.GetSubject().Subscribe(seen.Add);
+
+            value.SetValueBase("20");
+            value.SetValueBase("30");
+            value.SetValue("twelve");
+
+            Assert.Equal(new[] { false, true, false }, seen);
         }
     }
 }

@@ -114,5 +114,18 @@ namespace Alrinia.Tests.DeviceDescription
 
             Assert.Throws<FileNotFoundException>(() => Read(file: "Dev_Other_Img.xml"));
         }
+
+        [Theory]
+        [InlineData("ROTORK Controls Ltd", true)]
+        [InlineData("Other vendor", false)]
+        public void FieldbusMonitor_TellsRotorkDevicesByTheVendorOfTheirDescription(string vendor, bool rotork)
+        {
+            File.WriteAllText(Path.Combine(_dir, "Rk_Fb.xml"), Settings.Replace("<Profile>", $"<Profile><VendorName>{vendor}</VendorName>"));
+            File.WriteAllText(Path.Combine(_dir, "Rk_Fb_Img.xml"), Images);
+
+            var dd = Read(file: "Rk_Fb_Img.xml");
+
+            Assert.Equal(rotork, RotorkAlignmentHelper.IsRotorkAlignmentDevice(dd.InputImage.DataList[0]));
+        }
     }
 }

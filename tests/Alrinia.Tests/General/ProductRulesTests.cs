@@ -1,5 +1,6 @@
 using System;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Text;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Common.General.ReleaseInfo;
@@ -64,6 +65,20 @@ namespace Alrinia.Tests.General
             var value = input;
             Assert.Equal(valid, NumberValidator.IsValidSerialNumber(ref value));
             Assert.Equal(afterCall, value);
+        }
+
+        [Theory]
+        [InlineData(ProductType.TIGRON, 2, "TIGRON SIL", ReleaseInfoProductType.TigronSafety, EGeneration.Gen1)]
+        [InlineData(ProductType.TIGRON, 1, "TIGRON", ReleaseInfoProductType.TigronStandard, EGeneration.Gen1)]
+        [InlineData(ProductType.TIGRON, null, "TIGRON", ReleaseInfoProductType.TigronStandard, EGeneration.Gen1)]
+        [InlineData(ProductType.PROFOX, 0, "PROFOX ???", ReleaseInfoProductType.ProfoxStandard, EGeneration.Gen1)]
+        [InlineData(ProductType.AC2, null, "AC 01.2", ReleaseInfoProductType.AC2, EGeneration.Gen2)]
+        [InlineData(ProductType.AC1, null, "AC 01.1", ReleaseInfoProductType.Undefined, EGeneration.Gen1)]
+        public void ProductVariant_DisplayName_ReleaseProduct_AndNewestGeneration(ProductType type, int? variant, string name, ReleaseInfoProductType release, EGeneration newest)
+        {
+            var productVariant = new ProductVariant(type, variant);
+
+            Assert.Equal((name, release, newest), (productVariant.GetDisplayName(), productVariant.MapToReleaseInfoProductType(), productVariant.GetHighestGeneration()));
         }
     }
 }

@@ -13,6 +13,7 @@ using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
 using Xunit;
+using DataObject = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.DataObject;
 using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 
 namespace Alrinia.Tests.ServiceRenlanix
@@ -26,6 +27,8 @@ namespace Alrinia.Tests.ServiceRenlanix
     internal sealed class StandInDevice : IoInterface
     {
         public ConcurrentDictionary<int, byte[]> Parameters { get; } = new ConcurrentDictionary<int, byte[]>();
+        /// <summary>Objects whose writes the device refuses (result 1).</summary>
+        public HashSet<int> RefusedWrites { get; } = new HashSet<int>();
         public int WritesReceived;
 
         protected override ICollection<Adapter> NativeFindAdapters() => new List<Adapter> { new Adapter("stand-in") };
@@ -43,8 +46,15 @@ namespace Alrinia.Tests.ServiceRenlanix
             if (request[6] == 0x02)
             {
                 Interlocked.Increment(ref WritesReceived);
-                Parameters[id] = request.Skip(9).Take(request.Length - 11).ToArray();
-                answer.Add(0);
+                if (RefusedWrites.Contains(id))
+                {
+                    answer.Add(1);
+                }
+                else
+                {
+                    Parameters[id] = request.Skip(9).Take(request.Length - 11).ToArray();
+                    answer.Add(0);
+                }
             }
             else if (Parameters.TryGetValue(id, out var value))
             {
@@ -71,6 +81,7 @@ namespace Alrinia.Tests.ServiceRenlanix
   <Version>1.2.3</Version>
   <ParameterDefinition>
     <Parameter><Id>PRM_2</Id><Name>Speed</Name><Type>3</Type><ValueMin>0</ValueMin><ValueMax>100</ValueMax><DefaultValue>5</DefaultValue></Parameter>
+    <Parameter><Id>PRM_4</Id><Name>Limit</Name><Type>3</Type><ValueMin>0</ValueMin><ValueMax>100</ValueMax><DefaultValue>5</DefaultValue></Parameter>
   </ParameterDefinition>
   <RulesetDefinition>
     <AtomicRule><Id>R_SPEED</Id><OperandType>1</OperandType><OperandId>2</OperandId><Operator>2</Operator><ValueType>3</ValueType><Value>10</Value></AtomicRule>
@@ -143,6 +154,49 @@ namespace Alrinia.Tests.ServiceRenlanix
             Assert.True(result.HasReadError);
             Assert.False(result.AllOK);
             Assert.Equal(-1, value);
+        }
+
+        [Fact]
+        public async Task CloneDevice_WritesTheFileValueByIdentifier()
+        {
+            var service = await ConnectAsync();
+
+            var written = await service.WriteDataObjectAsync("PRM_2", "30");
+
+            Assert.False(written.Error, written.ErrorMessage);
+            Assert.Equal(new byte[] { 30, 0 }, _device.Parameters[2]);
+        }
+
+        [Fact]
+        public async Task CancelEndPositionRequest_WritesAbortExecutionToTheCommandParameter()
+        {
+            _device.Parameters[2] = new byte[] { 1, 0 };
+            var service = await ConnectAsync();
+
+            var response = await service.CancelCommandParameterAsync(2);
+
+            Assert.False(response.Error || response.Warning, response.ErrorMessage);
+            Assert.Equal(new byte[] { 2, 0 }, _device.Parameters[2]);
+        }
+
+        [Fact]
+        public async Task ProcessControllerSettings_AreAllForceWritten_ARefusedOneDoesNotStopTheRest()
+        {
+            _device.RefusedWrites.Add(2);
+            var service = await ConnectAsync();
+            // CDT2 runs the service without exceptions and reads the errors from the responses.
+            service.EnableExceptions = false;
+            var repository = service.DataDefinitionService.DataObjectRepositoryRenlanix;
+            var speed = repository.GetRenlanix("PRM_2");
+            var limit = repository.GetRenlanix("PRM_4");
+            speed.ValueAbstract.SetValueBase("40");
+            limit.ValueAbstract.SetValueBase("7");
+
+            var responses = await service.ForceWriteDataObjectsAsync(new DataObject[] { speed, limit });
+
+            Assert.Equal(new[] { true, false }, responses.Select(x => x.Error));
+            Assert.Equal(new byte[] { 7, 0 }, _device.Parameters[4]);
+            Assert.Equal(2, _device.WritesReceived);
         }
     }
 }

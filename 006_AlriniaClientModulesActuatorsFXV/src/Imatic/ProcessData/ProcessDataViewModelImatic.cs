@@ -45,13 +45,22 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ProcessData
         private IDisposable _outputByteSubscription;
         #endregion
 
+        private bool _displayBitsReversed;
+
         /// <summary>
-        /// ReactiveUI.Fody weaves change notification into this auto-property, so setting it
-        /// updates bound views without a hand-written setter. It tells the view to show the bits of
-        /// each byte in reverse order; the byte data itself is not changed by this flag.
+        /// Raises PropertyChanged itself (this class is no ReactiveObject, so [Reactive] cannot be
+        /// woven into it), which updates bound views. It tells the view to show the bits of each
+        /// byte in reverse order; the byte data itself is not changed by this flag.
         /// </summary>
-        [Reactive]
-        public bool DisplayBitsReversed { get; set; }
+        public bool DisplayBitsReversed
+        {
+            get => _displayBitsReversed;
+            set
+            {
+                _displayBitsReversed = value;
+                OnPropertyChanged();
+            }
+        }
 
         /// <summary>
         /// Backing field for SubscriptionActive; assign it only through the property setter, or

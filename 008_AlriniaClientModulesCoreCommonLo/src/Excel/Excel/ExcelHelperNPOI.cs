@@ -93,8 +93,8 @@ namespace Alrinia.Client.Modules.Core.Common.Logic.Excel.Excel
             // A float cell is written as a number when its text reads as one (in the current
             // culture, which produced it, else invariant); any other text stays text.
             if (excelCell.Style == CellStyle.Float
-                && (double.TryParse(excelCell.Content, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out var number)
-                    || double.TryParse(excelCell.Content, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number)))
+                && (double.TryParse(excelCell.Content, NumberStyles.Float, CultureInfo.CurrentCulture, out var number)
+                    || double.TryParse(excelCell.Content, NumberStyles.Float, CultureInfo.InvariantCulture, out number)))
             {
                 cell.SetCellValue(number);
             }

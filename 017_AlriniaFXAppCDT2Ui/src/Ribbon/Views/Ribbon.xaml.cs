@@ -33,6 +33,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Ribbon.Views
 				vm.MainViewModel.ClearRecentFilesCommand.Execute(null);
 		}
 		
+		private void DataDefFolderOnMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+		{
+			// The command opens the data definition folder on a double click.
+			RibbonViewModel vm = DataContext as RibbonViewModel;
+			if (vm.MainViewModel.OpenDataDefFolderCmd.CanExecute(e))
+				vm.MainViewModel.OpenDataDefFolderCmd.Execute(e);
+		}
+
 		private void RibbonControl_OnRibbonPopupMenuShowing(object sender, RibbonPopupMenuShowingEventArgs e)
 		{
 			// Do not show the ribbon popup menu when right-clicking on the ribbon

@@ -1,5 +1,7 @@
-// Stand-in for DevExpress.Xpf.Docking: the host of a dock layout (root group, active panel, closing, layout files).
+// Stand-in for DevExpress.Xpf.Docking: the host of a dock layout (root group, active panel, closing, layout files, panels for view models).
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.Linq;
 using System.Windows;
@@ -16,15 +18,34 @@ namespace DevExpress.Xpf.Docking
     {
         public static readonly DependencyProperty LayoutRootProperty =
             DependencyProperty.Register(nameof(LayoutRoot), typeof(LayoutGroup), typeof(DockLayoutManager),
-                new PropertyMetadata(null, (d, e) => ((DockLayoutManager)d).Child = (LayoutGroup)e.NewValue));
+                new PropertyMetadata(null, (d, e) => ((DockLayoutManager)d).OnLayoutRootChanged((LayoutGroup)e.NewValue)));
+
+        public static readonly DependencyProperty ItemsSourceProperty =
+            DependencyProperty.Register(nameof(ItemsSource), typeof(IEnumerable), typeof(DockLayoutManager),
+                new PropertyMetadata(null, (d, e) => ((DockLayoutManager)d).OnItemsSourceChanged((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
 
         private LayoutPanel _activePanel;
+
+        /// <summary>The panel made for each item of ItemsSource, in the order they were made.</summary>
+        private readonly List<KeyValuePair<object, LayoutPanel>> _itemPanels = new List<KeyValuePair<object, LayoutPanel>>();
 
         /// <summary>The root group of the layout.</summary>
         public LayoutGroup LayoutRoot
         {
             get => (LayoutGroup)GetValue(LayoutRootProperty);
             set => SetValue(LayoutRootProperty, value);
+        }
+
+        /// <summary>
+        /// View models to show as panels: each item gets a panel in the group whose Name equals its
+        /// TargetName (IMVVMDockingProperties), else in the root group, styled with that group's
+        /// ItemStyle. The panel's content and data context are the item, so its view comes from the
+        /// DataTemplate for the item's type. An item that leaves the collection takes its panel with it.
+        /// </summary>
+        public IEnumerable ItemsSource
+        {
+            get => (IEnumerable)GetValue(ItemsSourceProperty);
+            set => SetValue(ItemsSourceProperty, value);
         }
 
         /// <summary>Raised before a panel closes; setting Cancel keeps it open.</summary>
@@ -43,15 +64,100 @@ namespace DevExpress.Xpf.Docking
             return null;
         }
 
-        /// <summary>Asks DockItemClosing, then hides the panel unless the close was cancelled.</summary>
+        /// <summary>
+        /// Asks DockItemClosing, then, unless the close was cancelled, runs the panel's CloseCommand
+        /// when it has one (its view model closes or hides itself), else hides the panel.
+        /// </summary>
         internal void Close(LayoutPanel panel)
         {
             var args = new ItemCancelEventArgs(panel);
             DockItemClosing?.Invoke(this, args);
             if (args.Cancel)
                 return;
+            if (panel.CloseCommand != null)
+            {
+                if (panel.CloseCommand.CanExecute(null))
+                    panel.CloseCommand.Execute(null);
+                return;
+            }
             panel.Visibility = Visibility.Collapsed;
             panel.SetCurrentValue(LayoutPanel.IsActiveProperty, false);
+        }
+
+        private void OnLayoutRootChanged(LayoutGroup root)
+        {
+            RemoveItemPanels();
+            Child = root;
+            SyncItemPanels();
+        }
+
+        private void OnItemsSourceChanged(IEnumerable oldItems, IEnumerable newItems)
+        {
+            if (oldItems is INotifyCollectionChanged oldCollection)
+                oldCollection.CollectionChanged -= OnItemsSourceCollectionChanged;
+            RemoveItemPanels();
+            if (newItems is INotifyCollectionChanged newCollection)
+                newCollection.CollectionChanged += OnItemsSourceCollectionChanged;
+            SyncItemPanels();
+        }
+
+        private void OnItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            SyncItemPanels();
+        }
+
+        /// <summary>Removes the panels of items no longer in ItemsSource and adds a panel for each new item.</summary>
+        private void SyncItemPanels()
+        {
+            if (LayoutRoot == null)
+                return;
+            var items = ItemsSource?.Cast<object>().ToList() ?? new List<object>();
+            foreach (var pair in _itemPanels.Where(p => !items.Any(i => ReferenceEquals(i, p.Key))).ToList())
+            {
+                RemovePanel(pair.Value);
+                _itemPanels.Remove(pair);
+            }
+            foreach (var item in items.Where(i => !_itemPanels.Any(p => ReferenceEquals(p.Key, i))))
+            {
+                var group = FindGroup((item as IMVVMDockingProperties)?.TargetName) ?? LayoutRoot;
+                var panel = group is DocumentGroup ? new DocumentPanel() : new LayoutPanel();
+                if (group.ItemStyle != null)
+                    panel.Style = group.ItemStyle;
+                panel.DataContext = item;
+                panel.Content = item;
+                group.Items.Add(panel);
+                _itemPanels.Add(new KeyValuePair<object, LayoutPanel>(item, panel));
+            }
+        }
+
+        private void RemoveItemPanels()
+        {
+            foreach (var pair in _itemPanels)
+                RemovePanel(pair.Value);
+            _itemPanels.Clear();
+        }
+
+        private static void RemovePanel(LayoutPanel panel)
+        {
+            (LogicalTreeHelper.GetParent(panel) as LayoutGroup)?.Items.Remove(panel);
+        }
+
+        /// <summary>The group of this layout (not of layouts nested in panels) with the given name, or null.</summary>
+        private LayoutGroup FindGroup(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+                return null;
+            var stack = new Stack<LayoutGroup>();
+            stack.Push(LayoutRoot);
+            while (stack.Count > 0)
+            {
+                var group = stack.Pop();
+                if (group.Name == name)
+                    return group;
+                foreach (var child in group.Items.OfType<LayoutGroup>())
+                    stack.Push(child);
+            }
+            return null;
         }
 
         /// <summary>Makes the panel the active one; the previously active panel is deactivated.</summary>

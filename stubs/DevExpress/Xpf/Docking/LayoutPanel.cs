@@ -19,6 +19,9 @@ namespace DevExpress.Xpf.Docking
         public static readonly DependencyProperty AllowCloseProperty =
             DependencyProperty.Register(nameof(AllowClose), typeof(bool), typeof(LayoutPanel), new PropertyMetadata(true));
 
+        public static readonly DependencyProperty CloseCommandProperty =
+            DependencyProperty.Register(nameof(CloseCommand), typeof(ICommand), typeof(LayoutPanel), new PropertyMetadata(null));
+
         public static readonly DependencyProperty IsActiveProperty =
             DependencyProperty.Register(nameof(IsActive), typeof(bool), typeof(LayoutPanel),
                 new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
@@ -52,6 +55,13 @@ namespace DevExpress.Xpf.Docking
         {
             get => (bool)GetValue(AllowCloseProperty);
             set => SetValue(AllowCloseProperty, value);
+        }
+
+        /// <summary>Run when the panel's close button is clicked, instead of hiding the panel.</summary>
+        public ICommand CloseCommand
+        {
+            get => (ICommand)GetValue(CloseCommandProperty);
+            set => SetValue(CloseCommandProperty, value);
         }
 
         /// <summary>True for the one panel of its DockLayoutManager that the user works in.</summary>
