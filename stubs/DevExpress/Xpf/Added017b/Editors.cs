@@ -5,13 +5,28 @@ using System.Windows.Controls.Primitives;
 
 namespace DevExpress.Xpf.Editors
 {
-    /// <summary>A text editor for passwords; Password is its text.</summary>
+    /// <summary>A text editor for passwords; Password is its text. A change of it raises PasswordChanged.</summary>
     public class PasswordBoxEdit : TextEdit
     {
+        public static readonly RoutedEvent PasswordChangedEvent =
+            EventManager.RegisterRoutedEvent(nameof(PasswordChanged), RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(PasswordBoxEdit));
+
         public string Password
         {
             get => Text;
             set => Text = value ?? string.Empty;
+        }
+
+        public event RoutedEventHandler PasswordChanged
+        {
+            add => AddHandler(PasswordChangedEvent, value);
+            remove => RemoveHandler(PasswordChangedEvent, value);
+        }
+
+        protected override void OnTextChanged(TextChangedEventArgs e)
+        {
+            base.OnTextChanged(e);
+            RaiseEvent(new RoutedEventArgs(PasswordChangedEvent, this));
         }
     }
 
