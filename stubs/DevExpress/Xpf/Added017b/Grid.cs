@@ -353,7 +353,16 @@ namespace DevExpress.Xpf.Grid
         {
             base.OnSelectionChanged(e);
             FocusedRowHandleChanged?.Invoke(this, new FocusedRowHandleChangedEventArgs(null, this, SelectedIndex));
+            Grid?.CopyViewSelectionToSelectedItems();
             Grid?.RaiseSelectionChanged(CollectionChangeAction.Refresh);
+        }
+
+        /// <summary>Selecting cells (SelectionMode Cell) changes no selected rows, so it raises the grid's SelectionChanged here.</summary>
+        protected override void OnSelectedCellsChanged(SelectedCellsChangedEventArgs e)
+        {
+            base.OnSelectedCellsChanged(e);
+            if (SelectionUnit == DataGridSelectionUnit.Cell)
+                Grid?.RaiseSelectionChanged(CollectionChangeAction.Refresh);
         }
 
         /// <summary>Drag start: asks StartRecordDrag for the data, then runs the drag; the drop raises DropRecord and CompleteRecordDragDrop.</summary>

@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
@@ -162,8 +163,79 @@ namespace DevExpress.Xpf.Grid
     {
         private string _filterString = string.Empty;
 
-        /// <summary>The selected rows (the view's selection).</summary>
-        public IList SelectedItems => View?.SelectedItems;
+        public static readonly DependencyProperty SelectedItemsProperty =
+            DependencyProperty.Register(nameof(SelectedItems), typeof(IList), typeof(GridControl),
+                new PropertyMetadata(null, (d, e) => ((GridControl)d).OnSelectedItemsChanged((IList)e.OldValue)));
+
+        private bool _syncingSelectedItems;
+
+        /// <summary>
+        /// The selected rows. A list set or bound here is kept in step with the view's selection both
+        /// ways (on setting it takes the view's selection); unset, this is the view's own selection.
+        /// </summary>
+        public IList SelectedItems
+        {
+            get => (IList)GetValue(SelectedItemsProperty) ?? View?.SelectedItems;
+            set => SetValue(SelectedItemsProperty, value);
+        }
+
+        private void OnSelectedItemsChanged(IList oldList)
+        {
+            if (oldList is INotifyCollectionChanged oldNotify)
+                oldNotify.CollectionChanged -= OnSelectedItemsCollectionChanged;
+            if (GetValue(SelectedItemsProperty) is INotifyCollectionChanged newNotify)
+                newNotify.CollectionChanged += OnSelectedItemsCollectionChanged;
+            CopyViewSelectionToSelectedItems();
+        }
+
+        /// <summary>Makes the set/bound SelectedItems list hold the rows selected in the view.</summary>
+        internal void CopyViewSelectionToSelectedItems()
+        {
+            var list = (IList)GetValue(SelectedItemsProperty);
+            var view = View;
+            if (list == null || view == null || _syncingSelectedItems)
+                return;
+            _syncingSelectedItems = true;
+            try
+            {
+                foreach (var item in list.Cast<object>().Where(x => !view.SelectedItems.Contains(x)).ToList())
+                    list.Remove(item);
+                foreach (var item in view.SelectedItems.Cast<object>().Where(x => !list.Contains(x)).ToList())
+                    list.Add(item);
+            }
+            finally
+            {
+                _syncingSelectedItems = false;
+            }
+        }
+
+        /// <summary>Selects in the view the rows that the caller put into (or took out of) the SelectedItems list.</summary>
+        private void OnSelectedItemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            var list = (IList)GetValue(SelectedItemsProperty);
+            var view = View;
+            if (list == null || view == null || _syncingSelectedItems)
+                return;
+            _syncingSelectedItems = true;
+            try
+            {
+                if (view.SelectionMode == DataGridSelectionMode.Single)
+                {
+                    view.SelectedItem = list.Count == 0 ? null : list[list.Count - 1];
+                }
+                else
+                {
+                    foreach (var item in view.SelectedItems.Cast<object>().Where(x => !list.Contains(x)).ToList())
+                        view.SelectedItems.Remove(item);
+                    foreach (var item in list.Cast<object>().Where(x => view.Items.Contains(x) && !view.SelectedItems.Contains(x)).ToList())
+                        view.SelectedItems.Add(item);
+                }
+            }
+            finally
+            {
+                _syncingSelectedItems = false;
+            }
+        }
 
         /// <summary>
         /// The filter as text, for example "[EventClassId] = 3 OR [EventClassId] = 5" or

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpf.Grid: the grid control, which feeds its rows, columns, selection and filter to its view.
+// Stand-in for DevExpress.Xpf.Grid: the grid control, which feeds its rows, columns (cell templates included), selection (mode and selected rows) and filter to its view.
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -62,6 +62,13 @@ namespace DevExpress.Xpf.Grid
             set => SetValue(FilterCriteriaProperty, value);
         }
 
+        /// <summary>XAML adds a column before setting its FieldName and CellTemplate, so the columns are built again once all is set.</summary>
+        protected override void OnInitialized(System.EventArgs e)
+        {
+            base.OnInitialized(e);
+            RebuildColumns();
+        }
+
         private void OnViewChanged(DataViewBase oldView, DataViewBase newView)
         {
             if (oldView != null)
@@ -78,6 +85,8 @@ namespace DevExpress.Xpf.Grid
             newView.SetBinding(Selector.SelectedItemProperty, new Binding(nameof(SelectedItem)) { Source = this, Mode = BindingMode.TwoWay });
             RebuildColumns();
             ApplyFilter();
+            ApplySelectionMode();
+            CopyViewSelectionToSelectedItems();
         }
 
         private void RebuildColumns()
@@ -89,10 +98,10 @@ namespace DevExpress.Xpf.Grid
             view.AutoGenerateColumns = Columns.Count == 0;
             foreach (var column in Columns)
             {
-                var viewColumn = new DataGridTextColumn
-                {
-                    Binding = new Binding(column.FieldName ?? string.Empty)
-                };
+                // A column with a CellTemplate shows it with the row as its data context.
+                DataGridColumn viewColumn = column.CellTemplate != null
+                    ? new DataGridTemplateColumn { CellTemplate = column.CellTemplate, SortMemberPath = column.FieldName }
+                    : new DataGridTextColumn { Binding = new Binding(column.FieldName ?? string.Empty) };
                 view.Columns.Add(viewColumn);
                 column.ViewColumn = viewColumn;
             }
