@@ -389,7 +389,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                 {
                     try
                     {
-                        System.Diagnostics.Process.Start("https://www.youtube.com/playlist?list=PLAYLIST_ID");
+                        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("https://www.youtube.com/playlist?list=PLAYLIST_ID") { UseShellExecute = true });
                     }
                     catch (Exception ex)
                     {
@@ -419,7 +419,7 @@ namespace Alrinia.FX.App.CDT2.Ui
                     // double click has no effect.
                     try
                     {
-                        System.Diagnostics.Process.Start(SpecialFolders.UserDocumentsPathDataDef);
+                        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(SpecialFolders.UserDocumentsPathDataDef) { UseShellExecute = true });
                     }
                     catch { }
                 }, (args) =>

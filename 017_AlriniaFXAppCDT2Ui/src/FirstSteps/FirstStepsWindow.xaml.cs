@@ -82,7 +82,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FirstSteps
             {
                 // Opens the link in the default browser; any launch failure is shown as an error
                 // dialog.
-                Process.Start(e.Uri.AbsoluteUri);
+                Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -114,7 +114,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
         {
             try
             {
-                Process.Start("https://cloud.example/devices");
+                Process.Start(new ProcessStartInfo("https://cloud.example/devices") { UseShellExecute = true });
             }
             catch (Exception e)
             {
@@ -136,7 +136,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             try
             {
                 var id = SelectedGroup.Id;
-                Process.Start("https://cloud.example/devices?groupId=" + id);
+                Process.Start(new ProcessStartInfo("https://cloud.example/devices?groupId=" + id) { UseShellExecute = true });
             }
             catch (Exception e)
             {
@@ -178,7 +178,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             }
             try
             {
-                Process.Start(StoragePath);
+                Process.Start(new ProcessStartInfo(StoragePath) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -607,7 +607,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                     {
                         if (MessageBoxEx.ShowQuestion(Application.Current.MainWindow, SoftwareTexts.T_QuestionOpenGeneratedPdfFile, SoftwareTexts.T_QuestionOpenGeneratedPdfFileTitle, MessageBoxResult.No, MessageBoxImage.Question, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                         {
-                            Process.Start(pdfFileName);
+                            Process.Start(new ProcessStartInfo(pdfFileName) { UseShellExecute = true });
                         }
                     }
                 }

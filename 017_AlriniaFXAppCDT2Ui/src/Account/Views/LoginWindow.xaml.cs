@@ -143,7 +143,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.Views
         {
             try
             {
-                Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+                Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             }
             catch (System.Exception ex)
             {

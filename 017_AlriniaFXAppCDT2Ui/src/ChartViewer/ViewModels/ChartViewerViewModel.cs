@@ -240,7 +240,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.ViewModels
 
 				// The target folder is opened after both success and failure, since some files may
 				// still have been written.
-				System.Diagnostics.Process.Start(folderPath);
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(folderPath) { UseShellExecute = true });
 			}
 		}
 

@@ -396,7 +396,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
         {
             try
             {
-                Process.Start(SpecialFolders.UserDocumentsPathConfigurations);
+                Process.Start(new ProcessStartInfo(SpecialFolders.UserDocumentsPathConfigurations) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -316,7 +316,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
         {
             try
             {
-                Process.Start(SpecialFolders.UserDocumentsPathSnapshots);
+                Process.Start(new ProcessStartInfo(SpecialFolders.UserDocumentsPathSnapshots) { UseShellExecute = true });
             }
             catch (Exception exception)
             {

@@ -225,7 +225,7 @@ public class ServiceRequestDialogViewModel : BaseWindowViewModel, ICancelableBus
             {
                 // Process.Start with a URL opens the default browser. A failure is only logged,
                 // because the case already exists.
-                Process.Start(text);
+                Process.Start(new ProcessStartInfo(text) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -628,6 +628,11 @@ public class DeviceDiscoveryViewModel : BaseWindowViewModel, ICancelableProgress
 
     private void SelectedDevicesOnCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
     {
+        // A device the user selects in the grid is marked for the connect loop of CloseOK.
+        foreach (Device device in e.NewItems ?? Array.Empty<Device>())
+        {
+            device.DiscoveringStatus = EDiscoveringStatus.SelectedForConnect;
+        }
         CommandManager.InvalidateRequerySuggested();
     }
 

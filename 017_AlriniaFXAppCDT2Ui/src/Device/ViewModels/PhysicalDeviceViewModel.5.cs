@@ -544,7 +544,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             {
                 try
                 {
-                    Process.Start(Path.GetDirectoryName(fileName));
+                    Process.Start(new ProcessStartInfo(Path.GetDirectoryName(fileName)) { UseShellExecute = true });
                 }
                 catch (Exception ex)
                 {

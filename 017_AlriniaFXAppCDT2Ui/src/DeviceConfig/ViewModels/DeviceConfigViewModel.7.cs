@@ -133,7 +133,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
                     SoftwareTexts.T_QuestionOpenGeneratedPdfFileTitle, MessageBoxResult.No, MessageBoxImage.Question,
                     MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
-                Process.Start(filename);
+                Process.Start(new ProcessStartInfo(filename) { UseShellExecute = true });
             }
         }
         catch (Exception e)

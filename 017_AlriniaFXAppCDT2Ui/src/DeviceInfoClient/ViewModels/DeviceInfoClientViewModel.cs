@@ -265,7 +265,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                         directory = orderPath;
                     }
                 }
-                Process.Start(directory);
+                Process.Start(new ProcessStartInfo(directory) { UseShellExecute = true });
             }
             catch (Exception ex)
             {
@@ -345,7 +345,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                         var directory = GetOrderBaseDirectoryPath(_currentOrder.No);
                         if (!Directory.Exists(directory))
                             Directory.CreateDirectory(directory);
-                        Process.Start(directory);
+                        Process.Start(new ProcessStartInfo(directory) { UseShellExecute = true });
                     }
                     catch (Exception ex)
                     {
@@ -383,7 +383,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                 try
                 {
                     // Open document
-                    Process.Start(filePath);
+                    Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
                 }
                 catch (Exception ex)
                 {
@@ -421,7 +421,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
                     try
                     {
                         // Open document
-                        Process.Start(filePath);
+                        Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
                     }
                     catch (Exception ex)
                     {

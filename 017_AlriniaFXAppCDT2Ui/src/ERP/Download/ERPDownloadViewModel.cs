@@ -793,7 +793,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 
             // Opens the folder in the shell when the run finishes. This also happens when nothing
             // was saved.
-            Process.Start(folderPath);
+            Process.Start(new ProcessStartInfo(folderPath) { UseShellExecute = true });
         }
 
         /// <summary>

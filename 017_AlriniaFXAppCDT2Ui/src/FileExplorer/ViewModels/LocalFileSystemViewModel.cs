@@ -41,17 +41,17 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels;
         break;
 
        case SpecialItemType.Desktop:
-        Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        Process.Start(new ProcessStartInfo(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)) { UseShellExecute = true });
 
         break;
 
        case SpecialItemType.Documents:
-        Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+        Process.Start(new ProcessStartInfo(Environment.GetFolderPath(Environment.SpecialFolder.Personal)) { UseShellExecute = true });
 
         break;
 
        case SpecialItemType.Pictures:
-        Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
+        Process.Start(new ProcessStartInfo(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures)) { UseShellExecute = true });
 
         break;
 
@@ -66,7 +66,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels;
         }
         else
         {
-         Process.Start(fileSystemItem.FullName);
+         Process.Start(new ProcessStartInfo(fileSystemItem.FullName) { UseShellExecute = true });
         }
 
         break;

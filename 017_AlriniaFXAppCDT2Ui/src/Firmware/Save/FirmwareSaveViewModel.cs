@@ -625,7 +625,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
 
                 // This opens the chosen root target, not the "Update 2" subfolder, so both update
                 // folders are visible.
-                Process.Start(TargetPath);
+                Process.Start(new ProcessStartInfo(TargetPath) { UseShellExecute = true });
                 #endregion
             }
             catch (Exception e)

@@ -245,7 +245,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
             {
                 try
                 {
-                    Process.Start(SelectedPath!);
+                    Process.Start(new ProcessStartInfo(SelectedPath!) { UseShellExecute = true });
                 }
                 catch (Exception exception)
                 {

@@ -48,7 +48,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
         {
             try
             {
-                Process.Start(_settings.UserSettings.ProcessDataMonitorLogFilesDirectory);
+                Process.Start(new ProcessStartInfo(_settings.UserSettings.ProcessDataMonitorLogFilesDirectory) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

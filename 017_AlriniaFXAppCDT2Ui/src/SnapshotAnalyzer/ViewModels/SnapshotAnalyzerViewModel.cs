@@ -627,7 +627,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
 
             CSVConvertionInProgress = false;
 
-            Process.Start(saveFolderPath);
+            Process.Start(new ProcessStartInfo(saveFolderPath) { UseShellExecute = true });
         }, () => SnapshotFilesCount > 0 && !UnzipInProgress);
 
         public RelayCommand UnzipSnapshotsCmd => _unzipSnapshotsCmd ??= new RelayCommand(async () =>
@@ -659,7 +659,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
 
             UnzipInProgress = false;
 
-            Process.Start(folderPath);
+            Process.Start(new ProcessStartInfo(folderPath) { UseShellExecute = true });
         }, () => SnapshotFilesCount > 0 && !CSVConvertionInProgress);
 
         public RelayCommand ConvertToTextFilesCmd => _convertToTextFilesCmd ??= _convertToTextFilesCmd = new RelayCommand(async () =>
@@ -1724,7 +1724,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
 
             try
             {
-                Process.Start(SelectedTargetPath);
+                Process.Start(new ProcessStartInfo(SelectedTargetPath) { UseShellExecute = true });
             }
             catch (Exception ex)
             {

@@ -47,7 +47,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector.GroupSelection
         {
             try
             {
-                Process.Start($"https://cloud.example/devices?groupId={groupId}");
+                Process.Start(new ProcessStartInfo($"https://cloud.example/devices?groupId={groupId}") { UseShellExecute = true });
             }
             catch (Exception e)
             {

@@ -455,7 +455,7 @@ public class CalcUnlockCodeViewModel : BaseWindowViewModel
         {
             // The table is tab-separated and escaped so that tabs and line breaks survive inside
             // the mailto URI. Very long tables may be too large for what the mail handler accepts.
-            Process.Start("mailto:?subject=" + Uri.EscapeDataString(SoftwareTexts.T_CalcKeyDialog_EnableCodes_928) + "&body=" + Uri.EscapeDataString(tableAsTextTab));
+            Process.Start(new ProcessStartInfo("mailto:?subject=" + Uri.EscapeDataString(SoftwareTexts.T_CalcKeyDialog_EnableCodes_928) + "&body=" + Uri.EscapeDataString(tableAsTextTab)) { UseShellExecute = true });
         }
         catch (Exception ex)
         {

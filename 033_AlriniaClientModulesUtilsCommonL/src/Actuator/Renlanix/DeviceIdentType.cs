@@ -58,7 +58,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
 
         // Device idents the CDT2 device lists (017) name whose ident codes are not known here:
         // negative values that no device reports (like Unknown) until the real codes are filled
-        // in. MapToProductVariant has no product for them.
+        // in. MapToProductVariant gives each the Renlanix product (AC2) without a variant.
         RenlanixActuator231 = -2,
         RenlanixActuator232 = -3,
         RenlanixActuatorVariant23_2 = -4,

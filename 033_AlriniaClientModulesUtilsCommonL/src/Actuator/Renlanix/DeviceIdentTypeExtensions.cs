@@ -70,6 +70,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix
                 DeviceIdentType.TIGRON_Safety_AI => new ProductVariant(ProductType.TIGRON, 2),
                 DeviceIdentType.AM_01_00 => new ProductVariant(ProductType.AM, null),
                 DeviceIdentType.AM_01_0x => new ProductVariant(ProductType.AM, null),
+                // Placeholders (codes unknown): their names say only "Renlanix actuator", so each is the
+                // Renlanix product (the AC2) without a variant, like the AC2 idents.
+                DeviceIdentType.RenlanixActuator231 or DeviceIdentType.RenlanixActuator232 or DeviceIdentType.RenlanixActuatorVariant23_2
+                    or DeviceIdentType.RenlanixActuatorVariant06_4 or DeviceIdentType.RenlanixActuatorVariant61_4
+                    or DeviceIdentType.RenlanixActuatorVariant22_2Beta or DeviceIdentType.RenlanixActuatorVariant18_2 => new ProductVariant(ProductType.Renlanix, null),
                 _ => throw new ArgumentOutOfRangeException(nameof(deviceIdentType), deviceIdentType, null)
             };
         }

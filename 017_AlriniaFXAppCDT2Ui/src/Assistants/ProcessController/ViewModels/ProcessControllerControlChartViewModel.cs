@@ -165,7 +165,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.ViewModels {
                 XmlFileSerializer.SerializeToFile(serializableDataSeries, fileName);
                 // Opening the folder runs inside the try, so a failure there is reported the same
                 // way as a failed write.
-                Process.Start(Path.GetDirectoryName(fileName));
+                Process.Start(new ProcessStartInfo(Path.GetDirectoryName(fileName)) { UseShellExecute = true });
             }
             catch (Exception e) {
                 Log.Error(e);

@@ -127,7 +127,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
                          excelHelper.Write();
                          // Opens the written workbook with the program associated with its
                          // extension.
-                         global::System.Diagnostics.Process.Start(fileName);
+                         global::System.Diagnostics.Process.Start(new global::System.Diagnostics.ProcessStartInfo(fileName) { UseShellExecute = true });
                      }, () => UiKPIDataSets.Any()));
             }
         }

@@ -22,7 +22,7 @@ public class CloudManagerViewModel : BaseWindowViewModel
         {
             return;
         }
-        Process.Start("https://portal.example/devices/" + item.CloudResultUploadResult.DeviceId);
+        Process.Start(new ProcessStartInfo("https://portal.example/devices/" + item.CloudResultUploadResult.DeviceId) { UseShellExecute = true });
     });
 
     public CloudManagerViewModel(List<CloudResultUploadSnapshot> snapshotResultList)

@@ -661,7 +661,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Settings.ViewModels
                 File.Move(zip, target);
 
                 // Finally, open this up.
-                System.Diagnostics.Process.Start(tempPath);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(tempPath) { UseShellExecute = true });
             }
         }
 

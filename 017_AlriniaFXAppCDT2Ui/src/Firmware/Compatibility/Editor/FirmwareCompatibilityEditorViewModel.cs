@@ -124,7 +124,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
                 return;
             }
 
-            Process.Start(folder);
+            Process.Start(new ProcessStartInfo(folder) { UseShellExecute = true });
         }, () => File.Exists(_compatibilityFileService.FilePath));
 
         public RelayCommand ValidateSnapshotCmd => _validateSnapshotCmd ??= _validateSnapshotCmd = new RelayCommand( async () =>
