@@ -1,3 +1,4 @@
+using System.Windows.Controls;
 using Alrinia.FX.App.CDT2.Ui.Common.Ui;
 
 namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
@@ -13,6 +14,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
         public SnapshotTransferDialog()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Keeps the view model's list of selected rows, which its commands read, in step with the grid.
+        /// </summary>
+        private void OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var selected = ((SnapshotTransferDialogViewModel)DataContext).SelectedSnapshotsOnDevice;
+            foreach (SnapshotProxy item in e.RemovedItems) selected.Remove(item);
+            foreach (SnapshotProxy item in e.AddedItems) selected.Add(item);
         }
     }
 }
