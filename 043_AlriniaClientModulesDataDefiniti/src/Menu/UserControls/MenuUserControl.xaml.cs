@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu.MenuItems;
 
 namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
 {
@@ -10,8 +11,8 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
     public partial class MenuUserControl : UserControl
     {
         /// <summary>
-        /// Holds the menu for the whole view; nothing in this class reads it apart from the
-        /// property accessors.
+        /// Holds the menu for the whole view: the folder tree shows it and the content grid is
+        /// handed it.
         /// </summary>
         public static readonly DependencyProperty MenuProperty = DependencyProperty.Register(
             "Menu",
@@ -27,12 +28,20 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
 
 
         /// <summary>
-        /// All content is the embedded grid, which is public for outside access to its column
-        /// events.
+        /// The embedded grid is public for outside access to its column events.
         /// </summary>
         public MenuUserControl()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A folder chosen in the tree becomes the menu's selected folder, whose items the grid
+        /// shows.
+        /// </summary>
+        private void FolderTreeView_OnSelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            if (e.NewValue is MenuItemFolder folder) Menu.SelectedFolder = folder;
         }
     }
 }

@@ -101,7 +101,7 @@ namespace DevExpress.Xpf.Grid
                 // A column with a CellTemplate shows it with the row as its data context.
                 DataGridColumn viewColumn = column.CellTemplate != null
                     ? new DataGridTemplateColumn { CellTemplate = column.CellTemplate, SortMemberPath = column.FieldName }
-                    : new DataGridTextColumn { Binding = new Binding(column.FieldName ?? string.Empty) };
+                    : new DataGridTextColumn { Binding = column.Binding ?? new Binding(column.FieldName ?? string.Empty) };
                 view.Columns.Add(viewColumn);
                 column.ViewColumn = viewColumn;
             }
