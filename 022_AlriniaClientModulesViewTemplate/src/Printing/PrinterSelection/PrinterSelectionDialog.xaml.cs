@@ -1,5 +1,8 @@
 using Alrinia.Client.Modules.ViewTemplates.FX.View.Base;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using DevExpress.Mvvm.Xpf;
 
 
 namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Printing.PrinterSelection
@@ -15,6 +18,18 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Printing.PrinterSelection
         public PrinterSelectionDialog()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A double click on a printer row is handed to the view model, which selects that printer
+        /// and confirms.
+        /// </summary>
+        private void PrinterRowDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            if (DataContext is PrinterSelectionDialogViewModel viewModel)
+            {
+                ((ICommand)viewModel.RowDoubleClickCommand).Execute(new RowClickArgs(((DataGridRow)sender).DataContext));
+            }
         }
     }
 }
