@@ -5,7 +5,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon
     /// <summary>
     /// The main window's ribbon: the default category with the Start page. Context categories
     /// (actuator, event view, parameterisation) are added by the main view model as their panels
-    /// open. No app menu and no help menu are used.
+    /// open. The app menu opens the settings; no help menu is used.
     /// </summary>
     public class RibbonProvider : RibbonProviderBase
     {
@@ -25,7 +25,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon
 
         protected override AppMenuProviderBase CreateAppMenuProvider()
         {
-            return null;
+            return new AppMenuProvider();
         }
 
         protected override HelpMenuProviderBase CreateHelpMenuProvider()

@@ -63,6 +63,9 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Settings
                 SettingType.ReportExportWebSite,
                 SettingType.Logging,
                 SettingType.LogLevel,
+                // The settings window shows the application and communication log as its two
+                // dedicated toggles, so both settings must exist.
+                SettingType.LogCommunication,
                 SettingType.UpdateCheckEnabled,
                 SettingType.BaudRateSelection,
                 SettingType.RecentConnections,

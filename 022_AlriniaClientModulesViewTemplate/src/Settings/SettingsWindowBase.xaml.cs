@@ -21,6 +21,14 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Settings
 		{
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// A setting's extra button runs the action the application gave that setting.
+		/// </summary>
+		private void AdditionalButton_OnClick(object sender, System.Windows.RoutedEventArgs e)
+		{
+			((IApplicationSetting)((System.Windows.FrameworkElement)sender).DataContext).AdditionalButtonAction?.Invoke();
+		}
 	}
 
 	/// <summary>
@@ -56,13 +64,14 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Settings
 		{
 			_settings = SettingsManager.Instance.Settings;
 			// The two log toggles are left out of the general list because they are exposed as
-			// dedicated properties.
-			Settings = new ObservableCollection<IApplicationSetting>(_settings.Where(x => x.SettingType != Common.Logic.Settings.Base.SettingType.ApplicationLog && x.SettingType != Common.Logic.Settings.Base.SettingType.CommunicationLog));
+			// dedicated properties. The application log is the setting the application's
+			// definitions name Logging, the communication log the one they name LogCommunication.
+			Settings = new ObservableCollection<IApplicationSetting>(_settings.Where(x => x.SettingType != Common.Logic.Settings.Base.SettingType.Logging && x.SettingType != Common.Logic.Settings.Base.SettingType.LogCommunication));
 
 			// Single throws unless exactly one setting of each log type exists. If that setting is
 			// not a BooleanUiSetting, the cast gives null and the subscription below throws.
-			ApplicationLogSetting = _settings.Single(x => x.SettingType == Common.Logic.Settings.Base.SettingType.ApplicationLog) as BooleanUiSetting;
-			CommunicationLogSetting = _settings.Single(x => x.SettingType == Common.Logic.Settings.Base.SettingType.CommunicationLog) as BooleanUiSetting;
+			ApplicationLogSetting = _settings.Single(x => x.SettingType == Common.Logic.Settings.Base.SettingType.Logging) as BooleanUiSetting;
+			CommunicationLogSetting = _settings.Single(x => x.SettingType == Common.Logic.Settings.Base.SettingType.LogCommunication) as BooleanUiSetting;
 
 			ResetToDefaultCommand = ReactiveCommand.Create(ResetToDefault);
 			OpenLogDirectoryCommand = ReactiveCommand.Create(OpenLogDirectory);

@@ -5,8 +5,6 @@ namespace Alrinia.Client.Modules.ViewTemplates.Common.Logic.Settings.Base
     /// </summary>
     public enum SettingType
     {
-        ApplicationLog,
-        CommunicationLog,
         // Settings the device views read.
         DeviceTabTitle,
         CircularDisplayMode,
