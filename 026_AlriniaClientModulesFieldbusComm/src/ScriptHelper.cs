@@ -283,7 +283,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script
                 }
 
                 if (string.IsNullOrEmpty(openWith))
-                    System.Diagnostics.Process.Start(path);
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true });
                 else
                     System.Diagnostics.Process.Start(openWith, "\"" + path + "\"");
             }

@@ -129,7 +129,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Settings
 			{
 				// Failures such as a missing folder are shown to the user rather than escaping the
 				// command.
-				Process.Start(SpecialFolders.RoamingLogsPath);
+				Process.Start(new ProcessStartInfo(SpecialFolders.RoamingLogsPath) { UseShellExecute = true });
 			}
 			catch (Exception exception)
 			{
