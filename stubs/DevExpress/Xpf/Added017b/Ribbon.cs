@@ -51,10 +51,10 @@ namespace DevExpress.Xpf.Ribbon
             ItemsPanelProperty.OverrideMetadata(typeof(RibbonPageGroup), new FrameworkPropertyMetadata(new ItemsPanelTemplate(panel)));
         }
 
-        /// <summary>A bar item (not a visual) is shown by a button.</summary>
+        /// <summary>A bar item (not a visual) is shown by a button, which leaves the keyboard focus where it is.</summary>
         protected override DependencyObject GetContainerForItemOverride()
         {
-            return new Button();
+            return new Button { Focusable = false };
         }
 
         /// <summary>

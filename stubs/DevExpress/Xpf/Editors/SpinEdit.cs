@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpf.Editors: a numeric editor that holds its value in EditValue.
+// Stand-in for DevExpress.Xpf.Editors: a numeric editor: an inner text box (its DataContext the editor) whose typed number is committed to Value and EditValue.
 using System;
 using System.Globalization;
 using System.Windows;
@@ -7,7 +7,7 @@ using System.Windows.Input;
 
 namespace DevExpress.Xpf.Editors
 {
-    public class SpinEdit : TextBox
+    public class SpinEdit : Decorator
     {
         public static readonly DependencyProperty EditValueProperty =
             DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(SpinEdit),
@@ -20,10 +20,20 @@ namespace DevExpress.Xpf.Editors
             DependencyProperty.Register(nameof(MaxValue), typeof(decimal?), typeof(SpinEdit), new PropertyMetadata(null));
 
         public static readonly DependencyProperty ValueProperty =
-            DependencyProperty.Register(nameof(Value), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(0m));
+            DependencyProperty.Register(nameof(Value), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(0m, OnValueChanged));
 
         public static readonly DependencyProperty IncrementProperty =
             DependencyProperty.Register(nameof(Increment), typeof(decimal), typeof(SpinEdit), new PropertyMetadata(1m));
+
+        private readonly TextBox _textBox;
+
+        public SpinEdit()
+        {
+            _textBox = new TextBox { DataContext = this, Text = "0" };
+            _textBox.PreviewKeyDown += OnTextBoxPreviewKeyDown;
+            _textBox.LostKeyboardFocus += (s, e) => CommitText();
+            Child = _textBox;
+        }
 
         public object EditValue
         {
@@ -43,6 +53,7 @@ namespace DevExpress.Xpf.Editors
             set => SetValue(MaxValueProperty, value);
         }
 
+        /// <summary>The number shown; it follows EditValue and the committed text.</summary>
         public decimal Value
         {
             get => (decimal)GetValue(ValueProperty);
@@ -58,13 +69,23 @@ namespace DevExpress.Xpf.Editors
         private static void OnEditValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var edit = (SpinEdit)d;
-            edit.Text = Convert.ToString(e.NewValue, CultureInfo.CurrentCulture);
+            edit._textBox.Text = Convert.ToString(e.NewValue, CultureInfo.CurrentCulture);
+            if (decimal.TryParse(edit._textBox.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var value))
+                edit.SetCurrentValue(ValueProperty, value);
+        }
+
+        /// <summary>A new Value is shown and, when EditValue holds another number, stored there too.</summary>
+        private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var edit = (SpinEdit)d;
+            edit._textBox.Text = Convert.ToString(e.NewValue, CultureInfo.CurrentCulture);
+            if (edit.EditValue == null || edit.CurrentValue() != (decimal)e.NewValue)
+                edit.SetCurrentValue(EditValueProperty, e.NewValue);
         }
 
         /// <summary>Up and Down step the value; Enter commits the typed text.</summary>
-        protected override void OnPreviewKeyDown(KeyEventArgs e)
+        private void OnTextBoxPreviewKeyDown(object sender, KeyEventArgs e)
         {
-            base.OnPreviewKeyDown(e);
             switch (e.Key)
             {
                 case Key.Up:
@@ -79,12 +100,6 @@ namespace DevExpress.Xpf.Editors
                     CommitText();
                     break;
             }
-        }
-
-        protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
-        {
-            base.OnLostKeyboardFocus(e);
-            CommitText();
         }
 
         private decimal CurrentValue()
@@ -102,10 +117,10 @@ namespace DevExpress.Xpf.Editors
         /// <summary>A number is clamped to MinValue/MaxValue and stored; other text restores the last value.</summary>
         private void CommitText()
         {
-            if (decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var value))
+            if (decimal.TryParse(_textBox.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var value))
                 Commit(value);
             else
-                Text = Convert.ToString(EditValue, CultureInfo.CurrentCulture);
+                _textBox.Text = Convert.ToString(EditValue, CultureInfo.CurrentCulture);
         }
 
         private void Commit(decimal value)
@@ -114,8 +129,9 @@ namespace DevExpress.Xpf.Editors
                 value = MinValue.Value;
             if (MaxValue.HasValue && value > MaxValue.Value)
                 value = MaxValue.Value;
-            EditValue = value;
-            Text = Convert.ToString(value, CultureInfo.CurrentCulture);
+            SetCurrentValue(EditValueProperty, value);
+            SetCurrentValue(ValueProperty, value);
+            _textBox.Text = Convert.ToString(value, CultureInfo.CurrentCulture);
         }
     }
 }
