@@ -123,7 +123,7 @@ namespace DevExpress.Xpf.Grid
     {
         public static readonly DependencyProperty FieldNameProperty =
             DependencyProperty.Register(nameof(FieldName), typeof(string), typeof(GridColumn),
-                new PropertyMetadata(null, (d, e) => ((GridColumn)d).SyncHeader()));
+                new PropertyMetadata(null, (d, e) => ((GridColumn)d).OnFieldNameChanged()));
 
         public string FieldName
         {
@@ -133,5 +133,13 @@ namespace DevExpress.Xpf.Grid
 
         /// <summary>The header shows Header, else the field name.</summary>
         internal override object DisplayHeader => Header ?? FieldName;
+
+        /// <summary>A text column shows the new field at once.</summary>
+        private void OnFieldNameChanged()
+        {
+            SyncHeader();
+            if (ViewColumn is DataGridTextColumn textColumn)
+                textColumn.Binding = new System.Windows.Data.Binding(FieldName ?? string.Empty);
+        }
     }
 }
