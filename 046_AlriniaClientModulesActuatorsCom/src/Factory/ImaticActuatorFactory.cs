@@ -21,7 +21,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Factory
     {
         public static async Task<ImaticActuator> CreateAsync(ActuatorInfoService.ActuatorInfo info, IDeviceConnection connection, string dataDefinitionPath = null)
         {
-            if (info.DeviceIdentType.MapToProductType() != Utils.Common.Logic.Actuator.ProductType.iMatic)
+            // Unknown is what the Imatic initializer reports for the device it found (see ImaticActuatorsFactory.IsSupported).
+            if (info.DeviceIdentType.MapToProductType() != Utils.Common.Logic.Actuator.ProductType.iMatic && info.DeviceIdentType != DeviceIdentType.Unknown)
             {
                 throw new ArgumentException("Imatic factory supports only DeviceIdentType.Imatic!");
             }

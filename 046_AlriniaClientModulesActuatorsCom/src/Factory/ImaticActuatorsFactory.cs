@@ -23,7 +23,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Factory
 
         public bool IsSupported(ActuatorInfoService.ActuatorInfo info)
         {
-            if (info.DeviceIdentType.MapToProductType() == Utils.Common.Logic.Actuator.ProductType.iMatic)
+            // The Imatic initializer (002 ImaticActuatorInitializer) reports DeviceIdentType.Unknown for
+            // every device it identifies (the Imatic protocol sends no Renlanix ident) and no other info
+            // service reports Unknown, so Unknown stands for a device the Imatic initializer found.
+            if (info.DeviceIdentType.MapToProductType() == Utils.Common.Logic.Actuator.ProductType.iMatic || info.DeviceIdentType == DeviceIdentType.Unknown)
             {
                 return true;
             }
