@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
 using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Connection;
+using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Discovery;
 using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connection;
 using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discovery;
 using Alrinia.Client.Modules.DeviceConnection.FX.Logic.Serial.Connection;
@@ -57,13 +58,14 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
             {
                 switch (connectionType)
                 {
+                    case ConnectionType.Bluetooth:
                     case ConnectionType.BluetoothUwp:
-                        return await DiscoverAndConnectBluetoothDeviceAsync(ct, showActionColumn, allowMultiRowSelection);
+                        return await DiscoverAndConnectBluetoothDeviceAsync(connectionType, ct, showActionColumn, allowMultiRowSelection);
                     case ConnectionType.Serial:
                     case ConnectionType.SerialInfrared:
                         return await DiscoverAndConnectSerialDeviceAsync(connectionType, ct);
                     default:
-                        // Only Bluetooth LE discovery and the two serial kinds have a dialog; any
+                        // Only the Bluetooth discovery and the two serial kinds have a dialog; any
                         // other type fails here.
                         throw new ArgumentOutOfRangeException(nameof(connectionType), connectionType, null);
                 }
@@ -155,10 +157,11 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
         }
 
         private static async Task<List<IDeviceConnection>> DiscoverAndConnectBluetoothDeviceAsync(
-            CancellationToken ct, bool showActionColumn, bool allowMultiRowSelection)
+            ConnectionType connectionType, CancellationToken ct, bool showActionColumn, bool allowMultiRowSelection)
         {
+            // Classic Bluetooth is searched through the Ith agent, as 014 connects it; LE through the UWP agent.
             var discoveryManager = 
-                new DiscoveryManager<Common.Logic.Bluetooth.Discovery.DeviceBluetooth>(new DiscoveryAgentBluetoothUwp());
+                new DiscoveryManager<Common.Logic.Bluetooth.Discovery.DeviceBluetooth>(connectionType == ConnectionType.Bluetooth ? new DiscoveryAgentBluetoothIth() : new DiscoveryAgentBluetoothUwp());
 
             // Before subscribing to the discoveries, we need to clear the list of known devices in order to populate as soon as the first device drops in
             await discoveryManager.ResetCacheAsync(ct);
