@@ -94,6 +94,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceCon
                     switch (connectionType)
                     {
                         case ConnectionType.Bluetooth:
+                        case ConnectionType.BluetoothLE:
                             list = DiscoverAndConnectBluetoothDevice();
                             break;
                         case ConnectionType.Serial:

@@ -16,5 +16,18 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
             StatusInterfaceViewModel = StatusInterfaceViewModelFactory.Create(actuatorViewModel);
             StatusInterfaceViewModel.DisposeWith(CompositeDisposable);
         }
+
+        // The ports are read and monitored while the document is open.
+        public override async void OnOpened()
+        {
+            base.OnOpened();
+            await StatusInterfaceViewModel.StatusInterfaceService.InitAsync();
+        }
+
+        public override async void OnClosed()
+        {
+            base.OnClosed();
+            await StatusInterfaceViewModel.StatusInterfaceService.UnInitAsync();
+        }
     }
 }
