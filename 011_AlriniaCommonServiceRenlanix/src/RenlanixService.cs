@@ -488,26 +488,79 @@ namespace Alrinia.Common.Service.Renlanix
             return WriteDataObjectAsync(id, objType, value);
         }
 
-        public override Task<AppResponse> WriteMonitoringAsync(int id, DataObjectType objType, bool enable)
-        {
-            var protocol = CreateProtocol(new AppResponse());
-            return ExecuteService<AppResponse>(async () =>
+        /// <summary>
+        /// Reads the data objects one after the other (see DataObjectService.ReadDataObjectsAsync).
+        /// </summary>
+        public override Task<AppResponseReadDataObjects> ReadDataObjectsAsync(IEnumerable<DataObject> dataObjects, CancellationToken? cancellationToken = null, ProgressHandler progressHandle = null) =>
+            Execute<AppResponseReadDataObjects>(p => DataObjectService.ReadDataObjectsAsync(this, dataObjects.Cast<Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.DataObjectRenlanix>().ToList(),
+                cancellationToken ?? CancellationToken.None, progressHandle, p), "ReadDataObjectsAsync");
+
+        /// <summary>
+        /// Reads every data object of the type that the loaded data definition holds.
+        /// </summary>
+        public override Task<AppResponseReadDataObjects> ReadDataObjectsAsync(DataObjectType doType, CancellationToken? cancellationToken = null, ProgressHandler progressHandle = null) =>
+            ReadDataObjectsAsync(DataDefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix(doType), cancellationToken, progressHandle);
+
+        /// <summary>
+        /// Starts the command of a command parameter by writing ExecuteCmd to it (the counterpart
+        /// of CancelCommandParameterAsync).
+        /// </summary>
+        public override async Task<AppResponse> WriteCommandParameterAsync(int id) =>
+            await WriteDataObjectAsync(id, DataObjectType.Parameter, ((int)CommandParameterCode.ExecuteCmd).ToString(System.Globalization.CultureInfo.InvariantCulture));
+
+        public override Task<AppResponse> WriteMonitoringAsync(int id, DataObjectType objType, bool enable) =>
+            Execute<AppResponse>(p => WriteMonitoringInternAsync(id, objType, enable, p), $"WriteMonitoringAsync({objType}, {id}, {enable})");
+
+        /// <summary>
+        /// Switches the monitoring of each data object in turn, counting progress and stopping
+        /// before the next one once the token is cancelled. An object whose switch fails is listed
+        /// in ErrorDataObjects (the first error is the response's) and the others go on.
+        /// </summary>
+        public override Task<AppResponseWriteDataObjects> WriteMonitoringsAsync(IEnumerable<DataObject> dataObjects, bool enable = false, CancellationToken? cancellationToken = null, ProgressHandler progressHandle = null) =>
+            Execute<AppResponseWriteDataObjects>(async p =>
                 {
-                    var response = await DataObjectService.WriteMonitoringAsync(this, id, objType, enable, protocol);
-                    if (!response.Error)
+                    var response = (AppResponseWriteDataObjects)p.ResponseObject;
+                    var list = dataObjects.Cast<Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.DataObjectRenlanix>().ToList();
+                    response.ErrorDataObjects = new();
+                    progressHandle?.SetupNumbers(list.Count);
+                    foreach (var dataObject in list)
                     {
-                        var identifier = DataObjectHelper.GetIdentifier(objType, id);
-                        if (enable)
+                        if (cancellationToken?.IsCancellationRequested == true)
                         {
-                            DataObjectAboManager.Add(identifier);
+                            response.IsCanceled = true;
+                            break;
                         }
-                        else
+
+                        var single = await WriteMonitoringInternAsync(dataObject.ObjectIdNumber, dataObject.DataObjectType, enable, CreateProtocol(new AppResponse()));
+                        if (single.Error)
                         {
-                            DataObjectAboManager.Items.Remove(identifier);
+                            response.ErrorDataObjects.Add(dataObject);
+                            response.UpdateFrom(single);
                         }
+                        progressHandle?.IncCurrentNumber();
                     }
                 },
-                $"WriteMonitoringAsync({objType}, {id}, {enable})", protocol);
+                $"WriteMonitoringsAsync({enable})");
+
+        /// <summary>
+        /// Switches the monitoring of a data object and keeps the subscriptions up to date.
+        /// </summary>
+        private async Task<AppResponse> WriteMonitoringInternAsync(int id, DataObjectType objType, bool enable, RenlanixProtocol protocol)
+        {
+            var response = await DataObjectService.WriteMonitoringAsync(this, id, objType, enable, protocol);
+            if (!response.Error)
+            {
+                var identifier = DataObjectHelper.GetIdentifier(objType, id);
+                if (enable)
+                {
+                    DataObjectAboManager.Add(identifier);
+                }
+                else
+                {
+                    DataObjectAboManager.Items.Remove(identifier);
+                }
+            }
+            return response;
         }
 
         public override Task<AppResponse> WriteMonitoringAsync(string dataObjectId, bool enable)
@@ -521,6 +574,37 @@ namespace Alrinia.Common.Service.Renlanix
             return ExecuteService<AppResponseReadDeviceValues>(
                 () => DataObjectService.ReadDeviceValuesAsync(this, protocol), "ReadDeviceValuesAsync", protocol);
         }
+
+        #endregion
+
+        #region Simulation
+
+        public override Task<AppResponseSimulation> WriteGlobalSimulationAsync(DataObjectType objType, bool switchOn) =>
+            Execute<AppResponseSimulation>(p => DataObjectService.WriteGlobalSimulationAsync(this, objType, switchOn, p), $"WriteGlobalSimulationAsync({objType}, {switchOn})");
+
+        /// <summary>
+        /// Switches the simulation of parameters, process data and channels; each type is switched
+        /// even when another fails (the first error is the response's).
+        /// </summary>
+        public override Task<AppResponseSimulation> WriteGlobalSimulationAsync(bool switchOn) =>
+            Execute<AppResponseSimulation>(async p =>
+                {
+                    foreach (var objType in new[] { DataObjectType.Parameter, DataObjectType.ProcessData, DataObjectType.Channel })
+                    {
+                        p.ResponseObject.UpdateFrom(await DataObjectService.WriteGlobalSimulationAsync(this, objType, switchOn, CreateProtocol(new AppResponseSimulation())));
+                    }
+                },
+                $"WriteGlobalSimulationAsync({switchOn})");
+
+        public override Task<AppResponseSimulation> WriteLocalSimulationAsync(int id, DataObjectType objType, bool enable) =>
+            Execute<AppResponseSimulation>(p => DataObjectService.WriteLocalSimulationAsync(this, id, objType, enable, p), $"WriteLocalSimulationAsync({objType}, {id}, {enable})");
+
+        /// <summary>
+        /// Writes the value a simulated data object shows; without a status it shows as good
+        /// (0x80).
+        /// </summary>
+        public override Task<AppResponseSimulation> WriteLocalSimulationAsync(int id, DataObjectType objType, string value = null, byte? status = default) =>
+            Execute<AppResponseSimulation>(p => DataObjectService.WriteSimulatedValueAsync(this, id, objType, value, status ?? 0x80, p), $"WriteLocalSimulationAsync({objType}, {id}, {value})");
 
         #endregion
 
@@ -554,6 +638,24 @@ namespace Alrinia.Common.Service.Renlanix
                 () => SecurityService.WriteUserLevelPasswordAsync(this, userLevel, currentActivePassword, newPassword, protocol),
                 $"WriteUserLevelPasswordAsync({userLevel})", protocol);
         }
+
+        public override Task<AppResponse> WriteUserLevelValidationAsync(uint validationCode, byte userLevel) =>
+            Execute<AppResponse>(p => SecurityService.WriteUserLevelValidationAsync(this, validationCode, userLevel, p), $"WriteUserLevelValidationAsync({userLevel})");
+
+        /// <summary>
+        /// Sends the unlock code of a parameter, with the value to write (converted with the
+        /// parameter's data type) when one is given.
+        /// </summary>
+        public override Task<AppResponse> WriteParameterValidationAsync(uint validationCode, uint id, string value = null) =>
+            Execute<AppResponse>(p =>
+                {
+                    var valueBytes = value == null ? null : DataObjectService.ConvertValue(this, p, DataObjectHelper.GetIdentifier(DataObjectType.Parameter, (int)id), value);
+                    return p.HasError ? Task.CompletedTask : SecurityService.WriteParameterValidationAsync(this, validationCode, id, valueBytes, false, p);
+                },
+                $"WriteParameterValidationAsync({id})");
+
+        public override Task<AppResponse> WriteFunctionValidationAsync(uint validationCode, uint id) =>
+            Execute<AppResponse>(p => SecurityService.WriteParameterValidationAsync(this, validationCode, id, null, true, p), $"WriteFunctionValidationAsync({id})");
 
         #endregion
 
@@ -642,6 +744,19 @@ namespace Alrinia.Common.Service.Renlanix
         /// </summary>
         public Task<AppResponseCreateDirectory> WriteCreateDirectoryAsync(string dirPath, System.IO.FileAttributes winAttributes, DateTime winLastModified) =>
             Execute<AppResponseCreateDirectory>(p => FileService.WriteCreateDirectoryAsync(this, dirPath, winAttributes, winLastModified, p), $"WriteCreateDirectoryAsync({dirPath})");
+
+        public override Task<AppResponseCreateDirectory> WriteCreateDirectoryAsync(string dirPath) =>
+            WriteCreateDirectoryAsync(dirPath, System.IO.FileAttributes.Directory, DateTime.Now);
+
+        public override Task<AppResponseWriteFile> WriteFileAsync(byte[] dataToWrite, string filePath, CancellationToken cancellationToken) =>
+            WriteFileAsync(dataToWrite, filePath, true, cancellationToken);
+
+        /// <summary>
+        /// Writes the file to the device as a normal file changed now; with createPath its missing
+        /// folder is created first. The token stops the transfer.
+        /// </summary>
+        public override Task<AppResponseWriteFile> WriteFileAsync(byte[] dataToWrite, string filePath, bool createPath, CancellationToken cancellationToken) =>
+            Execute<AppResponseWriteFile>(p => FileService.WriteFileAsync(this, new Alrinia.Client.Modules.Utils.Common.Logic.Files.DeviceFileInfo(filePath, dataToWrite, System.IO.FileAttributes.Normal, DateTime.Now), createPath, cancellationToken, p), $"WriteFileAsync({filePath})");
 
         /// <summary>
         /// Writes the file to the device with the given attributes and change date, creating its

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Google.Protobuf;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
@@ -8,6 +9,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.Common.Service.Renlanix.Protocol;
+using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
 using Alrinia.Common.Service.Renlanix.Services.DeviceInfo;
@@ -31,6 +33,13 @@ namespace Alrinia.Common.Service.Renlanix.Services
         private const byte FnCodeMonitorOffV2 = 11;
         private const byte FnCodeMonitorOnV1 = 15;
         private const byte FnCodeMonitorOffV1 = 16;
+        // Simulation function codes: new protocol (every type), old protocol parameters, old
+        // protocol process data and channels (0: the old protocol has no such service).
+        private static readonly byte[] FnCodesGlobalSimOn = { 8, 12, 5 };
+        private static readonly byte[] FnCodesGlobalSimOff = { 9, 13, 6 };
+        private static readonly byte[] FnCodesLocalSimOn = { 6, 14, 7 };
+        private static readonly byte[] FnCodesLocalSimOff = { 15, 0, 8 };
+        private static readonly byte[] FnCodesSimulatedValue = { 7, 18, 13 };
 
         /// <summary>
         /// Reads the value of a data object. With a data definition the value is decoded with the
@@ -87,32 +96,14 @@ namespace Alrinia.Common.Service.Renlanix.Services
             response.DataObjectId = DataObjectHelper.GetIdentifier(objType, id);
             response.Value = value;
 
-            var dataObject = FindDataObject(service, response.DataObjectId);
-            protocol.DataObject = dataObject;
-            if (dataObject == null)
+            var valueBytes = ConvertValue(service, protocol, response.DataObjectId, value);
+            if (valueBytes == null)
             {
-                protocol.SetError(ServiceError.InvalidDataObject, $"DataObject not defined: {response.DataObjectId}");
                 response.UpdateProtocol();
                 return response;
             }
 
-            byte[] valueBytes;
-            try
-            {
-                var converter = DataTypeExtensionsRepository.GetExtension((ProtocolDataType)dataObject.DataType);
-                if (converter == null)
-                {
-                    throw new NotSupportedException($"No converter for data type {dataObject.DataType}");
-                }
-                valueBytes = converter.ConvertToByteArray(value);
-            }
-            catch (Exception ex)
-            {
-                protocol.SetError(ServiceError.OperationNotAllowed, $"<{response.DataObjectId}>: {ex.Message}");
-                response.UpdateProtocol();
-                return response;
-            }
-
+            var dataObject = protocol.DataObject;
             var serviceId = RenlanixProtocol.GetAlriniaServiceIdOfDataObject(objType, FnCodeWrite, service.ProtocolVersionNumber);
             await service.ServiceExecute(protocol, serviceId, null, CreateRequest(protocol, (uint)id, valueBytes));
             if (!protocol.HasError)
@@ -127,6 +118,132 @@ namespace Alrinia.Common.Service.Renlanix.Services
 
             response.UpdateProtocol();
             return response;
+        }
+
+        /// <summary>
+        /// Reads the data objects one after the other and stores each value read in its object. An
+        /// object the device does not read is listed in MissingDataObjects and the reads go on; a
+        /// timeout ends them with its error. Progress counts the objects; a cancelled token stops
+        /// before the next read (IsCanceled).
+        /// </summary>
+        internal static async Task<AppResponseReadDataObjects> ReadDataObjectsAsync(RenlanixService service, IList<DataObjectRenlanix> dataObjects, CancellationToken cancellationToken, ProgressHandler progressHandler, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseReadDataObjects, RenlanixProtocol>(ref protocol, out AppResponseReadDataObjects response);
+            var read = new List<DataObjectRenlanix>();
+            var missing = new List<string>();
+            progressHandler?.SetupNumbers(dataObjects.Count);
+            foreach (var dataObject in dataObjects)
+            {
+                if (cancellationToken.IsCancellationRequested)
+                {
+                    response.IsCanceled = true;
+                    break;
+                }
+
+                var single = await ReadDataObjectAsync(service, (int)DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, service.CreateProtocol(new AppResponseReadDataObject()));
+                if (!single.Error)
+                {
+                    dataObject.ValueAbstract.SetValueBase(single.Value, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Actuator);
+                    read.Add(dataObject);
+                }
+                else
+                {
+                    missing.Add(dataObject.ID);
+                    if (single.ServiceProtocol.Error == ServiceError.TimeoutOccured)
+                    {
+                        response.UpdateFrom(single);
+                        break;
+                    }
+                }
+                progressHandler?.IncCurrentNumber();
+            }
+
+            response.DataObjects = read;
+            response.MissingDataObjects = missing;
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Switches the simulation of all data objects of the type on or off. On success the
+        /// service's flag of the type follows and GlobalSimulationChanged is raised.
+        /// </summary>
+        internal static async Task<AppResponseSimulation> WriteGlobalSimulationAsync(RenlanixService service, DataObjectType objType, bool switchOn, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseSimulation, RenlanixProtocol>(ref protocol, out AppResponseSimulation response);
+            await service.ServiceExecute(protocol, GetSimulationServiceId(service, objType, switchOn ? FnCodesGlobalSimOn : FnCodesGlobalSimOff));
+            if (!protocol.HasError)
+            {
+                switch (objType)
+                {
+                    case DataObjectType.Parameter: service.IsPrmGlobalSimulationActive = switchOn; break;
+                    case DataObjectType.ProcessData: service.IsPzdGlobalSimulationActive = switchOn; break;
+                    case DataObjectType.Channel: service.IsChnGlobalSimulationActive = switchOn; break;
+                }
+                service.InvokeGlobalSimulationChanged(new SimulationEvenArgs(objType, switchOn));
+            }
+
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Switches the simulation of one data object on or off (its simulated value is written
+        /// with WriteSimulatedValueAsync).
+        /// </summary>
+        internal static async Task<AppResponseSimulation> WriteLocalSimulationAsync(RenlanixService service, int id, DataObjectType objType, bool enable, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseSimulation, RenlanixProtocol>(ref protocol, out AppResponseSimulation response);
+            await service.ServiceExecute(protocol, GetSimulationServiceId(service, objType, enable ? FnCodesLocalSimOn : FnCodesLocalSimOff), null, CreateSimulationRequest(protocol, (uint)id));
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
+        /// Writes the value (converted with the object's data type) and the status byte (bit 7 =
+        /// good, the rest the status info) a simulated data object shows.
+        /// </summary>
+        internal static async Task<AppResponseSimulation> WriteSimulatedValueAsync(RenlanixService service, int id, DataObjectType objType, string value, byte status, RenlanixProtocol protocol = null)
+        {
+            service.UpdateProtocol<AppResponseSimulation, RenlanixProtocol>(ref protocol, out AppResponseSimulation response);
+            var valueBytes = ConvertValue(service, protocol, DataObjectHelper.GetIdentifier(objType, id), value);
+            if (valueBytes != null)
+            {
+                await service.ServiceExecute(protocol, GetSimulationServiceId(service, objType, FnCodesSimulatedValue), null, CreateSimulationRequest(protocol, (uint)id, valueBytes, status));
+            }
+
+            response.UpdateProtocol();
+            return response;
+        }
+
+        private static RenlanixProtocol.ServiceIdent GetSimulationServiceId(RenlanixService service, DataObjectType objType, byte[] fnCodes)
+        {
+            var fnCode = service.ProtocolVersionNumber >= 200 ? fnCodes[0] : objType == DataObjectType.Parameter ? fnCodes[1] : fnCodes[2];
+            return RenlanixProtocol.GetAlriniaServiceIdOfDataObject(objType, fnCode, service.ProtocolVersionNumber);
+        }
+
+        /// <summary>
+        /// Request data of a simulation service: a data-object message, with the status split into
+        /// value and info when a value is given (new protocol), else the object number low byte
+        /// first, ident and user level (0), then status and value.
+        /// </summary>
+        private static byte[] CreateSimulationRequest(RenlanixProtocol protocol, uint id, byte[] valueBytes = null, byte status = 0)
+        {
+            if (protocol.IsProtobufUsed)
+            {
+                var message = RenlanixProtocol.CreateMessageForDataObject(id, valueBytes);
+                message.DoMsg.Status.DoStatVal = (E_DO_STATUS_VALUE)(status >> 7);
+                message.DoMsg.Status.DoStatInfo = (E_DO_STATUS_INFO)(status & 0x7F);
+                return message.ToByteArray();
+            }
+
+            var data = new List<byte> { (byte)(id & 0xff), (byte)((id >> 8) & 0xff), 0, 0 };
+            if (valueBytes != null)
+            {
+                data.Add(status);
+                data.AddRange(valueBytes);
+            }
+            return data.ToArray();
         }
 
         /// <summary>
@@ -224,6 +341,37 @@ namespace Alrinia.Common.Service.Renlanix.Services
             response.DeviceValues = values;
             response.UpdateProtocol();
             return response;
+        }
+
+        /// <summary>
+        /// The value as bytes of the data object's type. Null, with the error on the protocol, when
+        /// the object is not defined or the value does not convert; the object is kept on the
+        /// protocol.
+        /// </summary>
+        internal static byte[] ConvertValue(RenlanixService service, RenlanixProtocol protocol, string identifier, string value)
+        {
+            var dataObject = FindDataObject(service, identifier);
+            protocol.DataObject = dataObject;
+            if (dataObject == null)
+            {
+                protocol.SetError(ServiceError.InvalidDataObject, $"DataObject not defined: {identifier}");
+                return null;
+            }
+
+            try
+            {
+                var converter = DataTypeExtensionsRepository.GetExtension((ProtocolDataType)dataObject.DataType);
+                if (converter == null)
+                {
+                    throw new NotSupportedException($"No converter for data type {dataObject.DataType}");
+                }
+                return converter.ConvertToByteArray(value);
+            }
+            catch (Exception ex)
+            {
+                protocol.SetError(ServiceError.OperationNotAllowed, $"<{identifier}>: {ex.Message}");
+                return null;
+            }
         }
 
         private static DataObjectRenlanix FindDataObject(RenlanixService service, string identifier)

@@ -118,6 +118,43 @@ namespace Alrinia.Common.Service.Renlanix.Services
         }
 
         /// <summary>
+        /// Sends an unlock code that enables a user level.
+        /// </summary>
+        internal static Task<AppResponse> WriteUserLevelValidationAsync(RenlanixService service, uint validationCode, byte userLevel, RenlanixProtocol protocol = null)
+        {
+            var message = RenlanixProtocol.CreateMessageForMisc();
+            message.MiscMsg.ValCode = validationCode;
+            message.MiscMsg.UserLevel = (E_USER_LEVEL)userLevel;
+            return WriteValidationAsync(service, RenlanixProtocol.ServiceIdent.ValidateUserLevel, message, protocol);
+        }
+
+        /// <summary>
+        /// Sends an unlock code for a parameter, with the value to write as bytes of its type (none
+        /// when null), or for a function (isFunction) with its number.
+        /// </summary>
+        internal static Task<AppResponse> WriteParameterValidationAsync(RenlanixService service, uint validationCode, uint id, byte[] valueBytes, bool isFunction, RenlanixProtocol protocol = null)
+        {
+            var message = RenlanixProtocol.CreateMessageForMisc();
+            message.MiscMsg.ValCode = validationCode;
+            message.MiscMsg.ValPrmId = id;
+            message.MiscMsg.ValPrmVal = valueBytes == null ? ByteString.Empty : ByteString.CopyFrom(valueBytes);
+            message.MiscMsg.ValIsFunction = isFunction ? 1u : 0u;
+            return WriteValidationAsync(service, RenlanixProtocol.ServiceIdent.ValidateParameter, message, protocol);
+        }
+
+        /// <summary>
+        /// Only the new protocol carries the code (misc message); the old one sends the bare
+        /// request.
+        /// </summary>
+        private static async Task<AppResponse> WriteValidationAsync(RenlanixService service, RenlanixProtocol.ServiceIdent serviceId, PB_Message message, RenlanixProtocol protocol)
+        {
+            service.UpdateProtocol<AppResponse, RenlanixProtocol>(ref protocol, out AppResponse response);
+            await service.ServiceExecute(protocol, serviceId, null, protocol.IsOldProtocol ? null : message.ToByteArray());
+            response.UpdateProtocol();
+            return response;
+        }
+
+        /// <summary>
         /// The level of a reply: from its misc message (new protocol), else from the response value
         /// (old protocol); a reply without one gives the fallback.
         /// </summary>
