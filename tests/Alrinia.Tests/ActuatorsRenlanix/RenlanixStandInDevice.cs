@@ -47,8 +47,9 @@ namespace Alrinia.Tests.ActuatorsRenlanix
     /// little-endian, payload, CRC-16 0xA001 reflected, low byte first), reads the telegram header
     /// (handle, 0x11, function class, function code) and the protobuf message, and answers block
     /// reads (class 0x0B, code 0x01) of its parameter table in packets of PacketSize objects, the
-    /// last packet marked; also parameter writes, the real time clock and file reads (see their
-    /// members). Silent when Mute is set.
+    /// last packet marked; also single parameter reads and writes, monitoring and simulation
+    /// switches, the real time clock and file reads and writes (see their members). Frames with the short header (0x01 0x00, one length byte) are read as well.
+    /// Silent when Mute is set.
     /// </summary>
     internal sealed class RenlanixStandInDevice
     {
@@ -69,9 +70,9 @@ namespace Alrinia.Tests.ActuatorsRenlanix
             while ((n = ToDevice.Read(chunk, 0, chunk.Length)) > 0)
             {
                 buf.AddRange(chunk.Take(n));
-                while (buf.Count >= 5 && buf[0] == 0xFE)
+                while (buf.Count >= 5 && (buf[0] == 0xFE || buf[0] == 0x01))
                 {
-                    int len = (buf[1] | (buf[2] << 8)) + 2;
+                    int len = (buf[0] == 0xFE ? buf[1] | (buf[2] << 8) : buf[2]) + 2;
                     if (buf.Count < 3 + len + 2) break;
                     var payload = buf.Skip(3).Take(len).ToArray();
                     ushort crc = Crc(buf.Take(3 + len));
@@ -90,6 +91,18 @@ namespace Alrinia.Tests.ActuatorsRenlanix
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
         public int FilePacketSize { get; set; } = 4;
         public int FileReads;
+
+        /// <summary>Data objects whose monitoring is on (class 0x08-0x0A, code 0x0A on, 0x0B off).</summary>
+        public readonly HashSet<uint> Monitored = new HashSet<uint>();
+        /// <summary>Function classes (0x08-0x0A) whose global simulation is on (code 0x08 on, 0x09 off).</summary>
+        public readonly HashSet<byte> GlobalSimulation = new HashSet<byte>();
+        /// <summary>Data objects in local simulation (code 0x06 on, 0x0F off), and the value and status simulated (code 0x07).</summary>
+        public readonly HashSet<uint> LocalSimulation = new HashSet<uint>();
+        public readonly Dictionary<uint, (byte[] Value, DO_Status Status)> SimulatedValues = new Dictionary<uint, (byte[], DO_Status)>();
+        // File being written: header (0x0C, 0x01), then data packets (0x0C, 0x02); the last one stores it in Files and is confirmed.
+        private string _writePath;
+        private uint _writeCount;
+        private readonly List<byte> _writeData = new List<byte>();
 
         /// <summary>File checksum the device reports (class 0x0C, code 0x0C): a plain rotating sum.</summary>
         public static uint Checksum(byte[] data) => data.Aggregate(17u, (sum, b) => (sum << 5 | sum >> 27) ^ b);
@@ -121,6 +134,40 @@ namespace Alrinia.Tests.ActuatorsRenlanix
                     }
                     Parameters[write.Id] = write.Value.ToByteArray();
                     Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, DoMsg = new DO_Message { Id = write.Id, Value = write.Value } });
+                    return;
+                case (0x08, 0x01):
+                    var readId = PB_Message.Parser.ParseFrom(body).DoMsg.Id;
+                    Reply(tel, Parameters.TryGetValue(readId, out var readValue)
+                        ? new PB_Message { Result = E_REQ_RESULT.ReqAccepted, DoMsg = new DO_Message { Id = readId, Value = ByteString.CopyFrom(readValue) } }
+                        : new PB_Message { Result = E_REQ_RESULT.ReqDoErrUndef });
+                    return;
+                case ( >= 0x08 and <= 0x0A, 0x08 or 0x09):
+                    if (tel[3] == 0x08) GlobalSimulation.Add(tel[2]); else GlobalSimulation.Remove(tel[2]);
+                    Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted });
+                    return;
+                case ( >= 0x08 and <= 0x0A, 0x06 or 0x07 or 0x0A or 0x0B or 0x0F):
+                    var doMsg = PB_Message.Parser.ParseFrom(body).DoMsg;
+                    switch (tel[3])
+                    {
+                        case 0x06: LocalSimulation.Add(doMsg.Id); break;
+                        case 0x0F: LocalSimulation.Remove(doMsg.Id); break;
+                        case 0x07: SimulatedValues[doMsg.Id] = (doMsg.Value.ToByteArray(), doMsg.Status); break;
+                        case 0x0A: Monitored.Add(doMsg.Id); break;
+                        default: Monitored.Remove(doMsg.Id); break;
+                    }
+                    Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, DoMsg = new DO_Message { Id = doMsg.Id } });
+                    return;
+                case (0x0C, 0x01):
+                    var header = FTP_Message.Parser.ParseFrom(body);
+                    (_writePath, _writeCount) = (header.FilePath.Replace('\\', '/').TrimStart('/'), header.PacketCount);
+                    _writeData.Clear();
+                    return;
+                case (0x0C, 0x02):
+                    var packet = FTP_Message.Parser.ParseFrom(body);
+                    _writeData.AddRange(packet.Data);
+                    if (packet.PacketIdx < _writeCount) return;
+                    Files[_writePath] = _writeData.ToArray();
+                    Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, FtpMsg = new FTP_Message { StatusCode = E_FTP_STATUSCODE.FtpStatuscodeOk } });
                     return;
                 case (0x0C, 0x04):
                     Interlocked.Increment(ref FileReads);
