@@ -97,7 +97,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
             response.Value = value;
 
             var valueBytes = ConvertValue(service, protocol, response.DataObjectId, value);
-            if (valueBytes == null)
+            if (protocol.HasError)
             {
                 response.UpdateProtocol();
                 return response;
@@ -207,7 +207,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
         {
             service.UpdateProtocol<AppResponseSimulation, RenlanixProtocol>(ref protocol, out AppResponseSimulation response);
             var valueBytes = ConvertValue(service, protocol, DataObjectHelper.GetIdentifier(objType, id), value);
-            if (valueBytes != null)
+            if (!protocol.HasError)
             {
                 await service.ServiceExecute(protocol, GetSimulationServiceId(service, objType, FnCodesSimulatedValue), null, CreateSimulationRequest(protocol, (uint)id, valueBytes, status));
             }
@@ -344,9 +344,8 @@ namespace Alrinia.Common.Service.Renlanix.Services
         }
 
         /// <summary>
-        /// The value as bytes of the data object's type. Null, with the error on the protocol, when
-        /// the object is not defined or the value does not convert; the object is kept on the
-        /// protocol.
+        /// The value as bytes of the data object's type, the object kept on the protocol. When the
+        /// object is not defined or the value does not convert, the error is set on the protocol.
         /// </summary>
         internal static byte[] ConvertValue(RenlanixService service, RenlanixProtocol protocol, string identifier, string value)
         {
