@@ -173,6 +173,10 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                     return new DecimalViewModel();
                 case DataType.U16:
                     return new DecimalViewModel();
+                case DataType.I32:
+                    return new DecimalViewModel();
+                case DataType.U32:
+                    return new DecimalViewModel();
                 case DataType.Percentage:
                     return new DecimalViewModel();
                 case DataType.S10:
