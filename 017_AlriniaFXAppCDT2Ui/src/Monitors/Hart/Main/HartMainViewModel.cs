@@ -1815,8 +1815,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 
             await Task.Run(() =>
             {
+                _dispatcher.Invoke(() =>
+                {
                 ProcDataOutViewModels.Clear();
                 ProcDataInViewModels.Clear();
+                });
 
                 // The definition is loaded here only if it has not been loaded yet. This is the
                 // case at start-up before any device is connected.
@@ -1910,9 +1913,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                 testList.Add(new[] { "bit8", "Byte 5", "3", "PZD_192", "PZD_724", "PZD_725", "T_HART_NotUsed_4491", "T_HART_NotUsed_4491", "T_HART_NotUsed_4491", "PZD_188", "PZD_639" });
 
                 // Only output controls get ValueChanged handlers (isInput false), so editing them
-                // writes process data to the device.
+                // writes process data to the device. The bound lists are filled on the UI dispatcher.
+                _dispatcher.Invoke(() =>
+                {
                 InitProcDataSub(testList, ProcDataOutViewModels, false, false);
                 InitProcDataSub(l, ProcDataInViewModels, true, false);
+                });
 
                 TextStartStopCycleMode = IsInCycleMode ? SoftwareTexts.T_HART_StopReading_4475 : SoftwareTexts.T_HART_StartReading_4474;
 
