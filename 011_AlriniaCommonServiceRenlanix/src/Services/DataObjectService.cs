@@ -34,11 +34,12 @@ namespace Alrinia.Common.Service.Renlanix.Services
         private const byte FnCodeMonitorOnV1 = 15;
         private const byte FnCodeMonitorOffV1 = 16;
         // Simulation function codes: new protocol (every type), old protocol parameters, old
-        // protocol process data and channels (0: the old protocol has no such service).
+        // protocol process data and channels. The old protocol has no service that switches the
+        // simulation of one object off.
         private static readonly byte[] FnCodesGlobalSimOn = { 8, 12, 5 };
         private static readonly byte[] FnCodesGlobalSimOff = { 9, 13, 6 };
         private static readonly byte[] FnCodesLocalSimOn = { 6, 14, 7 };
-        private static readonly byte[] FnCodesLocalSimOff = { 15, 0, 8 };
+        private static readonly byte[] FnCodesLocalSimOff = { 15 };
         private static readonly byte[] FnCodesSimulatedValue = { 7, 18, 13 };
 
         /// <summary>
@@ -194,7 +195,15 @@ namespace Alrinia.Common.Service.Renlanix.Services
         internal static async Task<AppResponseSimulation> WriteLocalSimulationAsync(RenlanixService service, int id, DataObjectType objType, bool enable, RenlanixProtocol protocol = null)
         {
             service.UpdateProtocol<AppResponseSimulation, RenlanixProtocol>(ref protocol, out AppResponseSimulation response);
-            await service.ServiceExecute(protocol, GetSimulationServiceId(service, objType, enable ? FnCodesLocalSimOn : FnCodesLocalSimOff), null, CreateSimulationRequest(protocol, (uint)id));
+            if (!enable && service.ProtocolVersionNumber < 200)
+            {
+                protocol.SetError(ServiceError.ServiceInterfaceNotSupported, "Local simulation off is not supported by the old protocol");
+            }
+            else
+            {
+                await service.ServiceExecute(protocol, GetSimulationServiceId(service, objType, enable ? FnCodesLocalSimOn : FnCodesLocalSimOff), null, CreateSimulationRequest(protocol, (uint)id));
+            }
+
             response.UpdateProtocol();
             return response;
         }

@@ -1,7 +1,9 @@
+using System;
 using System.Reactive.Disposables.Fluent;
 using System.Reactive.Disposables;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base;
 using Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.StatusInterface;
+using Alrinia.Client.Modules.Logger.Common.Logic;
 
 namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
 {
@@ -17,17 +19,32 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.StatusInterface
             StatusInterfaceViewModel.DisposeWith(CompositeDisposable);
         }
 
-        // The ports are read and monitored while the document is open.
+        // The ports are read and monitored while the document is open; a communication error is
+        // logged rather than ending the program.
         public override async void OnOpened()
         {
             base.OnOpened();
-            await StatusInterfaceViewModel.StatusInterfaceService.InitAsync();
+            try
+            {
+                await StatusInterfaceViewModel.StatusInterfaceService.InitAsync();
+            }
+            catch (Exception e)
+            {
+                Log.Error(e);
+            }
         }
 
         public override async void OnClosed()
         {
             base.OnClosed();
-            await StatusInterfaceViewModel.StatusInterfaceService.UnInitAsync();
+            try
+            {
+                await StatusInterfaceViewModel.StatusInterfaceService.UnInitAsync();
+            }
+            catch (Exception e)
+            {
+                Log.Error(e);
+            }
         }
     }
 }
