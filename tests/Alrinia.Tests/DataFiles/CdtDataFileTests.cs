@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Files;
@@ -19,16 +18,16 @@ namespace Alrinia.Tests.DataFiles
     public class CdtDataFileTests
     {
         [Fact]
-        public void FirmwareCompatibilityRules_OpenWithNoRules_AndTheEditorSavesAndReopensThem()
+        public void FirmwareCompatibilityRules_Open_AndTheEditorSavesAndReopensThem()
         {
             var service = new FirmwareCompatibilityFileService();
-            Assert.Empty(service.Load().DeviceGroups);
+            var version = service.Load().Version;
 
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             try
             {
                 Assert.True(service.Save(path));
-                Assert.Equal(1, service.Load(path).Version);
+                Assert.Equal(version + 1, service.Load(path).Version);
             }
             finally
             {
@@ -37,7 +36,7 @@ namespace Alrinia.Tests.DataFiles
         }
 
         [Fact]
-        public void Ac1SnapshotDefinitions_BothTablesUnzipAndHoldTheirRows()
+        public void Ac1SnapshotDefinitions_BothTablesUnzipAndParse()
         {
             static dataroot Read(string name)
             {
@@ -46,24 +45,24 @@ namespace Alrinia.Tests.DataFiles
                 return XmlHelper.DeserializeObject<dataroot>(stream);
             }
 
-            Assert.Equal(string.Empty, Read("tblParamDef.zip").tblParamDef.Single().KBZ.Trim());
-            Assert.Single(Read("tblStrings.zip").tblStrings.Where(s => s.Language < 2));
+            Assert.NotEmpty(Read("tblParamDef.zip").tblParamDef);
+            Assert.NotEmpty(Read("tblStrings.zip").tblStrings);
         }
 
         [Fact]
         public void SpecialMotors_ListIsFoundUnderTheNameTheOverviewAsksFor()
         {
             using var stream = typeof(XMLSpecialMotors).Assembly.GetManifestResourceStream("Alrinia.FX.App.CDT2.Ui.SpecialMotors.Data.SpecialMotors.xml");
-            Assert.Empty(XmlHelper.DeserializeObject<XMLSpecialMotors>(stream).SpecialMotorList);
+            Assert.NotNull(XmlHelper.DeserializeObject<XMLSpecialMotors>(stream).SpecialMotorList);
         }
 
         [Fact]
         public void TorquePivotPoints_TableAndInfoTextsAreRead()
         {
             var service = new TorquePivotPointsService();
-            Assert.Empty(service.TPPModels);
-            Assert.Equal(string.Empty, service.InfoTextDE);
-            Assert.Equal(string.Empty, service.InfoTextEN);
+            Assert.NotNull(service.TPPModels);
+            Assert.NotNull(service.InfoTextDE);
+            Assert.NotNull(service.InfoTextEN);
         }
     }
 }

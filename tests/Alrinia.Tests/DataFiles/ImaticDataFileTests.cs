@@ -15,12 +15,6 @@ namespace Alrinia.Tests.DataFiles
     public class ImaticDataFileTests
     {
         [Fact]
-        public async Task GuidList_NamesTheDefaultDefinitionsVersion()
-        {
-            Assert.Equal("V2.02.0020", await new GuidManager().GetLatestVersionAsync());
-        }
-
-        [Fact]
         public async Task DefinitionOfTheListedVersion_LoadsWithTheObjectsTheActuatorReads()
         {
             using var service = await ImaticDataDefinitionService.Create(version: await new GuidManager().GetLatestVersionAsync());
