@@ -138,7 +138,7 @@ namespace DevExpress.Xpf.Grid
         private void OnFieldNameChanged()
         {
             SyncHeader();
-            if (ViewColumn is DataGridTextColumn textColumn)
+            if (ViewColumn is DataGridTextColumn textColumn && Binding == null)
                 textColumn.Binding = new System.Windows.Data.Binding(FieldName ?? string.Empty);
         }
     }
