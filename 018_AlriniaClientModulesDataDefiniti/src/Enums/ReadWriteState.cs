@@ -25,6 +25,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums
         // value taken from a file that may be written, and one that may not because it is invalid.
         ReadOnly  = 5,
         AllowedToWrite = 6,
-        NotAllowedToWriteBecauseInvalidValue = 7
+        NotAllowedToWriteBecauseInvalidValue = 7,
+        /// <summary>
+        /// Read from the device in the current pass (the firmware compatibility check, 017), so
+        /// it is not read again in that pass.
+        /// </summary>
+        New = 8
     }
 }

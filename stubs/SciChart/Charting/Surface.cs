@@ -488,6 +488,9 @@ namespace SciChart.Charting.Visuals
             {
                 ab.IsXAxis = isX;
                 ab.ParentSurface = this;
+                // The axes are not in the element tree here: their bindings take the surface's DataContext.
+                if (ab.ReadLocalValue(DataContextProperty) == DependencyProperty.UnsetValue)
+                    ab.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(DataContext)) { Source = this });
             }
             else
             {

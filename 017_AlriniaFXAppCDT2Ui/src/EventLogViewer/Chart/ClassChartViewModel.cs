@@ -58,6 +58,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
         private bool _drawMajorTicks;
         private string _mouseEventGroup;
         private bool _isLegendChart;
+        private AnnotationCollection _annotations;
 
         private RelayCommand _moveLeftCmd;
         private RelayCommand _moveRightCmd;
@@ -99,7 +100,17 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
 
         public string DefaultYAxisId => "0";
         public ObservableCollectionEx<UiEventBase> EventLogItems { get; private set; }
-        public AnnotationCollection Annotations { get; protected set; }
+        public AnnotationCollection Annotations
+        {
+            get => _annotations;
+            protected set
+            {
+                // Each update builds a new collection, which the chart then shows.
+                _annotations = value;
+                RaisePropertyChanged(() => Annotations);
+            }
+        }
+
         public ObservableCollection<IRenderableSeriesViewModel> RenderableSeriesChart { get; }
         public AxisCollection YAxes { get; set; }
         public List<UiEventBase> VisibleEvents { get; }

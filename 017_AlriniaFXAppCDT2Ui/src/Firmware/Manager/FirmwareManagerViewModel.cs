@@ -408,10 +408,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
 
 
             // Only the first connected device sets the variant; the constructor adds exactly one
-            // device.
+            // device. Its entry is the one of its product and variant, else the product's entry
+            // with the lowest variant (a device always reports a variant number).
             var connectedDatadef = CurrentConnectedDeviceViewModels.First().RenlanixDeviceInfoService.DefinitionService;
 
-            _productVariant = AllDeviceIdentTypes.FirstOrDefault(x => x.Value == connectedDatadef.ProductVariant)?.Value;
+            _productVariant = AllDeviceIdentTypes.GetProductVariant(connectedDatadef.ProductVariant.ProductType, connectedDatadef.ProductVariant.Variant);
             
             IsConnectedMode = true;
             // Bootloader update and reset after download start ticked in connected mode; offline
@@ -450,7 +451,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
 
         protected override async void OnViewLoaded()
         {
-            // Null when the connected device's variant is not in AllDeviceIdentTypes; then no
+            // Null when the connected device's product is not in AllDeviceIdentTypes; then no
             // service is created and the list stays empty.
             if (_productVariant == null)
             {

@@ -199,7 +199,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
                         // already marked New and a service is given. A successful read marks it
                         // New, so later references in the same pass reuse it instead of reading
                         // again.
-                        if (dataObj.ValueAbstract.ReadWriteState != ReadWriteState.Undefined && renlanixService != null)
+                        if (dataObj.ValueAbstract.ReadWriteState != ReadWriteState.New && renlanixService != null)
                         {
                             // If the read fails, the value from the stored configuration stays in
                             // use.
@@ -207,7 +207,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
                             if (result.AllOK)
                             {
                                 dataObj.ValueAbstract.SetValueBase(readResult, OriginOfValue.Actuator);
-                                dataObj.ValueAbstract.ReadWriteState = ReadWriteState.Undefined;
+                                dataObj.ValueAbstract.ReadWriteState = ReadWriteState.New;
                                 dataObj.ValueAbstract.OriginOfValue = OriginOfValue.Faceplate;
                             }
                         }
