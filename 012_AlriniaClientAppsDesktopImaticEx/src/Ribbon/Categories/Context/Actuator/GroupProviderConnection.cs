@@ -70,10 +70,8 @@ public class GroupProviderConnection(CenterPanelActuator centerPanelActuator) : 
                 }
             }, 
             CenterPanelActuator.ActuatorViewModel.ConnectingObs.GetSubject(nameof(CreateConnectDisconnectBtn))
-                .Select(x => !x)
-                .Merge(CenterPanelActuator.ActuatorViewModel.DisconnectingObs.GetSubject(nameof(CreateConnectDisconnectBtn))
-                .Select(x => !x)
-                .Select(_ => false)))
+                .CombineLatest(CenterPanelActuator.ActuatorViewModel.DisconnectingObs.GetSubject(nameof(CreateConnectDisconnectBtn)),
+                (connecting, disconnecting) => !connecting && !disconnecting))
             .DisposeWith(CompositeDisposable);
         return connectDisconnectButton;
     }
