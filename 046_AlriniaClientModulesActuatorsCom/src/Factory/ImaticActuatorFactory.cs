@@ -24,7 +24,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Factory
             // Unknown is what the Imatic initializer reports for the device it found (see ImaticActuatorsFactory.IsSupported).
             if (info.DeviceIdentType.MapToProductType() != Utils.Common.Logic.Actuator.ProductType.iMatic && info.DeviceIdentType != DeviceIdentType.Unknown)
             {
-                throw new ArgumentException("Imatic factory supports only DeviceIdentType.Imatic!");
+                throw new ArgumentException("Imatic factory supports only Imatic device ident types and DeviceIdentType.Unknown!");
             }
 
             var userInfoManager = new UserInfoManager();

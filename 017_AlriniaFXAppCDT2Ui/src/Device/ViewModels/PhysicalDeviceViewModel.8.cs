@@ -71,7 +71,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             CommandManager.InvalidateRequerySuggested();
 
             // An IOService that survives from an earlier session marks this as a reconnect.
-            // InitAfterConnection then skips InitConnection and the statistics timer.
+            // InitAfterConnection then skips the set-up of the first connection (monitoring,
+            // subscription overview) and checks the virtual switch position instead.
             var isReconnect = IOService != null;
 
             try
