@@ -1817,8 +1817,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
             {
                 _dispatcher.Invoke(() =>
                 {
-                ProcDataOutViewModels.Clear();
-                ProcDataInViewModels.Clear();
+                    ProcDataOutViewModels.Clear();
+                    ProcDataInViewModels.Clear();
                 });
 
                 // The definition is loaded here only if it has not been loaded yet. This is the
@@ -1916,8 +1916,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                 // writes process data to the device. The bound lists are filled on the UI dispatcher.
                 _dispatcher.Invoke(() =>
                 {
-                InitProcDataSub(testList, ProcDataOutViewModels, false, false);
-                InitProcDataSub(l, ProcDataInViewModels, true, false);
+                    InitProcDataSub(testList, ProcDataOutViewModels, false, false);
+                    InitProcDataSub(l, ProcDataInViewModels, true, false);
                 });
 
                 TextStartStopCycleMode = IsInCycleMode ? SoftwareTexts.T_HART_StopReading_4475 : SoftwareTexts.T_HART_StartReading_4474;
