@@ -37,8 +37,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer.SetFileName
             // Caret is saved because assigning Text moves it; removed characters before the caret
             // leave it past the intended spot, which the box clamps to the new length.
             var caretIndex = textBox.SelectionStart;
-            // Needs the view model, so the DataContext must be a SetFileNameDialogViewModel by the
-            // time text changes.
+            // The proposed file name arrives through the binding before Loaded, so the view model is
+            // taken from the DataContext here too.
+            _vm ??= (SetFileNameDialogViewModel)DataContext;
             textBox.Text = Regex.Replace(textBox.Text, _vm.RegExPattern, "");
             textBox.SelectionStart = caretIndex;
         }
