@@ -319,14 +319,14 @@ namespace SciChart.Charting.ChartModifiers
         protected virtual void OnSelectionChanged() => SelectionChanged?.Invoke(this, EventArgs.Empty);
     }
 
-    /// <summary>Selects the series under the mouse on click (sets its IsSelected).</summary>
+    /// <summary>Selects the series under the mouse when the button is released (sets its IsSelected).</summary>
     public class SeriesSelectionModifier : ChartModifierBase
     {
         public ObservableCollection<IRenderableSeries> SelectedSeries { get; } = new ObservableCollection<IRenderableSeries>();
 
         public event EventHandler SelectionChanged;
 
-        public override void OnModifierMouseDown(ModifierMouseArgs e)
+        public override void OnModifierMouseUp(ModifierMouseArgs e)
         {
             if (ParentSurface == null || (e.MouseButtons & MouseButtons.Left) == 0) return;
             var hit = ParentSurface.RenderableSeries.FirstOrDefault(s => s.IsVisible && s.HitTestProvider.HitTest(e.MousePoint).IsHit);

@@ -31,7 +31,7 @@ namespace DevExpress.Xpf.Editors
     }
 
     /// <summary>A drop-down list editor; EditValue follows the selected item.</summary>
-    public class ComboBoxEdit : ComboBox
+    public partial class ComboBoxEdit : ComboBox
     {
         public static readonly DependencyProperty DisplayMemberProperty =
             DependencyProperty.Register(nameof(DisplayMember), typeof(string), typeof(ComboBoxEdit),
@@ -40,7 +40,7 @@ namespace DevExpress.Xpf.Editors
         public static readonly DependencyProperty EditValueProperty =
             DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(ComboBoxEdit),
                 new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-                    (d, e) => ((ComboBoxEdit)d).SelectedItem = e.NewValue));
+                    (d, e) => ((ComboBoxEdit)d).OnEditValueChanged(e.NewValue)));
 
         public static readonly RoutedEvent SelectedIndexChangedEvent =
             EventManager.RegisterRoutedEvent(nameof(SelectedIndexChanged), RoutingStrategy.Direct, typeof(RoutedEventHandler), typeof(ComboBoxEdit));
@@ -73,6 +73,7 @@ namespace DevExpress.Xpf.Editors
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
             base.OnSelectionChanged(e);
+            if (IsCheckedStyle) return;
             SetCurrentValue(EditValueProperty, SelectedItem);
             RaiseEvent(new RoutedEventArgs(SelectedIndexChangedEvent, this));
         }
