@@ -55,6 +55,7 @@ namespace DevExpress.Xpf.Editors
 
             IsEditable = true;
             IsReadOnly = true;
+            HorizontalContentAlignment = HorizontalAlignment.Stretch;
             var checkBox = new FrameworkElementFactory(typeof(CheckBox));
             checkBox.SetBinding(ContentControl.ContentProperty, new Binding());
             var isChecked = new MultiBinding { Converter = new ContainsConverter(), Mode = BindingMode.OneWay };
