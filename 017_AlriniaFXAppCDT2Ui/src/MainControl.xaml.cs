@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -24,7 +25,19 @@ namespace Alrinia.FX.App.CDT2.Ui
             // Unsubscribing keeps the handler from being attached again if the control is unloaded
             // and loaded a second time.
             Loaded -= OnLoaded;
+            // The slider shows the current scale in percent (set by the start) and follows it when
+            // Options or a double click changes it.
+            ScaleSlider.Value = ApplicationWideSettings.Instance.Scale * 100;
+            ApplicationWideSettings.Instance.PropertyChanged += ApplicationWideSettingsOnPropertyChanged;
             ScaleSlider.ValueChanged += ScaleSliderOnValueChanged;
+        }
+
+        private void ApplicationWideSettingsOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(ApplicationWideSettings.Scale))
+            {
+                ScaleSlider.Value = ApplicationWideSettings.Instance.Scale * 100;
+            }
         }
 
         private void ScaleSliderOnValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -45,6 +58,8 @@ namespace Alrinia.FX.App.CDT2.Ui
             // The slider works in percent while FontScale is a factor, so a slider value of 125 is
             // stored as 1.25.
             var newFontScale = e.NewValue / 100;
+            // The main content is scaled by the application-wide scale.
+            ApplicationWideSettings.Instance.Scale = newFontScale;
             // Saving is skipped when the scale is unchanged, so repeated identical values do not
             // rewrite the settings.
             if (System.Math.Abs(settings.UserSettings.FontScale - newFontScale) > double.Epsilon)

@@ -9,7 +9,8 @@ namespace Alrinia.FX.App.CDT2.Ui
     /// <summary>
     /// Main window of CDT2: hosts the main control, registers itself as ViewModelLocator.MainView
     /// and MainViewModel.MainView, passes its key presses to the main view model's key commands
-    /// and, once loaded, closes the splash screen, starts the main view model and checks for updates.
+    /// and, once loaded, closes the splash screen, asks for the terms of use and privacy policy,
+    /// starts the main view model and checks for updates.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -45,6 +46,13 @@ namespace Alrinia.FX.App.CDT2.Ui
 
             SplashScreenControllerSingleton.Instance.ViewModel.CloseSplash();
             Activate();
+
+            // The terms of use and privacy policy are asked for before the main view model starts; a
+            // rejection ends the program (LegalTextsService queues the shutdown).
+            if (!ViewModelLocator.Instance.LegalTextsService.CheckAcceptanceState(this))
+            {
+                return;
+            }
 
             try
             {

@@ -90,6 +90,15 @@ namespace Alrinia.Common.General.Actuator
                     return "SEVEN PR";
                 case ProductType.Rotork:
                     return "ROTORK";
+                // The Renlanix product types CDT2 lists (ProductVariantsFactory.CreateRenlanixs): no file
+                // gives their display names, so each shows its own name as a placeholder.
+                case ProductType.Ultimate:
+                case ProductType.Advanced:
+                case ProductType.Lite:
+                case ProductType.LinearLite:
+                case ProductType.Intelligent:
+                case ProductType.IntelligentPlus:
+                    return productType.ToString();
             }
             throw new ArgumentOutOfRangeException(nameof(productType), productType, null);
         }

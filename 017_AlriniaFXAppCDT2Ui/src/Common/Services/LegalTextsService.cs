@@ -91,9 +91,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
 
         /// <summary>
         /// Terms of use are checked before the privacy policy; the privacy policy is never shown
-        /// once the terms are rejected.
+        /// once the terms are rejected. Returns false when either is rejected (the shutdown is then
+        /// queued).
         /// </summary>
-        public void CheckAcceptanceState(Window view)
+        public bool CheckAcceptanceState(Window view)
         {
             // The same culture picks the PDF language for both documents.
             var currCulture = LocalizationService.Instance.CurrentCulture;
@@ -112,7 +113,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
                     ShutDownApplication();
                     // Shutdown only queues the exit, so the return stops the privacy policy dialog
                     // from opening as well.
-                    return;
+                    return false;
                 }
             }
 
@@ -126,8 +127,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
                 else
                 {
                     ShutDownApplication();
+                    return false;
                 }
             }
+
+            return true;
         }
 
         private bool IsCurrentPrivacyPolicyVersionAlreadyAccepted(string acceptedVersion)
