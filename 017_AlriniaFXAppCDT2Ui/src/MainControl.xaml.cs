@@ -36,7 +36,11 @@ namespace Alrinia.FX.App.CDT2.Ui
         {
             if (e.PropertyName == nameof(ApplicationWideSettings.Scale))
             {
+                // A scale set elsewhere only moves the slider: Options stores its own (its reset
+                // only when confirmed), and the slider's handler stores the user's moves.
+                ScaleSlider.ValueChanged -= ScaleSliderOnValueChanged;
                 ScaleSlider.Value = ApplicationWideSettings.Instance.Scale * 100;
+                ScaleSlider.ValueChanged += ScaleSliderOnValueChanged;
             }
         }
 
