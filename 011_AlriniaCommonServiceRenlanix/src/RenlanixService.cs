@@ -8,6 +8,9 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
+using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition.DataObjects;
+using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition.DataObjects.Renlanix;
 using Alrinia.Common.General.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
 using Alrinia.Common.Service.Renlanix.Ftp;
@@ -27,7 +30,7 @@ namespace Alrinia.Common.Service.Renlanix
     /// of the received byte stream, telegrams the device sends on its own (handle 0, type 0x55) go
     /// to the unrequested-protocol handling, all others to the frame buffer a request reads from.
     /// </summary>
-    public partial class RenlanixService : IoService
+    public partial class RenlanixService : IoService, IDataObjectReadWriteServiceRenlanix, IDataObjectMonitoringService
     {
         /// <summary>
         /// Where a data definition file (EnableAutoLoadDataDefinitionFile) is looked for:
@@ -277,6 +280,7 @@ namespace Alrinia.Common.Service.Renlanix
                     LastUnrequestedProtocolTime = DateTime.Now;
                     var unrequested = await RenlanixProtocol.CreateUnrequestedProtocol(this, telegram, LastUnrequestedProtocolTime);
                     InvokeUnrequestedProtocolReceived(unrequested);
+                    InvokeMonitoringDelegate(unrequested);
                     continue;
                 }
 
@@ -557,7 +561,7 @@ namespace Alrinia.Common.Service.Renlanix
                 }
                 else
                 {
-                    DataObjectAboManager.Items.Remove(identifier);
+                    DataObjectAboManager.Remove(identifier);
                 }
             }
             return response;
@@ -577,7 +581,125 @@ namespace Alrinia.Common.Service.Renlanix
 
         #endregion
 
+        #region Data object read, write and monitoring of the data definition's objects
+
+        private static CommunicationError ErrorOf(AppResponse response) =>
+            response.Error ? response.ServiceProtocol.Error.MapToCommunicationError() : CommunicationError.Success;
+
+        /// <summary>
+        /// Reads a data object: the value bytes the device sent, with their status and result.
+        /// </summary>
+        public async Task<ReadValueResult> ReadValueAsync(string id, CancellationToken cancellationToken = default)
+        {
+            var response = await ReadDataObjectAsync(id);
+            var protocol = (RenlanixProtocol)response.ServiceProtocol;
+            return new ReadValueResultByteArray(response.Error ? null : DataObjectService.GetValueBytes(protocol), ErrorOf(response), protocol.ResponseStatus, protocol.ResponseResult);
+        }
+
+        /// <summary>
+        /// Writes the value's text, converted with the data object's type; the bytes and the token
+        /// are not used.
+        /// </summary>
+        public async Task<CommunicationError> WriteValueAsync(string id, string valueString, byte[] valueBytes, CancellationToken cancellationToken = default) =>
+            ErrorOf(await WriteDataObjectAsync(DataObjectHelper.GetDataObjectId(id), DataObjectHelper.GetDataObjectType(id), valueString));
+
+        public async Task<CommunicationError> WriteCommandParameterAsync(string id) =>
+            ErrorOf(await WriteCommandParameterAsync(DataObjectHelper.GetDataObjectId(id)));
+
+        private readonly SemaphoreSlim _monitoringLock = new SemaphoreSlim(1, 1);
+        /// <summary>
+        /// The callers of each monitored data object and the delegate of its first caller, which
+        /// gets the value bytes and status of each monitoring telegram. Only the first caller
+        /// switches the device's monitoring on and only the last one switches it off.
+        /// </summary>
+        private readonly Dictionary<string, List<object>> _monitoringCallers = new Dictionary<string, List<object>>();
+        private readonly Dictionary<string, Action<byte[], byte?>> _monitoredDelegates = new Dictionary<string, Action<byte[], byte?>>();
+
+        public async Task<CommunicationError> StartMonitoringAsync(string id, Action<byte[], byte?> valueOrStatusChangedDelegate, object caller)
+        {
+            await _monitoringLock.WaitAsync();
+            try
+            {
+                if (!_monitoringCallers.TryGetValue(id, out var callers))
+                {
+                    _monitoringCallers.Add(id, callers = new List<object>());
+                }
+
+                if (callers.Contains(caller))
+                {
+                    return CommunicationError.DataObjectAlreadyMonitored;
+                }
+
+                callers.Add(caller);
+                if (callers.Count > 1)
+                {
+                    return CommunicationError.DataObjectAlreadyMonitored;
+                }
+
+                // Registered before the request, so a telegram right after it is not lost.
+                _monitoredDelegates[id] = valueOrStatusChangedDelegate;
+                var error = ErrorOf(await WriteMonitoringAsync(id, true));
+                if (error != CommunicationError.Success)
+                {
+                    callers.Remove(caller);
+                    _monitoredDelegates.Remove(id);
+                }
+
+                return error;
+            }
+            finally
+            {
+                _monitoringLock.Release();
+            }
+        }
+
+        /// <summary>
+        /// While other callers watch the data object its monitoring stays on
+        /// (DataObjectOnlyPartlyMonitored); the last caller switches it off, whose result is not
+        /// reported.
+        /// </summary>
+        public async Task<CommunicationError> StopMonitoringAsync(string id, object caller)
+        {
+            await _monitoringLock.WaitAsync();
+            try
+            {
+                if (!_monitoringCallers.TryGetValue(id, out var callers))
+                {
+                    return CommunicationError.Success;
+                }
+
+                callers.Remove(caller);
+                if (callers.Count > 0)
+                {
+                    return CommunicationError.DataObjectOnlyPartlyMonitored;
+                }
+
+                await WriteMonitoringAsync(id, false);
+                _monitoredDelegates.Remove(id);
+                return CommunicationError.Success;
+            }
+            finally
+            {
+                _monitoringLock.Release();
+            }
+        }
+
+        private void InvokeMonitoringDelegate(RenlanixProtocol protocol)
+        {
+            if (protocol.DataObject != null && !protocol.HasError && _monitoredDelegates.TryGetValue(protocol.DataObject.ID, out var valueOrStatusChanged))
+            {
+                valueOrStatusChanged(DataObjectService.GetValueBytes(protocol), protocol.ResponseStatus);
+            }
+        }
+
+        #endregion
+
         #region Simulation
+
+        /// <summary>
+        /// Switching one object's simulation off is offered from protocol version 201.
+        /// </summary>
+        public override bool IsLocalSimulationOffSupported => ProtocolVersionNumber >= 201;
 
         public override Task<AppResponseSimulation> WriteGlobalSimulationAsync(DataObjectType objType, bool switchOn) =>
             Execute<AppResponseSimulation>(p => DataObjectService.WriteGlobalSimulationAsync(this, objType, switchOn, p), $"WriteGlobalSimulationAsync({objType}, {switchOn})");

@@ -9,6 +9,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Common.Service.Renlanix.DataTypeConverter;
 using Alrinia.Common.Service.Renlanix.Protocol;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.ProtocolParts;
 using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
 using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 using Alrinia.Common.Service.Renlanix.Services.Device;
@@ -33,14 +34,19 @@ namespace Alrinia.Common.Service.Renlanix.Services
         private const byte FnCodeMonitorOffV2 = 11;
         private const byte FnCodeMonitorOnV1 = 15;
         private const byte FnCodeMonitorOffV1 = 16;
+        private const byte FnCodeGlobalSimOnV2 = 8;
+        private const byte FnCodeGlobalSimOffV2 = 9;
+        private const byte FnCodeLocalSimOnV2 = 6;
+        private const byte FnCodeLocalSimOffV2 = 15;
+        private const byte FnCodeSimulatedValueV2 = 7;
         // Simulation function codes: new protocol (every type), old protocol parameters, old
         // protocol process data and channels. The old protocol has no service that switches the
         // simulation of one object off.
-        private static readonly byte[] FnCodesGlobalSimOn = { 8, 12, 5 };
-        private static readonly byte[] FnCodesGlobalSimOff = { 9, 13, 6 };
-        private static readonly byte[] FnCodesLocalSimOn = { 6, 14, 7 };
-        private static readonly byte[] FnCodesLocalSimOff = { 15 };
-        private static readonly byte[] FnCodesSimulatedValue = { 7, 18, 13 };
+        private static readonly byte[] FnCodesGlobalSimOn = { FnCodeGlobalSimOnV2, (byte)RenlanixFunctionCodeParameter.GLOBAL_SIM_ON, (byte)RenlanixFunctionCodeProcData.FCO_PD_GLOBAL_SIM_ON };
+        private static readonly byte[] FnCodesGlobalSimOff = { FnCodeGlobalSimOffV2, (byte)RenlanixFunctionCodeParameter.GLOBAL_SIM_OFF, (byte)RenlanixFunctionCodeProcData.FCO_PD_GLOBAL_SIM_OFF };
+        private static readonly byte[] FnCodesLocalSimOn = { FnCodeLocalSimOnV2, (byte)RenlanixFunctionCodeParameter.LOCAL_SIM_ON, (byte)RenlanixFunctionCodeProcData.FCO_PD_LOCAL_SIM_ON };
+        private static readonly byte[] FnCodesLocalSimOff = { FnCodeLocalSimOffV2 };
+        private static readonly byte[] FnCodesSimulatedValue = { FnCodeSimulatedValueV2, (byte)RenlanixFunctionCodeParameter.SIM_TRIGUPDATE, (byte)RenlanixFunctionCodeProcData.FCO_PD_SIM_TRIGUPDATE };
 
         /// <summary>
         /// Reads the value of a data object. With a data definition the value is decoded with the
@@ -411,7 +417,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
         /// The value bytes of a read reply: the data-object message's value (new protocol), else the
         /// bytes from the value position of the service up to the checksum.
         /// </summary>
-        private static byte[] GetValueBytes(RenlanixProtocol protocol)
+        internal static byte[] GetValueBytes(RenlanixProtocol protocol)
         {
             if (protocol.IsProtobufUsed)
             {

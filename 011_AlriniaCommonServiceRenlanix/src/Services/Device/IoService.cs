@@ -1769,12 +1769,12 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 {
                     try
                     {
-                        // The value itself is written only together with the Error state.
-                        // ReadWriteState is assigned afterwards, so the Error stays visible.
-                        if (value != null && valueState != null && valueState == ReadWriteState.Error)
+                        // The value read is stored with its origin, as the plural read stores
+                        // it. ReadWriteState is assigned afterwards, so an Error stays visible.
+                        if (value != null)
                         {
                             // SetValueBase führt dazu, dass der ValueState nicht mehr den CommandError anzeigt
-                            dataObject.ValueAbstract.SetValueBase(value, OriginOfValue.NotTyped);
+                            dataObject.ValueAbstract.SetValueBase(value, originOfValue ?? OriginOfValue.NotTyped);
                         }
                         if (valueState != null)
                         {

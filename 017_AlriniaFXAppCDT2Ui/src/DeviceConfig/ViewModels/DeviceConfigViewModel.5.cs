@@ -331,7 +331,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             if (!CheckWriteLevelSwitchPositionCombination())
                 return;
 
-            if (await menuItemDataObject.DataObject.WriteValueAsync() == false)
+            if (await menuItemDataObject.DataObject.WriteValueAsync())
             {
                 JournalItems.AddMessage(menuItemDataObject.DataObject.DisplayName + " (" + menuItemDataObject.DataObject.ID + ") = " + menuItemDataObject.DataObject.ValueAbstract.DisplayValue + SoftwareTexts.WrittenSuccessfully);
             }
