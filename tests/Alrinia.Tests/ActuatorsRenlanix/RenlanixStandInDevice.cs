@@ -228,9 +228,13 @@ namespace Alrinia.Tests.ActuatorsRenlanix
                 Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, FtpMsg = new FTP_Message { PacketIdx = (uint)(i + 1), PacketCount = (uint)chunks.Count, Data = ByteString.CopyFrom(chunks[i]) } });
         }
 
-        private void Reply(byte[] tel, PB_Message reply)
+        /// <summary>Sends a monitored parameter's new value on its own: handle 0, type 0x55, class 0x08, code 0x0C.</summary>
+        public void SendMonitoredValue(uint id, byte[] value) =>
+            Reply(new byte[] { 0, 0x11, 0x08, 0x0C }, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, DoMsg = new DO_Message { Id = id, Value = ByteString.CopyFrom(value) } }, 0x55);
+
+        private void Reply(byte[] tel, PB_Message reply, byte type = 0x22)
         {
-            var payload = new byte[] { tel[0], 0x22, tel[2], tel[3] }.Concat(reply.ToByteArray()).ToArray();
+            var payload = new byte[] { tel[0], type, tel[2], tel[3] }.Concat(reply.ToByteArray()).ToArray();
             var frame = new List<byte> { 0xFE, (byte)(payload.Length - 2), (byte)((payload.Length - 2) >> 8) };
             frame.AddRange(payload);
             var crc = Crc(frame);
