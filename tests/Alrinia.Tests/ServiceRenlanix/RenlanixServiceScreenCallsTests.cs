@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -8,6 +9,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition.DataObjects;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
@@ -199,6 +201,47 @@ namespace Alrinia.Tests.ServiceRenlanix
             var read = await service.ReadFileAsync("TEST.BIN");
             Assert.False(read.Error, read.ErrorMessage);
             Assert.Equal(content, read.Data);
+        }
+
+        [Fact]
+        public async Task RepositoryDataObject_ReadsItsValueThroughTheService()
+        {
+            _device.Parameters[2] = new byte[] { 42, 0 };
+            var service = await ConnectAsync();
+            var repository = service.DataDefinitionServiceRenlanix.DataObjectRepository;
+            repository.SetReadWriteService((IDataObjectReadWriteService)service);
+
+            Assert.True(await repository.Get("PRM_2").ReadValueAsync());
+            Assert.Equal("42", repository.Get("PRM_2").ValueAbstract.GetValueAsString());
+        }
+
+        [Fact]
+        public async Task MonitoredDataObject_TakesTheValueTheDeviceSends()
+        {
+            var service = await ConnectAsync();
+            var repository = service.DataDefinitionServiceRenlanix.DataObjectRepository;
+            repository.SetMonitoringService((IDataObjectMonitoringService)service);
+            var speed = repository.Get("PRM_2");
+            Assert.True(await speed.StartMonitoringAsync(this));
+
+            _device.SendMonitoredValue(2, new byte[] { 77, 0 });
+
+            var watch = Stopwatch.StartNew();
+            while (speed.ValueAbstract.GetValueAsString() != "77" && watch.ElapsedMilliseconds < 5000)
+                await Task.Delay(20);
+            Assert.Equal("77", speed.ValueAbstract.GetValueAsString());
+        }
+
+        [Fact]
+        public async Task SingleRead_StoresTheValueInTheDataObject()
+        {
+            _device.Parameters[2] = new byte[] { 42, 0 };
+            var service = await ConnectAsync();
+
+            var response = await service.ReadDataObjectAsync(2, DataObjectType.Parameter);
+
+            Assert.False(response.Error, response.ErrorMessage);
+            Assert.Equal("42", service.DataDefinitionServiceRenlanix.DataObjectRepository.Get("PRM_2").ValueAbstract.GetValueAsString());
         }
     }
 }
