@@ -72,7 +72,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
             // An IOService that survives from an earlier session marks this as a reconnect.
             // InitAfterConnection then skips the set-up of the first connection (monitoring,
-            // subscription overview) and checks the virtual switch position instead.
+            // subscription overview); a virtual switch, where supported, has its position checked.
             var isReconnect = IOService != null;
 
             try
