@@ -80,6 +80,8 @@ namespace Alrinia.FX.App.CDT2.Ui
         
         private void ScaleSlider_OnMouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
+            // The reset is a move of the slider, so its handler stores it like any other.
+            ScaleSlider.Value = 100;
             ApplicationWideSettings.Instance.Scale = 1;
             RefreshRibbon();
         }
