@@ -90,15 +90,13 @@ namespace Alrinia.Common.General.Actuator
                     return "SEVEN PR";
                 case ProductType.Rotork:
                     return "ROTORK";
-                // The Renlanix product types CDT2 lists (ProductVariantsFactory.CreateRenlanixs): no file
-                // gives their display names, so each shows its own name as a placeholder.
-                case ProductType.Ultimate:
-                case ProductType.Advanced:
-                case ProductType.Lite:
-                case ProductType.LinearLite:
-                case ProductType.Intelligent:
-                case ProductType.IntelligentPlus:
-                    return productType.ToString();
+            }
+            // The product types from ActuatorHardware on, which callers name but no file gives a display
+            // name for (the Renlanix types CDT2's Options window lists, the event log's Acv and
+            // NonRenlanix), show their own name as a placeholder.
+            if (productType >= ProductType.ActuatorHardware)
+            {
+                return productType.ToString();
             }
             throw new ArgumentOutOfRangeException(nameof(productType), productType, null);
         }
