@@ -59,6 +59,8 @@ namespace Alrinia.Tests.ActuatorsRenlanix
         public int PacketSize { get; set; } = 2;
         public bool Mute { get; set; }
         public int BlockRequests;
+        /// <summary>Single parameter reads (class 0x08, code 0x01) answered.</summary>
+        public int SingleReads;
 
         public void Start() => Task.Run(Loop);
 
@@ -136,6 +138,7 @@ namespace Alrinia.Tests.ActuatorsRenlanix
                     Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, DoMsg = new DO_Message { Id = write.Id, Value = write.Value } });
                     return;
                 case (0x08, 0x01):
+                    Interlocked.Increment(ref SingleReads);
                     var readId = PB_Message.Parser.ParseFrom(body).DoMsg.Id;
                     Reply(tel, Parameters.TryGetValue(readId, out var readValue)
                         ? new PB_Message { Result = E_REQ_RESULT.ReqAccepted, DoMsg = new DO_Message { Id = readId, Value = ByteString.CopyFrom(readValue) } }

@@ -12,7 +12,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
     /// Turns stored rule and version strings back into editable parts by replaying the provider's
     /// add commands, so parts get the same event wiring as parts added in the UI.
     /// </summary>
-    public class FirmwareRulePartFactory
+    public partial class FirmwareRulePartFactory
     {
         private readonly IList<FirmwareRule> _rules;
 
@@ -33,19 +33,6 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
 
             CreateRuleParts(xmlRule, parentRule.RulePartProvider);
             CreateVersionParts(xmlRule, parentRule.VersionPartProvider);
-        }
-
-        public static List<string> SplitRuleToList(string parsableRuleString)
-        {
-            // The capture group keeps each backslash-delimited escape sequence as its own element,
-            // so tokens alternate between escape sequences and the values that follow them.
-            const string pattern = @"(\\[a-z!§$%&=?*+~#<>|)(]+\\)";
-
-            // Regex.Split yields empty strings where two escape sequences touch or the string
-            // starts with one; those are dropped so indices line up with real tokens.
-            return Regex.Split(parsableRuleString, pattern)
-                .Where(x => x != string.Empty)
-                .ToList();
         }
 
         //helpers
