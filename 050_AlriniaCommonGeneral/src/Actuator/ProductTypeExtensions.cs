@@ -91,10 +91,10 @@ namespace Alrinia.Common.General.Actuator
                 case ProductType.Rotork:
                     return "ROTORK";
             }
-            // The product types from ActuatorHardware on, which callers name but no file gives a display
-            // name for (the Renlanix types CDT2's Options window lists, the event log's Acv and
-            // NonRenlanix), show their own name as a placeholder.
-            if (productType >= ProductType.ActuatorHardware)
+            // The Seven product types and those from ActuatorHardware on, which CDT2 lists but no file
+            // gives a display name for (the Renlanix types of the Options window, the event log's Acv and
+            // NonRenlanix, the KPI rules' products), show their own name as a placeholder.
+            if (productType is >= ProductType.SevenPro and <= ProductType.SevenEcoMod || productType >= ProductType.ActuatorHardware)
             {
                 return productType.ToString();
             }
