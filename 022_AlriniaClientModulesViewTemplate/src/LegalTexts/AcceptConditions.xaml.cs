@@ -91,12 +91,13 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.LegalTexts
 
         public AcceptConditions()
         {
-            // InitializeComponent must run first, because PdfViewer only exists after it and the
-            // handlers below attach to it.
-            InitializeComponent();
+            // The commands come before InitializeComponent: the buttons bind to them while it builds
+            // the tree, and these properties raise no change. InitializeComponent must run before
+            // the handlers below, because PdfViewer only exists after it.
             AcceptCommand = ReactiveCommand.Create(AcceptCmd);
             RejectCommand = ReactiveCommand.Create(RejectCmd);
             CloseCommand = ReactiveCommand.Create(CloseCmd);
+            InitializeComponent();
             // The document is assigned on the viewer's Loaded event, not here, so PdfFileSource
             // set by an object initializer after construction is already in place.
             PdfViewer.Loaded += AcceptConditionsOnLoaded;
