@@ -146,10 +146,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                         infoText = SoftwareTexts.T_ServiceError_TheRequestWasCanceled;
                         break;
 
+                    // OfflineFailed: the identity server could not be reached.
+                    case ECloudResult.OfflineFailed:
                     case ECloudResult.Broken:
                         infoText = SoftwareTexts.T_MainViewModel_YourAreNotConToInternetOfflinePermissionsAreLoaded;
                         break;
                     
+                    // NotLoggedIn: the server answered, but with no token.
+                    case ECloudResult.NotLoggedIn:
                     case ECloudResult.UnknownError:
                         infoText = SoftwareTexts.T_ServiceError_UnknownErrorOccured;
                         break;
@@ -169,7 +173,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 Application.Current.Dispatcher?.Invoke(() =>
                     MessageBoxEx.ShowInfo(view, infoText), DispatcherPriority.Input);
 
-                if (loginResult == ECloudResult.Broken || loginResult == ECloudResult.UnknownError)
+                if (loginResult is ECloudResult.Broken or ECloudResult.OfflineFailed
+                    or ECloudResult.UnknownError or ECloudResult.NotLoggedIn)
                     return Tuple.Create(await SetOfflinePermissionsWithMessage(), loginResult);
 
                 return Tuple.Create(false, loginResult);
