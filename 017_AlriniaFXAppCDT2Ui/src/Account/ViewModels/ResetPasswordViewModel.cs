@@ -57,7 +57,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             this.BusyMessage = SoftwareTexts.T_ResetPasswordViewModel_ThePasswordIsBeingResetedPleaseWait;
             this.IsBusy = true;
 
-            await this._cloudUser.ResetPasswordAsync(UserName);
+            var result = await this._cloudUser.ResetPasswordAsync(UserName);
+
+            if (result.IsOK)
+                OnResetPasswordCompleted();
+            else
+                OnResetPasswordFailed(new Exception(result.Result.ToString(), result.Exception));
         }
 
         /// <summary>
