@@ -38,9 +38,12 @@ namespace DevExpress.Xpf.Printing
             }
         }
 
+        /// <summary>A bound column prints its binding's value, a template column the field kept as its SortMemberPath.</summary>
         private static string CellText(DataGridColumn column, object item)
         {
-            if (!(column is DataGridBoundColumn bound) || !(bound.Binding is Binding binding))
+            var binding = column is DataGridBoundColumn bound ? bound.Binding as Binding
+                : string.IsNullOrEmpty(column.SortMemberPath) ? null : new Binding(column.SortMemberPath);
+            if (binding == null)
                 return string.Empty;
             var reader = new ValueReader();
             BindingOperations.SetBinding(reader, ValueReader.ValueProperty, new Binding
