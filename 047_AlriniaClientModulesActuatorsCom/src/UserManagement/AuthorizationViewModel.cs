@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.User;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
@@ -20,6 +22,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.UserManagement
     public class AuthorizationViewModel : DisposableReactiveObject
     {
         private readonly SerialDisposable _userLevelSubscription = new SerialDisposable();
+        private ActuatorAuthorizationBase _authorization;
         private UserLevel _currentUserLevel;
         private TranslatableValueDisplayItem _currentlyLoggedInAs;
 
@@ -43,9 +46,35 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.UserManagement
             protected set => this.RaiseAndSetIfChanged(ref _currentlyLoggedInAs, value);
         }
 
+        /// <summary>
+        /// Logs in to each level the user picks other than the current one, with the password
+        /// askPassword gets from the user (null: the user cancelled). A login that does not succeed
+        /// goes to showRefusal; then, as after a cancel, the current level is selected again. A
+        /// successful login selects its level through CurrentUserLevelObs.
+        /// </summary>
+        public IDisposable LoginOnPick(Func<Task<string>> askPassword, Action<LoginResult> showRefusal)
+        {
+            return AvailableDeviceLevels.SelectedItemObs
+                .Where(x => x != null && !Equals(x.ValueObject, CurrentUserLevel?.Level))
+                .Subscribe(async x => await LoginToLevelAsync((byte)x.ValueObject, askPassword, showRefusal));
+        }
+
+        private async Task LoginToLevelAsync(byte level, Func<Task<string>> askPassword, Action<LoginResult> showRefusal)
+        {
+            var password = await askPassword();
+            var result = password == null ? null : await _authorization.LoginAsync(level, password);
+            if (result?.IsSuccess == true)
+                return;
+
+            if (result != null)
+                showRefusal(result);
+            SelectUserLevel(CurrentUserLevel);
+        }
+
         private void OnActuatorChanged(IActuator actuator)
         {
             var authorization = actuator?.Authorization;
+            _authorization = authorization as ActuatorAuthorizationBase;
             if (authorization == null)
             {
                 // No actuator (or one without authorization): nothing to choose from.
