@@ -64,6 +64,25 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
             UserInfoManager = userInfoManager ?? new User.UserInfoManager();
         }
 
+        /// <summary>
+        /// For a connected device: the firmware version, ident type and AC2 variant it reported are
+        /// what FirmwareVersion, DeviceIdentType and ProductVariantAC2 give. Only an AC2 carries the
+        /// variant as its variant number; other products carry none.
+        /// </summary>
+        public DataDefinitionServiceRenlanix(ProductType productType, string firmwareVersion, IUserInfoManager userInfoManager,
+            DeviceIdentType deviceIdentType, ProductVariantAC2 productVariantAC2)
+            : this(productType, productType == ProductType.AC2 ? (int)productVariantAC2 : null, userInfoManager)
+        {
+            _firmwareVersion = firmwareVersion;
+            _deviceIdentType = deviceIdentType;
+            _productVariantAC2 = productVariantAC2;
+        }
+
+        // The device's values handed in at connect; null when the definition was created without them.
+        private readonly string _firmwareVersion;
+        private readonly DeviceIdentType? _deviceIdentType;
+        private readonly ProductVariantAC2? _productVariantAC2;
+
         public ProductVariant ProductVariant { get; private set; }
 
         public ProductType ProductType => ProductVariant.ProductType;
@@ -92,30 +111,36 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix
         public string OrderNumber => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1760_OrderNumber.GetIdentifier())?.ValueAbstract.GetValueAsString();
 
         /// <summary>
-        /// Firmware version and device tag of the device as their data objects hold them; null while
-        /// no definition is loaded or it lacks the parameter.
+        /// Firmware version handed in at connect, else (as the device tag) as the device's data object
+        /// holds it; null while no definition is loaded or it lacks the parameter.
         /// </summary>
-        public string FirmwareVersion => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1759_FirmwareVersion.GetIdentifier())?.ValueAbstract.GetValueAsString();
+        public string FirmwareVersion => _firmwareVersion ?? DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1759_FirmwareVersion.GetIdentifier())?.ValueAbstract.GetValueAsString();
 
         public string DeviceTag => DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_1165_DeviceTag.GetIdentifier())?.ValueAbstract.GetValueAsString();
 
         /// <summary>
-        /// Ident type from the device ident code parameter (PRM_3633), as FileDatasetRenlanix reads
-        /// it; INVALID when the parameter is missing or holds no integer.
+        /// Ident type handed in at connect, else from the device ident code parameter (PRM_3633), as
+        /// FileDatasetRenlanix reads it; INVALID when the parameter is missing or holds no integer.
         /// </summary>
         public DeviceIdentType DeviceIdentType
         {
             get
             {
+                if (_deviceIdentType.HasValue)
+                {
+                    return _deviceIdentType.Value;
+                }
+
                 var value = DataObjectRepositoryRenlanix?.GetRenlanix(Enums.ParameterId.PRM_3633_DeviceIdentcode.GetIdentifier())?.ValueAbstract.GetValueAsString();
                 return int.TryParse(value, out var identCode) ? (DeviceIdentType)identCode : DeviceIdentType.INVALID;
             }
         }
 
         /// <summary>
-        /// The variant number read as an AC2 variant; Undefined without a variant.
+        /// The AC2 variant handed in at connect, else the variant number read as an AC2 variant;
+        /// Undefined without a variant.
         /// </summary>
-        public ProductVariantAC2 ProductVariantAC2 => (ProductVariantAC2)(ProductVariant.Variant ?? 0);
+        public ProductVariantAC2 ProductVariantAC2 => _productVariantAC2 ?? (ProductVariantAC2)(ProductVariant.Variant ?? 0);
 
         /// <summary>
         /// Product-specific text set of the loaded product type.

@@ -189,8 +189,10 @@ namespace Alrinia.Common.Service.Renlanix.Services
                 {
                     service.DataDefinitionService = new Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataDefinitionServiceRenlanix(
                             service.CurrentDeviceValues.IdentCode.MapToDeviceIdentType().MapToProductType(),
-                                 (int)service.CurrentDeviceValues.ProductModel.MapToProductVariantAC2(),
-                                 service.UserInfoManager);
+                                 service.CurrentDeviceValues.FirmwareVersion,
+                                 service.UserInfoManager,
+                                 service.CurrentDeviceValues.IdentCode.MapToDeviceIdentType(),
+                                 service.CurrentDeviceValues.ProductModel.MapToProductVariantAC2());
 
                 }
                 var dataDefService = service.DataDefinitionService;

@@ -409,7 +409,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
 
             // Only the first connected device sets the variant; the constructor adds exactly one
             // device. Its entry is the one of its product and variant, else the product's entry
-            // with the lowest variant (a device always reports a variant number).
+            // with the lowest variant (only an AC2 carries a variant number, that of its product model).
             var connectedDatadef = CurrentConnectedDeviceViewModels.First().RenlanixDeviceInfoService.DefinitionService;
 
             _productVariant = AllDeviceIdentTypes.GetProductVariant(connectedDatadef.ProductVariant.ProductType, connectedDatadef.ProductVariant.Variant);
