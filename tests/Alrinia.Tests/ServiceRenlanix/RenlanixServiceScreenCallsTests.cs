@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
 using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition.DataObjects;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
@@ -215,20 +216,36 @@ namespace Alrinia.Tests.ServiceRenlanix
             Assert.Equal("42", repository.Get("PRM_2").ValueAbstract.GetValueAsString());
         }
 
+        /// <summary>The service's monitoring, passing on the values its delegates receive (after them).</summary>
+        private sealed class MonitoringValues : IDataObjectMonitoringService
+        {
+            private readonly IDataObjectMonitoringService _service;
+            public readonly BlockingCollection<byte[]> Received = new BlockingCollection<byte[]>();
+
+            public MonitoringValues(IDataObjectMonitoringService service) => _service = service;
+
+            public Task<CommunicationError> StartMonitoringAsync(string id, Action<byte[], byte?> valueOrStatusChangedDelegate, object caller) =>
+                _service.StartMonitoringAsync(id, (value, status) => { valueOrStatusChangedDelegate(value, status); Received.Add(value); }, caller);
+
+            public Task<CommunicationError> StopMonitoringAsync(string id, object caller) => _service.StopMonitoringAsync(id, caller);
+        }
+
         [Fact]
         public async Task MonitoredDataObject_TakesTheValueTheDeviceSends()
         {
             var service = await ConnectAsync();
             var repository = service.DataDefinitionServiceRenlanix.DataObjectRepository;
-            repository.SetMonitoringService((IDataObjectMonitoringService)service);
+            var monitoring = new MonitoringValues((IDataObjectMonitoringService)service);
+            repository.SetMonitoringService(monitoring);
             var speed = repository.Get("PRM_2");
             Assert.True(await speed.StartMonitoringAsync(this));
 
             _device.SendMonitoredValue(2, new byte[] { 77, 0 });
 
-            var watch = Stopwatch.StartNew();
-            while (speed.ValueAbstract.GetValueAsString() != "77" && watch.ElapsedMilliseconds < 5000)
-                await Task.Delay(20);
+            // The service's own data object takes every telegram too: only the subscription hands
+            // the value to the delegate the data object gave.
+            Assert.True(monitoring.Received.TryTake(out var value, 5000));
+            Assert.Equal(new byte[] { 77, 0 }, value);
             Assert.Equal("77", speed.ValueAbstract.GetValueAsString());
         }
 
