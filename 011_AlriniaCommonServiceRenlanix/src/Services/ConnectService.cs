@@ -236,7 +236,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                             // differs from the device. The version comparison below then reports
                             // the difference.
                             loadInternal = false;
-                            await dataDefService.LoadFromXmlFileAsync(fileName);
+                            await dataDefService.LoadFromXmlFileAsync(fileName, false);
                         }
                         else
                         {
@@ -255,7 +255,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                             await service.DataDefinitionService.LoadFromStreamProviderAsync(
                                 new ResourceStreamProviderDataDefinition(service.DataDefinitionService.ProductType,
                                                                          service.DataDefinitionService.ProductVariant.Variant,
-                                                                         service.DeviceIdentType.GetGeneration()), dataDefVersionDevice);
+                                                                         service.DeviceIdentType.GetGeneration()), dataDefVersionDevice, true);
                         }
                         catch (Exception ex)
                         {
@@ -266,7 +266,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
 #pragma warning disable SA1118
                                 await service.DataDefinitionService.LoadFromStreamProviderAsync(
                                     new ResourceStreamProviderDataDefinition(service.DataDefinitionService.ProductType, service.DataDefinitionService.ProductVariant.Variant, service.DeviceIdentType.GetGeneration()),
-                                    null);
+                                    null, true);
 
                             }
                             catch (Exception ex2)
