@@ -1,13 +1,9 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
-using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
-using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Files;
 using Alrinia.Tests.ActuatorsRenlanix;
@@ -18,23 +14,6 @@ namespace Alrinia.Tests.CDT2Firmware
 {
     public sealed class CompatibilityRuleReadTests : IDisposable
     {
-        // The data definition of the Renlanix service tests (ServiceRenlanix), with its one parameter.
-        private const string DefinitionXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
-<Dataset>
-  <Version>1.2.3</Version>
-  <ParameterDefinition>
-    <Parameter><Id>PRM_2</Id><Name>Speed</Name><Type>3</Type><ValueMin>0</ValueMin><ValueMax>100</ValueMax><DefaultValue>5</DefaultValue></Parameter>
-  </ParameterDefinition>
-  <RulesetDefinition>
-    <AtomicRule><Id>R_SPEED</Id><OperandType>1</OperandType><OperandId>2</OperandId><Operator>2</Operator><ValueType>3</ValueType><Value>10</Value></AtomicRule>
-  </RulesetDefinition>
-  <MenuDefinition>
-    <Menu Name=""Hauptmenü""><MenuItem><Id>MEN_1</Id><Type>0</Type><Usage>ToolSuite</Usage>
-      <MenuItem><Id>MEN_2</Id><Type>1</Type><DataId>PRM_2</DataId><Usage>ToolSuite</Usage></MenuItem></MenuItem></Menu>
-  </MenuDefinition>
-  <NamurDefinition><NamurData><ProcDataId>PZD_77</ProcDataId><ChangeTo>1</ChangeTo><GroupSignalId>1</GroupSignalId></NamurData></NamurDefinition>
-</Dataset>";
-
         // One rule for firmware below 2.0 on PRM_2 twice: PRM_2 > 10 AND NOT PRM_2 > 50. It passes for a
         // value in 11..50 only: neither the default 5 nor an unread value (every expression true) pass it.
         private const string RulesXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
@@ -69,32 +48,14 @@ namespace Alrinia.Tests.CDT2Firmware
         [Fact]
         public async Task RuleReferencingAnObjectTwice_ReadsItOnce_AndEvaluatesTheDeviceValue()
         {
-            File.WriteAllText(_definitionFile, DefinitionXml);
-            var definition = new DataDefinitionServiceRenlanix(ProductType.AC2, null, new UserInfoManager());
-            await definition.LoadFromXmlFileAsync(_definitionFile);
             _device.Parameters[2] = new byte[] { 42, 0 };
-            _device.Start();
-            var link = new StandInDeviceLink(_device);
-            link.CurrentAdapter = link.FindAdapters().First();
-            link.CurrentDevice = new Device { Address = "1" };
-            _service = new RenlanixService(link)
-            {
-                EnableAutoReadProtocolVersion = false,
-                EnableAutoReadDeviceValues = false,
-                EnableAutoReadAfterConnection = false,
-                EnableAutoLoadDataDefinition = false,
-                EnableCheckDeviceFileSystem = false,
-                ProtocolVersionNumber = 200,
-                DataDefinitionService = definition,
-            };
-            var connected = await _service.ConnectDeviceAsync();
-            Assert.False(connected.Error, connected.ErrorMessage);
+            _service = await RenlanixServiceScreenCallsTests.ConnectAsync(_device, _definitionFile);
             File.WriteAllText(_rulesFile, string.Format(RulesXml, (int)ProductType.AC2));
             var fileService = new FirmwareCompatibilityFileService();
             fileService.Load(_rulesFile);
 
             bool blocked = await new FirmwareCompatibilityCheckUpdateService(fileService)
-                .IsVersionBlocked(new EmbeddedVersion(null, new Version(1, 0, 0), null), definition, _service);
+                .IsVersionBlocked(new EmbeddedVersion(null, new Version(1, 0, 0), null), _service.DataDefinitionServiceRenlanix, _service);
 
             Assert.Equal(1, _device.SingleReads);
             Assert.False(blocked);

@@ -1,11 +1,9 @@
 using System;
-using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Renlanix.Provider;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Common.Service.Renlanix;
-using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.FX.App.CDT2.Ui.Device.Services;
 using Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.AC2;
 using Alrinia.FX.App.CDT2.Ui.Device.Services.DeviceInfoServices.Tigron;
@@ -39,13 +37,9 @@ namespace Alrinia.Tests.ServiceRenlanix
             _device.Parameters[1762] = Encoding.ASCII.GetBytes("4711");
             _device.Parameters[1760] = Encoding.ASCII.GetBytes("0815");
             _device.Parameters[1165] = Encoding.ASCII.GetBytes("TAG");
-            _device.Start();
-            var link = new StandInDeviceLink(_device);
-            link.CurrentAdapter = link.FindAdapters().First();
-            link.CurrentDevice = new Device { Address = "1" };
             // As CDT2 sets it (PhysicalDeviceViewModel.8.cs): the device values are read, the
             // definition is loaded by the device panel.
-            _service = new RenlanixService(link)
+            _service = new RenlanixService(StandInDeviceLink.Start(_device))
             {
                 EnableAutoReadProtocolVersion = false,
                 EnableAutoLoadDataDefinition = false,

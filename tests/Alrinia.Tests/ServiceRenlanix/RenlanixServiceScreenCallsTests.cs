@@ -38,6 +38,16 @@ namespace Alrinia.Tests.ServiceRenlanix
             });
         }
 
+        /// <summary>Starts the device and gives its link with the adapter and device chosen, as the connect dialog leaves them.</summary>
+        public static StandInDeviceLink Start(RenlanixStandInDevice device)
+        {
+            device.Start();
+            var link = new StandInDeviceLink(device);
+            link.CurrentAdapter = link.FindAdapters().First();
+            link.CurrentDevice = new Device { Address = "1" };
+            return link;
+        }
+
         protected override ICollection<Adapter> NativeFindAdapters() => new List<Adapter> { new Adapter("stand-in") };
 
         protected override Task<bool> NativeConnectAsync(Device device, CancellationToken cancellationToken) => Task.FromResult(true);
@@ -54,7 +64,7 @@ namespace Alrinia.Tests.ServiceRenlanix
     /// <summary>The reads and writes the CDT2 screens call on a RenlanixService (new protocol) against the stand-in device.</summary>
     public sealed class RenlanixServiceScreenCallsTests : IDisposable
     {
-        private const string DefinitionXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
+        internal const string DefinitionXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <Dataset>
   <Version>1.2.3</Version>
   <ParameterDefinition>
@@ -84,17 +94,17 @@ namespace Alrinia.Tests.ServiceRenlanix
             File.Delete(_file);
         }
 
-        private async Task<RenlanixService> ConnectAsync()
-        {
-            File.WriteAllText(_file, DefinitionXml);
-            var definition = new DataDefinitionServiceRenlanix(ProductType.AC2, null, new UserInfoManager());
-            await definition.LoadFromXmlFileAsync(_file);
+        private async Task<RenlanixService> ConnectAsync() => _service = await ConnectAsync(_device, _file);
 
-            _device.Start();
-            var link = new StandInDeviceLink(_device);
-            link.CurrentAdapter = link.FindAdapters().First();
-            link.CurrentDevice = new Device { Address = "1" };
-            _service = new RenlanixService(link)
+        /// <summary>Connects a RenlanixService (new protocol, device values not read) to the device, with the
+        /// data definition DefinitionXml written to definitionFile.</summary>
+        internal static async Task<RenlanixService> ConnectAsync(RenlanixStandInDevice device, string definitionFile)
+        {
+            File.WriteAllText(definitionFile, DefinitionXml);
+            var definition = new DataDefinitionServiceRenlanix(ProductType.AC2, null, new UserInfoManager());
+            await definition.LoadFromXmlFileAsync(definitionFile);
+
+            var service = new RenlanixService(StandInDeviceLink.Start(device))
             {
                 EnableAutoReadProtocolVersion = false,
                 EnableAutoReadDeviceValues = false,
@@ -104,9 +114,9 @@ namespace Alrinia.Tests.ServiceRenlanix
                 ProtocolVersionNumber = 200,
                 DataDefinitionService = definition,
             };
-            var connected = await _service.ConnectDeviceAsync();
+            var connected = await service.ConnectDeviceAsync();
             Assert.False(connected.Error, connected.ErrorMessage);
-            return _service;
+            return service;
         }
 
         [Fact]
