@@ -79,8 +79,7 @@ namespace SciChart.Charting.ChartModifiers
                 _parentSurface = value;
                 if (value != null)
                 {
-                    if (ReadLocalValue(DataContextProperty) == DependencyProperty.UnsetValue)
-                        SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(DataContext)) { Source = value });
+                    value.ShareDataContext(this);
                     OnAttached();
                 }
             }

@@ -146,6 +146,13 @@ namespace SciChart.Charting.Visuals
             else Dispatcher.BeginInvoke(new Action(InvalidateVisual));
         }
 
+        /// <summary>An axis or modifier of the surface takes the surface's DataContext for its bindings, unless it has its own.</summary>
+        internal void ShareDataContext(FrameworkElement element)
+        {
+            if (element.ReadLocalValue(DataContextProperty) == DependencyProperty.UnsetValue)
+                element.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(DataContext)) { Source = this });
+        }
+
         public void ZoomExtents()
         {
             ZoomExtentsX();
@@ -489,8 +496,7 @@ namespace SciChart.Charting.Visuals
                 ab.IsXAxis = isX;
                 ab.ParentSurface = this;
                 // The axes are not in the element tree here: their bindings take the surface's DataContext.
-                if (ab.ReadLocalValue(DataContextProperty) == DependencyProperty.UnsetValue)
-                    ab.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(DataContext)) { Source = this });
+                ShareDataContext(ab);
             }
             else
             {
