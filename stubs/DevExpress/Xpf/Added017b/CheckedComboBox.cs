@@ -65,7 +65,7 @@ namespace DevExpress.Xpf.Editors
             checkBox.AddHandler(ToggleButton.CheckedEvent, new RoutedEventHandler(OnItemToggled));
             checkBox.AddHandler(ToggleButton.UncheckedEvent, new RoutedEventHandler(OnItemToggled));
             ItemTemplate = new DataTemplate { VisualTree = checkBox };
-            Text = string.Join("; ", CheckedItems(EditValue));
+            OnEditValueChanged(EditValue);
         }
 
         /// <summary>A check box the user toggles adds its item to, or removes it from, a new EditValue list.</summary>
@@ -74,12 +74,11 @@ namespace DevExpress.Xpf.Editors
             var box = (CheckBox)sender;
             var item = box.DataContext;
             var isChecked = box.IsChecked == true;
-            var holds = CheckedItems(EditValue).Contains(item);
-            if (isChecked == holds)
+            var checkedItems = CheckedItems(EditValue);
+            if (isChecked == checkedItems.Contains(item))
                 return;
 
-            var checkedItems = Items.Cast<object>().Where(x => Equals(x, item) ? isChecked : CheckedItems(EditValue).Contains(x)).ToList();
-            SetCurrentValue(EditValueProperty, checkedItems);
+            SetCurrentValue(EditValueProperty, Items.Cast<object>().Where(x => Equals(x, item) ? isChecked : checkedItems.Contains(x)).ToList());
         }
 
         private static List<object> CheckedItems(object value) =>
