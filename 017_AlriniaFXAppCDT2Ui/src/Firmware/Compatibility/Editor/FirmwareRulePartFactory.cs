@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Exceptions;
 using Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Files;
