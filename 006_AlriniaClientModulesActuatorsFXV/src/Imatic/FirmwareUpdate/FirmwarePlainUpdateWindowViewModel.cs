@@ -429,8 +429,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
             var fum = new LegacyFirmwareUpdateManager(facade: null,
                 //----------------------------------------------------------------
                 cm, _deviceConnection, targetUpdaters);
-            // Journal messages are marshalled to the UI thread. Any message type other than Info,
-            // Warning or Error throws.
+            // Journal messages are marshalled to the UI thread. Debug is shown as Info; any message
+            // type other than Info, Warning, Error or Debug throws.
             fum.ToUserInterfaceLoggedObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 //---------------------------------------------------------
                 .Do(x =>
@@ -439,6 +439,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     switch (x.MessageType)
                     {
                         case Utils.Common.Logic.Handler.MessageType.Info:
+                        case Utils.Common.Logic.Handler.MessageType.Debug:
                             //-----------------------------------
                             JournalVm.AddInfo(x.Log);
                             //--------------

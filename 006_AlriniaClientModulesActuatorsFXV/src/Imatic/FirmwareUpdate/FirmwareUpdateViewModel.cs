@@ -239,13 +239,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 ?? throw new NullReferenceException(nameof(ImaticActuator.FirmwareUpdateManager));
 
             // Journal messages from the update manager are switched to the UI thread because
-            // JournalViewModel feeds a bound list. A message type outside the three known ones
-            // throws inside the Do.
+            // JournalViewModel feeds a bound list. Debug is shown as Info; a message type outside
+            // the four known ones throws inside the Do.
             actuatorFirmwareUpdate.ToUserInterfaceLoggedObs.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler).Do(x =>
             {
                 switch (x.MessageType)
                 {
                     case MessageType.Info:
+                    case MessageType.Debug:
                         JournalVm?.AddInfo(x.Log);
                         break;
                     case MessageType.Warning:
