@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Legacy;
 using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
+using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
 using Xunit;
 
 namespace Alrinia.Tests.ActuatorsImatic
@@ -72,6 +73,20 @@ namespace Alrinia.Tests.ActuatorsImatic
             Assert.Throws<NotSupportedException>(() => updateManager.Update("x.hex",
                 Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models.ImaticDeviceType.Undefined,
                 Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models.FirmwareType.Application));
+        }
+
+        [Fact]
+        public void LegacyManager_EveryBoardAndKindTheWindowsSend_ReachesAnUpdater()
+        {
+            var device = new BootloaderStandInDevice();
+            using var manager = Manager(device);
+            var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
+            var baseAndDisplayPlates = new[] { ImaticDeviceType.DIM01, ImaticDeviceType.IMC01, ImaticDeviceType.IMC11, ImaticDeviceType.IMC21, ImaticDeviceType.DIM02, ImaticDeviceType.IMC02 };
+            var interfaceAndEncoderPlates = new[] { ImaticDeviceType.IMC04, ImaticDeviceType.IMC14, ImaticDeviceType.IMC17, ImaticDeviceType.IMC06, ImaticDeviceType.MWG_SD, ImaticDeviceType.MWG_ST };
+            var pairs = baseAndDisplayPlates.SelectMany(board => new[] { (board, FirmwareType.Bootloader), (board, FirmwareType.Application) })
+                .Concat(interfaceAndEncoderPlates.Select(board => (board, FirmwareType.Application)));
+
+            Assert.All(pairs, pair => updateManager.Update("x.hex", pair.Item1, pair.Item2));
         }
 
         [Theory]

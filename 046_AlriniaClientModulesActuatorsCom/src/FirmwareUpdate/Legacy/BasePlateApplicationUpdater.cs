@@ -21,6 +21,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
 		public override List<FirmwareType> FirmwareTypes { get; } = new List<FirmwareType>
 		{
+			FirmwareType.Application,
 			FirmwareType.Basic, FirmwareType.GenericMA, FirmwareType.GenericNcRc, FirmwareType.GenericSaVM,
 			FirmwareType.GenericSaVm2, FirmwareType.GenericMATOP, FirmwareType.GenericRedundance, FirmwareType.EJA,
 			FirmwareType.AvSRefer, FirmwareType.AvMRefer, FirmwareType.ByPassS, FirmwareType.ByPassM, FirmwareType.AsSOpenClose,

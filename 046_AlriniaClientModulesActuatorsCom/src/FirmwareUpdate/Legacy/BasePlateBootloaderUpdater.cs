@@ -18,10 +18,12 @@ public class BasePlateBootloaderUpdater : TargetUpdaterBase {
         _communicationManager = communicationManager ?? throw new ArgumentNullException(nameof(communicationManager));
     }
 
-    public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType> { ImaticDeviceType.DraftModule1, ImaticDeviceType.DraftModule2 };
+    public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType> { ImaticDeviceType.DraftModule1, ImaticDeviceType.DraftModule2,
+                                                                                               ImaticDeviceType.DIM01, ImaticDeviceType.IMC01, ImaticDeviceType.IMC11, ImaticDeviceType.IMC21 };
     public override List<FirmwareType> FirmwareTypes { get; } = new List<FirmwareType> { FirmwareType.InitialImageGroup1, FirmwareType.InitialImageGroup2, FirmwareType.InitialImageGroup3,
                                                                                          FirmwareType.InitialImageGroup4, FirmwareType.UpdateImageGroup1, FirmwareType.UpdateImageGroup2,
-                                                                                         FirmwareType.UpdateImageGroup4, FirmwareType.BasePlateImage, FirmwareType.BasePlateBootloader };
+                                                                                         FirmwareType.UpdateImageGroup4, FirmwareType.BasePlateImage, FirmwareType.BasePlateBootloader,
+                                                                                         FirmwareType.Bootloader };
     public override bool UsesCommunicationManager { get; } = true;
 
     public override IObservable<UpdateProgress> Update(string file, CancellationToken cancellationToken = default, bool bSimulate = false) {

@@ -19,6 +19,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
         public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType>
         {
+            ImaticDeviceType.DIM02, ImaticDeviceType.IMC02,
             ImaticDeviceType.DisplayPlateSw5,
             ImaticDeviceType.DisplayPlateGw2
         };

@@ -21,12 +21,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
     {
         public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType>
         {
+            ImaticDeviceType.DIM02, ImaticDeviceType.IMC02,
             ImaticDeviceType.IMatic2FieldBusAndArduinoExtension,
             ImaticDeviceType.IMatic2WifiAndArduinoExtension
         };
 
         public override List<FirmwareType> FirmwareTypes { get; } = new List<FirmwareType>
         {
+            FirmwareType.Bootloader,
             FirmwareType.BootloaderDisplayPlate
         };
 

@@ -33,6 +33,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
         public override List<ImaticDeviceType> DeviceTypes { get; } = new List<ImaticDeviceType>
         {
+            ImaticDeviceType.IMC04, ImaticDeviceType.IMC14, ImaticDeviceType.IMC17,
             ImaticDeviceType.BaseboardPlate,
             ImaticDeviceType.BaseboardPlateDisplay6,
             ImaticDeviceType.BaseboardPlateDisplay7,
@@ -47,6 +48,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
         };
         public override List<FirmwareType> FirmwareTypes { get; } = new List<FirmwareType>
         {
+            FirmwareType.Application,
             FirmwareType.InterfaceApplication
         };
         public override bool UsesCommunicationManager { get; } = true;
