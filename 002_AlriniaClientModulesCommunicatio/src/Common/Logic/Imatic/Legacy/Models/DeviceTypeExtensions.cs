@@ -7,7 +7,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
     public static class DeviceTypeExtensions
     {
         /// <summary>
-        /// True only for DIM02 and IMC02.
+        /// True only for DIM02, IMC02, DisplayPlateSw5 and DisplayPlateGw2.
         /// </summary>
         public static bool IsDisplayPlate(this ImaticDeviceType deviceType)
         {
@@ -24,7 +24,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models
         }
 
         /// <summary>
-        /// True only for DIM01, IMC01, IMC11 and IMC21.
+        /// True only for DIM01, IMC01, IMC11, IMC21 and the base plates PowerLogicDi, ControlLogicDi and MA9_2AC_AC_DC_DI_DA.
         /// </summary>
         public static bool IsBasePlate(this ImaticDeviceType deviceType)
         {
