@@ -486,7 +486,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         /// Colour for the control.
         /// </summary>
         public static DependencyProperty TorqueBackgroundProperty =
-            DependencyProperty.Register("TorqueBackground", typeof(Brush), typeof(TorqueUserControl));
+            DependencyProperty.Register("TorqueBackground", typeof(Brush), typeof(TorqueUserControl), new PropertyMetadata(new SolidColorBrush(Color.FromRgb(220, 220, 220))));
 
         /// <summary>
         /// Colour for the control.
@@ -501,7 +501,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         /// Colour for the background of torque overflow.
         /// </summary>
         public static DependencyProperty OverflowBackgroundProperty =
-            DependencyProperty.Register("OverflowBackground", typeof(Brush), typeof(TorqueUserControl));
+            DependencyProperty.Register("OverflowBackground", typeof(Brush), typeof(TorqueUserControl), new PropertyMetadata(new SolidColorBrush(Color.FromRgb(220, 220, 220))));
 
         /// <summary>
         /// Colour for the background of torque overflow.
@@ -516,7 +516,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         /// Colour for the foreground.
         /// </summary>
         public static DependencyProperty TorqueForegroundProperty =
-            DependencyProperty.Register("TorqueForeground", typeof(Brush), typeof(TorqueUserControl));
+            DependencyProperty.Register("TorqueForeground", typeof(Brush), typeof(TorqueUserControl), new PropertyMetadata(new SolidColorBrush(Color.FromRgb(80, 160, 230))));
 
         /// <summary>
         /// Colour for the foreground.
@@ -531,7 +531,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         /// Font colour .
         /// </summary>
         public static DependencyProperty FontColorProperty =
-            DependencyProperty.Register("FontColor", typeof(Brush), typeof(TorqueUserControl));
+            DependencyProperty.Register("FontColor", typeof(Brush), typeof(TorqueUserControl), new PropertyMetadata(new SolidColorBrush(Color.FromRgb(0, 0, 0))));
 
         /// <summary>
         /// Font colour.
@@ -546,7 +546,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         /// Colour for the foreground of torque overflow.
         /// </summary>
         public static DependencyProperty OverflowForegroundProperty =
-            DependencyProperty.Register("OverflowForeground", typeof(Brush), typeof(TorqueUserControl));
+            DependencyProperty.Register("OverflowForeground", typeof(Brush), typeof(TorqueUserControl), new PropertyMetadata(new SolidColorBrush(Color.FromRgb(255, 0, 0))));
 
         /// <summary>
         /// Colour for the foreground of torque overflow.

@@ -653,7 +653,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         DependencyProperty.Register(
             nameof(TorqueBackground),
             typeof(Brush),
-            typeof(VerticalTorqueUserControl));
+            typeof(VerticalTorqueUserControl),
+            new PropertyMetadata(new SolidColorBrush(Color.FromRgb(220, 220, 220))));
 
     public Brush TorqueBackground {
         get => (Brush)GetValue(TorqueBackgroundProperty);
@@ -675,7 +676,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         DependencyProperty.Register(
             nameof(TorqueForeground),
             typeof(Brush),
-            typeof(VerticalTorqueUserControl));
+            typeof(VerticalTorqueUserControl),
+            new PropertyMetadata(new SolidColorBrush(Color.FromRgb(80, 160, 230))));
 
     public Brush TorqueForeground {
         get => (Brush)GetValue(TorqueForegroundProperty);
@@ -686,7 +688,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         DependencyProperty.Register(
             nameof(FontColor),
             typeof(Brush),
-            typeof(VerticalTorqueUserControl));
+            typeof(VerticalTorqueUserControl),
+            new PropertyMetadata(new SolidColorBrush(Color.FromRgb(0, 0, 0))));
 
     public Brush FontColor {
         get => (Brush)GetValue(FontColorProperty);
@@ -697,7 +700,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         DependencyProperty.Register(
             nameof(OverflowForeground),
             typeof(Brush),
-            typeof(VerticalTorqueUserControl));
+            typeof(VerticalTorqueUserControl),
+            new PropertyMetadata(new SolidColorBrush(Color.FromRgb(255, 0, 0))));
 
     public Brush OverflowForeground {
         get => (Brush)GetValue(OverflowForegroundProperty);
@@ -719,7 +723,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         DependencyProperty.Register(
             nameof(IconStroke),
             typeof(Brush),
-            typeof(VerticalTorqueUserControl));
+            typeof(VerticalTorqueUserControl),
+            new PropertyMetadata(new SolidColorBrush(Color.FromRgb(0, 0, 0))));
 
     public Brush IconStroke {
         get => (Brush)GetValue(IconStrokeProperty);

@@ -87,16 +87,20 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
                 new PropertyMetadata(string.Empty));
 
         public static DependencyProperty TorqueBackgroundProperty = DependencyProperty.Register(
-            nameof(TorqueBackground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl));
+            nameof(TorqueBackground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl),
+            new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb(220, 220, 220))));
 
         public static DependencyProperty OverflowBackgroundProperty = DependencyProperty.Register(
-            nameof(OverflowBackground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl));
+            nameof(OverflowBackground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl),
+            new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb(220, 220, 220))));
 
         public static DependencyProperty TorqueForegroundProperty = DependencyProperty.Register(
-            nameof(TorqueForeground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl));
+            nameof(TorqueForeground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl),
+            new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb(80, 160, 230))));
 
         public static DependencyProperty OverflowForegroundProperty = DependencyProperty.Register(
-            nameof(OverflowForeground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl));
+            nameof(OverflowForeground), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl),
+            new PropertyMetadata(new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb(255, 0, 0))));
 
         public static DependencyProperty IconFillProperty = DependencyProperty.Register(
             nameof(IconFill), typeof(System.Windows.Media.Brush), typeof(TorqueUserControl));
