@@ -62,6 +62,9 @@ namespace Alrinia.Tests.CommunicationBase
             var ok = (ReadResponse)await cm.SendAsync(new ReadRequest(5, FunctionCode.ReadHoldingRegisters, 2, 2));
             var bad = (ReadResponse)await cm.SendAsync(new ReadRequest(5, FunctionCode.ReadHoldingRegisters, 9, 4));
             await slave;
+            // The manager's read thread is blocked reading masterIn; closing the slave's end first
+            // ends that read, so disposing masterIn does not wait on it for ever.
+            fromSlave.Dispose();
 
             Assert.False(ok.Error);
             Assert.Equal(new byte[] { 1, 2, 1, 3 }, ok.Value);
