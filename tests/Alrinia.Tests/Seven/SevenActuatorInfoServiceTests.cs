@@ -40,6 +40,8 @@ namespace Alrinia.Tests.Seven
 
             public void Run()
             {
+                // Hangs up on return, also when the stand-in throws: the client's pause waits for the hang-up.
+                using var hangUp = _link.Device;
                 byte[] payload;
                 while ((payload = _link.ReadFrame()) != null)
                 {
@@ -50,8 +52,6 @@ namespace Alrinia.Tests.Seven
                     var bytes = response.ToByteArray();
                     _link.WriteFrame(_token == null || response.Crypt != null ? bytes : Gcm(bytes, true));
                 }
-
-                _link.Device.Dispose(); // hang up
             }
 
             private Response Answer(Request request)
@@ -176,7 +176,9 @@ namespace Alrinia.Tests.Seven
             try
             {
                 var info = await new SevenActuatorInfoService(pin => { shownPin = pin; return Task.FromResult<bool?>(true); })
-                    .GetActuatorInfoAsync(link.Client, link.Client);
+                    // Bounded: once the device has hung up (2 s without a request, e.g. a stalled client), the client's
+                    // write thread ends on the broken pipe and a request queued after that is never written, so never times out.
+                    .GetActuatorInfoAsync(link.Client, link.Client).WaitAsync(TimeSpan.FromSeconds(30));
                 await deviceTask;
 
                 Assert.Equal(device.Pin, shownPin);
@@ -204,7 +206,7 @@ namespace Alrinia.Tests.Seven
             try
             {
                 var info = await new SevenActuatorInfoService(pin => { shownPin = pin; return Task.FromResult<bool?>(false); })
-                    .GetActuatorInfoAsync(link.Client, link.Client);
+                    .GetActuatorInfoAsync(link.Client, link.Client).WaitAsync(TimeSpan.FromSeconds(30));
                 await deviceTask;
 
                 Assert.Null(info);
