@@ -166,8 +166,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
 
             Initialize();
 
-            // Initialize sets IsRunning on a background task once both threads have started. This
-            // waits for that, so the caller sees IsRunning as true.
+            // Initialize sets IsRunning once both threads have started, so this completes at once.
             await IsRunningObs.Where(x => x).FirstAsync().ToTask();
 
             Log.Verbose($"{DebugTag} - ResumeAsync - succeeded");
@@ -297,26 +296,23 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
             _readTask = new Thread(RunReadTask);
             _writeTask = new Thread(RunWriteTask);
 
-            // Resets the events before the threads start. The watcher task below then sees only
-            // this start's signals and not a leftover exit signal.
+            // Resets the events before the threads start. The waits below then see only this
+            // start's signals and not a leftover exit signal.
             _writeThreadStateChangedEvent.Reset();
             _readThreadStateChangedEvent.Reset();
 
-            // The watcher task is started before the threads, so neither thread's start signal can
-            // be missed before it waits.
-            Task.Run(() =>
-                     {
-                         _writeThreadStateChangedEvent.Wait();
-                         _readThreadStateChangedEvent.Wait();
-
-                         _writeThreadStateChangedEvent.Reset();
-                         _readThreadStateChangedEvent.Reset();
-
-                         IsRunning = true;
-                     });
-
             _readTask.Start();
             _writeTask.Start();
+
+            // Waited for here and not on a pool task, so IsRunning is true once Initialize returns
+            // and a PauseAsync right after construction or ResumeAsync really stops the threads.
+            _writeThreadStateChangedEvent.Wait();
+            _readThreadStateChangedEvent.Wait();
+
+            _writeThreadStateChangedEvent.Reset();
+            _readThreadStateChangedEvent.Reset();
+
+            IsRunning = true;
         }
 
         private void RunWriteTask()

@@ -91,9 +91,11 @@ namespace Alrinia.Tests.ActuatorsImatic
         {
             private readonly BlockingCollection<byte> _src;
             public ReadSide(BlockingCollection<byte> src) { _src = src; }
+            // Waits briefly and then returns 0, so a disposed manager's read thread can stop.
             public override int Read(byte[] buffer, int offset, int count)
             {
-                buffer[offset] = _src.Take();
+                if (!_src.TryTake(out var first, 50)) return 0;
+                buffer[offset] = first;
                 var n = 1;
                 while (n < count && _src.TryTake(out var b)) buffer[offset + n++] = b;
                 return n;

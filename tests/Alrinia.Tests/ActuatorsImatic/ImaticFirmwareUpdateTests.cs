@@ -68,7 +68,7 @@ namespace Alrinia.Tests.ActuatorsImatic
         {
             var device = new BootloaderStandInDevice();
             using var manager = Manager(device);
-            var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
+            using var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
 
             Assert.Throws<NotSupportedException>(() => updateManager.Update("x.hex",
                 Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models.ImaticDeviceType.Undefined,
@@ -80,7 +80,7 @@ namespace Alrinia.Tests.ActuatorsImatic
         {
             var device = new BootloaderStandInDevice();
             using var manager = Manager(device);
-            var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
+            using var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
             var baseAndDisplayPlates = new[] { ImaticDeviceType.DIM01, ImaticDeviceType.IMC01, ImaticDeviceType.IMC11, ImaticDeviceType.IMC21, ImaticDeviceType.DIM02, ImaticDeviceType.IMC02 };
             var interfaceAndEncoderPlates = new[] { ImaticDeviceType.IMC04, ImaticDeviceType.IMC14, ImaticDeviceType.IMC17, ImaticDeviceType.IMC06, ImaticDeviceType.MWG_SD, ImaticDeviceType.MWG_ST };
             var pairs = baseAndDisplayPlates.SelectMany(board => new[] { (board, FirmwareType.Bootloader), (board, FirmwareType.Application) })
