@@ -24,6 +24,9 @@ namespace Alrinia.Tests.ActuatorsImatic
         private static ProtoFirmwareUpdateManager UpdateManager(ProtobufStandInDevice device, out ImaticProtobufCommunicationManager app)
         {
             app = ImaticProtobufCommunicationManager.Create(device.HostIn, device.HostOut, true, true, "T");
+            // As in the program, the application manager is running when an update starts; its IsRunning
+            // is set by a pool task once its threads have started, and a pause before that stops nothing.
+            app.IsRunningObs.Where(x => x).FirstAsync().Wait();
             return new ProtoFirmwareUpdateManager(null, app, new Connection(device));
         }
 
