@@ -582,7 +582,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
             loopFlag2 = false;
             loopFlag = false;
 
-            foreach (IDevice dev in Devices)
+            foreach (IDevice dev in GetDevices())
             {
               if (dev is not DeviceBase device)
                 continue;
