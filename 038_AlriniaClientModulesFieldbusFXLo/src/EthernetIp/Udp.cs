@@ -257,14 +257,21 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             if (Client.Client == null || IsClosed)
                 return;
 
-            // Get the data and attach it to the response items
-            var d = Client.EndReceive(ar, ref EndPoint);
-            // The packet is queued before the next BeginReceive, so packets keep their arrival
-            // order.
-            AddReceivedData(d);
+            // A Close between the check above and these calls ends the chain the same way.
+            try
+            {
+                // Get the data and attach it to the response items
+                var d = Client.EndReceive(ar, ref EndPoint);
+                // The packet is queued before the next BeginReceive, so packets keep their arrival
+                // order.
+                AddReceivedData(d);
 
-            // Wait for next packet
-            Client.BeginReceive(ReceiveCallbackIntern, null);
+                // Wait for next packet
+                Client.BeginReceive(ReceiveCallbackIntern, null);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
         #endregion Methoden
     }
