@@ -18,13 +18,24 @@ using Xunit;
 namespace Alrinia.Tests.ActuatorsRenlanix
 {
     /// <summary>The actuator services of 042 against the stand-in device, over a V2 manager.</summary>
-    public class RenlanixServicesTests
+    public class RenlanixServicesTests : IDisposable
     {
-        private static (RenlanixStandInDevice, RenlanixCommunicationManagerV2) Connect()
+        private RenlanixStandInDevice _device;
+        private RenlanixCommunicationManagerV2 _manager;
+
+        /// <summary>Closes the lines first, so the manager's read thread leaves its read, then stops the manager's threads.</summary>
+        public void Dispose()
         {
-            var device = new RenlanixStandInDevice();
+            _device?.ToHost.Close2();
+            _device?.ToDevice.Close2();
+            _manager?.Dispose();
+        }
+
+        private (RenlanixStandInDevice, RenlanixCommunicationManagerV2) Connect()
+        {
+            var device = _device = new RenlanixStandInDevice();
             device.Start();
-            return (device, new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice));
+            return (device, _manager = new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice));
         }
 
         [Fact]

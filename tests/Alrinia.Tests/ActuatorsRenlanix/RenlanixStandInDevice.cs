@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
 using Google.Protobuf;
 
@@ -62,7 +61,7 @@ namespace Alrinia.Tests.ActuatorsRenlanix
         /// <summary>Single parameter reads (class 0x08, code 0x01) answered.</summary>
         public int SingleReads;
 
-        public void Start() => Task.Run(Loop);
+        public void Start() => new Thread(Loop) { IsBackground = true }.Start();
 
         private void Loop()
         {

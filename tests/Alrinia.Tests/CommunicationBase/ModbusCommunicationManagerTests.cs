@@ -62,6 +62,9 @@ namespace Alrinia.Tests.CommunicationBase
             var ok = (ReadResponse)await cm.SendAsync(new ReadRequest(5, FunctionCode.ReadHoldingRegisters, 2, 2));
             var bad = (ReadResponse)await cm.SendAsync(new ReadRequest(5, FunctionCode.ReadHoldingRegisters, 9, 4));
             await slave;
+            // The manager's read thread now waits in masterIn.Read, and on Linux disposing a pipe
+            // stream under a blocked read never returns: closing the slave's end first ends that read.
+            fromSlave.Dispose();
 
             Assert.False(ok.Error);
             Assert.Equal(new byte[] { 1, 2, 1, 3 }, ok.Value);

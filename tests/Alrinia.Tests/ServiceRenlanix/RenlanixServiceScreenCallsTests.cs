@@ -29,13 +29,13 @@ namespace Alrinia.Tests.ServiceRenlanix
         public StandInDeviceLink(RenlanixStandInDevice device)
         {
             _device = device;
-            Task.Run(() =>
+            new Thread(() =>
             {
                 var chunk = new byte[4096];
                 int n;
                 while ((n = _device.ToHost.Read(chunk, 0, chunk.Length)) > 0)
                     DataInput.Add(chunk.Take(n).ToArray());
-            });
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>Starts the device and gives its link with the adapter and device chosen, as the connect dialog leaves them.</summary>
