@@ -158,9 +158,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
                     }
 
                     // IndexOf does a linear search each time, so progress reporting costs O(n²)
-                    // over the snapshots. The handler is invoked asynchronously and does not block
+                    // over the snapshots. The handler runs on the thread pool and does not block
                     // the loop.
-                    currentIndexHandler?.BeginInvoke(this, snapshotUnzipDict.IndexOf(unzipData), null, null);
+                    _ = Task.Run(() => currentIndexHandler?.Invoke(this, snapshotUnzipDict.IndexOf(unzipData)));
 
                     if (!unzipData.Value.IsValid)
                     {
@@ -809,10 +809,11 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
                     return;
                 }
 
-                // The progress index is reported through BeginInvoke, so handlers run
+                // The progress index is reported on the thread pool, so handlers run
                 // asynchronously and may see the indices out of order. In this pass the index
                 // counts serial numbers, whereas in the first pass it counted snapshots.
-                currentIndexHandler?.BeginInvoke(this, counter++, null, null);
+                int index = counter++;
+                _ = Task.Run(() => currentIndexHandler?.Invoke(this, index));
 
                 List<KPIDataSetFile> kpiDataSetFiles = new List<KPIDataSetFile>();
 
