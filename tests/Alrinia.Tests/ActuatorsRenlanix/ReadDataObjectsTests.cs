@@ -9,25 +9,14 @@ using Xunit;
 
 namespace Alrinia.Tests.ActuatorsRenlanix
 {
-    public class ReadDataObjectsTests : IDisposable
+    public class ReadDataObjectsTests
     {
-        private RenlanixStandInDevice _device;
-        private RenlanixCommunicationManagerV2 _manager;
-
-        /// <summary>Closes the lines first, so the manager's read thread leaves its read, then stops the manager's threads.</summary>
-        public void Dispose()
+        private static (RenlanixStandInDevice, RenlanixCommunicationManagerV2) Connect()
         {
-            _device?.ToHost.Close2();
-            _device?.ToDevice.Close2();
-            _manager?.Dispose();
-        }
-
-        private (RenlanixStandInDevice, RenlanixCommunicationManagerV2) Connect()
-        {
-            var device = _device = new RenlanixStandInDevice();
+            var device = new RenlanixStandInDevice();
             for (uint id = 1; id <= 5; id++) device.Parameters[id] = new[] { (byte)(id * 10) };
             device.Start();
-            var manager = _manager = new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice);
+            var manager = new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice);
             return (device, manager);
         }
 

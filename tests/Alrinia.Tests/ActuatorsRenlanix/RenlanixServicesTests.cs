@@ -18,24 +18,13 @@ using Xunit;
 namespace Alrinia.Tests.ActuatorsRenlanix
 {
     /// <summary>The actuator services of 042 against the stand-in device, over a V2 manager.</summary>
-    public class RenlanixServicesTests : IDisposable
+    public class RenlanixServicesTests
     {
-        private RenlanixStandInDevice _device;
-        private RenlanixCommunicationManagerV2 _manager;
-
-        /// <summary>Closes the lines first, so the manager's read thread leaves its read, then stops the manager's threads.</summary>
-        public void Dispose()
+        private static (RenlanixStandInDevice, RenlanixCommunicationManagerV2) Connect()
         {
-            _device?.ToHost.Close2();
-            _device?.ToDevice.Close2();
-            _manager?.Dispose();
-        }
-
-        private (RenlanixStandInDevice, RenlanixCommunicationManagerV2) Connect()
-        {
-            var device = _device = new RenlanixStandInDevice();
+            var device = new RenlanixStandInDevice();
             device.Start();
-            return (device, _manager = new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice));
+            return (device, new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice));
         }
 
         [Fact]
