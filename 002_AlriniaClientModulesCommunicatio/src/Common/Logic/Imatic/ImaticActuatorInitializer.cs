@@ -188,7 +188,11 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
                         new Alrinia.Client.Modules.Communication.Imatic.Protocol.Request() {Info = new InfoRequest()});
 
             if (infoResp == null)
+            {
+                await communicationManager.PauseAsync();
+                communicationManager.Dispose();
                 return null;
+            }
 
             var infoResponse = infoResp.Info;
 
