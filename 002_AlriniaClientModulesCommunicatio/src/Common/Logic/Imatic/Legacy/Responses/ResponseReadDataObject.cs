@@ -58,9 +58,10 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Respon
         {
             // Anything that does not look like an ACK frame is treated as an error code; undefined
             // codes fall back to zero.
-            if (data.Length < 2 || (data[0] != 'Z' && data[0] != 'R' && data[1] != 'Z'))
+            if (data.Length < 2 || (data[0] != 'Z' && (data[0] != 'R' || data[1] != 'Z')))
             {
-                var code = Enum.IsDefined(typeof(ReadDataObjectResponseCode), data[0]) ? data[0] : 0;
+                var codeByte = data[0] == 'R' && data.Length > 1 ? data[1] : data[0];
+                var code = Enum.IsDefined(typeof(ReadDataObjectResponseCode), codeByte) ? codeByte : 0;
                 return new ResponseReadDataObject((ReadDataObjectResponseCode)code, 0, 0, 0, null);
             }
 
