@@ -44,7 +44,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Respon
             if (data.Length < 3 + ofs)
                 return false;
 
-            // The node byte selects the fixed content length, and any node not listed throws.
+            // The node byte selects the fixed content length; any node not listed ends the reply as is.
             var menuNode = data[2 + ofs];
 
             int expectedMessageLength;
@@ -60,7 +60,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Respon
                     expectedMessageLength = 112;
                     break;
                 default:
-                    throw new NotImplementedException();
+                    return true;
             }
 
             // Example: node 52 without echo completes at 112 + 3 = 115 bytes.
