@@ -20,10 +20,10 @@ namespace Alrinia.Client.Modules.Statistics.Common.Logic.Enums
         [Common.Logic.Attributes.DisplayName("Local Deleted")]
         LocalDeleted = 5,
         /// <summary>
-        /// LocalDeleted and LocalUpdated share the value 5, so converting that number back to the
-        /// enum, or calling ToString on it, cannot tell the two apart.
+        /// LocalUpdated has its own value, distinct from LocalDeleted, so converting the number back
+        /// to the enum, or calling ToString on it, tells the two apart.
         /// </summary>
         [Common.Logic.Attributes.DisplayName("Local Updated")]
-        LocalUpdated = 5
+        LocalUpdated = 6
     }
 }

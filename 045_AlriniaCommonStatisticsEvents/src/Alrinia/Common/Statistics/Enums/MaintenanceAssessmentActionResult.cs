@@ -11,6 +11,6 @@ namespace Alrinia.Common.Statistics.Enums
         InCloudDeleted = 3,
         LocalSaved = 4,
         LocalDeleted = 5,
-        LocalUpdated = 5
+        LocalUpdated = 6
     }
 }
