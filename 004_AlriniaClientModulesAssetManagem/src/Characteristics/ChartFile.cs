@@ -285,8 +285,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Character
             // has wrapped.
             int readPointerIndex = (int) Header.Setting1;
 
-            // A write pointer of 0 gives an empty list, even if the buffer is full.
-            if(0 >= readPointerIndex)
+            // A write pointer of 0 in a ring that has not wrapped gives an empty list.
+            if(0 >= readPointerIndex && 0 >= Header.Setting2)
             {
                 return new List<double>();
             }

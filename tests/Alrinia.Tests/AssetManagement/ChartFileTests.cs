@@ -89,5 +89,22 @@ namespace Alrinia.Tests.AssetManagement
 
             Assert.Throws<FileNotValidException>(() => ChartFileFactory.Create(_file));
         }
+
+        [Fact]
+        public void Create_TimeChartFullRingWithWritePointerAtZero_KeepsAllValues()
+        {
+            // Temperature over time, one byte per value: the ring has wrapped (setting 2 is 8) and
+            // the write pointer (setting 1) is 0, so the buffer is full and already in order.
+            WriteChart(ChartFileType.TemperatureTime, new uint[] { 0x28211E14 }, 4);
+            using (var stream = new FileStream(_file, FileMode.Open))
+            {
+                stream.Position = 96; // bytes per value
+                stream.WriteByte(1);
+            }
+
+            var chart = ChartFileFactory.Create(_file);
+
+            Assert.Equal(new double[] { 20, 30, 33, 40 }, chart.ValuesAsSortedDouble);
+        }
     }
 }
