@@ -54,9 +54,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
 
     public override int GetHashCode()
     {
-      // Hash includes Index and RegionIndex, which Equals ignores, so equal events can hash
-      // differently; the array is hashed by reference.
-      return (((((((unchecked(-1599641495 * -1521134295) + Index.GetHashCode()) * -1521134295 + ReadOnly.GetHashCode()) * -1521134295 + RegionIndex.GetHashCode()) * -1521134295 + TimeStamp.GetHashCode()) * -1521134295 + EvtClassId.GetHashCode()) * -1521134295 + EvtCodeId.GetHashCode()) * -1521134295 + EqualityComparer<ushort[]>.Default.GetHashCode(Parameter));
+      // Hash covers the same fields as Equals; the array is hashed by content.
+      int hash = unchecked((((-1599641495 * -1521134295 + ReadOnly.GetHashCode()) * -1521134295 + TimeStamp.GetHashCode()) * -1521134295 + EvtClassId.GetHashCode()) * -1521134295 + EvtCodeId.GetHashCode());
+      if (Parameter != null)
+        foreach (var p in Parameter)
+          hash = unchecked(hash * -1521134295 + p.GetHashCode());
+      return hash;
     }
 
     public static bool operator ==(EventLogEvent x, EventLogEvent y)
