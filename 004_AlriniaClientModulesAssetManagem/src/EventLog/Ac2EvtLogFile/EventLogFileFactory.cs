@@ -60,9 +60,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
 
       var lastTimeWrite = GetLastWriteTime(fileName);
 
-      // FileMode.Open without a share argument opens for read and write, so a read-only file fails
-      // here.
-      using (var fileStream = new FileStream(fileName, FileMode.Open))
+      // Opened for reading only and shared with writers, so a read-only or open file can still be
+      // read here.
+      using (var fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
       {
         EventLogFileFactory eventLogFileFactory;
         if (IsOldFormat(fileStream))
@@ -85,7 +85,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
       if (!File.Exists(fileName))
         return;
 
-      using (var fileStream = new FileStream(fileName, FileMode.Open))
+      using (var fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
       {
         EventLogFileFactory eventLogFileFactory;
         if (IsOldFormat(fileStream))
