@@ -100,5 +100,28 @@ namespace Alrinia.Tests.AssetManagement
             Assert.Equal("SN-4711", serial);
             Assert.Equal("ORDER-42", order);
         }
+
+        [Fact]
+        public void Create_OldFormat_ReadsSerialAndOrderNumberAfterVersionWord()
+        {
+            // Old format: write index, 4 unused bytes, version word 513, serial, order number, then
+            // the records from offset 52; a write index past the end means not wrapped.
+            using (var stream = new FileStream(_file, FileMode.Create))
+            using (var w = new BinaryWriter(stream))
+            {
+                w.Write(1000u);
+                w.Write(0u);
+                w.Write(513u);
+                w.Write(Fixed("SN-4711", 20));
+                w.Write(Fixed("ORDER-42", 20));
+                WriteRecord(w, 1, 33, 119);
+            }
+
+            var file = EventLogFileFactory.Create(_file);
+
+            Assert.Equal("SN-4711", file.EventLogFileHeader.SerialNumber);
+            Assert.Equal("ORDER-42", file.EventLogFileHeader.OrderNumber);
+            Assert.Equal(119, file.FileRegions.Single().Events.Single().EvtCodeId);
+        }
     }
 }

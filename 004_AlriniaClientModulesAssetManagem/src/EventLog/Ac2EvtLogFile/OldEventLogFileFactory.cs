@@ -65,13 +65,16 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
             // example bytes 03 01 give version 1.3.
             eventLogFile.EventLogFileHeader.Version = new Version(versionData[1], versionData[0]);
 
+            // Next 2 Bytes are not relevant for this file type
+            br.ReadBytes(2);
+
             var serialData  = br.ReadBytes(20);
             eventLogFile.EventLogFileHeader.SerialNumber = System.Text.Encoding.ASCII.GetString(serialData).TrimEnd('\0').Trim();
 
             var orderData   = br.ReadBytes(20);
             eventLogFile.EventLogFileHeader.OrderNumber = System.Text.Encoding.ASCII.GetString(orderData).TrimEnd('\0').Trim();
 
-            // The header is 4+4+2+20+20 = 50 bytes, and the log region is taken to start at offset
+            // The header is 4+4+2+2+20+20 = 52 bytes, and the log region starts at offset
             // 52.
             var logStream = NormalizeStream(FileStream, wrIndex, 52);
             var reader = new BinaryReader(logStream);
