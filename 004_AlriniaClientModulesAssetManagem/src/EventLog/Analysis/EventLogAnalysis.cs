@@ -212,9 +212,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
 
             analysisvalues.AnalyseStart = analyzableRange.StartDate;
             analysisvalues.AnalyseEnd = analyzableRange.EndDate;
-            // The percentage is always computed over the whole ring buffer span, not the requested
-            // range.
-            analysisvalues.AnalyzablePercentage.Value = CalcAnalyzablePercentage(_eventLog.RingBufferStartEndCouple);
+            // The percentage is computed over the requested range.
+            analysisvalues.AnalyzablePercentage.Value = CalcAnalyzablePercentage(analyzableRange);
             analysisvalues.IsValid = true;
             return analysisvalues;
         }
