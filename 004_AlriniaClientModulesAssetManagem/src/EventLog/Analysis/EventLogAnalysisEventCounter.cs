@@ -71,7 +71,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
       ErrorBundles
         .Where(x => x is ProccessDataErrorBundle c && c.EndTimeStamp == DateTime.MinValue)
         .Cast<ProccessDataErrorBundle>()
-        .ForEach(x => x.EndTimeStamp = IsValidInterruption() && x.StartTimeStamp < _lastTimeInterruption ?
+        .ForEach(x => x.EndTimeStamp = IsValidInterruption() && !x.IsInterruptionToleranced && x.StartTimeStamp < _lastTimeInterruption ?
         _lastTimeInterruption : AnalyzableRange.EndDate);
 
       MostFrequentError = GetMostFrequentError();
