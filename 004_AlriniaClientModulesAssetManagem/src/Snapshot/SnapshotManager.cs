@@ -38,12 +38,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot
         /// </summary>
         static SnapshotManager()
         {
-            _tmpPathRoot = Path.GetTempPath();
+            _tmpPathRoot = Path.Combine(Path.GetTempPath(), nameof(SnapshotManager));
         }
 
         /// <summary>
-        /// The root is Path.GetTempPath() itself, not a folder of this class, so a recursive delete
-        /// reaches everything else in temp too. Any failure, such as a file locked by another
+        /// The root is a folder of this class under Path.GetTempPath(), so a recursive delete
+        /// removes only the folders unpacked by this class. Any failure, such as a file locked by another
         /// process, is swallowed.
         /// </summary>
         public static void DeleteTempFolder()
