@@ -80,8 +80,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
       } 
       String ieIndex = deviceConfig.GetStringValue(1164, DataObjectType.OperationData); 
       // The match is exact after upper-casing, including the three spaces. A missing PRM_1164
-      // (null) makes ToUpper throw.
-      if (ieIndex.ToUpper() != "ACV   01.2")
+      // (null) counts as a mismatch.
+      if (ieIndex?.ToUpper() != "ACV   01.2")
       { 
         return new AnalyzationResult(AnalyzationResultType.OK, "PRM_1164 != 'ACV   01.2'");
       } 
@@ -104,8 +104,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
       if (errorEvent == null)
       { 
         // Reaching here means the gating parameters matched but no nonzero event followed. This
-        // case is treated as an error, not OK.
-        return new AnalyzationResult(AnalyzationResultType.ErrorPending, "IE MCM event not found");
+        // case is treated as OK.
+        return new AnalyzationResult(AnalyzationResultType.OK, "IE MCM event not found");
       } 
       // The event Index values must be at most 3 apart. For example, an on event at Index 40 and
       // an error event at 43 pass on, while one at 44 returns OK.
