@@ -92,7 +92,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         // A later start event overwrites an earlier one, so only the most recent start before a
         // class 36 / code 7 event is measured. The cast assumes these events implement
         // IValueEvent.
-        if (item.ClassId == 14 && item.CodeId == 595 && ((IValueEvent)item).Value == 1)
+        if (item.ClassId == 14 && item.CodeId == 595 && ((IValueEvent)item).Value != 0)
         { 
           torqueStart = item.TimeStamp; 
         } 
