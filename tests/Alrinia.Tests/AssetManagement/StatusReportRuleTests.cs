@@ -50,6 +50,14 @@ namespace Alrinia.Tests.AssetManagement
             Assert.Equal(AnalyzationResultType.ConfigFileNotAvailable, Analyze(rule, new SnapshotFile("s.csf", "/tmp", string.Empty)));
         }
 
+        [Fact]
+        public void IncompatibleFirmwareMwg_FirmwareWithMajorAndMinorOnly_IsAnalyzed()
+        {
+            var rule = new SRR_29_IncompatibleFirmwareMWG_30_5(null, new List<SUB_Base>());
+
+            Assert.Equal(AnalyzationResultType.OK, Analyze(rule, Snapshot(ProductType.AC2, null, ("PRM_1759", "06.05"))));
+        }
+
         [Theory]
         [InlineData(null, AnalyzationResultType.ErrorPending)]
         [InlineData(ParamID.PZD_1714, AnalyzationResultType.OK)]

@@ -58,9 +58,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
             var application = configFile.GetStringValue(1875, DataObjectType.Informations);
 
-            // ToString(3) compares only major.minor.build, so 6.5.3 with any revision number
-            // matches. It throws if the parsed version has fewer than three parts.
-            if (version.ToString(3) == "6.5.3" || version < new Version(6, 4))
+            // Only major.minor.build is compared, so 6.5.3 with any revision number
+            // matches. A version with fewer than three parts never matches 6.5.3.
+            if ((version.Major == 6 && version.Minor == 5 && version.Build == 3) || version < new Version(6, 4))
             {
                 // A null application string gives OK even on an affected firmware.
                 if (application?.Contains("Z133.547/") == true)

@@ -59,7 +59,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
             // Only the first three version parts are compared, so 6.5.4.x matches. A missing
             // application value compares unequal to both 3 and 6, which gives OK.
-            bool result = version.ToString(3) == "6.5.4" && (application == 3 || application == 6);
+            bool result = version.Major == 6 && version.Minor == 5 && version.Build == 4 && (application == 3 || application == 6);
 
             if (result)
             {

@@ -67,7 +67,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.MissingValues);
             }
 
-            var currentVersion = Version.Parse(version.ToString(3));
+            var currentVersion = new Version(version.Major, version.Minor, Math.Max(version.Build, 0));
 
             // Engine identifiers are compared with all spaces removed; the application keeps its
             // inner spaces because StartsWith relies on its leading characters.

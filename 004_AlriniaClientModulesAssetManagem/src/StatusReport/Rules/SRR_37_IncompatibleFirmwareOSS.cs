@@ -79,7 +79,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.MissingValues);
             }
 
-            var firmwareVersionCut = Version.Parse(firmwareVersion.ToString(3));
+            var firmwareVersionCut = new Version(firmwareVersion.Major, firmwareVersion.Minor, Math.Max(firmwareVersion.Build, 0));
             // Spaces are removed so that an entry like "Z131.355 /02" still matches the part
             // numbers below.
             versionPrm378 = versionPrm378.Trim().Replace(" ", string.Empty);

@@ -79,7 +79,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.MissingValues);
             }
 
-            var firmwareVersionCut = Version.Parse(firmwareVersion.ToString(3));
+            var firmwareVersionCut = new Version(firmwareVersion.Major, firmwareVersion.Minor, Math.Max(firmwareVersion.Build, 0));
             // Spaces are removed so that spacing inside the entry does not prevent a match.
             versionPrm378 = versionPrm378.Trim().Replace(" ", string.Empty);
             // This part number needs at least 6.4.0; for example 6.3.9 is flagged and 6.4.0
