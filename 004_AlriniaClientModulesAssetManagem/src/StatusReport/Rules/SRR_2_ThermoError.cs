@@ -51,7 +51,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 return new AnalyzationResult(AnalyzationResultType.EventlogFileNotAvailable);
             }
 
-            // Newest first, so the loop below walks backwards in time from the latest event.
+            // Index 0 is the newest event of its region, so descending Index gives oldest first
+            // and the loop below walks forward in time from the earliest event.
             var events = EventsSub10.Where(x => IsThermoErrorEvt(x) ||
                 IsMotorMoveCloseEvt(x) ||
                 IsMotorMoveOpenEvt(x)).OrderByDescending(x => x.Index).ToList();
@@ -65,8 +66,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
             bool executingMovement = false;
             bool opening = false;
-            // Because the walk runs backwards, the movement flags hold the motor events seen after
-            // the current event in time, not before it.
+            // Because the walk runs forward, the movement flags hold the motor events seen before
+            // the current event in time, not after it.
             foreach (var evt in events)
             {
                 if (IsMotorMoveCloseEvt(evt))
