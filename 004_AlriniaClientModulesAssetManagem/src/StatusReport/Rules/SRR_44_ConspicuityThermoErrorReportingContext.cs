@@ -131,9 +131,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             if (activeThermoSwitchEvents.Any(x => relevantEvents.Where(y => y.TimeStamp < x.TimeStamp && y.TimeStamp >= x.TimeStamp - tenSeconds)
                 .Any(prevEvent =>
                 {
-                    // Unlike the first check, this one skips value 1 and keeps value events with
-                    // any other value.
-                    if (!(prevEvent is IValueEvent evt) || evt.Value == 1)
+                    // Like the first check, this one skips value 0 and keeps only active value
+                    // events.
+                    if (!(prevEvent is IValueEvent evt) || evt.Value == 0)
                     {
                         return false;
                     }
