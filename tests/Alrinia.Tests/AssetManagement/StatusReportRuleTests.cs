@@ -51,6 +51,14 @@ namespace Alrinia.Tests.AssetManagement
         }
 
         [Fact]
+        public void CurrentDataManagementAnomaly_WithoutConfigFile_ReportsMissingFile()
+        {
+            var rule = new SRR_64_AnomalyInCurrentDataManagementRecognised(null, new List<SUB_Base>());
+
+            Assert.Equal(AnalyzationResultType.ConfigFileNotAvailable, Analyze(rule, new SnapshotFile("s.csf", "/tmp", string.Empty)));
+        }
+
+        [Fact]
         public void IncompatibleFirmwareMwg_FirmwareWithMajorAndMinorOnly_IsAnalyzed()
         {
             var rule = new SRR_29_IncompatibleFirmwareMWG_30_5(null, new List<SUB_Base>());

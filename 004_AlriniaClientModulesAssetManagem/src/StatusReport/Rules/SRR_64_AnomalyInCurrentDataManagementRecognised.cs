@@ -71,9 +71,14 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
         private AnalyzationResult AnalyzeImplRev1()
         {
-            // The same firmware string is read without a null check on the config file itself,
-            // unlike the other rules.
-            var fwStr = SnapshotFile.GetDeviceConfigFile().GetStringValue(1754);
+            // The same firmware string is read after a null check on the config file itself,
+            // like the other rules.
+            var configFile = SnapshotFile.GetDeviceConfigFile();
+            if (configFile == null)
+            {
+                return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable);
+            }
+            var fwStr = configFile.GetStringValue(1754);
             if (fwStr == null)
             {
                 return new AnalyzationResult(AnalyzationResultType.OK, "PRM_1754 = null");
@@ -105,7 +110,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
         private AnalyzationResult AnalyzeImplRev2()
         {
-            var fwStr = SnapshotFile.GetDeviceConfigFile().GetStringValue(1754);
+            var configFile = SnapshotFile.GetDeviceConfigFile();
+            if (configFile == null)
+            {
+                return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable);
+            }
+            var fwStr = configFile.GetStringValue(1754);
             if (fwStr == null)
             {
                 return new AnalyzationResult(AnalyzationResultType.OK, "PRM_1754 = null");
