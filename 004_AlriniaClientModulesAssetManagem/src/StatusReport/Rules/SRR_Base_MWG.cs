@@ -53,7 +53,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             bool equal100 = KpiDataSet.KPIOverallValues.UptimePercentage.ToString() == "100";
 
             // If {prm_mwg_gen} in {1,2}
-            if (prmMwgGen != 0 && _uptimeEqual ? !equal100 : equal100)
+            if (prmMwgGen != 0 && (_uptimeEqual ? !equal100 : equal100))
             {
                 return new AnalyzationResult(AnalyzationResultType.OK);
             }
