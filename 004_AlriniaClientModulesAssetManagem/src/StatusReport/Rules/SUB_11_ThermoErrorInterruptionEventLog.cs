@@ -76,16 +76,17 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             var timeSpan = new TimeSpan(0, 0, 6);
 
             IList<EventBase> relevantEvents = null;
-            // Each pass replaces relevantEvents, so only the window around the last thermo event
-            // is scanned. For example, with thermo events at 10:00:00 and 10:05:00, only events
-            // between 10:04:54 and 10:05:06 remain.
+            // Each pass adds the window around one thermo event to relevantEvents, keeping event
+            // order. For example, with thermo events at 10:00:00 and 10:05:00, events between
+            // 09:59:54 and 10:00:06 and between 10:04:54 and 10:05:06 remain.
             foreach (var thermoEvent in _thermoEvents)
             {
                 var minTimeStamp = thermoEvent.TimeStamp - timeSpan;
                 var maxTimeStamp = thermoEvent.TimeStamp + timeSpan;
 
                 // Both bounds are exclusive, so an event exactly six seconds away is left out.
-                relevantEvents = _relevantEventsOrdered.Where(x => x.TimeStamp > minTimeStamp && x.TimeStamp < maxTimeStamp).ToList();
+                var previousEvents = relevantEvents;
+                relevantEvents = _relevantEventsOrdered.Where(x => (previousEvents != null && previousEvents.Contains(x)) || (x.TimeStamp > minTimeStamp && x.TimeStamp < maxTimeStamp)).ToList();
             }
 
             // A null value here means there were no thermo events at all.
