@@ -93,14 +93,15 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             var timeSpan = new TimeSpan(0, 0, 6);
 
             IList<EventBase> relevantEvents = null;
-            // Each pass replaces relevantEvents, so only the window around the last thermo event
-            // is scanned. The window bounds are exclusive, six seconds either side.
+            // Each pass adds the window around one thermo event to relevantEvents, kept in log
+            // order. The window bounds are exclusive, six seconds either side.
             foreach (var thermoEvent in _thermoEvents)
             {
                 var minTimeStamp = thermoEvent.TimeStamp - timeSpan;
                 var maxTimeStamp = thermoEvent.TimeStamp + timeSpan;
 
-                relevantEvents = _relevantEventsOrdered.Where(x => x.TimeStamp > minTimeStamp && x.TimeStamp < maxTimeStamp).ToList();
+                var previousEvents = relevantEvents;
+                relevantEvents = _relevantEventsOrdered.Where(x => (previousEvents != null && previousEvents.Contains(x)) || (x.TimeStamp > minTimeStamp && x.TimeStamp < maxTimeStamp)).ToList();
             }
 
             // A null value here means there were no thermo events at all.
