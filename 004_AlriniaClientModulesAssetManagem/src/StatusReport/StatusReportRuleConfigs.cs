@@ -40,8 +40,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
         private IReadOnlyCollection<StatusReportRuleConfigBase> GetConfig()
         {
-            // Returns null unless both lists are set, so the checks below always pass.
-            if (ConfigsSRR == null || ConfigsSUB == null)
+            // Returns null only when neither list is set.
+            if (ConfigsSRR == null && ConfigsSUB == null)
             {
                 return null;
             }
