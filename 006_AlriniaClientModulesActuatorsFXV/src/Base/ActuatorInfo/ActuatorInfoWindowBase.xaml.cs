@@ -25,9 +25,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 				new ObservableCollection<DataDefinition.Common.Logic.Base.DataObjects.DataObject>();
 			// Every new actuator value rebuilds the list on the UI thread, so the collection is
 			// only touched from that thread.
-			actuatorObs.GetSubject()
+			Observable.Switch(actuatorObs.GetSubject()
 				.ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
-				.Do(async x => {
+				.Select(x => Observable.FromAsync(async ct => {
 					InfoItems.Clear();
 					var infoItems = ActuatorInfoItemsFactory.Create(x);
 
@@ -37,9 +37,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.ActuatorInfo {
 
 					//initially refresh the values 
 					foreach (var infoItem in infoItems) {
+						if (ct.IsCancellationRequested) {
+							break;
+						}
 						await infoItem.ReadValueAsync();
 					}
-				})
+				}).Catch(Observable.Empty<System.Reactive.Unit>())))
 				.Subscribe()
 				.DisposeWith(CompositeDisposable);
 		}
