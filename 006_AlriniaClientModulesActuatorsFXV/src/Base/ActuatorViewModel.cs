@@ -415,6 +415,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base
                 {
                     // A fresh container is created even when the actuator is null, so DisposeImpl
                     // and the next DoOnPrevious always have something to dispose.
+                    _actuatorCompositeDisposable?.Dispose();
                     _actuatorCompositeDisposable = new CompositeDisposable();
                     if (actuator is not null)
                     {
