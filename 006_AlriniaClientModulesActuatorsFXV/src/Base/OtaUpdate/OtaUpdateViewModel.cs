@@ -224,6 +224,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
             StartButtonVisible = false;
             CancelButtonVisible = true;
 
+            try
+            {
             await Task.Run(async () =>
             {
                 // Journal items belong to the UI thread, so this background task posts its entries
@@ -286,11 +288,20 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
 
                 _dialogResult = true;
             });
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            catch (Exception ex)
+            {
+                JournalVm?.AddError(ex.Message);
+            }
 
             if (_dialogResult)
                 MessageBoxEx.ShowInfo(Application.Current.MainWindow, SoftwareTexts.T_OtaFirmwareMessage.Replace("$NEWLINE$","\n"));
 
             CancelButtonVisible = false;
+            StartButtonVisible = true;
         }
 
         /// <summary>
