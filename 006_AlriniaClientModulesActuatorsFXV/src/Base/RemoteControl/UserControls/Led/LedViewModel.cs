@@ -49,9 +49,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
 
             _toolTipObservableAsPropertyHelper = textObservable.ToProperty(this, nameof(ToolTip)).DisposeWith(CompositeDisposable);
 
-            // A light counts as initialized only with a known state, a colour other than Off and a
-            // non-empty tooltip, so a light whose colour really is Off keeps it busy.
-            InitializedObservable = ActuatorLed.Active.CombineLatest(ActuatorLed.Color, textObservable, (active, color, toolTip) => active != null && color != ActuatorLedColor.Off && !string.IsNullOrEmpty(toolTip));
+            // A light counts as initialized once its colour has been reported, with a known state and a
+            // non-empty tooltip; Off is a valid colour.
+            InitializedObservable = ActuatorLed.Active.CombineLatest(ActuatorLed.Color, textObservable, (active, color, toolTip) => active != null && !string.IsNullOrEmpty(toolTip));
 
             // The leading true marks the light busy until all three sources have emitted and
             // passed the check.
