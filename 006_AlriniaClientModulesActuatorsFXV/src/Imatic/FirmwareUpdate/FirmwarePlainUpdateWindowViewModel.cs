@@ -478,7 +478,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     //----------------------
                     var ailc = new ImaticActuatorInfoService(PinCallback, false);
                     //-----------------------------------------------------------
-                    var succeeded = await ailc.SetActuatorPinAsync(cm);
+                    var succeeded = false;
+                    try { succeeded = await ailc.SetActuatorPinAsync(cm); }
+                    catch (Exception ex) { Log.Verbose($"!!! PIN request failed : {ex}"); }
                     if (!succeeded) JournalVm.AddError("PIN Request failed!");
                     //--------------------------------------------------------
                     break;
@@ -556,7 +558,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     IsBusy = false;
                     BusyMessage = null;
                 }
-            }, _cts.Token);
+            });
             // Once the run has ended, only Back stays available, which returns to the selection
             // pages.
             StartButtonVisible = false;
