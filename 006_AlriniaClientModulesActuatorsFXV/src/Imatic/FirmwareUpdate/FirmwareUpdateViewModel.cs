@@ -437,8 +437,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     // The communication manager is paused so the initializer can use the raw
                     // connection streams alone. It is resumed afterwards on the same connection.
                     await ((IResumableCommunicationManager)actuator.CommunicationManager).PauseAsync();
-                    await ImaticActuatorInitializer.InitializeAsync(actuator.Connection.InputStream, actuator.Connection.OutputStream, false, true);
-                    await ((IResumableCommunicationManager)actuator.CommunicationManager).ResumeAsync();
+                    try
+                    {
+                        await ImaticActuatorInitializer.InitializeAsync(actuator.Connection.InputStream, actuator.Connection.OutputStream, false, true);
+                    }
+                    finally
+                    {
+                        await ((IResumableCommunicationManager)actuator.CommunicationManager).ResumeAsync();
+                    }
 
                     // A new token source is needed because the previous one may already be
                     // canceled by the user. UpdateHardwareInformation checks this token.
@@ -459,8 +465,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     CancelButtonCommand = ReactiveCommand.Create(CancelUpdateHwInfo);
                     CancelButtonTitle = SoftwareTexts.T_Cancel;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Verbose($"!!! Reconnecting after firmware update failed : {ex}");
+                    await Application.Current.Dispatcher.BeginInvoke(new Action(() => { JournalVm?.AddError(ex.Message); }));
+                    IsBusy = false;
+                    BusyMessage = null;
                 }
             });
 
@@ -840,6 +850,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
         private bool PrepareFirmwareSets()
         {
             _firmwareSets.Clear();
+            if (ConnectedHardware == null)
+            {
+                MessageBoxEx.ShowInfo(SoftwareTexts.T_FirmwareUpdate_NoValidTarget);
+                return false;
+            }
             var bootflashHeading = "";
             var flashHeading = "";
             var fileName = "";
