@@ -639,8 +639,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
 
                         EncoderCurrentPosition = CurrentPosition.ToString("X8");
                         EncoderClosingDirection = (data[2] == (byte)1 ? "CW" : "CCW");
-                        EncoderDataOk = CheckCustomEncoderDataAndPopulate(encoderCustomData) == 0;
                     }
+
+                    EncoderDataOk = CheckCustomEncoderDataAndPopulate(encoderCustomData) == 0;
                 }
 
                 _journalService.AddInfo("Data array was read: " + _encoderCalibrationData.EncoderDataArray);
@@ -675,10 +676,15 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                     // this check assures, we read the correct magic numbers
                     if (TorqueMagicNumber == TorqueEEPMagic && PotiMagicNumber == PotiEEPMagic || PositionMeasIsEncoder)
                     {
-                        EncoderDataOk = (CheckPotiDataAndPopulate(CurrPotiData) == 0);
-                        // The current check runs even when only the position uses a potentiometer,
-                        // so both halves must pass.
-                        EncoderDataOk &= (CheckCurrentDataAndPopulate(CurrPotiData) == 0);
+                        var currPotiOk = (CheckPotiDataAndPopulate(CurrPotiData) == 0);
+                        // The current check runs only when torque uses motor current, and the
+                        // encoder block result, if read above, must pass as well.
+                        if (!TorqueMeasIsEncoder)
+                        {
+                            currPotiOk &= (CheckCurrentDataAndPopulate(CurrPotiData) == 0);
+                        }
+
+                        EncoderDataOk = (PositionMeasIsEncoder || TorqueMeasIsEncoder) ? (EncoderDataOk && currPotiOk) : currPotiOk;
                     }
                     else
                     {
@@ -1033,7 +1039,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                         torqueMeasureIsEncoder = false;
                     }
                 }
-                else if ((_encoderCalibrationData.PositionMeasIsEncoder != positionMeasureIsEncoder && PositionCalibrationChecked)
+
+                if ((_encoderCalibrationData.PositionMeasIsEncoder != positionMeasureIsEncoder && PositionCalibrationChecked)
                     || (_encoderCalibrationData.TorqueMeasIsEncoder != torqueMeasureIsEncoder && TorqueCalibrationChecked))
                 {
                     MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTextsPridatra.T_MaintenanceEncoder_EncoderTypeMismatch);
