@@ -152,6 +152,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ProcessData
         private System.Reactive.Subjects.BehaviorSubject<byte[]> GetInputBytesSubject(IActuator x)
         {
             var dataObject = ((x as ImaticActuator)?.DataDefinitionFacade.ITFIN as DataObjectImatic<DataObjectValueOctet>);
+            if (dataObject == null)
+            {
+                return new System.Reactive.Subjects.BehaviorSubject<byte[]>(null);
+            }
             // Monitoring is registered with this view model as owner, and StopSubscription
             // releases it with the same object.
             dataObject.StartMonitoringAsync(this);
