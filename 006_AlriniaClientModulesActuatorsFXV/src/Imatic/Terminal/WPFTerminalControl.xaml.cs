@@ -97,6 +97,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Terminal
 
                 _sInputLine = "";
             }
+            else if (bInput == 0x08)
+            {
+                if (_sInputLine.Length > 0) _sInputLine = _sInputLine.Substring(0, _sInputLine.Length - 1);
+            }
             else
             {
                 _sInputLine += Encoding.UTF8.GetString(new[] { bInput });
@@ -177,9 +181,9 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Terminal
 
         public void ClearTerminal()
         {
-            lock (this)
+            Application.Current.Dispatcher.Invoke(() =>
             {
-                Application.Current.Dispatcher.Invoke(() =>
+                lock (this)
                 {
                     _iActX = _iActY = 0;
 
@@ -188,8 +192,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Terminal
                     SetTerminalText(arrayLines);
 
                     rtbTerminal.ScrollToEnd();
-                });
-            }
+                }
+            });
         }
 
         private void Shutdown()
@@ -209,6 +213,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Terminal
 
         private void ProcessReceivedData()
         {
+            var refresh = false;
+
             lock (this)
             {
                 if (receiveData != null)
@@ -267,14 +273,21 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Terminal
                     if (receiveData.Length != 0)
                     {
                         receiveData = null;
-
-                        Application.Current.Dispatcher.Invoke(() =>
-                        {
-                            SetTerminalText(arrayLines);
-                            rtbTerminal.ScrollToEnd();
-                        });
+                        refresh = true;
                     }
                 }
+            }
+
+            if (refresh)
+            {
+                Application.Current.Dispatcher.Invoke(() =>
+                {
+                    lock (this)
+                    {
+                        SetTerminalText(arrayLines);
+                        rtbTerminal.ScrollToEnd();
+                    }
+                });
             }
         }
 
