@@ -23,7 +23,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
             IntermediatePositions = new ObservableCollection<IntermediatePositionViewModel>();
 
             // A null faceplate or a faceplate that is not an RenlanixFaceplate yields null here,
-            // and the subscriber reads its Positions.
+            // and the subscriber then leaves the list empty.
             _intermediatePositionsSub = actuatorObs.GetSubject().Select(x => (x.Faceplate as RenlanixFaceplate)?.IntermediatePositions)
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .Subscribe(x =>
@@ -31,6 +31,11 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                     // Each actuator emission rebuilds the whole list, disposing the old child view
                     // models first so their subscriptions end.
                     Reset();
+
+                    if (x == null)
+                    {
+                        return;
+                    }
 
                     foreach (IntermediatePosition intermediatePos in x.Positions)
                     {
