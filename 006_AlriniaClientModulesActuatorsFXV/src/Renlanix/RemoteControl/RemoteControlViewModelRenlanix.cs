@@ -32,6 +32,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
         private readonly ObservableAsPropertyHelper<bool> _isControlled;
         private readonly ObservableAsPropertyHelper<DriveDirection> _lastDriveDirection;
+        private bool _remoteControlReleased;
 
         #endregion Fields
 
@@ -51,6 +52,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                 // If the current actuator is not a AlriniaActuatorBase, the command completes with
                 // false instead of throwing.
                 var res = await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.GetRemoteControlAsync() ?? Task.FromResult(false));
+                if (res) _remoteControlReleased = false;
                 return res;
             }, Observable.Switch(actuatorObs.GetSubject()
                 .Select(x => x.IsConnected))
@@ -63,13 +65,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
                                                                        authorization.Level > 1)
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .DistinctUntilChanged()
-                .Do(async canExecute =>
+                .Do(canExecute =>
                 {
                     // Whenever taking control becomes possible, the command runs itself once, so
-                    // remote control is taken automatically without a click. DistinctUntilChanged
+                    // remote control is taken automatically without a click, unless the user has
+                    // released it. DistinctUntilChanged
                     // above keeps a repeated true from triggering it again; only a change from
                     // false back to true does.
-                    if (canExecute) await TakeRemoteControlCommand.Execute();
+                    if (canExecute && !_remoteControlReleased) TakeRemoteControlCommand.Execute().Subscribe(_ => { }, _ => { });
                 }));
 
             // Release is allowed only while the service interface reports true; a null value
@@ -94,6 +97,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
             ReleaseRemoteControlCommand = ReactiveCommand.CreateFromTask(async () =>
             {
                 var res = await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.ReleaseRemoteControlAsync() ?? Task.FromResult(false));
+                if (res) _remoteControlReleased = true;
                 return res;
             }, canExecuteRelease);
 
