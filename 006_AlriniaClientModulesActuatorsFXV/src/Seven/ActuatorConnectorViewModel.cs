@@ -117,11 +117,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
                 CurrentConnection.GetSubject(nameof(ConnectToDevices)).OnNext(deviceConnection);
                 Actuator actuator = null;
 
-                // A cancel requested between devices stops the loop before the next connection
-                // attempt.
+                // A cancel requested between devices skips the remaining connection attempts and
+                // releases their links.
                 if (_cts?.IsCancellationRequested == true)
                 {
-                    break;
+                    deviceConnection.Dispose();
+                    continue;
                 }
 
                 try
@@ -136,6 +137,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
                 }
                 catch (Exception)
                 {
+                    actuator?.Dispose();
+                    actuator = null;
                     MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_CommunicationInterface_ConnectionFailed_236, SoftwareTexts.T_Error, MessageBoxButton.OK, MessageBoxImage.Hand);
                 }
 
@@ -145,7 +148,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
                 {
                     await actuator.DisconnectAsync().ConfigureAwait(true);
                     actuator.Dispose();
-                    break;
+                    continue;
                 }
 
                 if (actuator != null && !CheckActuatorFirmwareVersion(actuator))
@@ -168,7 +171,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
 
                     if (_cts?.IsCancellationRequested == true)
                     {
-                        break;
+                        continue;
                     }
                     else
                     {
@@ -235,6 +238,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven
             }
             catch (Exception)
             {
+                actuator?.Dispose();
+                actuator = null;
                 MessageBoxEx.Show(Application.Current.MainWindow, SoftwareTexts.T_CommunicationInterface_ConnectionFailed_236, SoftwareTexts.T_Error, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             if (actuator != null && !CheckActuatorFirmwareVersion(actuator))
