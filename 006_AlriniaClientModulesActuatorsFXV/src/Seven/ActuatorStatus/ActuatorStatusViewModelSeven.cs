@@ -43,8 +43,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Seven.ActuatorStatus
         private async Task ResumeCommunication()
         {
         }
-        public bool IsCommunicationError => _isCommunicationErrorObservableAsPropertyHelper.Value;
-        public bool IsCommunicationPaused => _isCommunicationPausedObservableAsPropertyHelper.Value;
+        public bool IsCommunicationError => _isCommunicationErrorObservableAsPropertyHelper?.Value ?? false;
+        public bool IsCommunicationPaused => _isCommunicationPausedObservableAsPropertyHelper?.Value ?? false;
 
     }
 }
