@@ -81,12 +81,15 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
                 return;
             }
 
-            // Each colon-separated part becomes one byte in text order, so "AA:BB:CC:DD:EE:FF"
-            // gives {0xAA,0xBB,0xCC,0xDD,0xEE,0xFF}; the native return code is not checked.
+            // Each colon-separated part becomes one byte, least significant first as the native
+            // address expects, so "AA:BB:CC:DD:EE:FF" gives {0xFF,0xEE,0xDD,0xCC,0xBB,0xAA,0,0};
+            // the native return code is not checked.
             BluetoothRemoveDevice(
                                   address
                                         .Split(':')
                                         .Select(x => byte.Parse(x, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture))
+                                        .Reverse()
+                                        .Concat(new byte[2])
                                         .ToArray());
         }
 
