@@ -47,6 +47,8 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
             var bluetoothDevice = await BluetoothDevice
                 .FromBluetoothAddressAsync(
                     ulong.Parse(address.Replace(":", ""), NumberStyles.AllowHexSpecifier));
+            if (bluetoothDevice == null)
+                return null;
 
             var devPairing = bluetoothDevice.DeviceInformation.Pairing;
             // An existing pairing is always dropped first, so every connect starts from a fresh
@@ -71,8 +73,8 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
 
             var bluetoothServices =
                 await bluetoothDevice.GetRfcommServicesAsync(BluetoothCacheMode.Uncached);
-            // An empty uncached service list triggers one repair and one more query; the list is
-            // not checked again, so Services[0] throws if it is still empty.
+            // An empty uncached service list triggers one repair and one more query; if the list is
+            // still empty the method returns null.
             if (bluetoothServices == null || bluetoothServices.Services.Count < 1)
             {
                 //NO SDP CACHE PRESENT --> NEED TO REPAIR DEVICE WITH INTERNAL QUERY OF SDP CACHE.
@@ -80,6 +82,9 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
                 bluetoothServices =
                     await bluetoothDevice.GetRfcommServicesAsync(BluetoothCacheMode.Uncached);
             }
+
+            if (bluetoothServices == null || bluetoothServices.Services.Count < 1)
+                return null;
 
             var service = bluetoothServices.Services[0];
 
