@@ -26,15 +26,14 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
         private readonly List<ObservableGattDeviceService> _gattServices;
 
         /// <summary>
-        /// These characteristic fields are static, so each call to CreateDeviceConnection
-        /// overwrites them for every instance, and Close on any instance disposes whatever the
-        /// latest call stored.
+        /// These characteristic fields belong to each instance, set by CreateDeviceConnection,
+        /// and Close disposes only the ones of the closed connection.
         /// </summary>
-        private static UwpCharacteristic _writeCharacteristic;
-        private static UwpCharacteristic _writeCharacteristicWithAck;
-        private static UwpCharacteristic _readCharacteristic;
-        private static UwpCharacteristic _otaControlCharacteristic;
-        private static UwpCharacteristic _otaDataCharacteristic;
+        private UwpCharacteristic _writeCharacteristic;
+        private UwpCharacteristic _writeCharacteristicWithAck;
+        private UwpCharacteristic _readCharacteristic;
+        private UwpCharacteristic _otaControlCharacteristic;
+        private UwpCharacteristic _otaDataCharacteristic;
 
         public DeviceConnectionBluetoothUwpLe(BluetoothLEDevice bluetoothLeDevice, Stream outputStream, Stream inputStream, List<ObservableGattDeviceService> gattServices)
             : base(inputStream, outputStream, 1024)
@@ -68,31 +67,39 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
             // leaves 244 payload bytes. The ushort cast wraps around if the size is below 3.
             mtuSize = (ushort)(mtuSize - ATT_HEADER_SIZE);
 
-            _writeCharacteristic = new UwpCharacteristic(gattWriteCharacteristic);
-            _writeCharacteristicWithAck = new UwpCharacteristic(gattWriteWithAckCharacteristic);
-            _readCharacteristic = new UwpCharacteristic(gattReadCharacteristics);
+            var writeCharacteristic = new UwpCharacteristic(gattWriteCharacteristic);
+            var writeCharacteristicWithAck = new UwpCharacteristic(gattWriteWithAckCharacteristic);
+            var readCharacteristic = new UwpCharacteristic(gattReadCharacteristics);
+            UwpCharacteristic otaControlCharacteristic = null;
+            UwpCharacteristic otaDataCharacteristic = null;
 
-            var outputStream = OutputStreamBluetoothLe.CreateBleOutputStream(_writeCharacteristic, _writeCharacteristicWithAck, mtuSize);
-            var inputStream = InputStreamBluetoothLe.CreateBleInputStream(_readCharacteristic);
+            var outputStream = OutputStreamBluetoothLe.CreateBleOutputStream(writeCharacteristic, writeCharacteristicWithAck, mtuSize);
+            var inputStream = InputStreamBluetoothLe.CreateBleInputStream(readCharacteristic);
 
-            Common.Logic.Base.Connection.DeviceConnection deviceConnection;
+            DeviceConnectionBluetoothUwpLe deviceConnection;
 
             // The update-capable subclass is created only when both update characteristics are
             // present. With just one of them, a plain connection is returned.
             if (gattOtaControlCharacteristic != null && gattOtaDataCharacteristic != null)
             {
-                _otaControlCharacteristic = new UwpCharacteristic(gattOtaControlCharacteristic);
-                _otaDataCharacteristic = new UwpCharacteristic(gattOtaDataCharacteristic);
+                otaControlCharacteristic = new UwpCharacteristic(gattOtaControlCharacteristic);
+                otaDataCharacteristic = new UwpCharacteristic(gattOtaDataCharacteristic);
                 // The control stream gets no plain write characteristic, so control writes are
                 // expected to go through the acknowledged path only.
-                var otaControlStream = OutputStreamBluetoothLe.CreateBleOutputStream(null, _otaControlCharacteristic, mtuSize);
-                var otaDataStream = OutputStreamBluetoothLe.CreateBleOutputStream(_otaDataCharacteristic, _otaDataCharacteristic, mtuSize);
+                var otaControlStream = OutputStreamBluetoothLe.CreateBleOutputStream(null, otaControlCharacteristic, mtuSize);
+                var otaDataStream = OutputStreamBluetoothLe.CreateBleOutputStream(otaDataCharacteristic, otaDataCharacteristic, mtuSize);
                 deviceConnection = new DeviceConnectionBluetoothUwpLeSiLabs(bluetoothLeDevice, outputStream, inputStream, otaControlStream, otaDataStream, gattServices);
             }
             else
             {
                 deviceConnection = new DeviceConnectionBluetoothUwpLe(bluetoothLeDevice, outputStream, inputStream, gattServices);
             }
+
+            deviceConnection._writeCharacteristic = writeCharacteristic;
+            deviceConnection._writeCharacteristicWithAck = writeCharacteristicWithAck;
+            deviceConnection._readCharacteristic = readCharacteristic;
+            deviceConnection._otaControlCharacteristic = otaControlCharacteristic;
+            deviceConnection._otaDataCharacteristic = otaDataCharacteristic;
 
             Log.Verbose("BLE device connection created  " + bluetoothLeDevice.DeviceId);
 
