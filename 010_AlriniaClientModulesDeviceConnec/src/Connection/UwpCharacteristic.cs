@@ -52,13 +52,15 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
                     var result = await _characteristics.Characteristic.WriteValueAsync(iBuffer, GattWriteOption.WriteWithoutResponse);
 
                     if (result == GattCommunicationStatus.Success)
-                        break;
+                        return;
                 }
                 catch (Exception exception) when (exception.HResult == -2147483634 && i < (maxAttempts - 1))
                 {
                     await Task.Delay(50 * (i + 1));
                 }
             }
+
+            throw new InvalidOperationException("The characteristic write did not succeed after " + maxAttempts + " attempts.");
         }
 
         public async Task WriteWithAckAsync(byte[] buffer)
