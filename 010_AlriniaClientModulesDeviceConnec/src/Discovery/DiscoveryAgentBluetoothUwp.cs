@@ -140,7 +140,13 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
             // them, then drop any whose Id is already in LastDiscoveryResult. This keeps restarts
             // of the watcher from reporting a device twice.
             _compositeDisposable.Add(_btDeviceAdded.Where(x => !IsOldDevice(x).Result).Select(TransformToDevice)
-                .Where(x => LastDiscoveryResult.FirstOrDefault(y => x.Id == ((DeviceBluetoothUwp)y).Id) == null)
+                .Where(x =>
+                {
+                    lock (LastDiscoveryResult.SyncRoot)
+                    {
+                        return LastDiscoveryResult.FirstOrDefault(y => x.Id == ((DeviceBluetoothUwp)y).Id) == null;
+                    }
+                })
                 .Do(AddDevice).Subscribe(y => { }));
             _btDeviceUpdated = Observable.FromEventPattern<TypedEventHandler<DeviceWatcher, DeviceInformationUpdate>, DeviceInformationUpdate>(
                 handler => _deviceWatcher.Updated += handler,
@@ -208,8 +214,13 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
                 // until the first enumeration finishes.
                 await _deviceWatcherTask.Task;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Debug($"StartDiscoveryAsync failed: {ex.Message}");
+                _stopDiscoveryCommandCalled = true;
+                _stopResultSet = true;
+                _bleAdvertiser.Stop();
+                _isDiscoveringController.GetSubject().OnNext(false);
             }
         }
 
@@ -218,23 +229,33 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
         /// </summary>
         public Task StopDiscoveryAsync()
         {
-            // A stop is ignored while the watcher is already stopped or stopping, so the flag is
-            // not set a second time during the shutdown cycle.
-            if (_deviceWatcher.Status == DeviceWatcherStatus.Stopped ||
-                _deviceWatcher.Status == DeviceWatcherStatus.Stopping)
-            {
-                // is already stopped
-                return Task.CompletedTask;
-            }
-
             // The flag has to be set before Stop is called, otherwise the Stopped handlers would
             // restart the watchers.
             _stopDiscoveryCommandCalled = true;
 
+            // A watcher that is already stopped or stopping is not stopped again; only the LE
+            // watcher still needs stopping while the association watcher is stopping.
+            if (_deviceWatcher.Status == DeviceWatcherStatus.Stopped ||
+                _deviceWatcher.Status == DeviceWatcherStatus.Stopping)
+            {
+                if (_deviceWatcher.Status == DeviceWatcherStatus.Stopping)
+                {
+                    _bleAdvertiser.Stop();
+                }
+
+                // is already stopped
+                return Task.CompletedTask;
+            }
+
             // Stop and let the Stopped event finish the DiscoveryTask
-            if (_deviceWatcher.Status == DeviceWatcherStatus.Started)
+            if (_deviceWatcher.Status == DeviceWatcherStatus.Started ||
+                _deviceWatcher.Status == DeviceWatcherStatus.EnumerationCompleted)
             {
                 _deviceWatcher.Stop();
+                _bleAdvertiser.Stop();
+            }
+            else if (_deviceWatcher.Status == DeviceWatcherStatus.Aborted)
+            {
                 _bleAdvertiser.Stop();
             }
 
@@ -453,7 +474,12 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
 
         private void UpdateDevice(DeviceInformationUpdate obj)
         {
-            var device = LastDiscoveryResult.FirstOrDefault(x => ((DeviceBluetoothUwp)x).Id.Equals(obj.Id)) as DeviceBluetoothUwp;
+            DeviceBluetoothUwp device;
+            lock (LastDiscoveryResult.SyncRoot)
+            {
+                device = LastDiscoveryResult.FirstOrDefault(x => ((DeviceBluetoothUwp)x).Id.Equals(obj.Id)) as DeviceBluetoothUwp;
+            }
+
             if (device == null)
             {
                 return;
@@ -470,10 +496,14 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
             if (device.BluetoothType == EBluetoothType.LEOnly)
             {
                 // is AlriniaDeviceStorageStorage entry available?
-                var storageDevice =
-                    LastDiscoveryResult.FirstOrDefault(
-                        x => x.Address == device.Address && x.Name != device.Address &&
-                             x.BluetoothType != EBluetoothType.LEOnly);
+                DeviceBluetooth storageDevice;
+                lock (LastDiscoveryResult.SyncRoot)
+                {
+                    storageDevice =
+                        LastDiscoveryResult.FirstOrDefault(
+                            x => x.Address == device.Address && x.Name != device.Address &&
+                                 x.BluetoothType != EBluetoothType.LEOnly);
+                }
 
                 if (storageDevice != null)
                 {
