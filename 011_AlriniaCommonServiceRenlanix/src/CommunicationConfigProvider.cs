@@ -54,6 +54,7 @@ namespace Alrinia.Common.Service.Renlanix
                 }
             }
 
+            IsFileValid = true;
             if (needToSave)
             {
                 Save();
