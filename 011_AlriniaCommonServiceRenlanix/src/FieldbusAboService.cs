@@ -83,6 +83,7 @@ namespace Alrinia.Common.Service.Renlanix
             DebugWriteLine("StopAboLoop");
             if (_aboLoop != null)
             {
+                var aboLoop = _aboLoop;
                 _dataObjectAboManager.ChangedEvent -= DataObjectAboManagerOnChangedEvent;
 
                 // _stop and IsRunning change together under the same lock StartAboLoop uses, so a
@@ -93,14 +94,19 @@ namespace Alrinia.Common.Service.Renlanix
                     IsRunning = false;
                 }
 
+                _dataObjectAboManager.ChangedEvent += DataObjectAboManagerOnChangedEvent;
+
                 // Checks the thread state every 5 ms until the loop thread is neither running nor
                 // sleeping. Because the method is async void, callers go on before this wait ends.
-                while (_aboLoop?.ThreadState == ThreadState.Running ||
-                       _aboLoop?.ThreadState == ThreadState.WaitSleepJoin)
+                while (aboLoop.ThreadState == ThreadState.Running ||
+                       aboLoop.ThreadState == ThreadState.WaitSleepJoin)
                 {
                     await Task.Delay(5);
                 }
-                _aboLoop = null;
+                if (_aboLoop == aboLoop)
+                {
+                    _aboLoop = null;
+                }
             }
         }
 
@@ -130,7 +136,7 @@ namespace Alrinia.Common.Service.Renlanix
             _aboLoop = new Thread(() =>
             {
                 uint testCount = 0;
-                while (!_stop)
+                while (!_stop && Volatile.Read(ref _aboLoop) == Thread.CurrentThread)
                 {
                     // The key list is read again on every pass, so added or removed subscriptions
                     // take effect on the next pass.
