@@ -95,8 +95,11 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
         private void ObexStateConnectedReached(Object source, ObjectEventArgs args)
         {
             DEBUG.WriteLine("CD - StateReached");
-            // The tracked path is updated before the source check, so every connected event
-            // changes it while this command is registered, not only one from StateObexConnected.
+            // The tracked path is updated only for the connected event from StateObexConnected.
+            if (!(source is StateObexConnected))
+            {
+                return;
+            }
             if (_directory.CompareTo("..") == 0)
             {
                 // Going up at the root leaves the tracked path empty.
