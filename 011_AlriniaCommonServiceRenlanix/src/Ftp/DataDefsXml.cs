@@ -76,11 +76,11 @@ namespace Alrinia.Common.Service.Renlanix.Ftp
         /// <returns>A data definition base</returns>
         public DataDefinitionBase GetDataDefinition(uint objId)
         {
-            // foreach casts each item to DataDefinition, so an item that is only a
-            // DataDefinitionBase throws InvalidCastException. A null item throws at ObjectId.
-            foreach (DataDefinition def in DataDefinitionList)
+            // Items that are not a DataDefinition are skipped, and so are null items.
+            foreach (DataDefinitionBase item in DataDefinitionList)
             {
-                if (def.ObjectId == objId)
+                DataDefinition def = item as DataDefinition;
+                if (def != null && def.ObjectId == objId)
                 {
                     // With duplicate ids the first match is returned.
                     return (def);
