@@ -7,6 +7,7 @@ using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Responses;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter;
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
+using Alrinia.Common.Service.Renlanix.Ftp.Headers;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.DataLinkLayer.Utils;
 using Alrinia.Common.Service.Renlanix.Protocol.Protobuf;
 using Google.Protobuf;
@@ -117,6 +118,15 @@ namespace Alrinia.Tests.Obex
         public void V2_ShortTelegram_IsRejected()
         {
             Assert.Throws<NotImplementedException>(() => new ServiceInterfaceV2Interpreter().Decode(new byte[] { 1, 0x22, 0x08, 0x01 }));
+        }
+
+        [Fact]
+        public void EmptyNameHeader_ForTheRootFolder_HasLengthThreeAndParsesBack()
+        {
+            var raw = new ObexHeader_Name { Data = "" }.Raw;
+
+            Assert.Equal(new byte[] { 0x01, 0x00, 0x03 }, raw);
+            Assert.Single(ObexHeader.ParseToList(raw));
         }
     }
 }

@@ -124,7 +124,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
             // id or fewer than four bytes yields "".
             if ((DataType == IdBitEnum.UnicodeText) && m_HeaderValue.Length >= 4)
             {
-                return (System.Text.Encoding.BigEndianUnicode.GetString(m_HeaderValue, 2, m_HeaderValue.Length - 2));
+                return (System.Text.Encoding.BigEndianUnicode.GetString(m_HeaderValue, 2, m_HeaderValue.Length - 2).TrimEnd('\0'));
             }
             return ("");
         }
@@ -149,8 +149,8 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
                             }
                             else
                             {
-                                // Null or empty text leaves just two zero bytes.
-                                m_HeaderValue = new byte[2];
+                                // Null or empty text leaves just the length field, which is 3.
+                                m_HeaderValue = new byte[] { 0x00, 0x03 };
                             }
                         }
         }
@@ -262,7 +262,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
                 switch (DataType)
                 {
                     case IdBitEnum.UnicodeText:
-                        if (rawdata.Length >= 5 + offset)
+                        if (rawdata.Length >= 3 + offset)
                         {
                             ushort nLen = (ushort)((rawdata[1 + offset] << 8) | rawdata[2 + offset]);
                             // The length must cover at least the id and the length field, and must
