@@ -109,7 +109,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Objects
                 }
                 try
                 {
-                    result = DateTime.ParseExact(XmlModified, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo);
+                    result = DateTime.ParseExact(XmlModified, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
                     result = result.ToUniversalTime();
                 }
                 catch (Exception)
@@ -148,7 +148,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Objects
                 DateTime result;
                 try
                 {
-                    result = DateTime.ParseExact(XmlCreated, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo);
+                    result = DateTime.ParseExact(XmlCreated, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
                     result = result.ToUniversalTime();
                 }
                 catch (Exception)
