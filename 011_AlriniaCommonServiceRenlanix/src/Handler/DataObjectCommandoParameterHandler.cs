@@ -26,7 +26,9 @@ namespace Alrinia.Common.Service.Renlanix.Handler
             var id = response.DataObjectId;
             // The logged id is the ID of the repository object; the response is passed on
             // unchanged.
-            id = _definitionService.DataObjectRepository.Get(id).ID;
+            var dataObject = _definitionService.DataObjectRepository.Get(id);
+            if (dataObject != null)
+                id = dataObject.ID;
 
             _logger.LogDebug("Handle data object commando response " + id);
             _asyncTaskOperation?.Invoke(response);
