@@ -7,8 +7,8 @@ namespace Alrinia.Common.Service.Renlanix.IO
 {
     /// <summary>
     /// Devices are keyed by Address and guarded by a reader/writer lock. Changed is raised while
-    /// the write lock is held. With the default no-recursion policy, a handler on that thread that
-    /// calls Get or Any throws LockRecursionException.
+    /// the write lock is held. The lock supports recursion, so a handler on that thread may call
+    /// Get or Any.
     /// </summary>
     public class DeviceManager
     {
@@ -26,7 +26,7 @@ namespace Alrinia.Common.Service.Renlanix.IO
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        private readonly ReaderWriterLockSlim _rwLock = new ReaderWriterLockSlim();
+        private readonly ReaderWriterLockSlim _rwLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
 
         public void Add(Device btDevice)
         {
@@ -65,9 +65,17 @@ namespace Alrinia.Common.Service.Renlanix.IO
 
         public ICollection<Device> GetAll()
         {
-            // Returns the internal collection itself, not a snapshot. Later Add and Clear calls
+            // Returns a snapshot taken under the read lock. Later Add and Clear calls do not
             // change what the caller holds.
-            return _devices;
+            _rwLock.EnterReadLock();
+            try
+            {
+                return _devices.ToList();
+            }
+            finally
+            {
+                _rwLock.ExitReadLock();
+            }
         }
 
         public bool Any()
