@@ -20,12 +20,12 @@ namespace Alrinia.Common.Service.Renlanix.IO
         {
             // Reads Data and Offset of both sections, so a null Data throws; destination bytes
             // from its Offset come first, then source bytes from its Offset.
-            byte[] buffer = new byte[source.Data.Length + destination.Data.Length];
+            byte[] buffer = new byte[(source.Data.Length - source.Offset) + (destination.Data.Length - destination.Offset)];
             Array.Copy(destination.Data, destination.Offset, buffer, 0, destination.Data.Length - destination.Offset);
             Array.Copy(source.Data, source.Offset, buffer, destination.Data.Length - destination.Offset, source.Data.Length - source.Offset);
             destination.Data = new byte[buffer.Length];
             destination.Data = buffer;
-            destination.Offset += source.Offset;
+            destination.Offset = 0;
             destination.Size = buffer.Length;
         }
     }
