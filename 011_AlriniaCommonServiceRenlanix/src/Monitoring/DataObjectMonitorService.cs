@@ -90,10 +90,11 @@ namespace Alrinia.Common.Service.Renlanix.Monitoring
     {
       // Every id still counted is restarted, including ids registered while the service was
       // suspended.
-      var dataIds = _monitoredProcData.Keys;
+      var dataIds = _monitoredProcData.Keys.ToList();
 
       foreach (uint procDataId in dataIds)
-        await DeviceService.StartMonitoringAsync($"PZD_{procDataId}", DataObjectType.Parameter);
+        if (_monitoredProcData.ContainsKey(procDataId))
+          await DeviceService.StartMonitoringAsync($"PZD_{procDataId}", DataObjectType.Parameter);
     }
 
     /// <inheritdoc />
