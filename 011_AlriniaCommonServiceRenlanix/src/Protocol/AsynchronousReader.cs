@@ -40,6 +40,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
         {
 			_stop = false;
             _clearReaderInput = false;
+            _readEvent.Reset();
             Run();
         }
 		
@@ -132,11 +133,10 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
 
         public void ReadAsync(int size) 
         {
-            _clearReaderInput = false;
-            
             // While a read is in progress the request is ignored, not queued.
             if (_isReading) return;
 
+            _clearReaderInput = false;
             BytesToRead = size;                                                                                       
             _readEvent.Set();  
         }
