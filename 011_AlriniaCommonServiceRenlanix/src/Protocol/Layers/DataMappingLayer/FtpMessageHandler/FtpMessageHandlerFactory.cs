@@ -21,8 +21,8 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.FtpMe
 
         static FtpMessageHandlerFactory()
         {
-            // Each handler is created on first use and then reused for every later reply of the
-            // same type.
+            // Each handler is created on first use and serves as the template for a fresh
+            // instance for every later reply of the same type.
             TypeToHandlerMapper = new Dictionary<Type, Lazy<IMessageHandler>>();
             TypeToHandlerMapper.Add(typeof(AppResponseReadFileProgress), new Lazy<IMessageHandler>(() => new AppResponseReadFileProgressHandler()));
             TypeToHandlerMapper.Add(typeof(AppResponseWriteFileProgress), new Lazy<IMessageHandler>(() => new AppResponseWriteFileProgressHandler()));
@@ -45,10 +45,11 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.FtpMe
 
             if (TypeToHandlerMapper.TryGetValue(responseType, out Lazy<IMessageHandler> messageHandler))
             {
-                // The shared handler's context is overwritten on every lookup, so it holds the
-                // context of the latest caller.
-                messageHandler.Value.ProtocolContext = protocolContext;
-                return messageHandler.Value;
+                // Each lookup gets its own handler instance, so its context belongs to this
+                // caller only.
+                var handler = (IMessageHandler)Activator.CreateInstance(messageHandler.Value.GetType(), true);
+                handler.ProtocolContext = protocolContext;
+                return handler;
             }
 
             // An unlisted type gives null rather than an exception, so callers must check the
