@@ -11,8 +11,8 @@ using Alrinia.Common.Service.Renlanix.Protocol.ServiceModel;
 namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.FtpMessageHandler
 {
     /// <summary>
-    /// Fieldbus counterpart of FtpMessageHandlerFactory, with the same exact-type lookup, shared
-    /// lazy handlers and null for unknown types.
+    /// Fieldbus counterpart of FtpMessageHandlerFactory, with the same exact-type lookup, a fresh
+    /// handler per call and null for unknown types.
     /// </summary>
     internal static class ModbusMessageHandlerFactory
     {
@@ -43,8 +43,9 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.FtpMe
 
             if (TypeToHandlerMapper.TryGetValue(responseType, out Lazy<IMessageHandler> messageHandler))
             {
-                messageHandler.Value.ProtocolContext = protocolContext;
-                return messageHandler.Value;
+                var handler = (IMessageHandler)Activator.CreateInstance(messageHandler.Value.GetType(), true);
+                handler.ProtocolContext = protocolContext;
+                return handler;
             }
 
             return null;
