@@ -52,8 +52,9 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
             if (message.IsError)
             {
                 // An error message ends the cancel with an error result that is not flagged as
-                // cancelled, and returns without the disconnect below.
+                // cancelled, and then disconnects.
                 this.SendCompletedToClient(this.Context.PreviousCommand, true, false);
+                this.GoToDisconnect();
                 return;
             }
 
@@ -76,9 +77,10 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
             }
             else
             {
-                // Any other code is only logged, and no result reaches the caller before the
+                // Any other code is logged and reported to the caller as an error before the
                 // disconnect.
                 Logger.LogDebug($"{this.Name}: OnFtpResponse Code {(int)(byte)connectResp.ResponseCode}");
+                this.SendCompletedToClient(this.Context.PreviousCommand, true, false);
             }
 
             // disconnect
