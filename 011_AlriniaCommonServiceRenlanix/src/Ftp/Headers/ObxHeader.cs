@@ -357,8 +357,8 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
 
         /// <summary>
         /// Splits a header block into typed headers, keeping their order. Empty input returns null,
-        /// not an empty list. An id with no registered class silently ends the loop and returns the
-        /// headers before it; parse errors propagate.
+        /// not an empty list. An id with no registered class is skipped by the size its encoding
+        /// bits give; parse errors propagate.
         /// </summary>
         internal static List<ObexHeader> ParseToList(byte[] data)
         {
@@ -385,8 +385,8 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
                         // modified.
                         ObexHeader objHeader = (ObexHeader)Activator.CreateInstance(objClass.GetType(), null);
                         nLenTmp = objHeader.Parse(data, nLenSum);
-                        // Parse returns at least 2 or throws, so the loop stops only on an
-                        // unregistered id or at the end of the data.
+                        // Parse returns at least 2 or throws, so a registered id never ends
+                        // the loop.
                         if (nLenTmp != 0)
                         {
                             lstRet.Add(objHeader);
@@ -394,6 +394,30 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
                         nLenSum += nLenTmp;
                         break;
                     }
+                }
+
+                if (nLenTmp == 0)
+                {
+                    switch ((IdBitEnum)((byte)nHeaderType & (byte)IdBitEnum.Mask))
+                    {
+                        case IdBitEnum.OneByteQuantity:
+                            nLenTmp = 2;
+                            break;
+                        case IdBitEnum.FourByteQuantity:
+                            nLenTmp = 5;
+                            break;
+                        default:
+                            if (data.Length >= nLenSum + 3)
+                            {
+                                nLenTmp = (ushort)((data[nLenSum + 1] << 8) | data[nLenSum + 2]);
+                                if (nLenTmp < 3)
+                                {
+                                    nLenTmp = 0;
+                                }
+                            }
+                            break;
+                    }
+                    nLenSum += nLenTmp;
                 }
             } while (nLenTmp != 0 && data.Length > nLenSum);
 

@@ -161,10 +161,10 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Hea
             get
             {
                 // Requires at least the 2 length bytes plus one UTF-16 character. Everything after
-                // the length, including any terminator, is decoded.
+                // the length is decoded, without the trailing null terminator.
                 if ((DataType == IdBitEnum.UnicodeText) && (m_HeaderValue.Length >= 4))
                 {
-                    return System.Text.UnicodeEncoding.BigEndianUnicode.GetString(m_HeaderValue, 2, m_HeaderValue.Length - 2);
+                    return System.Text.UnicodeEncoding.BigEndianUnicode.GetString(m_HeaderValue, 2, m_HeaderValue.Length - 2).TrimEnd('\0');
                 }
                 else
                 {
@@ -311,7 +311,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Hea
                 switch (DataType)
                 {
                     case IdBitEnum.UnicodeText:
-                        if (rawdata.Length >= (5 + offset))
+                        if (rawdata.Length >= (3 + offset))
                         {
                             ushort length = (ushort)(rawdata[1 + offset] << 8 | rawdata[2 + offset]);
                             // The declared length covers id and length bytes, so it must be at
@@ -430,6 +430,31 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Hea
                         tmpOffset += parseOffset;
                         break;
                     }
+                }
+
+                if (parseOffset == 0)
+                {
+                    // An id with no registered class is skipped by the size its encoding bits give.
+                    switch ((IdBitEnum)((byte)headerId & (byte)IdBitEnum.Mask))
+                    {
+                        case IdBitEnum.OneByteQuantity:
+                            parseOffset = 2;
+                            break;
+                        case IdBitEnum.FourByteQuantity:
+                            parseOffset = 5;
+                            break;
+                        default:
+                            if (data.Length >= tmpOffset + 3)
+                            {
+                                parseOffset = (ushort)(data[tmpOffset + 1] << 8 | data[tmpOffset + 2]);
+                                if (parseOffset < 3)
+                                {
+                                    parseOffset = 0;
+                                }
+                            }
+                            break;
+                    }
+                    tmpOffset += parseOffset;
                 }
             } while ((parseOffset != 0) && (data.Length > tmpOffset));
             return lstObexHeaders;

@@ -320,7 +320,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
                 if (DataType == IdBitEnum.UnicodeText && MHeaderValue.Length >= 4)
                 {
                     //Unicode encoded (UTF-16) 
-                    value = System.Text.Encoding.BigEndianUnicode.GetString(MHeaderValue, 2, MHeaderValue.Length - 2);
+                    value = System.Text.Encoding.BigEndianUnicode.GetString(MHeaderValue, 2, MHeaderValue.Length - 2).TrimEnd('\0');
                 }
                 return value;
             }
@@ -351,7 +351,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
                 else
                 {
                     //Length
-                    MHeaderValue = new byte[2];
+                    MHeaderValue = new byte[] { 0x00, 0x03 };
                 }
             }
         }
@@ -479,8 +479,8 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
                 switch (DataType)
                 {
                     case IdBitEnum.UnicodeText:
-                        //Mindestlänge 5 - (Id[1] + 'null byte'[1] + LSB[1] + MSB[1])
-                        if (rawdata.Length >= 5 + offset)
+                        //Mindestlänge 3 - (Id[1] + LSB[1] + MSB[1])
+                        if (rawdata.Length >= 3 + offset)
                         {
                             // The big-endian length includes the ID and both length bytes. The
                             // value keeps length-1 bytes, which is the prefix plus the payload.
@@ -592,8 +592,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
             do
             {
                 // Each header is matched by its ID against the prototype list. If the ID has no
-                // class, len stays 0 and the loop ends, so that header and all headers after it
-                // are left out.
+                // class, its size is taken from the encoding bits and the header is skipped.
                 var x = (ObexHeaderIdEnum)data[offset];
                 len = 0;
                 foreach (var mLstObexHeaderClass in MLstObexHeaderClasses)
@@ -614,6 +613,30 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
                         offset += len;
                         break;
                     }
+                }
+
+                if (len == 0)
+                {
+                    switch ((IdBitEnum)((byte)x & (byte)IdBitEnum.Mask))
+                    {
+                        case IdBitEnum.OneByteQuantity:
+                            len = 2;
+                            break;
+                        case IdBitEnum.FourByteQuantity:
+                            len = 5;
+                            break;
+                        default:
+                            if (data.Length >= offset + 3)
+                            {
+                                len = (ushort)((data[offset + 1] << 8) | data[offset + 2]);
+                                if (len < 3)
+                                {
+                                    len = 0;
+                                }
+                            }
+                            break;
+                    }
+                    offset += len;
                 }
 
             } while ((len != 0) && (data.Length > offset));
