@@ -107,9 +107,8 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Headers
         {
             get
             {
-                // Every stored byte is decoded, so a NUL terminator in the value stays at the end
-                // of the returned string.
-                return System.Text.Encoding.ASCII.GetString(ValueAsByteSeq);
+                // Every stored byte is decoded, without the trailing NUL terminator.
+                return System.Text.Encoding.ASCII.GetString(ValueAsByteSeq).TrimEnd('\0');
             }
             set
             {

@@ -23,7 +23,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Hea
 
         public string Data
         {
-            get { return System.Text.Encoding.ASCII.GetString(ValueAsByteSeq); }
+            get { return System.Text.Encoding.ASCII.GetString(ValueAsByteSeq).TrimEnd('\0'); }
             set { ValueAsByteSeq = System.Text.Encoding.ASCII.GetBytes(value + "\0"); }
                 
         }

@@ -28,7 +28,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
         /// </summary>
         public string Data
         {
-            get => System.Text.Encoding.UTF8.GetString(ValueAsByteSeq, 0, ValueAsByteSeq.Length);
+            get => System.Text.Encoding.UTF8.GetString(ValueAsByteSeq, 0, ValueAsByteSeq.Length).TrimEnd('\0');
             // A zero byte is appended so the text goes out null-terminated. A null value
             // concatenates as empty and gives the single zero byte.
             set => ValueAsByteSeq = System.Text.Encoding.UTF8.GetBytes(value + "\0");
