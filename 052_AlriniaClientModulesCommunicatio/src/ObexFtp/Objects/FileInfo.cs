@@ -73,7 +73,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Obj
                     // Expects a compact UTC form such as 20240102T030405Z; any other form gives
                     // DateTime.MinValue.
                     var dt = DateTime.ParseExact(XmlModified, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo);
-                    dt = dt.ToUniversalTime();
+                    dt = DateTime.SpecifyKind(dt, DateTimeKind.Utc);
                     return dt;
                 }
                 catch (Exception)
@@ -107,7 +107,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Obj
                 try
                 {
                     var dt = DateTime.ParseExact(XmlCreated, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo);
-                    dt = dt.ToUniversalTime();
+                    dt = DateTime.SpecifyKind(dt, DateTimeKind.Utc);
                     return dt;
                 }
                 catch (Exception)

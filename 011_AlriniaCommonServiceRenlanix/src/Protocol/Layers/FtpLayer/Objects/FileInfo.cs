@@ -71,7 +71,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Objects
 				try
 					{
 					result =DateTime.ParseExact(XmlModified ,"yyyyMMddTHHmmssZ" ,System.Globalization.DateTimeFormatInfo.InvariantInfo);
-					result = result.ToUniversalTime();
+					result = DateTime.SpecifyKind(result ,DateTimeKind.Utc);
 					}
 				catch (Exception)
 					{
@@ -107,7 +107,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Objects
 				try
 					{
 					result =DateTime.ParseExact(XmlCreated ,"yyyyMMddTHHmmssZ" ,System.Globalization.DateTimeFormatInfo.InvariantInfo);
-					result = result.ToUniversalTime();
+					result = DateTime.SpecifyKind(result ,DateTimeKind.Utc);
 					}
 				catch (Exception)
 					{
