@@ -493,6 +493,18 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.KeepAliveLayer
             ForwardDown(message);
         }
 
+        public override void OnReaderQueue(ProtocolMessage message)
+        {
+            if (IsCommunicationBroken(message))
+            {
+                ProtocolContext.ReadReaderQueue();
+                StartTimer(NextRequestTimerAfterBroken);
+                ChangeState(new KeepAliveStateConnectionBroken(ProtocolContext));
+                return;
+            }
+            base.OnReaderQueue(message);
+        }
+
         public override void OnReaderData(ProtocolMessage message)
         {
             var dataStr = IoUtils.ByteArrayToHexString(message.Data);
@@ -501,6 +513,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.KeepAliveLayer
             {
                 StartTimer(NextRequestTimerAfterBroken);
                 ChangeState(new KeepAliveStateConnectionBroken(ProtocolContext));
+                return;
             }
             // A reply rearms the 1 s interval and returns to SendRequest.
             if (IsKeepAliveResponse(message))
