@@ -104,6 +104,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers
                 if (_onTimer && !_stop)
                 {
                     OnTimerEvent();
+                    if (!_stop && _readerQueue.Any()) _messageEvent.Set();
                 }
             }
             _logger.LogDebug(Name + " Exit RunProtocol()... Task-Id: " + Task.CurrentId);
