@@ -73,20 +73,20 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer
         }
 
         /// <summary>
-        /// True only when the first byte equals Handle - 1. For example, with handle 7, late
-        /// replies tagged 6 are dropped.
+        /// True only when the first byte equals Handle - 1 (0xFF when Handle is 0x01). For example,
+        /// with handle 7, late replies tagged 6 are dropped.
         /// </summary>
         protected bool IsPreviousResponse(ProtocolMessage message)
         {
             byte msgHandle = message.Data[0];
             // A first byte of 0 is never a previous response. With Handle at 0x01 the comparison
-            // is against 0, so this always returns false.
+            // is against 0xFF, the handle issued before the wrap.
             if (msgHandle < 0x01)
             {
                 return false;
             }
             int handleToCheckWith = 0xFF; // if no previous send
-            if (msgHandle > 0x00)
+            if (Handle > 0x01)
             {
                 handleToCheckWith = Handle - 1;
             }
