@@ -57,13 +57,14 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer
             CurrentUserLevel = (RenlanixUserLevel)userlevelByte;
             // A confirmed Alrinia level leads to FTP ready. Any other level leads to the changed
             // state with that level.
+            UserLevelLayerBase nextState;
             if (CurrentUserLevel == RenlanixUserLevel.Alrinia)
             {
-                ChangeState(new UserLevelLayerFtpReady(ProtocolContext));
+                ChangeState(nextState = new UserLevelLayerFtpReady(ProtocolContext));
             }
             else
             {
-                ChangeState(new UserLevelLayerChanged(ProtocolContext) { CurrentUserLevel = CurrentUserLevel });
+                ChangeState(nextState = new UserLevelLayerChanged(ProtocolContext) { CurrentUserLevel = CurrentUserLevel });
             }
             ProtocolContext.ReadReaderQueue();
             if (message.CommandId != 0)
@@ -77,7 +78,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer
             var writeMessage = PeekWriterQueue();
             if (writeMessage != null)
             {
-                OnWriterQueue(writeMessage);
+                nextState.OnWriterQueue(writeMessage);
             }
         }
         /// <summary>
