@@ -36,7 +36,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
             {
                 byte[] logData = ReceivedData.ToArray();
 
-                PutUp(new ProtocolMessage { Data = logData, IsError = isError, MessageType = ProtocolMessageType.Data });
+                PutUp(new ProtocolMessage { Data = logData, IsError = isError || _isErrorReply, MessageType = ProtocolMessageType.Data });
 
                 ChangeState(new ModbusDataLinkStateWriteData(ProtocolContext));
             }
@@ -60,8 +60,9 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
                             break;
 
                         default:
-                            //ERROR
-                            isError = true;
+                            //ERROR: an exception reply ends after its code and the 2-byte CRC.
+                            _isErrorReply = true;
+                            _telLen = 5;
                             break;
                     }
 
@@ -84,5 +85,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
         public List<byte> ReceivedData { get; set; }
 
         private int _telLen = 0;
+
+        private bool _isErrorReply;
     }
 }
