@@ -112,7 +112,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
             _rwLock.EnterReadLock();
             try
             {
-                return base.Peek();
+                return base.Count > 0 ? base.Peek() : default(T);
             }
             finally
             {
