@@ -50,7 +50,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             }
         }
 
-        public async void Wait()
+        public void Wait()
         {
             Client.Modules.Logger.Common.Logic.Log.Debug($"AsyncServiceExecutor: runner terminated {_runner?.ThreadState}");
             if (_runner == null)
@@ -61,7 +61,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             // drops the reference.
             while (_runner?.ThreadState == ThreadState.Running || _runner?.ThreadState == ThreadState.WaitSleepJoin)
             {
-                await Task.Delay(5);
+                Thread.Sleep(5);
             }
             Client.Modules.Logger.Common.Logic.Log.Debug($"AsyncServiceExecutor: runner terminated {_runner?.ThreadState}");
             _runner = null;
