@@ -316,6 +316,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 appResponse.ServiceProtocol = this;
             }
             Init(null);
+            ResponseObject = appResponse;
         }
 
         public ServiceProtocol(IServiceProtocol protocol)
