@@ -33,7 +33,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
         {
             if (_synchronizationContext != null)
             {
-                _synchronizationContext.Post((x) => { action.Invoke(); }, null);
+                _synchronizationContext.Send((x) => { action.Invoke(); }, null);
                 return;
             }
 
