@@ -235,6 +235,7 @@ namespace Alrinia.Common.Service.Renlanix.Services {
             service.CommInterface.SettingReadTimeout.Value = 60000;
 
             // Write file data to device
+            var callerProtocol = protocol;
             try {
                 // Each pass of this loop is one complete attempt: the header is sent again and the
                 // packets restart from index 0. The loop is left by the break after a finished
@@ -423,6 +424,11 @@ namespace Alrinia.Common.Service.Renlanix.Services {
             service.EnableAutoHandleSync = savedEnableAutoHandleSync;
             dataRateInfoSubscribe.Dispose();
             service.CommInterface.SettingReadTimeout.Value = savedReadTimeout;
+
+            if (!ReferenceEquals(callerProtocol, protocol)) {
+                callerProtocol.Error = protocol.Error;
+                callerProtocol.ErrorMessage = protocol.ErrorMessage;
+            }
 
             response.UpdateProtocol();
             response.Path = filePath;
@@ -666,8 +672,10 @@ namespace Alrinia.Common.Service.Renlanix.Services {
                             }
 
                             uint respPacketIdx = proto1.PacketIdx;
-                            // A reply whose index is lower than the one already received ends the
-                            // read. The data collected so far is kept.
+                            // A repeated reply for the packet already received is skipped, so its data
+                            // is not collected twice. A reply whose index is lower ends the read. The
+                            // data collected so far is kept.
+                            if (respPacketIdx == i) continue;
                             if (respPacketIdx < i) { // same package as before - (with protinet workaround-delay of 100 ms needed)
                                 service.DebugWriteLine($"Break: [{i}] - PacketIdx = {proto1.PacketIdx}");
                                 break;

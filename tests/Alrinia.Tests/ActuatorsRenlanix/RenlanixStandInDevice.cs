@@ -91,6 +91,8 @@ namespace Alrinia.Tests.ActuatorsRenlanix
         /// <summary>Files read with class 0x0C, code 0x04 (path with '/', no leading slash): a header packet, then data packets.</summary>
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
         public int FilePacketSize { get; set; } = 4;
+        /// <summary>Data packet (1-based) that a file read sends twice in a row; 0 for none.</summary>
+        public int RepeatedFilePacket { get; set; }
         public int FileReads;
 
         /// <summary>Data objects whose monitoring is on (class 0x08-0x0A, code 0x0A on, 0x0B off).</summary>
@@ -227,7 +229,8 @@ namespace Alrinia.Tests.ActuatorsRenlanix
                 FtpMsg = new FTP_Message { FilePath = path, PacketIdx = 0, PacketCount = (uint)chunks.Count, PacketSize = (uint)FilePacketSize, FileInfo = new FileHeader { Name = path.Split('/').Last(), Size = (uint)content.Length } }
             });
             for (int i = 0; i < chunks.Count; i++)
-                Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, FtpMsg = new FTP_Message { PacketIdx = (uint)(i + 1), PacketCount = (uint)chunks.Count, Data = ByteString.CopyFrom(chunks[i]) } });
+                for (int n = i + 1 == RepeatedFilePacket ? 2 : 1; n > 0; n--)
+                    Reply(tel, new PB_Message { Result = E_REQ_RESULT.ReqAccepted, FtpMsg = new FTP_Message { PacketIdx = (uint)(i + 1), PacketCount = (uint)chunks.Count, Data = ByteString.CopyFrom(chunks[i]) } });
         }
 
         /// <summary>Sends a monitored parameter's new value on its own: handle 0, type 0x55, class 0x08, code 0x0C.</summary>

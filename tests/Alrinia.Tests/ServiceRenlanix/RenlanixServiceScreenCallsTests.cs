@@ -215,6 +215,20 @@ namespace Alrinia.Tests.ServiceRenlanix
         }
 
         [Fact]
+        public async Task FilePacketSentTwice_IsReadOnce()
+        {
+            var content = Encoding.ASCII.GetBytes("file of the stand-in");
+            _device.Files["TEST.BIN"] = content;
+            _device.RepeatedFilePacket = 2;
+            var service = await ConnectAsync();
+
+            var read = await service.ReadFileAsync("TEST.BIN");
+
+            Assert.False(read.Error, read.ErrorMessage);
+            Assert.Equal(content, read.Data);
+        }
+
+        [Fact]
         public async Task RepositoryDataObject_ReadsItsValueThroughTheService()
         {
             _device.Parameters[2] = new byte[] { 42, 0 };
