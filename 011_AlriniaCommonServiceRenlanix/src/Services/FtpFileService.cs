@@ -92,23 +92,27 @@ internal static class FtpFileService
 		if (!protocol.HasError)
 		{
 			UserLevelChange userlevelChange = await UserLevelChange.CreateAsync(service, response);
+			FtpService ftpService = null;
 			try
 			{
 				service.PendingProtocolReceived += OnServicePendingProtocolReceived;
-				FtpService ftpService = service.FtpService;
+				ftpService = service.FtpService;
 				ftpService.FileInProgress += OnFileProgress;
 				MemoryStream memoryStream = new MemoryStream(dataToWrite);
 				// Size is set before the transfer, so the response carries the data length even if
 				// the write fails.
 				response.Size = memoryStream.Length;
 				await ftpService.PutFileAsync(memoryStream, filePath, protocol);
-				ftpService.FileInProgress -= OnFileProgress;
 			}
 			catch (Exception ex)
 			{
 				protocol.AddError(ServiceError.FtpError, ex.Message);
 			}
 			service.PendingProtocolReceived -= OnServicePendingProtocolReceived;
+			if (ftpService != null)
+			{
+				ftpService.FileInProgress -= OnFileProgress;
+			}
 			await userlevelChange.ResetAsync();
 		}
 		response.UpdateProtocol(null);
@@ -228,6 +232,7 @@ internal static class FtpFileService
 			if (appResponseGetFolderListining.Error)
 			{
 				response.UpdateFrom(appResponseGetFolderListining);
+				await userlevelChange.ResetAsync();
 				return response;
 			}
 			foreach (DirectoryObjectInfo directoryObject in appResponseGetFolderListining.DirectoryInfo.DirectoryObjects)
@@ -245,6 +250,7 @@ internal static class FtpFileService
 				}
 				if (response.Error)
 				{
+					await userlevelChange.ResetAsync();
 					return response;
 				}
 			}
