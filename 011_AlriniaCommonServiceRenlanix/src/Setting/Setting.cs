@@ -53,7 +53,7 @@ namespace Alrinia.Common.Service.Renlanix.Setting
                 return output;
 
             var valueType = value.GetType();
-            if (valueType == typeof(T) || valueType.IsSubclassOf(typeof(T)))
+            if (valueType == typeof(T) || valueType == Nullable.GetUnderlyingType(typeof(T)) || valueType.IsSubclassOf(typeof(T)))
             {
                 output = (T)value;
             }
