@@ -94,11 +94,17 @@ namespace Alrinia.Common.Service.Renlanix.User
             // The flag is set before the write and cleared after the response is copied, so this
             // level change does not raise the service's event.
             _service.IgnoreUserLevelChangedEvent = true;
-            ResponseUserLevel = await SecurityService.WriteUserLevelAsync(_service, NewUserLevel,
-                new DeviceDrowasspService().AlriniaV1(), _service.CreateProtocol(new AppResponseUserLevel()));
-            // Response may be null, in which case only ResponseUserLevel holds the result.
-            Response?.UpdateFrom(ResponseUserLevel);
-            _service.IgnoreUserLevelChangedEvent = false;
+            try
+            {
+                ResponseUserLevel = await SecurityService.WriteUserLevelAsync(_service, NewUserLevel,
+                    new DeviceDrowasspService().AlriniaV1(), _service.CreateProtocol(new AppResponseUserLevel()));
+                // Response may be null, in which case only ResponseUserLevel holds the result.
+                Response?.UpdateFrom(ResponseUserLevel);
+            }
+            finally
+            {
+                _service.IgnoreUserLevelChangedEvent = false;
+            }
         }
         
         /// <summary>
@@ -117,10 +123,16 @@ namespace Alrinia.Common.Service.Renlanix.User
             // Call after SetAsync. Otherwise OldUserLevel is still 0, and 0 is the level written.
             _service.LogInfo($@"Change Userlevel from {_service.UserLevel} to {OldUserLevel} (no Event fired)", "ResetAsync");
             _service.IgnoreUserLevelChangedEvent = true;
-            ResponseUserLevel = await SecurityService.WriteUserLevelAsync(_service, OldUserLevel,
-                "0000", _service.CreateProtocol(new AppResponseUserLevel()));
-            Response?.UpdateFrom(ResponseUserLevel);
-            _service.IgnoreUserLevelChangedEvent = false;
+            try
+            {
+                ResponseUserLevel = await SecurityService.WriteUserLevelAsync(_service, OldUserLevel,
+                    "0000", _service.CreateProtocol(new AppResponseUserLevel()));
+                Response?.UpdateFrom(ResponseUserLevel);
+            }
+            finally
+            {
+                _service.IgnoreUserLevelChangedEvent = false;
+            }
         }
     }
 }
