@@ -184,7 +184,20 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
         {
             // The read is posted to the dispatcher instead of awaited here, so the subscription
             // callback returns at once and the menu is rebuilt on the UI thread afterwards.
-            Dispatcher.CurrentDispatcher.BeginInvoke(new Action(async () => await ReadMenu(true)));
+            Dispatcher.CurrentDispatcher.BeginInvoke(new Action(async () =>
+            {
+                try
+                {
+                    await ReadMenu(true);
+                }
+                catch (OperationCanceledException)
+                {
+                }
+                catch (Exception ex)
+                {
+                    CopyableMessageBox.Show(Application.Current.MainWindow, ex);
+                }
+            }));
         }
 
         internal async Task ReadMenu(bool create = false)
@@ -291,22 +304,21 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                 }
             }
 
+            ImaticActuator imaticActuator = null;
             try
             {
                 var actuator = ActuatorViewModel?.Actuator;
 
-                ImaticActuator imaticActuator;
                 // Polling is paused while the whole menu is read so both do not compete for the
-                // device connection. Resume runs only if ReadMenuAsync completes without throwing,
-                // because it sits outside the finally block.
+                // device connection. Resume runs in the finally block, so it also happens when
+                // ReadMenuAsync throws or is cancelled.
                 if ((imaticActuator = actuator as ImaticActuator) != null) imaticActuator.InterruptPollingAsync();
 
                 await DataDefinitionViewModel.ReadMenuAsync(UpdateProgress, _cts.Token);
-
-                if (imaticActuator != null) imaticActuator.ResumePollingAsync();
             }
             finally
             {
+                if (imaticActuator != null) imaticActuator.ResumePollingAsync();
                 ShowCancelButton = false;
                 IsCancelled = false;
                 IsBusy = false;
@@ -367,9 +379,9 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
 
         private ParameterisationViewModel(ActuatorViewModel actuatorViewModel) : base(actuatorViewModel)
         {
-            // default(Guid) is all zeros, so every instance gets the same InstanceGuid, and the
-            // search window key is shared across instances.
-            InstanceGuid = default(Guid).ToString();
+            // Every instance gets its own InstanceGuid, so the search window key is unique per
+            // instance.
+            InstanceGuid = Guid.NewGuid().ToString();
 
             JournalViewModel = new JournalViewModel();
 
@@ -1066,12 +1078,21 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
                     IsIndeterminate = true;
                     HideProgress = true;
 
-                    // If loading the comparison file throws, IsBusy stays true, because there is
-                    // no finally block.
-                    var compareDataDefinitionService = await ParameterisationManager.CreateDataDefinitionService(filename, ((ImaticDataDefinitionService) DataDefinitionViewModel.DataDefinitionServiceObs.GetSubject(nameof(CompareCmd)).Value).LoadedVersion);
-                    CompareMenusViewModel = new CompareMenusViewModel(DataDefinitionViewModel.MenuViewModel, new MenuViewModel(compareDataDefinitionService));
-
-                    IsBusy = false;
+                    // IsBusy is cleared in the finally block, also when loading the comparison
+                    // file throws.
+                    try
+                    {
+                        var compareDataDefinitionService = await ParameterisationManager.CreateDataDefinitionService(filename, ((ImaticDataDefinitionService) DataDefinitionViewModel.DataDefinitionServiceObs.GetSubject(nameof(CompareCmd)).Value).LoadedVersion);
+                        CompareMenusViewModel = new CompareMenusViewModel(DataDefinitionViewModel.MenuViewModel, new MenuViewModel(compareDataDefinitionService));
+                    }
+                    catch (Exception ex)
+                    {
+                        CopyableMessageBox.Show(Application.Current.MainWindow, ex);
+                    }
+                    finally
+                    {
+                        IsBusy = false;
+                    }
                 }
             }, IsBusyObs.Select(x => !x)
         );
