@@ -122,6 +122,9 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                         List<MenuItemDataObject> writeables = x.RootFolder.AllActiveChildrenDataObjectVisible.Where(y => y.DataObject.CanWriteCommandExecuteObs.GetSubject(nameof(CreateItems)).Value).ToList();
                         // On refusal, busy state and polling are undone here because the normal
                         // cleanup at the end is skipped.
+                        IDisposable isBusySubscription = null;
+                        try
+                        {
                         if (!await CheckForParametersToWriteFirst(writeables))
                         {
                             ParameterisationViewModel.IsBusy = false;
@@ -132,7 +135,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                         // Skip(1) ignores the value the subject already holds, so progress left
                         // over from an earlier read or write does not show before this write
                         // starts.
-                        IDisposable isBusySubscription = x.RootFolder.CurrentReadWriteProgress.GetSubject(nameof(CreateItems))
+                        isBusySubscription = x.RootFolder.CurrentReadWriteProgress.GetSubject(nameof(CreateItems))
                             .Skip(1)
                             .Subscribe(p =>
                             {
@@ -165,10 +168,18 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                             ParameterisationViewModel.Progress = (++i / (double)writeables.Count) * 100;
                         }
 
-                        // Busy and polling are only reset when no exception escapes the steps
-                        // above.
+                        // Busy and polling are reset here on success, and in the catch below when
+                        // an exception escapes the steps above.
                         ParameterisationViewModel.IsBusy = false;
                         imaticActuator?.ResumePollingAsync();
+                        }
+                        catch
+                        {
+                            isBusySubscription?.Dispose();
+                            ParameterisationViewModel.IsBusy = false;
+                            imaticActuator?.ResumePollingAsync();
+                            throw;
+                        }
                     }, x.RootFolder.WriteChangedCommand.CanExecute.CombineLatest(ParameterisationViewModel.ActuatorViewModel.IsConnectedObs.GetSubject(nameof(CreateItems)), ParameterisationViewModel.IsBusyObs, (canExecute, isConnected, isBusy) => canExecute && isConnected && !isBusy)).DisposeWith(CompositeDisposable);
                     _writeAllButton.Command = _writeAllCommand;
                 });
@@ -240,7 +251,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                         await cm.ResumeAsync();
                         await cm.NavigateToEntryPointAsync();
                         // Sends the reset sequence as an operator command with a 1000 ms timeout.
-                        await cm.ExecuteOperatorCommand("\0x1B\0x1B\0x1B\nD\nR\n\0x1B\0x1B\0x1B\nReseT\n", "", 1000L);
+                        await cm.ExecuteOperatorCommand("\x1B\x1B\x1B\nD\nR\n\x1B\x1B\x1B\nReseT\n", "", 1000L);
                         await cm.PauseAsync();
                         cm.Dispose();
                         await imaticActuator.CommunicationManager.ResumeAsync();
@@ -249,7 +260,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                         int retry = 5;
                         // Pre-decrement gives four read attempts, not five. A read that throws or
                         // returns the unchanged restart counter is swallowed and retried; when all
-                        // attempts fail the loop just ends and the method still returns true.
+                        // attempts fail the method throws after the loop.
                         while (--retry > 0)
                         {
                             try
@@ -267,6 +278,11 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Context.
                             catch (Exception)
                             {
                             }
+                        }
+
+                        if (retry == 0)
+                        {
+                            throw new Exception("Failed to restart the actuator");
                         }
                     }
                 }
