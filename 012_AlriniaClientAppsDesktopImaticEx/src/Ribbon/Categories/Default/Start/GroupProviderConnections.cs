@@ -128,7 +128,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Ribbon.Categories.Default.
                         }
                         else if (selectedRecentConnection.ConnectionType == ConnectionType.Serial)
                         {
-                            connection = await acVm.ConnectSerialDeviceAsync(selectedRecentConnection.Address, selectedRecentConnection.Name, selectedRecentConnection.BaudRate);
+                            connection = await acVm.ConnectSerialDeviceAsync(selectedRecentConnection.Address, selectedRecentConnection.Name, (_baudRateList.TranslatableSelectableList.SelectedItem as TranslatableValueDisplayItem<int>)?.Value ?? selectedRecentConnection.BaudRate);
                         }
                         else if (selectedRecentConnection.ConnectionType == ConnectionType.SerialInfrared)
                         {
