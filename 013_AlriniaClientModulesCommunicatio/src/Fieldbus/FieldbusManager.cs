@@ -1,4 +1,5 @@
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
+using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using System;
 using System.Reactive.Linq;
@@ -40,8 +41,13 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus
         public void StartDiscovery()
         {
             _cancelationTokenSrc = new CancellationTokenSource();
-            _discoveryTask = Task.Run(DoDiscovery);
             _isDiscovering.GetSubject().OnNext(true);
+            _discoveryTask = Task.Run(DoDiscovery);
+            _discoveryTask.ContinueWith(t =>
+            {
+                Log.Error(t.Exception);
+                _isDiscovering.GetSubject().OnNext(false);
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         public void StopDiscovery()
