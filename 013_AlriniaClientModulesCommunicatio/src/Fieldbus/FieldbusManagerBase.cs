@@ -110,8 +110,13 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus
         public virtual Task<IDeviceConnection> ConnectAsync(string address)
         {
             var connection = new FieldbusConnection(_requestEvent, ConnectionType, address);
-            // TryAdd leaves an existing connection for the same address in place.
-            FieldbusConnections.TryAdd(address, connection);
+            // An existing connection for the same address is kept in place and returned.
+            var registered = FieldbusConnections.GetOrAdd(address, connection);
+            if (!ReferenceEquals(registered, connection))
+            {
+                connection.Dispose();
+                connection = registered;
+            }
             _connectedEvent.Set();
             return Task.FromResult((IDeviceConnection)connection);
         }
