@@ -44,7 +44,10 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
       public override async void Dispose()
       {
          base.Dispose();
-         await ProfibusWrapper?.DisposeAsync();
+         if (ProfibusWrapper != null)
+         {
+            await ProfibusWrapper.DisposeAsync();
+         }
          ProfibusWrapper = null;
       }
 
