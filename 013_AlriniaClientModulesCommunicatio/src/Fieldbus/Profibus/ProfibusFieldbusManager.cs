@@ -55,7 +55,6 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
 
       public override async Task<IDeviceConnection> ConnectAsync(string address)
       {
-         var res = await base.ConnectAsync(address);
          // The address must parse as a byte (0 to 255), because it is used as the slave id.
          if (!byte.TryParse(address, out byte slaveId))
             throw new ArgumentException(nameof(address));
@@ -67,6 +66,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
             throw new System.Exception($"Connection to slave {address} failed! Reason: 0x{reason:X02}");
          }
 
+         var res = await base.ConnectAsync(address);
          return res;
       }
 
@@ -88,10 +88,10 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
 
       public override async Task DisposeAsync()
       {
-         await base.DisposeAsync();
          foreach (var conn in FieldbusConnections)
          {
-            await DisconnectAsync(conn.Value.DeviceConnectionInfo.Address);
+            if (byte.TryParse(conn.Value.DeviceConnectionInfo.Address, out byte slaveId))
+               await _commManager.ProfibusWrapper.MSAC2Abort(slaveId);
          }
 
          await base.DisposeAsync();
