@@ -58,8 +58,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 					subscribe.Dispose();
 
 					// On a packet-index error the whole file is sent again from the first packet,
-					// with a longer pause between packets.
-					if (lastElement.StatusCode == (uint)ResponseStatus.EXIF_ERROR_FTP_PKT_IDX)
+					// with a longer pause between packets, until the pause reaches 400 ms.
+					if (lastElement.StatusCode == (uint)ResponseStatus.EXIF_ERROR_FTP_PKT_IDX && _writeFileDelay < 400)
 					{
 						_writeFileDelay += 100;
 						continue;
@@ -90,7 +90,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 					// Awaiting the published observable joins the running attempt and yields its
 					// last context.
 					var lastElement = await writeFileObservable;
-					if (lastElement.StatusCode == (uint)ResponseStatus.EXIF_ERROR_FTP_PKT_IDX)
+					if (lastElement.StatusCode == (uint)ResponseStatus.EXIF_ERROR_FTP_PKT_IDX && _writeFileDelay < 400)
 					{
 						_writeFileDelay += 100;
 						continue;
