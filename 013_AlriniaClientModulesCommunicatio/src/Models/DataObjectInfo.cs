@@ -94,6 +94,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
         public DataObjectInfo(DataObjectIdType idType, int idNumber, byte[] value, byte result, byte status)
         {
             Identifier = CreateIdentifier(idType, idNumber);
+            _idType = idType;
             Value = value;
             Result = result;
             Status = status;
