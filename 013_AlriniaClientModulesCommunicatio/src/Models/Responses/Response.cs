@@ -83,11 +83,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Response
         /// 
         public bool UpdateIfError(Response response, Response respToUpdate)
         {
-            // Copies only ErrorId and Result; Error and ErrorMessage of the target stay as they
-            // were.
+            // Copies ErrorId, Error, ErrorMessage and Result to the target.
             if (!response.HasError) return false;
 
             respToUpdate.ErrorId = response.ErrorId;
+            respToUpdate.Error = response.Error;
+            respToUpdate.ErrorMessage = response.ErrorMessage;
             respToUpdate.Result = response.Result;
             return true;
         }
@@ -101,6 +102,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Response
 
             // Same rule as above but updates this instance.
             ErrorId = srcResponse.ErrorId;
+            Error = srcResponse.Error;
+            ErrorMessage = srcResponse.ErrorMessage;
             Result = srcResponse.Result;
             return true;
         }
