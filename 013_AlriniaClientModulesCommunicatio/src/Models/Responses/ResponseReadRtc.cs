@@ -24,9 +24,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Response
         /// 
         /// Constructor
         /// 
-        public ResponseReadRtc(ResponseInfo info)
+        public ResponseReadRtc(ResponseInfo info) : base(info)
         {
-            // Does not call the base info constructor, so error and result fields stay default.
+            // The base info constructor sets the error and result fields.
             if (info.InfoMisc != null) RtcValue = info.InfoMisc.Time;
         }
     }
