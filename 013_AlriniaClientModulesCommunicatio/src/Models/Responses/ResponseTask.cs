@@ -144,8 +144,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Response
         public void _SetProgress(int cnt)
         {
             if (cnt < 0) cnt = 0;
-            // A non-positive max is replaced by the first count, so that call reports 100 percent.
-            if (_progressMax <= 0) _progressMax = cnt;
+            // A non-positive max is replaced by the first positive count, so that call reports 100 percent.
+            if (_progressMax <= 0)
+            {
+                if (cnt == 0) return;
+                _progressMax = cnt;
+            }
             if (cnt > _progressMax) cnt = _progressMax;
             // Integer number of completed steps; e.g. cnt 37, max 200, step 5: 3700/5=740,
             // 740/200=3 steps, i.e. 15%.
