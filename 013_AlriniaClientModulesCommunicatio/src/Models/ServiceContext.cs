@@ -189,6 +189,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
 			// callbacks.
 			if (IsStarted) return this;
 			IsStarted = true;
+			PrepareRun();
 			SubscribeObservable(fktProgress, fktError);			
 			// Fire-and-forget: errors never escape the task, they are caught in TryStartAsync and
 			// reported through the observable.
@@ -207,6 +208,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
             // The cast throws InvalidCastException if T is not the runtime type of this service.
             if (IsStarted) return (T)this;
             IsStarted = true;
+            PrepareRun();
             SubscribeObservable(fktProgress, fktError);			
             Task.Run(async () => { await TryStartAsync(); });
             return (T)this;			
@@ -220,6 +222,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
 		{
 			if (IsStarted) return this;
 			IsStarted = true;
+			PrepareRun();
 			// Subscribes no-op handlers so OnError in Finish has an observer; errors are rethrown
 			// to the caller below instead.
 			SubscribeObservable(null, null);
@@ -390,6 +393,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
 		/// 
 		private void Finish()
 		{
+			var subject = (ISubject<ServiceContextOld>)Observable;
 			IsCompleted = true;
 			// Cleared so the same instance can be started again after finishing.
 			IsStarted = false;
@@ -399,11 +403,23 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
 				ErrorId = CommunicationError.TASK_IS_CANCELLED_BEFORE_COMPLETION;
 				Error = new ServiceException(this, "Service is canceled");
 			}
-			((ISubject<ServiceContextOld>)Observable).OnNext(this);
+			subject.OnNext(this);
 			// OnError ends the sequence, so the following OnCompleted is then ignored by the
 			// subject.
-			if (HasError && IsErrorExceptionEnabled) ((ISubject<ServiceContextOld>)Observable).OnError(Error);
-			((ISubject<ServiceContextOld>)Observable).OnCompleted();
+			if (HasError && IsErrorExceptionEnabled) subject.OnError(Error);
+			subject.OnCompleted();
+		}
+
+		/// 
+		/// Resets the state of a finished run before the service runs again
+		/// 
+		private void PrepareRun()
+		{
+			if (!IsCompleted) return;
+			IsCompleted = false;
+			ErrorId = CommunicationError.Success;
+			Error = null;
+			Observable = new Subject<ServiceContextOld>();
 		}
 		#endregion
 	}
@@ -453,13 +469,15 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models
 
 		public IObservable<T> Start(Action fn)
 		{
+			var result = new ReplaySubject<T>(0);
+			subject.Subscribe(result);
 			var task = Task.Run(() =>
 			{
 				DoStuff(fn);
 			});
-			// The subject is returned while the work already runs, so a fast action may complete
-			// before anyone subscribes.
-			return subject;
+			// A relay of the subject is returned while the work already runs; it keeps the
+			// terminal notification for those who subscribe after a fast action completes.
+			return result;
 		}
 
 		private void DoStuff(Action fn)
