@@ -48,7 +48,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                     // stream.
                     var msZip = new MemoryStream();
                     await zipEntry.CopyToAsync(msZip);
-                    await zipEntry.FlushAsync();
+                    await msZip.FlushAsync();
                     zipEntry.Dispose();
 
                     // The position is rewound so the deserializer reads from the start.

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
@@ -126,6 +127,20 @@ namespace Alrinia.Tests.Imatic
             Assert.Equal(RuleExecutionState.Fulfilled, simRule.Execute());
             ((DataObjectValueDecimal)service.Get(1, 0x94, 0).ValueAbstract).UiValue = 0x1FF;
             Assert.Equal(RuleExecutionState.NotSatisfied, simRule.Execute());
+        }
+
+        [Fact]
+        public async Task DefinitionStoredUncompressedInZipIsRead()
+        {
+            using (var zip = ZipFile.Open(Path.Combine(_dir, Version + ".zip"), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry(Version + ".xml", CompressionLevel.NoCompression).Open()))
+            {
+                writer.Write(Definition);
+            }
+
+            var root = await DataDefinitionFileLoader.LoadFileAsync(new DataDefinitionStreamProviderImatic(), Version, _dir);
+
+            Assert.Equal(4, root.GetAllParameters().Count());
         }
     }
 }

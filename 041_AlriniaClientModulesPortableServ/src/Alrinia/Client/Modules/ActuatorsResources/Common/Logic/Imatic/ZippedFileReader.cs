@@ -44,7 +44,7 @@ namespace Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic
                     // returned stream.
                     MemoryStream memoStream = new MemoryStream();
                     await zipEntry.CopyToAsync(memoStream);
-                    await zipEntry.FlushAsync();
+                    await memoStream.FlushAsync();
                     zipEntry.Dispose();
 
                     // Rewound so the caller reads from the first byte.
@@ -81,7 +81,7 @@ namespace Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic
 
                     MemoryStream memoStream = new MemoryStream();
                     zipEntry.CopyTo(memoStream);
-                    zipEntry.Flush();
+                    memoStream.Flush();
                     zipEntry.Dispose();
 
                     memoStream.Position = 0;

@@ -227,7 +227,7 @@ namespace Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic.GUID
 
                     MemoryStream msZip = new MemoryStream();
                     await zipEntry.CopyToAsync(msZip);
-                    await zipEntry.FlushAsync();
+                    await msZip.FlushAsync();
                     zipEntry.Dispose();
 
                     msZip.Position = 0;
@@ -288,7 +288,7 @@ namespace Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic.GUID
 
                     MemoryStream msZip = new MemoryStream();
                     zipEntry.CopyTo(msZip);
-                    zipEntry.Flush();
+                    msZip.Flush();
                     zipEntry.Dispose();
 
                     msZip.Position = 0;
