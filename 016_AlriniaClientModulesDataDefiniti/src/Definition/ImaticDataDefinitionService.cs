@@ -252,7 +252,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
             // GetDirectoryName returns null for a root path and an empty string for a bare file
             // name; Directory.Exists returns false for an empty string, and CreateDirectory then
             // throws on it.
-            if (directory != null && !Directory.Exists(directory))
+            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
             {
                 Directory.CreateDirectory(directory);
             }
@@ -513,8 +513,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
         /// </summary>
         public static void ParseFromString(string input, out string slot, out string index, out string structIndex)
         {
-            // The 2[0-5][0-5] branch rejects some values from 200 to 255, such as 209.
-            var match = Regex.Match(input, @"S([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-5][0-5])I([0-9]|[1-9][0-9]|1[0-9][0-9]|2[0-5][0-5])SI([0-9]|[1-9][0-9]|1[0-9][0-9]|2[0-5][0-5])\b");
+            // Each number group accepts byte values up to 255; the slot starts at 1.
+            var match = Regex.Match(input, @"S([1-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])I([0-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])SI([0-9]|[1-9][0-9]|1[0-9][0-9]|2[0-4][0-9]|25[0-5])\b");
             slot = match.Groups[1].Value;
             index = match.Groups[2].Value;
             structIndex = match.Groups[3].Value;
