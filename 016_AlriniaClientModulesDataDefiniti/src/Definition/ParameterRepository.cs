@@ -88,8 +88,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                             _legacy);
                     }
 
-                    // Runs only for keys added in this call, so a link whose master or slave key
-                    // already existed keeps a null data object and fails on activation.
+                    // Keys that already existed are connected to their stored data object below.
                     ConnectMasterSlaveParameters(_masterSlaveParameters, dataDefinitionParameter, dataObject);
                     DataObjects.Add(dataDefinitionParameter.Key, dataObject);
                     dataObject.SetUserInfoManager(_userInfoManager);
@@ -99,6 +98,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                         // A reused data object adds its value list once more for each extra key.
                         ValueLists.Add(dataObjectValueList.SelectableValueList.ValueList);
                     }
+                }
+                else
+                {
+                    ConnectMasterSlaveParameters(_masterSlaveParameters, dataDefinitionParameter, DataObjects[dataDefinitionParameter.Key]);
                 }
             }
 
