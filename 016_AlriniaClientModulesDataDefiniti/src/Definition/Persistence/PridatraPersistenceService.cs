@@ -187,7 +187,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition.P
                 }
 
                 var persistenceFile = new PersistenceFile(
-                    (uint)filter.ValueAbstract.GetValueAsDecimal().GetValueOrDefault(uint.MaxValue), guid, parameters);
+                    (uint)(filter?.ValueAbstract.GetValueAsDecimal()).GetValueOrDefault(uint.MaxValue), guid, parameters);
                 await writer.WriteAsync(PersistenceFileSerializer.Serialize(persistenceFile));
                 await writer.FlushAsync();
             }
