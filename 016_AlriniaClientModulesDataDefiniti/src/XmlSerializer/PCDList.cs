@@ -39,9 +39,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.XmlSerialize
                 if (document == null)
                 {
                     var sb = new StringBuilder();
-                    // Throws when DocumentNodes is null, which is the case when no child elements
-                    // were read.
-                    foreach (var element in DocumentNodes)
+                    // DocumentNodes is null when no child elements were read, which gives an empty
+                    // document.
+                    foreach (var element in DocumentNodes ?? new XmlElement[0])
                     {
                         sb.Append(element.OuterXml);
                     }
