@@ -142,5 +142,16 @@ namespace Alrinia.Tests.Imatic
 
             Assert.Equal(4, root.GetAllParameters().Count());
         }
+
+        [Fact]
+        public async Task LabelsAfterACommentAreRead()
+        {
+            var xml = Definition.Replace(@"<PARAM KEY=""P_FEAT"" TEXT=""Feature filter"">",
+                @"<PARAM KEY=""P_FEAT"" TEXT=""Feature filter""><LABELS><!-- names --><LABEL04 TEXT=""Filter"" /><LABEL05 TEXT=""Filter"" /></LABELS>");
+
+            var root = await DataDefinitionFileLoader.LoadFileAsync(new DataDefinitionStreamProviderImatic(), Version, Write(xml));
+
+            Assert.Equal(2, root.GetAllParameters().Single(x => x.Key == "P_FEAT").ItemTreeItemLabels.Count);
+        }
     }
 }

@@ -34,9 +34,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.XmlSerialize
                 }
             }
 
-            // Child elements are walked in document order, and the walk stops at the first sibling
-            // that is not an element, such as a comment or text.
-            for (var element = root.FirstNode as XElement; element != null; element = element.NextNode as XElement)
+            // Child elements are walked in document order; siblings that are not elements, such as
+            // comments or text, are passed over.
+            foreach (var element in root.Elements())
             {
                 // The language code is the part of the element name after "LABEL", so LABEL07
                 // gives 7; any other name makes int.Parse throw.
