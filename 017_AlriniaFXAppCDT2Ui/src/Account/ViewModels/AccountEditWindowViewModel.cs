@@ -360,20 +360,28 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
             IsBusy= true;
 
-            var result = await _cloudUser.UpdateUserDataAsync(cloudUserData);
-
-            // Cleared before the result boxes so the window is usable again when they close; the
-            // window closes only on success, so on error the user can correct and retry.
-            IsBusy= false;
-
-            if (result.HasError)
+            try
             {
-                MessageBoxEx.ShowError((System.Windows.Window)this.View, result.Result.GetText());
+                var result = await _cloudUser.UpdateUserDataAsync(cloudUserData);
+
+                // Cleared before the result boxes so the window is usable again when they close; the
+                // window closes only on success, so on error the user can correct and retry.
+                IsBusy= false;
+
+                if (result.HasError)
+                {
+                    MessageBoxEx.ShowError((System.Windows.Window)this.View, result.Result.GetText());
+                }
+                else
+                {
+                    MessageBoxEx.ShowInfo((System.Windows.Window)this.View, SoftwareTexts.T_AccountEditWindowViewModel_UserProfileSuccessfullyChanged, SoftwareTexts.T_UserProfileChanged);
+                    base.CloseOK();
+                }
             }
-            else
+            catch(Exception ex)
             {
-                MessageBoxEx.ShowInfo((System.Windows.Window)this.View, SoftwareTexts.T_AccountEditWindowViewModel_UserProfileSuccessfullyChanged, SoftwareTexts.T_UserProfileChanged);
-                base.CloseOK();
+                IsBusy = false;
+                MessageBoxEx.ShowError(ex);
             }
         }
 
