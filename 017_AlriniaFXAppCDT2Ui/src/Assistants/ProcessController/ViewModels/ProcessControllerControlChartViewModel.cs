@@ -221,8 +221,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.ViewModels {
             // bool argument.
             Service.TestExecutionChanged += OnTestStarted;
             
-            // Only the signals the service provides are subscribed; UpdateChart still reads all
-            // four.
+            // Only the signals the service provides are subscribed; UpdateChart reads only
+            // those.
             if (Service.ActualPosition != null)
                 Service.ActualPosition.Value.ValueChanged += OnDataChanged;
             
@@ -298,13 +298,17 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.ViewModels {
                 return;
             }
 
-            // All four points are appended at the same elapsed time, so the series stay aligned.
+            // All provided points are appended at the same elapsed time, so the series stay aligned.
             var elapsed = _testStopwatch.Elapsed;
             
-            _dataSeriesProcessActual.Append(elapsed, (double)(decimal)Service.ProcessActual.Value.Value.Value);
-            _dataSeriesProcessSetpoint.Append(elapsed, (double)(decimal)Service.ProcessSetpoint.Value.Value.Value);
-            _dataSeriesSetpoint.Append(elapsed, (double)(decimal)Service.Setpoint.Value.Value.Value);
-            _dataSeriesActualPosition.Append(elapsed, (double)(decimal)Service.ActualPosition.Value.Value.Value);
+            if (Service.ProcessActual != null)
+                _dataSeriesProcessActual.Append(elapsed, (double)(decimal)Service.ProcessActual.Value.Value.Value);
+            if (Service.ProcessSetpoint != null)
+                _dataSeriesProcessSetpoint.Append(elapsed, (double)(decimal)Service.ProcessSetpoint.Value.Value.Value);
+            if (Service.Setpoint != null)
+                _dataSeriesSetpoint.Append(elapsed, (double)(decimal)Service.Setpoint.Value.Value.Value);
+            if (Service.ActualPosition != null)
+                _dataSeriesActualPosition.Append(elapsed, (double)(decimal)Service.ActualPosition.Value.Value.Value);
             
             UpdateLimits();
         }
@@ -317,13 +321,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.ViewModels {
             }
 
             var values = new [] {
-                (decimal)Service.ProcessActual.Value.Value, 
-                (decimal)Service.ProcessSetpoint.Value.Value, 
-                (decimal)Service.Setpoint.Value.Value, 
-                (decimal)Service.ActualPosition.Value.Value
-            };
+                Service.ProcessActual != null ? (decimal?)(decimal)Service.ProcessActual.Value.Value : null, 
+                Service.ProcessSetpoint != null ? (decimal?)(decimal)Service.ProcessSetpoint.Value.Value : null, 
+                Service.Setpoint != null ? (decimal?)(decimal)Service.Setpoint.Value.Value : null, 
+                Service.ActualPosition != null ? (decimal?)(decimal)Service.ActualPosition.Value.Value : null
+            }.Where(v => v.HasValue).Select(v => v.Value).ToArray();
             
-            // The Y range only grows, toward the largest and smallest of the four current values,
+            // The Y range only grows, toward the largest and smallest of the provided current values,
             // and never shrinks back during a run.
             var maxValue = (double)values.Max();
             if (maxValue > VisibleRangeY.Max) {
