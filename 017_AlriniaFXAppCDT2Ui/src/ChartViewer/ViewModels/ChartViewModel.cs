@@ -670,6 +670,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ChartViewer.ViewModels
 				return;
 			}
 
+			AnnotationsChart.Clear();
+
 			// A torque-over-position file, if any is loaded, drives the axis titles, ranges and
 			// limit lines; otherwise the first file does.
 			var chartFileContainer = ChartFileContainers.FirstOrDefault(x => x.UiChartFile is UiChartFileTorquePosition) ?? ChartFileContainers.First();
