@@ -190,6 +190,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
             // the three must stay in step.
             var targetBasePath = Path.Combine(RstxFolders.UpFullPathDirectory, ((int)deviceIdentType).ToString(CultureInfo.InvariantCulture), "FIRMWARE", versionHex);
 
+            _cancellationTokenSource = new CancellationTokenSource();
             AppResponseGetFolderListining result = await ((IoService)_renlanixService).DirOrFileExistAsync(targetBasePath);
             if (_cancellationTokenSource.IsCancellationRequested)
             {
@@ -383,8 +384,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
                     }
                 }, _cancellationTokenSource.Token);
             }
-            catch (Exception)
+            catch (OperationCanceledException)
             {
+            }
+            catch (Exception e)
+            {
+                MessageBoxEx.ShowError(View, e);
             }
             finally
             {
@@ -785,7 +790,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
             // Sorting and clearing IsBusy are queued at ContextIdle on the current dispatcher, so
             // they run after pending UI work. A cancelled listing ends empty instead of
             // half-filled.
-            Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() =>
+            await Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() =>
             {
                 if (!_cancellationTokenSource.IsCancellationRequested)
                 {
