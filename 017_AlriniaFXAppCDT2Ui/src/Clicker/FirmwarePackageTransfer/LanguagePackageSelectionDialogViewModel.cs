@@ -21,8 +21,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
     public class LanguagePackageSelectionDialogViewModel : BaseWindowViewModel
     {
         /// <summary>
-        /// Unanchored pattern, so a name merely containing TEXT plus two digits and any character
-        /// before BIN also matches.
+        /// Unanchored pattern; the listing anchors it and escapes its dot, so only names such as
+        /// TEXT07.BIN are listed.
         /// </summary>
         public const string LanguageBinFileFilter = "TEXT[0-9][0-9].BIN";
 
@@ -73,7 +73,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
         private IEnumerable<LanguagePackage> GetLanguagePackages(string languagePackagesPath)
         {
             // Throws if the folder does not exist.
-            var languageFiles = Directory.GetFiles(languagePackagesPath).Where(file => Regex.IsMatch(Path.GetFileName(file), LanguageBinFileFilter)).ToList();
+            var languageFiles = Directory.GetFiles(languagePackagesPath).Where(file => Regex.IsMatch(Path.GetFileName(file), "^" + LanguageBinFileFilter.Replace(".", "\\.") + "$")).ToList();
 
             var retVal = new List<LanguagePackage>();
 
