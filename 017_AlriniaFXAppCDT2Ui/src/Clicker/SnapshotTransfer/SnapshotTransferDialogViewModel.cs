@@ -451,8 +451,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
             foreach (var line in lines)
             {
                 var tokens = line.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-                // A line with no colon makes tokens[1] throw, and a repeated key makes Add throw.
-                dict.Add(tokens[0], tokens[1]);
+                // A line with no value gets an empty value, and a repeated key makes Add throw.
+                dict.Add(tokens[0], tokens.Length > 1 ? tokens[1] : string.Empty);
             }
 
             return dict;
@@ -832,6 +832,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
             {
                 return;
             }
+
+            _renlanixService.ReadFileInProgress -= _readFileProgressHandler;
 
             // The handler recomputes the file list and total size on every event, because
             // FilesToTransfer grows while transfers run. Skipped snapshots and snapshots without a
@@ -1333,6 +1335,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.SnapshotTransfer
             // throws if the data is shorter than 16 bytes, which the caller reports as an error
             // for the snapshot.
             var pCurrentIndex = input.GetRange(0, 16).Count;
+
+            if (pCurrentIndex >= input.Count - 1)
+            {
+                return dict;
+            }
 
             do
             {
