@@ -748,9 +748,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
                                             $"({counter} / {kpiDataSet.KPIDataSetFiles.Count})";
 
                             // Each snapshot is opened a second time here, after the group's temp
-                            // folders were used for the KPI pass; a file that fails to open keeps
-                            // no status result and does not advance the counter, so the shown
-                            // count can stay below the total.
+                            // folders were used for the KPI pass; a file that fails to open is
+                            // moved to the incorrect files and does not advance the counter, so
+                            // the shown count can stay below the total.
                             if (SnapshotManager.CreateSnapshotFile(kpiDataSetFile.SnapshotFileName, out SnapshotFile snapshotFile))
                             {
                                 RecommendedAction recommendedAction = await DeviceDataAnalysisManager.IdentifyRecommendedActionAsync(snapshotFile, kpiDataSet, null);
@@ -758,9 +758,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Cloud.KPIAnalysis.ViewModels
                                 uiKpiDataSet.UiKpiDataSetFiles.First(x => x.SnapshotFilename == kpiDataSetFile.SnapshotFileName).SetStatusReportResult(recommendedAction);
                                 counter++;
                             }
+                            else
+                            {
+                                UiKPIDataSetFile uiKpiDataSetFile = uiKpiDataSet.UiKpiDataSetFiles.First(x => x.SnapshotFilename == kpiDataSetFile.SnapshotFileName);
+                                uiKpiDataSet.UiKpiDataSetFiles.Remove(uiKpiDataSetFile);
+                                UiIncorrectKPIDataSetFiles.Add(uiKpiDataSetFile);
+                            }
                         }
 
-                        UiKPIDataSets.Add(uiKpiDataSet);
+                        if (uiKpiDataSet.UiKpiDataSetFiles.Any())
+                            UiKPIDataSets.Add(uiKpiDataSet);
                     }
 
                     kpiBundle.IncorrectKPIDataSetFiles.ForEach(x =>
