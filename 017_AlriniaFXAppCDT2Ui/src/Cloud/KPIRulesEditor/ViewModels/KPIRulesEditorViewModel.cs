@@ -42,7 +42,15 @@ public class KPIRulesEditorViewModel : BaseWindowViewModel
         }
         else
         {
-            SnapshotStatusReportService.UpdateConfigs(_configFileNameAbs);
+            try
+            {
+                SnapshotStatusReportService.UpdateConfigs(_configFileNameAbs);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                MessageBoxEx.ShowError(base.View, ex);
+            }
         }
     }));
 
