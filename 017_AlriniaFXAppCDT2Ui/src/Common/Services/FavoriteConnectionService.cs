@@ -107,19 +107,19 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
                                      .ThenByDescending(x => x.IsFavorite)
                                      .ThenByDescending(x => x.LastConnected.FirstOrDefault()))
             {
+                if (fav.ConnectionType == ConnectionType.BluetoothClassic)
+                {
+                    // normalize the bluetooth address to lower case
+                    var trimmedAddress = fav.Address.ToLowerInvariant() ;
+                    if (fav.Address != trimmedAddress)
+                    {
+                        fav.Address = trimmedAddress;
+                        settingsChanged = true;
+                    }
+                }
+
                 if (this.FavoriteConnections.Any(x => this.DeviceSelector(x, fav)) == false)
                 {
-                    if (fav.ConnectionType == ConnectionType.BluetoothClassic)
-                    {
-                        // normalize the bluetooth address to lower case
-                        var trimmedAddress = fav.Address.ToLowerInvariant() ;
-                        if (fav.Address != trimmedAddress)
-                        {
-                            fav.Address = trimmedAddress;
-                            settingsChanged = true;
-                        }
-                    }
-
                     this.FavoriteConnections.Add(fav);
                 }
 
@@ -308,7 +308,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
                 deviceName = adapterName;
             }
 
-            deviceName = Regex.Replace(deviceName, @"\p{C}+", string.Empty);
+            deviceName = deviceName == null ? null : Regex.Replace(deviceName, @"\p{C}+", string.Empty);
 
             var updatedConnection = new FavoriteConnection
             {
@@ -372,7 +372,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Services
                 deviceName = adapterName;
             }
 
-            deviceName = Regex.Replace(deviceName, @"\p{C}+", string.Empty);
+            deviceName = deviceName == null ? null : Regex.Replace(deviceName, @"\p{C}+", string.Empty);
 
             var searchedConnectionType = new FavoriteConnection
             {
