@@ -102,9 +102,17 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
             // exists.
             Task = FunctionToInvoke.Invoke(CancellationToken, ProgressHandler);
 
-            // If the job throws, the exception surfaces in this async void method and CloseOK is
-            // not reached. A cancelled job ends the same way unless it returns normally.
-            await Task;
+            // If the job throws, CloseOK is not reached and the window closes as cancelled; the
+            // exception stays on Task. A cancelled job ends the same way unless it returns normally.
+            try
+            {
+                await Task;
+            }
+            catch (Exception)
+            {
+                CloseCancel();
+                return;
+            }
 
             // The window closes as OK even when the job ended early after cancellation.
             CloseOK();
