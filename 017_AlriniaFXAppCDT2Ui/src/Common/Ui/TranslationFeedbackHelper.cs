@@ -143,8 +143,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
                         typeof(ComboBox));
                     var contentPresenter = VisualTreeHelpers.FindChild<ContentPresenter>(comboBox, null);
                     var comboBoxTextBlock = VisualTreeHelpers.FindChild<TextBlock>(contentPresenter, null);
-                    text = comboBoxTextBlock.Text;
-                    bindingExpression = comboBoxTextBlock.GetBindingExpression(TextBlock.TextProperty);
+                    text = comboBoxTextBlock?.Text;
+                    bindingExpression = comboBoxTextBlock?.GetBindingExpression(TextBlock.TextProperty);
                 }
                 else if (uiElement0 is InplaceBaseEdit)
                 {
