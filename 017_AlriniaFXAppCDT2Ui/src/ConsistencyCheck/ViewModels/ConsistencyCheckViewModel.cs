@@ -193,13 +193,15 @@ public class ConsistencyCheckViewModel : BaseWindowViewModel
 
     private void Sort()
     {
-        // Only Satisfied and Failed rules are kept, with the failed ones placed first so they
-        // appear at the top of the list.
+        // All rules are kept, with the failed ones placed first so they appear at the top of the
+        // list, followed by the remaining non-satisfied rules and then the satisfied ones.
         var satisfied = ConsistencyRules.Where(x => x.Rule.RuleExecutionState == RuleExecutionState.Satisfied).ToList();
         var failed = ConsistencyRules.Where(x => x.Rule.RuleExecutionState == RuleExecutionState.Failed).ToList();
+        var others = ConsistencyRules.Where(x => x.Rule.RuleExecutionState != RuleExecutionState.Satisfied && x.Rule.RuleExecutionState != RuleExecutionState.Failed).ToList();
 
         ConsistencyRules.Clear();
         ConsistencyRules.AddRange(failed);
+        ConsistencyRules.AddRange(others);
         ConsistencyRules.AddRange(satisfied);
     }
 }
