@@ -43,7 +43,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
                 {
                     // The row handle comes from the hit, so a double-click on a header or empty
                     // area can give no row element.
-                    RowData rowData = TableView1.GetRowElementByRowHandle(e.HitInfo.RowHandle).DataContext as RowData;
+                    RowData rowData = TableView1.GetRowElementByRowHandle(e.HitInfo.RowHandle)?.DataContext as RowData;
                     if(rowData != null)
                     {
                         DataObjectMonitorViewModel dataObjectMonitorViewModel = this.DataContext as DataObjectMonitorViewModel;
@@ -174,6 +174,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             DataObjectMonitorViewModel dataObjectMonitorViewModel = DataContext as DataObjectMonitorViewModel;
             if (dataObjectMonitorViewModel != null)
             {
+                e.Handled = true;
                 {
                     DataObject data = e.Data as System.Windows.DataObject;
                     if (data != null)
@@ -193,7 +194,6 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
                         }
                     }
                 }
-                e.Handled = true;
             }
         }
 
