@@ -253,7 +253,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             {
                 // After reconnecting, every added row is read again so the shown values match the
                 // device.
-                foreach (var dataObjectRow in AddedDataObjects)
+                foreach (var dataObjectRow in AddedDataObjects.ToList())
                 {
                     await ReadDataObjectImpl(dataObjectRow);
                 }
@@ -398,8 +398,11 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
 
         protected override async void OnDispose()
         {
-            _deviceAuthorizationService.DeviceUserLevelChanged -=
-                DeviceAuthorizationServiceOnDeviceUserLevelChanged;
+            if (_deviceAuthorizationService != null)
+            {
+                _deviceAuthorizationService.DeviceUserLevelChanged -=
+                    DeviceAuthorizationServiceOnDeviceUserLevelChanged;
+            }
             if (_renlanixService != null)
             {
                 _renlanixService.UnrequestedProtocolReceived -= RenlanixServiceOnUnrequestedProtocolReceived;
