@@ -1263,8 +1263,10 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
         private void AddDatasetRowCellImpl(DatasetRow datasetRow, IList<DataObjectRenlanix> procData, string value, DataObjectRenlanix dataObject, bool isMasterColumn)
         {
             // Writing the value into the definition object is what makes validity, display text
-            // and enum value available for this cell. The same definition object is reused for
-            // every row, so this call changes its current value each time.
+            // and enum value available for this cell. The previous value and origin of the
+            // definition object are written back once the cell has been added.
+            var previousValue = dataObject.ValueAbstract.GetValueAsString();
+            var previousOrigin = dataObject.ValueAbstract.OriginOfValue;
             dataObject.ValueAbstract.SetValueBase(value, OriginOfValue.Excel);
             
             // Only an invalid value in the master dataset flags the row. Invalid values in the
@@ -1296,11 +1298,13 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
                         if (procDataObject == null)
                         {
                             datasetRow.AddValue(pzdObjectId + " NOT FOUND IN DATADEFINITIONS", item.ValueListItem.Value.ToString());
+                            dataObject.ValueAbstract.SetValueBase(previousValue, previousOrigin);
                             return;
                         }
 
                         var symbolicValueValue = GetDataObjectText(procDataObject.ID, TextType.Name) + " (" + procDataObject.ID + ")";
                         datasetRow.AddValue(symbolicValueValue, dataObject.ValueAbstract.GetValueAsString());
+                        dataObject.ValueAbstract.SetValueBase(previousValue, previousOrigin);
                         return;
                     }
                 }
@@ -1311,6 +1315,8 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
             {
                 datasetRow.AddValue(dataObject.ValueAbstract.DisplayValue, dataObject.ValueAbstract.GetValueAsString());
             }
+
+            dataObject.ValueAbstract.SetValueBase(previousValue, previousOrigin);
         }
 
         private void UpdateFilter()
