@@ -225,9 +225,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 // Send command
                 var userLevelResponse = await _renlanixService.WriteUserLevelPasswordAsync(((byte) SelectedDeviceUserLevel.UserLevel), CurrentLevelPassword, NewPassword1);
 
-                // Only WrongPassword is treated as failure; any other service error falls through
-                // to the success message.
-                if (userLevelResponse.ServiceProtocol.Error == ServiceError.WrongPassword)
+                // Any service error is treated as failure; only an answer without error (a warning
+                // at most) reaches the success message.
+                if (userLevelResponse.ServiceProtocol.HasError)
                 {
                     MessageBoxEx.Show(View as Window,
                         SoftwareTexts.T_ChangePasswordWindowViewModel_ErrorWhileChangingPassword,
