@@ -323,7 +323,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 // check.
                 ResetCheck();
                 await CheckActuatorModel();
-                CompareWithCloneFile();
+                if (!Error)
+                {
+                    CompareWithCloneFile();
+                }
             }
             else if (selectedPageIndex == 5)
             {
