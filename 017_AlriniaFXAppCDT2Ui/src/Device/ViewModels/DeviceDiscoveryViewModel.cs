@@ -205,7 +205,7 @@ public class DeviceDiscoveryViewModel : BaseWindowViewModel, ICancelableProgress
     /// <summary>
     /// Controls so <see cref="ClearHistoryCmd"/> can be executed (and view needs to be disabled).
     /// </summary>
-    protected virtual bool CanExecuteClearHistoryCommand => IsDiscovering && IsClearDeviceListActive == false;
+    protected virtual bool CanExecuteClearHistoryCommand => IsDiscovering == false && IsClearDeviceListActive == false;
 
     /// <summary>
     /// If the bluetooth specific details should be displayed. 
