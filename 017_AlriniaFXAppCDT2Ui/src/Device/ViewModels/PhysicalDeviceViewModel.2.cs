@@ -347,11 +347,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 {
                     if (resetResult.Error)
                     {
-                        MessageBoxEx.ShowError(messageboxOwner, SoftwareTexts.RemoteControlResetErrorMemorySuc);
+                        MessageBoxEx.ShowError(messageboxOwner, SoftwareTexts.RemoteControlResetErrorMemoryErr);
                     }
                     else
                     {
-                        MessageBoxEx.ShowInfo(messageboxOwner, SoftwareTexts.RemoteControlResetErrorMemoryErr);
+                        MessageBoxEx.ShowInfo(messageboxOwner, SoftwareTexts.RemoteControlResetErrorMemorySuc);
                     }
                 }
             }
