@@ -277,7 +277,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         }
 
 
-        public static async Task<(bool retInvalid, string retStr, bool isSIL, bool isEx)> GetSafetyVersionString(RenlanixService renlanixService, CancellationToken ct)
+        public static async Task<(bool retInvalid, string retStr, bool isEx, bool isSIL)> GetSafetyVersionString(RenlanixService renlanixService, CancellationToken ct)
         {
             var (isExVersionRes, isExVersionVal) = await renlanixService.ReadDataObjectAndCheckAsync(3156, DataObjectType.Uint16, 0, ct);
             var (isSILVersionRes, isSILVersionVal) = await renlanixService.ReadDataObjectAndCheckAsync(4437, DataObjectType.Uint16, 0, ct);
