@@ -469,9 +469,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         private void ReleaseBusy()
         {
-            // This sets the counter to 100 no matter how many starts are outstanding, before the
+            // This clears the counter no matter how many starts are outstanding, before the
             // normal stop logic runs.
-            percentCompleteCount = 100;
+            percentCompleteCount = 0;
             StopProgressBusy();
         }
 
