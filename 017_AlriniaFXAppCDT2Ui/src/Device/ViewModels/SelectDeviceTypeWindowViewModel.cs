@@ -180,6 +180,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     {
                         return;
                     }
+                    SelectedVersion = null;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -296,7 +297,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         }
 
         /// <summary>
-        /// Device types without a version table map to null here. Unknown product types throw.
+        /// Device types without a version table map to no versions here. Unknown product types throw.
         /// </summary>
         private static IEnumerable<GenerationVersion> GetEmbeddedVersions(ProductVariant productVariant)
         {
@@ -315,7 +316,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             };
 
             // Only versions whose embedded variant number equals the selected variant are kept.
-            return versions?.Where(x => x.EmbeddedVersion.VariantNumber == productVariant.Variant);
+            return versions?.Where(x => x.EmbeddedVersion.VariantNumber == productVariant.Variant) ?? Enumerable.Empty<GenerationVersion>();
         }
 
         private static IEnumerable<GenerationVersion> GetOrderedDataDefVersions(ProductVariant productVariant)
