@@ -23,9 +23,9 @@ public class ValueStateToImageConverter : MarkupExtension, IMultiValueConverter
     /// </summary>
     public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
     {
-        var readWrite = (ReadWriteState)values[0];
-        var modified = values[1] as bool? ?? false;
-        var isEmulatorEnabled = values[2] as bool? ?? false;
+        var readWrite = values.Length > 0 ? values[0] as ReadWriteState? : null;
+        var modified = (values.Length > 1 ? values[1] as bool? : null) ?? false;
+        var isEmulatorEnabled = (values.Length > 2 ? values[2] as bool? : null) ?? false;
 
         // Priority is read-only, then emulator, then modified, then the alert icon; the first
         // match wins.

@@ -17,19 +17,18 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.Converter
             CultureInfo culture)
         {
             // Expects four bindings in this order: state, subscribed flag, unsent changes flag,
-            // data object. The state and data object are cast directly, so a missing or wrong
-            // value throws.
-            var valueState = (ReadWriteState)values[0];
-            var isSubscribedToDevice = values[1] as bool? ?? false;
-            var hasChangesButNotSentYet = values[2] as bool? ?? false;
-            var dataObject = (DataObject)values[3];
+            // data object. A missing or not yet set value counts as absent.
+            var valueState = values.Length > 0 ? values[0] as ReadWriteState? : null;
+            var isSubscribedToDevice = (values.Length > 1 ? values[1] as bool? : null) ?? false;
+            var hasChangesButNotSentYet = (values.Length > 2 ? values[2] as bool? : null) ?? false;
+            var dataObject = values.Length > 3 ? values[3] as DataObject : null;
 
             var appendix = string.Empty;
 
             // An error state shows the last write error alone, without the subscribed suffix.
             if (valueState == ReadWriteState.Error)
             {
-                return dataObject.LastWriteError;
+                return dataObject?.LastWriteError;
             }
 
             if (isSubscribedToDevice)
