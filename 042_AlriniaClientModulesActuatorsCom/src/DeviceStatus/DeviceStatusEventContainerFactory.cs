@@ -190,6 +190,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
             // lookup then depends on the repository.
             var correspondingParameterId = GetCorrespondingParameterId(statusProcData.DataObjectId);
             var parameterDataElement = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueBitstring>(correspondingParameterId);
+            if (parameterDataElement == null)
+            {
+                return;
+            }
 
             var triggersFromParameter =
                 DeviceStatusEventDataUpdater.ParseParameterValue(parameterDataElement.Value, dataDefinitionService);
@@ -208,7 +212,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
                     IsTriggerSelected = isSelected
                 };
 
-                if (IsGroupSignal(triggerDataObject))
+                // A group already in the parent chain is not expanded again, which stops cycles.
+                if (IsGroupSignal(triggerDataObject) && !parentId.Split('-').Contains(triggerDataObject.ID))
                 {
                     AddTriggers(procData, procData.Id, dataDefinitionService, container);
                 }

@@ -216,7 +216,11 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus
             var parameterId = GetCorrespondingParameterId(statusProcData.DataObjectId);
             var groupSignalParameter = dataDefinitionService.DataObjectRepositoryRenlanix
                                                             .GetRenlanix<DataObjectValueBitstring>(parameterId)
-                                                            .Value;
+                                                            ?.Value;
+            if (groupSignalParameter == null)
+            {
+                return;
+            }
 
             var data = DeviceStatusEventDataUpdater.ParseParameterValue(groupSignalParameter, dataDefinitionService);
             foreach (var (signalProcDataElement, isTrigger) in data)
@@ -234,7 +238,8 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus
                                 IsActiveTrigger = isTrigger
                             };
 
-                if (IsGroupSignal(signalProcDataElement))
+                // A group already in the parent chain is not expanded again, which stops cycles.
+                if (IsGroupSignal(signalProcDataElement) && !parentId.Split('-').Contains(signalProcDataElement.ID))
                 {
                     AddTriggers(owner, owner.Id, dataDefinitionService, container);
                 }
