@@ -224,9 +224,14 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
             MenuRootFolder?.CollapseAllChildren();
             MenuRootFolder?.Expand();
             ShowHideConsistencyCheckWindow(false);
-            // The service is disposed here but the property keeps its instance. Because of that,
-            // the null check on reopen does not build a new one.
-            RotationalSpeedProfilesService?.Dispose();
+            // The service is detached, disposed and cleared here, so the null check on reopen
+            // builds a new one.
+            if (RotationalSpeedProfilesService != null)
+            {
+                RotationalSpeedProfilesService.CanUserEnterProfilesChanged -= OnCanUserEnterProfilesChanged;
+                RotationalSpeedProfilesService.Dispose();
+                RotationalSpeedProfilesService = null;
+            }
         }
         else
         {
