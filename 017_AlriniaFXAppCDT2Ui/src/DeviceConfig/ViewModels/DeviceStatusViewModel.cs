@@ -69,19 +69,21 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels {
             BusyMessage = SoftwareTexts.T_DeviceStatusViewModel_TheCurrentStateIsreadPleaseWait;
             IsBusy = true;
 
-            await _renlanixDeviceStatusService.InitializeAsync();
-            await _renlanixDeviceStatusService.StartAsync();
+            try {
+                await _renlanixDeviceStatusService.InitializeAsync();
+                await _renlanixDeviceStatusService.StartAsync();
 
-            ActuatorStatusItems.AddRange(_renlanixDeviceStatusService.DeviceStatusEvents
-                .Select(x => new ActuatorStatusItem(x, null, _renlanixDeviceStatusService)).ToList());
+                ActuatorStatusItems.AddRange(_renlanixDeviceStatusService.DeviceStatusEvents
+                    .Select(x => new ActuatorStatusItem(x, null, _renlanixDeviceStatusService)).ToList());
 
-            // Subscribed only after the items exist, so a change signal can't reload a half-built
-            // list.
-            _renlanixDeviceStatusService.SignalConfigParameterChanged += OnRenlanixDeviceStatusServiceOnSignalConfigParameterChanged;
-
-            // Not reset if InitializeAsync or StartAsync throws, so the busy message would stay
-            // shown.
-            IsBusy = false;
+                // Subscribed only after the items exist, so a change signal can't reload a half-built
+                // list.
+                _renlanixDeviceStatusService.SignalConfigParameterChanged += OnRenlanixDeviceStatusServiceOnSignalConfigParameterChanged;
+            } finally {
+                // Reset even if InitializeAsync or StartAsync throws, so the busy message is hidden
+                // again.
+                IsBusy = false;
+            }
         }
 
         public async Task UninitAsync() {
