@@ -998,12 +998,11 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
         }
 
         /// <summary>
-        /// Only paths ending in ".cdf" are accepted. The check is case-sensitive, so ".CDF" is
-        /// rejected.
+        /// Only paths ending in ".cdf" are accepted, in any case.
         /// </summary>
         public async Task OpenDatasetImpl(string filePath)
         {
-            if (!filePath.EndsWith(".cdf"))
+            if (!filePath.EndsWith(".cdf", StringComparison.OrdinalIgnoreCase))
             {
                 MessageBoxEx.ShowError(View, SoftwareTexts.T_DatasetDiff_InvalidFileFormat);
                 return;

@@ -161,17 +161,17 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 }
             }
 
-            // The comparison is case-sensitive. A path ending in an upper-case or other extension
+            // The comparison ignores case. A path ending in any other extension
             // matches no branch, writes nothing, and still sends the save event.
-            if (fileName.EndsWith(".cdf"))
+            if (fileName.EndsWith(".cdf", StringComparison.OrdinalIgnoreCase))
             {
                 WriteDataObjectsToFile(RenlanixDeviceInfoService, fileName, dataObjects);
             }
-            else if (fileName.EndsWith(".cfg"))
+            else if (fileName.EndsWith(".cfg", StringComparison.OrdinalIgnoreCase))
             {
                 WriteDataObjectsToCfgFile(fileName, RenlanixDeviceInfoService, dataObjects);
             }
-            else if (fileName.EndsWith(".cdb"))
+            else if (fileName.EndsWith(".cdb", StringComparison.OrdinalIgnoreCase))
             {
                 WriteDataObjectsToCdbFile(fileName, RenlanixDeviceInfoService, dataObjects);
             }
@@ -185,23 +185,30 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// </summary>
         private void WriteDataObjectsToCdbFile(string fileName, RenlanixDeviceInfoService renlanixDeviceInfoService, List<DataObjectRenlanix> dataObjects)
         {
-            var dataset = CreateUserDataset(renlanixDeviceInfoService, dataObjects, DateTime.UtcNow, DefaultSnapshotDescription);
-            
-            FileDatabaseRenlanix db;
-            if (System.IO.File.Exists(fileName))
+            try
             {
-                // Reading the existing file is not wrapped in a try, so a malformed file throws
-                // out of the save.
-                db = XmlHelper.DeserializeObject<FileDatabaseRenlanix>(fileName);
-            }
-            else
-            {
-                db = new FileDatabaseRenlanix {Datasets = new List<FileDatasetRenlanix>()};
-            }
+                var dataset = CreateUserDataset(renlanixDeviceInfoService, dataObjects, DateTime.UtcNow, DefaultSnapshotDescription);
             
-            db.Datasets.Add(dataset);
+                FileDatabaseRenlanix db;
+                if (System.IO.File.Exists(fileName))
+                {
+                    // A malformed existing file raises an error that is caught and shown
+                    // below.
+                    db = XmlHelper.DeserializeObject<FileDatabaseRenlanix>(fileName);
+                }
+                else
+                {
+                    db = new FileDatabaseRenlanix {Datasets = new List<FileDatasetRenlanix>()};
+                }
+            
+                db.Datasets.Add(dataset);
 
-            XmlHelper.SerializeObject(db, fileName);
+                XmlHelper.SerializeObject(db, fileName);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxEx.ShowError(Application.Current.MainWindow, ex);
+            }
         }
 
         private void WriteDataObjectsToCfgFile(string fileName, RenlanixDeviceInfoService renlanixDeviceInfoService, List<DataObjectRenlanix> dataObjects)

@@ -512,11 +512,11 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                 exportingDataSeries.AddRange(Series);
             }
             IsBusy = true;
-            if (fileName.EndsWith(".csv"))
+            if (fileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
             {
                 await ExportAsCsv(fileName, exportingDataSeries);
             }
-            else if (fileName.EndsWith(".pdml"))
+            else if (fileName.EndsWith(".pdml", StringComparison.OrdinalIgnoreCase))
             {
                 await ExportAsPdml(fileName, exportingDataSeries);
             }
@@ -531,7 +531,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
         private async Task ExportAsPdml(string fileName, IReadOnlyCollection<SeriesWrapper> dataSeries)
         {
             BusyMessage = SoftwareTexts.T_Global_PleaseWait_3505;
-            LogFileService.PrintDefsFile(fileName.Replace(".pdml", ".defs"), dataSeries.Select(x => x.DataSeries.DataObject).ToList());
+            LogFileService.PrintDefsFile(Path.ChangeExtension(fileName, ".defs"), dataSeries.Select(x => x.DataSeries.DataObject).ToList());
             Exception exception = null;
             await Task.Run(() =>
             {
