@@ -168,9 +168,8 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 
             if (closeChanged || openChanged)
             {
-                // Despite its name this is true when either direction changed with its value
-                // changed, not only when both did.
-                var allValuesChanged = closeChanged && closeValueChanged || openChanged && openValueChanged;
+                // True only when every direction that changed also had its value changed.
+                var allValuesChanged = (!closeChanged || closeValueChanged) && (!openChanged || openValueChanged);
                 if (_renlanixService != null)
                 {
                     if (!allValuesChanged)
