@@ -330,7 +330,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                 var writeOk = await uiDataObjectNumeric.Write();
                 if (writeOk is false)
                 {
-                    errorSb.AppendLine(LocalizationService.Instance.GetDataObjectText(uiDataObjectNumeric.ObjectId, TextType.DataObjectName, this._renlanixService.DeviceProductType.GetAlternativeTextType()));
+                    errorSb.AppendLine(LocalizationService.Instance.GetDataObjectText(uiDataObjectNumeric.ObjectId, TextType.DataObjectName, this._renlanixService?.DeviceProductType.GetAlternativeTextType() ?? default));
                 }
 
                 return writeOk;
