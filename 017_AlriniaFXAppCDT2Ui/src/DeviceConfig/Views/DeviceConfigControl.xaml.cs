@@ -38,9 +38,10 @@ public partial class DeviceConfigControl
 
         // The handler detaches itself on unload so a reloaded control does not stack handlers.
         Unloaded += OnUnloaded;
+        Loaded += OnLoaded;
 
-        // Messenger registrations are undone in OnUnloaded; without that the messenger would keep
-        // calling handlers on a control no longer shown.
+        // Messenger registrations are undone in OnUnloaded and restored in OnLoaded; without that
+        // the messenger would keep calling handlers on a control no longer shown.
         Messenger.Default.Register<ScrollIntoViewMessage>(this, HandleScrollIntoView);
         Messenger.Default.Register<ShowPrintPreviewDialogMessage>(this, HandleShowPrintPreviewDialogMessage);
     }
@@ -58,6 +59,24 @@ public partial class DeviceConfigControl
 
         Messenger.Default.Unregister<ScrollIntoViewMessage>(this, HandleScrollIntoView);
         Messenger.Default.Unregister<ShowPrintPreviewDialogMessage>(this, HandleShowPrintPreviewDialogMessage);
+    }
+
+    /// <summary>
+    ///     Called when [loaded].
+    /// </summary>
+    /// <param name="sender">The sender.</param>
+    /// <param name="e">The <see cref="RoutedEventArgs" /> instance containing the event data.</param>
+    private void OnLoaded(
+        object sender,
+        RoutedEventArgs e)
+    {
+        Unloaded -= OnUnloaded;
+        Unloaded += OnUnloaded;
+
+        Messenger.Default.Unregister<ScrollIntoViewMessage>(this, HandleScrollIntoView);
+        Messenger.Default.Unregister<ShowPrintPreviewDialogMessage>(this, HandleShowPrintPreviewDialogMessage);
+        Messenger.Default.Register<ScrollIntoViewMessage>(this, HandleScrollIntoView);
+        Messenger.Default.Register<ShowPrintPreviewDialogMessage>(this, HandleShowPrintPreviewDialogMessage);
     }
 
     /// <summary>
