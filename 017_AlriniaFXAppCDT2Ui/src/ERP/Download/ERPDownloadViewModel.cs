@@ -338,7 +338,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ERP.Download
 
             // Stores the trimmed text so the comparisons with serial numbers below match the value
             // that was searched.
-            SerialOrOrderNumber = SerialOrOrderNumber.Trim();
+            SerialOrOrderNumber = SerialOrOrderNumber?.Trim();
 
             BusyMessage = string.Empty;
             IsBusy = true;
