@@ -40,7 +40,7 @@ internal class ERPDataToUserDatasetMapper
             catch (Exception)
             {
                 // ignored
-                break;
+                continue;
             }
         }
 
