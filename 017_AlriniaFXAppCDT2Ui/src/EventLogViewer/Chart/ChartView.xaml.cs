@@ -104,6 +104,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
             // rectangles and expand state are all discarded.
             _allTextBlocks.Clear();
             GridChart.RowDefinitions.Clear();
+            foreach (var innerGrid in GridChart.Children.OfType<Grid>()) innerGrid.Children.Clear();
             GridChart.Children.Clear();
 
             // The annotation view lives in the outer grid rather than the scrolled one. This keeps
