@@ -191,9 +191,8 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                     dataSeriesHaveToAdd.Append(dateTimeAnnotation, -200, metaData);
                     dataSeriesHaveToAdd.Append(dateTimeAnnotation, double.NaN, metaData);
 
-                    // At most one last-event line is added per marker drawn, so several last
-                    // events between two markers are not all drawn here.
-                    if (IsLaterThanLastEvent(lastEventIdx, dateTimeNextAnnotation))
+                    // Every last event before the next marker gets its own line here.
+                    while (IsLaterThanLastEvent(lastEventIdx, dateTimeNextAnnotation))
                     {
                         // Class 65535, code 0 is the series holding the last-event lines.
                         var isLastEventLine = GetDataSeries(65535, 0) as XyDataSeries<DateTime, double>;

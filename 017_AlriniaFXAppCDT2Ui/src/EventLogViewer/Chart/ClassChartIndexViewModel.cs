@@ -182,9 +182,8 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                     .Append(start, -200.0, pointMetadata);
                 ((XyDataSeries<double, double>)(GetDataSeries(annotation.EventClassId, annotation.EventCodeId))).Append(start, double.NaN, pointMetadata);
 
-                // When the next annotation lies beyond the current last event, a power-on marker
-                // is drawn at that last event. The cursor advances at most once per annotation.
-                if (IsLaterThanLastEvent(powerOnListIdx, end))
+                // Every last event before the next annotation gets a power-on marker here.
+                while (IsLaterThanLastEvent(powerOnListIdx, end))
                 {
                     ((XyDataSeries<double, double>)(GetDataSeries(65535, 0)))
                         .Append(LastEvents[powerOnListIdx].OverallIndex, double.NaN);
@@ -194,12 +193,6 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                         .Append(LastEvents[powerOnListIdx].OverallIndex, -200.0, pointMetadata);
                     ((XyDataSeries<double, double>)(GetDataSeries(65535, 0)))
                         .Append(LastEvents[powerOnListIdx].OverallIndex, double.NaN, pointMetadata);
-
-                    // A marker at the same index as the annotation does not shorten the segment.
-                    if (LastEvents[powerOnListIdx].OverallIndex != start)
-                    {
-                        end = LastEvents[powerOnListIdx].OverallIndex;
-                    }
 
                     powerOnListIdx++;
                 }
