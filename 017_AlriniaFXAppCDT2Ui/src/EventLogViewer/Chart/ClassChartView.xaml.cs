@@ -157,6 +157,11 @@ public partial class ClassChartView
     }
 
     _classChartViewModel = DataContext as ClassChartViewModel;
+    if (_classChartViewModel == null)
+    {
+      return;
+    }
+
     // The view model holds this view, and its events are unsubscribed from the previous model
     // above to avoid duplicate handlers.
     _classChartViewModel.ClassChartView = this;
