@@ -591,6 +591,9 @@ public class EventLogViewerViewModel : DeviceDocumentPanelViewModel
 			IsBusy = false;
 
             MarkerOverviewViewModel?.Dispose();
+            MarkerOverviewViewModel = ChartViewModel?.StartDateLimit is DateTime startTime
+                ? new TimeMarkerOverviewViewModel(startTime, (DateTime)ChartViewModel.EndDateLimit, _messageToken)
+                : null;
             // The chart view model, if already created, is not rebuilt for the new file; validity
             // is just read from it.
             ChartValid = ChartViewModel != null && ChartViewModel.ChartEnabled;
