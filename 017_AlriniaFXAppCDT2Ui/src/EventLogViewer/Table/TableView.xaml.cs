@@ -345,10 +345,11 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Table
 					if (0 < visibleList.Count)
 					{
 						// The list is cleared right after this closure is queued, and the closure
-						// runs later, so it executes with the list as it is at that time.
+						// runs later, so it is given its own copy of the block.
+						var blockList = new List<UiEventBase>(visibleList);
 						Dispatcher.BeginInvoke(new Action(() =>
 						{
-							_tableViewModel?.RowVisibilityChangedCommand.Execute(visibleList);
+							_tableViewModel?.RowVisibilityChangedCommand.Execute(blockList);
 						}), DispatcherPriority.Input);
 						visibleList.Clear();
 					}
