@@ -335,10 +335,11 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Table
         private void FilteringChanged(List<UiEventBase> filteredList)
         {
             _filteredList = filteredList;
-            // Reapplies the last chart range to the new filtered rows. Because _lastMin and
-            // _lastMax are unchanged, the equality check in MarkRows returns at once, so this call
-            // marks nothing new.
-            MarkRows(_lastMin, _lastMax);
+            // Reapplies the last chart range to the new filtered rows. _lastMin is cleared first so
+            // the equality check in MarkRows does not skip the same bounds.
+            var lastMin = _lastMin;
+            _lastMin = null;
+            MarkRows(lastMin, _lastMax);
             Messenger.Default.Send(new EventLogViewerMessageDataFiltered(filteredList), _messageToken);
         }
 
