@@ -72,19 +72,15 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Device
 	 }
 
   /// <summary>
-  /// Async void: callers return before the children are disposed, and the child loop runs on a
-  /// worker thread while the collection may still change.
+  /// Disposes the children from a snapshot of the collection on the calling thread.
   /// </summary>
-  public override async void Dispose()
+  public override void Dispose()
   {
    base.Dispose();
-   await Task.Run(() =>
+   foreach (TreeViewItemBase childeItem in Children.ToList())
    {
-    foreach (TreeViewItemBase childeItem in Children)
-    {
-     childeItem.Dispose();
-    }
-   });
+    childeItem.Dispose();
+   }
 
    if (Parent != null)
    {

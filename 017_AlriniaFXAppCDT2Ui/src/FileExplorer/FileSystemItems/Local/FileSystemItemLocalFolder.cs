@@ -104,23 +104,19 @@ public sealed class FileSystemItemLocalFolder : FileSystemItemFolder
 
 
     /// <summary>
-    /// async void, so callers cannot await it. The unsubscribes after the await run only when the
-    /// background work has finished.
+    /// Disposes the children from a snapshot of the collection on the calling thread.
     /// </summary>
-    public override async void Dispose()
+    public override void Dispose()
     {
         base.Dispose();
 
-        await Task.Run(() =>
+        // Stops this watcher and those of watching descendants before the children are
+        // disposed, so no late events reach disposed nodes.
+        UpdateWatching(false);
+        foreach (TreeViewItemBase child in Children.ToList())
         {
-            // Stops this watcher and those of watching descendants before the children are
-            // disposed, so no late events reach disposed nodes.
-            UpdateWatching(false);
-            foreach (TreeViewItemBase child in Children)
-            {
-                child.Dispose();
-            }
-        });
+            child.Dispose();
+        }
 
         if (Parent != null)
         {
