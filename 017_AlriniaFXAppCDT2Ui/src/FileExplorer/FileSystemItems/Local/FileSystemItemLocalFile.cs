@@ -53,6 +53,8 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.FileSystemItems.Local;
     string newFileName = Path.Combine(folder, newName);
 
     File.Move(oldFileName, newFileName);
+    FileInfo = new FileInfo(newFileName);
+    FullName = FileInfo.FullName;
 
     return true;
    }
