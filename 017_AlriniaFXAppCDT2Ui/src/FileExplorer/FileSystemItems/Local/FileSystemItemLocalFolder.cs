@@ -688,6 +688,7 @@ public sealed class FileSystemItemLocalFolder : FileSystemItemFolder
     /// </summary>
     public override bool Rename(string newName)
     {
+        bool wasWatching = WatchingActive;
         try
         {
             string sourcePath = DirectoryInfo.FullName;
@@ -713,6 +714,10 @@ public sealed class FileSystemItemLocalFolder : FileSystemItemFolder
             RenameBySystem = true;
             Name = DirectoryInfo.Name;
             RenameBySystem = false;
+            if (wasWatching)
+            {
+                UpdateWatching(true);
+            }
             return false;
         }
     }
