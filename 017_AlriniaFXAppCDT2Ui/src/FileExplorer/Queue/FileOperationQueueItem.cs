@@ -107,7 +107,8 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Queue
             }
             catch (Exception)
             {
-                FileOperationState = FileOperationState.Error;
+                if (FileOperationState != FileOperationState.Canceled)
+                    FileOperationState = FileOperationState.Error;
                 return false;
             }
         }
