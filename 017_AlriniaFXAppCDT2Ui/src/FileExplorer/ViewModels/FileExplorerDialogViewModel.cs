@@ -177,12 +177,12 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels
         }
 
         /// <summary>
-        /// Removing a favourite is not saved here. It lasts only until the next SaveFolderFavorites
-        /// call.
+        /// Removing a favourite is saved to settings right away.
         /// </summary>
         private void RemoveFavoriteFolder(FavoriteFolder favoriteFolder)
         {
             FavoriteFolders.Remove(favoriteFolder);
+            SaveFolderFavorites();
         }
         private void FileOperationsQueueWorkerDeviceFileSystemItemCreated(object sender, string e)
         {
