@@ -224,8 +224,7 @@ public abstract class FileSystemViewModel : ViewModelBase, IBusy
             {
                 while (CurrentNavigationIndex < NavigationHistory.Count - 1)
                 {
-                    var fileSystemItemFolder = NavigationHistory.Last();
-                    NavigationHistory.Remove(fileSystemItemFolder);
+                    NavigationHistory.RemoveAt(NavigationHistory.Count - 1);
                 }
             }
             NavigationHistory.Add(SelectedFolder);
