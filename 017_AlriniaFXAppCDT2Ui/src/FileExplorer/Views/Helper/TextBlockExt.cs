@@ -389,7 +389,8 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views.Helper
                 // earlier.
                 var editableTextBlockManager = new EditableTextBlockManager();
                 textBlock.SetValue(EditableTextBlockManagerProperty, editableTextBlockManager);
-                editableTextBlockManager.ShowTextBox(textBlock);
+                if (editableTextBlockManager.ShowTextBox(textBlock) == null)
+                    return;
                 editableTextBlockManager.SetFocus();
                 textBlock.Visibility = Visibility.Collapsed;
             }
