@@ -188,7 +188,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
         {
             // The pattern is a 1-based position. For example, "3" gives index 2, so "AB1234"
             // becomes "1234".
-            var substringIndex = int.Parse(value) - 1;
+            var substringIndex = Math.Max(0, int.Parse(value) - 1);
 
             // A position past the end passes the rule instead of failing it. A length equal to the
             // index gives an empty string, which is still checked.
@@ -204,7 +204,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
         {
             // Here currentIndex points at the pattern token, so the pattern is the 1-based
             // position to start reading from.
-            var dataObjectSubstr = int.Parse(parsableStringSplit[currentIndex]) - 1;
+            var dataObjectSubstr = Math.Max(0, int.Parse(parsableStringSplit[currentIndex]) - 1);
 
             if (dataObjectValue.Length < dataObjectSubstr)
                 return true;
@@ -251,7 +251,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
         private void SetIsValid()
         {
             // A rule with a sub-expression needs a pattern that parses as uint, because it is used
-            // as a position. "0" passes here but gives index -1 when validated.
+            // as a position. "0" passes here and is read as the first position when validated.
             if (string.IsNullOrWhiteSpace(Pattern)
                 || ((ConvertToIntExpression != null || SubstringExpression != null) && !uint.TryParse(Pattern, out _)))
             {
