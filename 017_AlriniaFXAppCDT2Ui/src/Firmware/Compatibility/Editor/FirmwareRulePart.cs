@@ -317,9 +317,8 @@ public class FirmwareRulePartExpression : FirmwareRulePart, IExpressionString
     /// <inheritdoc/>
     public override string GetParsableString()
     {
-        // Assumes an expression exists; with a missing or unknown parameter, Expression is null
-        // and this throws.
-        return EscapeCharacters.EscapeSequenceExpression + Expression.GetParsableString();
+        // With a missing or unknown parameter, Expression is null and the object id is used instead.
+        return EscapeCharacters.EscapeSequenceExpression + (Expression?.GetParsableString() ?? ObjectId);
     }
 
     #endregion Public Methods
