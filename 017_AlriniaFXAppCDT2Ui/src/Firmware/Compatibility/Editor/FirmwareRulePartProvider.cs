@@ -232,9 +232,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
                     if (firmwareRulePartOperand.LogicalOperator is 
                         LogicalOperator.AND or LogicalOperator.OR)
                     {
-                        // AND and OR may follow an operand or ")" but no other operator; a leading
-                        // AND or OR passes this check.
-                        if (lastRule is FirmwareRulePartOperand { LogicalOperator: not LogicalOperator.RightParanthesis })
+                        // AND and OR may follow an operand or ")" but no other operator, and may
+                        // not stand first.
+                        if (lastRule == null || lastRule is FirmwareRulePartOperand { LogicalOperator: not LogicalOperator.RightParanthesis })
                         {
                             part.IsValid = false;
 
@@ -268,6 +268,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
 
                             return false;
                         }
+                    }
+
+                    // "(" may not follow an operand or ")"
+                    if (firmwareRulePartOperand.LogicalOperator == LogicalOperator.LeftParanthesis
+                        && lastRule is FirmwareRulePartExpression or FirmwareRulePartLinkedRule or FirmwareRulePartVersion
+                            or FirmwareRulePartOperand { LogicalOperator: LogicalOperator.RightParanthesis })
+                    {
+                        part.IsValid = false;
+
+                        return false;
                     }
 
                     // specific for parenthes
