@@ -30,10 +30,10 @@ public class FirmwareRulePartVersion : FirmwareRulePart, IExpressionString
     public string VersionString
     {
         // Shows each of the first three components with at least two digits, so 1.2.3 becomes
-        // "01.02.03".
+        // "01.02.03"; a version without a build, such as 1.2, shows as "01.02".
         get => 
             Version is not null
-                ? $"{Version.Major:00}.{Version.Minor:00}.{Version.Build:00}" 
+                ? $"{Version.Major:00}.{Version.Minor:00}" + (Version.Build < 0 ? "" : $".{Version.Build:00}")
                 : null;
 
         set
@@ -93,7 +93,7 @@ public class FirmwareRulePartVersion : FirmwareRulePart, IExpressionString
     public override string GetParsableString()
     {
         return EscapeCharacters.GetEscapeSequenceCompOperatorNumeric(SelectedOperator) +
-               Version.ToString(3);
+               Version.ToString(Version.Build < 0 ? 2 : 3);
     }
 
     private void SetDisplayNameMainAndExpression()
