@@ -92,13 +92,24 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
             }
 
             _validationOnGoing = true;
-            // The editor's current state is written back before validating, so unsaved rule edits
-            // are included.
-            _firmwareCompatibilityEditorViewModel.UpdateCurrentFile();
+            try
+            {
+                // The editor's current state is written back before validating, so unsaved rule edits
+                // are included.
+                _firmwareCompatibilityEditorViewModel.UpdateCurrentFile();
 
-            await Validate();
-            
-            _validationOnGoing = false;
+                await Validate();
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                MessageBoxEx.ShowError((System.Windows.Window)View, ex);
+            }
+            finally
+            {
+                base.IsBusy = false;
+                _validationOnGoing = false;
+            }
         }
 
         private async Task LoadDataDefinition()
