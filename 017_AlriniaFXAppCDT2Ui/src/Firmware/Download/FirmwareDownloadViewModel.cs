@@ -140,10 +140,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
                             return;
                         }
 
-                        // Single throws if no name, or more than one, contains the returned
-                        // version name, e.g. when one name is a prefix of another; the catch below
-                        // then reports this version as failed.
-                        var actuatorFirmwareDescription = VersionItems.Single(x => x.Name.Trim().Contains(returnDownloadFirmware.ReleaseInfoArtefact.VersionName.Trim()));
+                        // The downloaded firmware belongs to the checked item it was requested for.
+                        var actuatorFirmwareDescription = checkedItem;
 
                         _currentRenlanixFirmwareDownloadService.SaveFirmwareStream(returnDownloadFirmware, actuatorFirmwareDescription);
 
@@ -212,10 +210,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
                             continue;
                         }
 
-                        // SingleOrDefault throws if more than one local record contains this
-                        // version name; the catch below then reports an unknown error.
+                        // A version counts as local if any local record contains this version name.
                         var isExistLocal = _currentRenlanixFirmwareDownloadService
-                            .VersionInfoFile.VersionInfoItems.SingleOrDefault(x => x.FirmwareVersionName.Trim().Contains(releaseInfo.VersionName.Trim())) != null;
+                            .VersionInfoFile.VersionInfoItems.Any(x => x.FirmwareVersionName.Trim().Contains(releaseInfo.VersionName.Trim()));
 
                         firmwareDownloads.Add(new FirmwareDescriptionWrapper(
                             _currentRenlanixFirmwareDownloadService.CreateFirmwareDescription(releaseInfo),
