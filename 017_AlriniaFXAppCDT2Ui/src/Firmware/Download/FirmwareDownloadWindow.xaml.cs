@@ -35,9 +35,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
 
         private void Vm_VersionsRead(object sender, EventArgs e)
         {
-            // Background priority lets the grid take in the new rows first; -1 expands all group
-            // rows.
-            Dispatcher.Invoke(() => VersionsGrid.ExpandGroupRow(-1), System.Windows.Threading.DispatcherPriority.Background);
+            // Background priority lets the grid take in the new rows first; then all group
+            // rows are expanded.
+            Dispatcher.Invoke(() => VersionsGrid.ExpandAllGroups(), System.Windows.Threading.DispatcherPriority.Background);
         }
 
         /// <summary>

@@ -83,8 +83,13 @@ namespace DevExpress.Xpf.Grid
             view.Items.Filter = row => (criteria == null || criteria.Fit(row)) && (rows == null || IsRowVisible(rows.IndexOf(row)));
         }
 
-        /// <summary>Expands the group row with the given handle (-1: all). The view shows no groups, so its rows are always expanded.</summary>
+        /// <summary>Expands the group row with the given handle. The view shows no groups, so its rows are always expanded.</summary>
         public void ExpandGroupRow(int rowHandle)
+        {
+        }
+
+        /// <summary>Expands all group rows. The view shows no groups, so its rows are always expanded.</summary>
+        public void ExpandAllGroups()
         {
         }
     }
