@@ -839,6 +839,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
                     {
                         // A device without a dictionary entry ends the whole loop, not just this
                         // device.
+                        updateResult = false;
                         return;
                     }
 
@@ -879,7 +880,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
                 IsBusy = false;
 
                 // Closing only on success leaves the window open after a failure to show the
-                // device state. Early returns leave updateResult true, so they close it too.
+                // device state. Other early returns leave updateResult true, so they close it too.
                 if (updateResult)
                 {
                     CloseCancel();
