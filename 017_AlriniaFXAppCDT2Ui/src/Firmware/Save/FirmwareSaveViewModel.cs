@@ -878,21 +878,37 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Save
                 return;
             }
 
-            // Load currently stored values
-            DataDefinitionServiceRenlanix dataDefService = await DataDefinitionServiceRenlanix.CreateLoadAndSetValues(snapshotDetailFile.Dataset,
-                new ResourceStreamProviderDataDefinition(snapshot.ProductType, snapshot.Variant, snapshot.ProductVariant.GetGeneration(_selectedFirmwareVersionItem.EmbeddedVersion.FirmwareVersion)),
-                new UserInfoManager(6));
+            try
+            {
+                // Load currently stored values
+                DataDefinitionServiceRenlanix dataDefService = await DataDefinitionServiceRenlanix.CreateLoadAndSetValues(snapshotDetailFile.Dataset,
+                    new ResourceStreamProviderDataDefinition(snapshot.ProductType, snapshot.Variant, snapshot.ProductVariant.GetGeneration(_selectedFirmwareVersionItem.EmbeddedVersion.FirmwareVersion)),
+                    new UserInfoManager(6));
 
-            bool blocked = await new FirmwareCompatibilityCheckUpdateService(_compatibilityFileService).IsVersionBlocked(_selectedFirmwareVersionItem.EmbeddedVersion, dataDefService, null);
-            if (blocked)
+                if (dataDefService == null)
+                {
+                    IsBusy = false;
+                    MessageBoxEx.ShowWarning(SoftwareTexts.T_FirmwareSaveViewModel_TheDatadefinitionCouldNotBeLoaded);
+                    return;
+                }
+
+                bool blocked = await new FirmwareCompatibilityCheckUpdateService(_compatibilityFileService).IsVersionBlocked(_selectedFirmwareVersionItem.EmbeddedVersion, dataDefService, null);
+                if (blocked)
+                {
+                    IsBusy = false;
+                    MessageBoxEx.ShowError(SoftwareTexts.T_FirmwareSaveViewModel_FirmwareAndHardwareAreNotCompatible);
+                    return;
+                }
+
+                IsBusy = false;
+                CheckAndSelectSingleFiles(dataDefService);
+            }
+            catch (Exception e)
             {
                 IsBusy = false;
-                MessageBoxEx.ShowError(SoftwareTexts.T_FirmwareSaveViewModel_FirmwareAndHardwareAreNotCompatible);
-                return;
+                Log.Error(e);
+                MessageBoxEx.ShowError(this.View, e);
             }
-
-            IsBusy = false;
-            CheckAndSelectSingleFiles(dataDefService);
         }
 
         /// <summary>
