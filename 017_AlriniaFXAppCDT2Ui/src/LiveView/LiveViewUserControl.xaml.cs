@@ -42,7 +42,9 @@ public partial class LiveViewUserControl : DockDocumentControlBase
         // drive this chart.
         if (_liveViewViewModel != null)
         {
-            UnregisterEvents();
+            _liveViewViewModel.ResetZoomPressed -= ResetZoomPressed;
+            _liveViewViewModel.SaveScreenshotPressed -= SaveScreenshotPressed;
+            _liveViewViewModel.PrintPreviewPressed -= PrintPreviewPressed;
         }
 
         _liveViewViewModel = this.DataContext as LiveViewViewModel;
@@ -53,11 +55,17 @@ public partial class LiveViewUserControl : DockDocumentControlBase
         }
 
         RegisterEvents();
-        // A further Unloaded handler is added every time a view model is attached.
-        Unloaded += (sender, args) =>
-                    {
-                        UnregisterEvents();
-                    };
+        // A single Unloaded handler is kept, however often a view model is attached.
+        Unloaded -= OnUnloaded;
+        Unloaded += OnUnloaded;
+    }
+
+    private void OnUnloaded(object sender, RoutedEventArgs args)
+    {
+        if (_liveViewViewModel != null)
+        {
+            UnregisterEvents();
+        }
     }
 
     private void RegisterEvents()
