@@ -1561,8 +1561,8 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
 
 
         /// <summary>
-        /// Builds and writes the XML on a worker thread. If an exception is thrown, IsBusy stays
-        /// true because only the success path clears it.
+        /// Builds and writes the XML on a worker thread. IsBusy is cleared on success and when an
+        /// exception is thrown.
         /// </summary>
         private async void SaveRecord()
         {
@@ -1620,6 +1620,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
             }
             catch (Exception e)
             {
+                IsBusy = false;
                 MessageBoxEx.ShowError(Application.Current.MainWindow, e);
             }
         }
