@@ -257,6 +257,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
 
         public void ClearDataPoints()
         {
+            ResetQueue();
             DataPoints.Clear();
             // Resetting DummyPoint allows AddDummyPoint again and keeps Update from throwing on an
             // empty collection.
