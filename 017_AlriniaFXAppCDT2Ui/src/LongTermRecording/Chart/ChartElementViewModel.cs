@@ -271,7 +271,14 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                         var offset = Convert.ToByte(PlotType == PlotType.Boolean ? i * 3 : i + 1);
 
                         if (PlotType == PlotType.Boolean)
-                            AdjustBooleanValues(seriesPackage.RenderableSeries.DataSeries, offset);
+                        {
+                            // The unshifted values are restored from the source series first,
+                            // because AdjustBooleanValues expects unshifted values.
+                            var shiftedSeries = (XyDataSeries<DateTime, byte>)seriesPackage.RenderableSeries.DataSeries;
+                            for (var j = 0; j < shiftedSeries.XValues.Count; j++)
+                                shiftedSeries.Update(j, (byte)seriesPackage.SeriesWrapper.SciChartDataSeries.YValues[j]);
+                            AdjustBooleanValues(shiftedSeries, offset);
+                        }
                         else
                             AdjustConstantValues(seriesPackage.RenderableSeries.DataSeries, offset);
                     }
@@ -745,9 +752,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                 throw new InvalidOperationException("No XyDataSeries<DateTime, IComparable>");
             }
 
-            // The per-point Update loops run off the UI thread so that long recordings do not
-            // block the interface. The series is not attached to any renderable series yet at this
-            // point.
+            // The series is not attached to any renderable series yet at this point.
             await Task.Run(() =>
             {
                 switch (PlotType)
@@ -756,27 +761,33 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                         break;
                     case PlotType.Boolean:
                         dataSeries.SeriesName = data.SciChartDataSeries.SeriesName;
-                        // The band index is taken from RenderableSeries.Count at the moment the
-                        // task runs. RenderableSeries is only filled later on the dispatcher,
-                        // after SeriesPackages.Add.
-                        byte booleanOffset = Convert.ToByte(RenderableSeries.Count * 3);
-                        AdjustBooleanValues(dataSeries, booleanOffset);
                         break;
                     case PlotType.Enumeration:
                         dataSeries.SeriesName = data.SciChartDataSeries.SeriesName;
                         break;
                     case PlotType.ConstantLine:
                         dataSeries.SeriesName = data.SciChartDataSeries.SeriesName;
-                        // Constant lines start at level 1, so the first one sits inside the range
-                        // 0.5..1.5 that UpdateRange sets for a single series.
-                        byte constOffset = Convert.ToByte(RenderableSeries.Count + 1);
-                        AdjustConstantValues(dataSeries, constOffset);
                         break;
 
                     default:
                         break;
                 }
             });
+
+            // The band index is taken from SeriesPackages.Count on the UI thread, with no await
+            // before SeriesPackages.Add, so every boolean series and constant line gets its own band.
+            if (PlotType == PlotType.Boolean)
+            {
+                byte booleanOffset = Convert.ToByte(SeriesPackages.Count * 3);
+                AdjustBooleanValues(dataSeries, booleanOffset);
+            }
+            else if (PlotType == PlotType.ConstantLine)
+            {
+                // Constant lines start at level 1, so the first one sits inside the range
+                // 0.5..1.5 that UpdateRange sets for a single series.
+                byte constOffset = Convert.ToByte(SeriesPackages.Count + 1);
+                AdjustConstantValues(dataSeries, constOffset);
+            }
 
             var mainSeries = new FastLineRenderableSeries
             {
@@ -879,9 +890,8 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
 
             for (int i = 0; i < booleanSeries.XValues.Count; i++)
             {
-                // The even/odd test reads the value currently stored in the series. Calling this
-                // again on an already shifted series therefore still maps it onto the low and high
-                // levels of the new band.
+                // The even/odd test reads the value currently stored in the series. The series
+                // must therefore hold the unshifted values when this is called.
                 byte originalValue = (byte)dataSeries.YValues[i];
                 // calculate the new value
                 booleanSeries.Update(i, originalValue % 2 == 0 ? low : high);
