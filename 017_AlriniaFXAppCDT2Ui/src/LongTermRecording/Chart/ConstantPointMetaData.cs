@@ -77,7 +77,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
 				throw new InvalidOperationException("Invalid BitString Length");
 			}
 
-			for (int i = 0; i < ValueListElements.Count; i++)
+			for (int i = 0; i < (ValueListElements?.Count ?? 0); i++)
 			{
 				string boolString = set[i] ? "[X]" : "[  ]";
 				var valueListItem = ValueListElements[i];
@@ -98,7 +98,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
 		{
 			// Matched by ID against NormValue; an unmatched value yields the localized not-found
 			// text with NormValue substituted.
-			var entry = ValueListElements.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
+			var entry = ValueListElements?.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
 
 			if (entry is null)
 			{

@@ -80,7 +80,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
                 throw new InvalidOperationException("Invalid BitString Length");
             }
 
-            for (int i = 0; i < ValueListElements.Count; i++)
+            for (int i = 0; i < (ValueListElements?.Count ?? 0); i++)
             {
                 var checkbox = bitArray[i] ? "[X]" : "[  ]";
 
@@ -103,7 +103,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
         private string GetEnumFormattedValue()
         {
             // String == compares ordinally, and the first element whose ID matches wins.
-            var textToDisplay = ValueListElements.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
+            var textToDisplay = ValueListElements?.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
             if (textToDisplay == null)
             {
                 // When no element matches, the localized text is returned with $NormValue$
