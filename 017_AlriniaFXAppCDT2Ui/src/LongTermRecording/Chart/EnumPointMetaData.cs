@@ -27,7 +27,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
 
 		private string GetEnumFormattedValue()
 		{
-			var entry = ValueListElements.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
+			var entry = ValueListElements?.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
 
 			if (entry is null)
 			{

@@ -26,7 +26,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
         private string GetEnumFormattedValue()
         {
             // String == compares ordinally, and the first matching ID wins.
-            var textToDisplay = ValueListElements.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
+            var textToDisplay = ValueListElements?.FirstOrDefault(s => s.ValueListItem.ID == NormValue);
             if (textToDisplay == null)
             {
                 return SoftwareTexts.T_EnumPointMetaData_ElementWasntFound.Replace("$NORM_VALUE$", NormValue);
