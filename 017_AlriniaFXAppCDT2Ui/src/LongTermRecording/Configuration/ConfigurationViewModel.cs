@@ -218,14 +218,14 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
                 {
                     var convertedPath = System.IO.Path.Combine(SelectedPath, "DiagCfg.ltr");
 
-                    // The converted file overwrites any DiagCfg.ltr already in the folder, and it
-                    // stays there after the mail is composed.
-                    FileConverter.ConvertToAscii(path, convertedPath);
-
-                    var attachments = new[] { convertedPath };
-
                     try
                     {
+                        // The converted file overwrites any DiagCfg.ltr already in the folder, and it
+                        // stays there after the mail is composed.
+                        FileConverter.ConvertToAscii(path, convertedPath);
+
+                        var attachments = new[] { convertedPath };
+
                         new EmailOverMapi().ComposeMail(Array.Empty<string>(), SoftwareTexts.T_LangzeitaufzeichnungNeu_ALRINIAConfigurationFileFor_4173, SoftwareTexts.T_LangzeitaufzeichnungNeu_DearCustomerPleaseFindAt_4174, attachments);
                     }
                     catch (Exception exception)
@@ -541,10 +541,10 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
             AvailableChannels.Clear();
             AvailableParameters.Clear();
 
-            // The show-all permission wins over the ShowAllDataObjects toggle. With the
-            // permission, every loaded object goes into the list for its type, and a type outside
+            // The ShowAllDataObjects toggle applies only with the show-all permission. With both,
+            // every loaded object goes into the list for its type, and a type outside
             // the three known ones throws.
-            if (_permissionService.Permissions.CanLTRShowAllDataObjects)
+            if (_permissionService.Permissions.CanLTRShowAllDataObjects && ShowAllDataObjects)
             {
                 foreach (var dataObject in _dataObjects)
                 {
@@ -591,7 +591,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
                     }
                 }
 
-                // Without the show-all permission, a selected object that is not in any default
+                // Otherwise, a selected object that is not in any default
                 // list is dropped. The drop happens without resetting its Added flag.
                 foreach (var selectedDataObject in SelectedDataObjects.ToList())
                 {
