@@ -37,7 +37,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import
             }
             else
             {
-                stream = new FileStream(path, FileMode.Open);
+                stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             }
 
             using (stream)
