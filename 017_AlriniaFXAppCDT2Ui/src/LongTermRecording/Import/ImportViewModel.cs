@@ -141,6 +141,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import
             // the list, and leaving the folder page starts the import.
             if (CurrentPage.Name == "IntroPage")
             {
+                ApplySelectedFolder(SelectedPath);
                 LoadFileList(SelectedPath);
             }
             else if (CurrentPage.Name == "SelectFolderPage")
@@ -418,8 +419,9 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import
                 // The part after the "DIAGD" prefix gives the file index: "DIAGD012.bin" yields
                 // "012", then "12", then 12. The files are later ordered by this index, highest
                 // first.
-                ltrFile.Index = Convert.ToInt32(Path.GetFileNameWithoutExtension(dataFile.FileInfo.Name).Substring(5, 3)
-                    .TrimStart('0'));
+                var nameWithoutExtension = Path.GetFileNameWithoutExtension(dataFile.FileInfo.Name);
+                ltrFile.Index = Convert.ToInt32(nameWithoutExtension.Substring(5, Math.Min(3, nameWithoutExtension.Length - 5))
+                    .TrimStart('0').PadLeft(1, '0'));
 
                 ltrDataFiles.Add(ltrFile);
 
