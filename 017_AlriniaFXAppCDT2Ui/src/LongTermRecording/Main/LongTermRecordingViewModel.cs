@@ -715,6 +715,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                 Timestamp = ltrDataPoint.Timestamp,
                 Data = ltrDataPoint.Data,
                 Status = ltrDataPoint.Status,
+                DetailedStatus = ltrDataPoint.DetailedStatus,
                 DataObjectId = series.DataSeries.DataObjectId,
                 Name = series.DataSeries.Name,
                 Unit = series.DataSeries.Unit,
