@@ -883,7 +883,8 @@ namespace Alrinia.FX.App.CDT2.Ui
         {
             // Connection types with no entry map to FieldbusType.Undefined, which has no entry in
             // the key table and would throw here. Callers pass only fieldbus connection types.
-            return WindowHelper.IsOpen(_fieldbusTypeWindowKeyDict[MapToFieldbusType(connectionType)]);
+            var key = _fieldbusTypeWindowKeyDict[MapToFieldbusType(connectionType)];
+            return Enumerable.Range(1, _keyCounter).Any(i => WindowHelper.IsOpen(key + i));
         }
 
         /// <summary>
