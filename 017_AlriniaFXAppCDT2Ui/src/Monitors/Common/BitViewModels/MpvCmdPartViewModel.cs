@@ -195,8 +195,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
         private void UpdateSelectedItem()
         {
             // If no item or more than one has the current value, the selection is null; duplicates
-            // are possible because SingleOrDefault would throw on them.
-            SelectedItem = MpvEnumItems.SingleOrDefault(x => x.Value == Value);
+            // are possible, so the matches are counted before one is taken.
+            var matches = MpvEnumItems.Where(x => x.Value == Value).Take(2).ToList();
+            SelectedItem = matches.Count == 1 ? matches[0] : null;
 
             UpdateCurrentValueText();
 
