@@ -39,11 +39,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
 			if (int.TryParse(input, out value))
 			{
 				inputString = value.ToString("X");
+				inputString = inputString.PadLeft(inputString.Length + inputString.Length % 2, '0');
 			}
 			inputArray = inputString.ToCharArray();
 
-			// Walks back two digits at a time; with an odd digit count the leading digit ends up
-			// alone, so "291" (0x123) gives "231".
+			// Walks back two digits at a time; an odd digit count is first padded with a leading
+			// zero, so "291" (0x123) gives "2301".
 			for (int i = inputString.Length - 1; i >= 0; i = i - 2)
 			{
 				if (i > 0)
