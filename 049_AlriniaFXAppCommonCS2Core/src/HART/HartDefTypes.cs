@@ -96,12 +96,12 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                     return ToChar(data, 40);
                 case DataTypeRenlanix.FLOAT:
                 {
-                    // The four bytes are copied in stored order and read with BitConverter, which
-                    // uses the platform's byte order.
+                    // The four bytes are copied in reverse order and read with BitConverter, matching
+                    // DataFromString, which writes them reversed.
                     byte[] FloatByte = new byte[4];
                     for(int i = 0; i < FloatByte.Length; i++)
                     {
-                        FloatByte[i] = data[i];
+                        FloatByte[i] = data[FloatByte.Length - 1 - i];
                     }
 
                     float result = BitConverter.ToSingle(FloatByte, 0);

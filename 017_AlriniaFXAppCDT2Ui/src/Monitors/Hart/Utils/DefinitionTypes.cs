@@ -84,9 +84,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Utils
                         float v;
 
                         for (int i = 0; i < b3.Length; i++)
-                            b3[i] = data[i];
-                        // BitConverter uses the machine's byte order, so the float is read without
-                        // reversing. DataFromString, however, writes it reversed. The value text
+                            b3[i] = data[b3.Length - 1 - i];
+                        // The bytes are reversed before BitConverter reads them, matching
+                        // DataFromString, which writes them reversed. The value text
                         // also uses the current culture, unlike the integer cases.
                         v = System.BitConverter.ToSingle(b3, 0);
                         return v.ToString(System.Globalization.CultureInfo.CurrentCulture);
