@@ -56,6 +56,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         private uint _stopCounterOk;
         private uint _stopCounterLost;
         private double _cyclicCounterSeconds;
+        private int _cyclicReadGeneration;
 
         private ObservableCollectionEx<UIntXViewModel> _processImage1Items;
         private ObservableCollectionEx<UIntXViewModel> _processImage2Items;
@@ -237,9 +238,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             DebugWriteLine($"=> StartCyclicRead: _isCyclicReading = {_isCyclicReading}");
 
-            if (_isCyclicReading)
+            if (_isCyclicReading && !_stopCyclicReading)
                 return;
 
+            int generation = ++_cyclicReadGeneration;
             _isCyclicReading = true;
             _stopCyclicReading = false;
             _cyclicCounterSeconds = 0;
@@ -260,7 +262,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 // The loop ends when the token source is cancelled (FinishCommunicationAsync or an
                 // out-of-range register) or when StopCyclicReading sets the flag; the pass in
                 // progress still completes its Task.Delay first.
-                while (!_cts.IsCancellationRequested && !_stopCyclicReading)
+                while (!_cts.IsCancellationRequested && !_stopCyclicReading && generation == _cyclicReadGeneration)
                 {
                     // State and availability are sampled once per pass and compared with the
                     // previous pass, so a change shows up at most one interval late and is
@@ -314,9 +316,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     await Task.Delay(interval);
                 }
 
-                // Cleared only after the loop has left, so a StartCyclicRead call made while the
-                // old loop is still winding down returns without starting a second loop.
-                _isCyclicReading = false;
+                // Cleared only by the newest loop after it has left, so a loop replaced by a later
+                // StartCyclicRead call leaves the flag to the loop that replaced it.
+                if (generation == _cyclicReadGeneration)
+                    _isCyclicReading = false;
 
                 Logger.DEBUG.WriteLine("Cyclic reading stopped.");
             });
