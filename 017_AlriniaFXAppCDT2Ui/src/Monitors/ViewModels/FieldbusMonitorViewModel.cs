@@ -1208,7 +1208,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 
         private void ShowConnectionSettings()
         {
-            ShowSpecificConnectionSettings();
+            var previousAdapter = SelectedAdapter;
+            if (!ShowSpecificConnectionSettings())
+            {
+                SelectedAdapter = previousAdapter;
+            }
         }
 
         private void ShowMoveTest()
@@ -1510,8 +1514,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         /// <summary>
         /// Uses the active device if there is one, otherwise the selected one. For ProfinetPcap
         /// devices behind an internal gateway the change is refused with a warning. IsWaiting
-        /// blocks the other commands while the state changes; if ChangeCyclicState throws,
-        /// IsWaiting stays true.
+        /// blocks the other commands while the state changes; if ChangeCyclicState throws, the
+        /// error is written to the journal and rethrown, and IsWaiting is reset.
         /// </summary>
         private async Task DoCommunication(CyclicState newState)
         {
@@ -1537,9 +1541,20 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             }
 
             IsWaiting = true;
-            await dev.ChangeCyclicState(newState);
-            DebugWriteLine($"{newState} finished");
-            IsWaiting = false;
+            try
+            {
+                await dev.ChangeCyclicState(newState);
+                DebugWriteLine($"{newState} finished");
+            }
+            catch (Exception exc)
+            {
+                JournalErr(exc);
+                throw;
+            }
+            finally
+            {
+                IsWaiting = false;
+            }
         }
 
         /// <summary>
@@ -2169,10 +2184,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 
             IsBusy = true;
 
-            ModuleTestPreOpen();
-
             try
             {
+                ModuleTestPreOpen();
+
                 JournalClear();
                 MoveTestInfo = "Script kompilieren ...";
                 MoveTestTime = "0";
@@ -2651,17 +2666,25 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 settingPath = dlg.FileName;
             }
 
-            using (var txtWriter = new StreamWriter(settingPath))
+            try
             {
-                SetSettingsToString();
-                var strb = new StringBuilder();
-                strb.AppendLine("---");
-                foreach (var pair in MoveTestUserValues)
+                using (var txtWriter = new StreamWriter(settingPath))
                 {
-                    strb.AppendLine($"{pair.Key} = {pair.Value}");
-                }
+                    SetSettingsToString();
+                    var strb = new StringBuilder();
+                    strb.AppendLine("---");
+                    foreach (var pair in MoveTestUserValues)
+                    {
+                        strb.AppendLine($"{pair.Key} = {pair.Value}");
+                    }
 
-                txtWriter.Write(MoveTestSetting + strb);
+                    txtWriter.Write(MoveTestSetting + strb);
+                }
+            }
+            catch (Exception exc)
+            {
+                MoveTestDebug($"Einstellungen konnten nicht gespeichert werden ({exc.Message}): {settingPath}");
+                return false;
             }
 
             if (withDialog)
