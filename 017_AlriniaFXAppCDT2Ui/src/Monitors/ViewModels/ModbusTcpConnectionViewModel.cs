@@ -226,7 +226,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 try
                 {
                     client = new System.Net.Sockets.Socket(ipAddress.AddressFamily, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
-                    result = client.BeginConnect(new IPEndPoint(ipAddress, (int)port), null, null).AsyncWaitHandle.WaitOne(new TimeSpan(0, 0, 0, 0, 2000)) ? TcpConnectionTestResult.Ok : TcpConnectionTestResult.Nok;
+                    var connectResult = client.BeginConnect(new IPEndPoint(ipAddress, (int)port), null, null);
+                    if (connectResult.AsyncWaitHandle.WaitOne(new TimeSpan(0, 0, 0, 0, 2000)))
+                    {
+                        client.EndConnect(connectResult);
+                        result = TcpConnectionTestResult.Ok;
+                    }
                 }
                 catch (System.IO.IOException)
                 {
