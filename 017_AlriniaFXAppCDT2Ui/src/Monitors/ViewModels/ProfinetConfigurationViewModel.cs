@@ -82,6 +82,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             _values.IpAddress.Value = DeviceIp;
             _values.SubnetMask.Value = DeviceMask;
           }
+          else
+          {
+            throw new InvalidOperationException("Writing the IP address to the device failed.");
+          }
         }
         await Task.Delay(1000);
         if (doName)
@@ -90,6 +94,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
           if (!result.HasError)
           {
             _values.DeviceName.Value = DeviceName;
+          }
+          else
+          {
+            throw new InvalidOperationException("Writing the device name to the device failed.");
           }
         }
         await Task.Delay(1000);
@@ -100,6 +108,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
       catch (Exception e)
       {
         InfoText = "Error: " + e.Message;
+        ShowInfoVisiblity = Visibility.Visible;
+        RaisePropertyChanged(nameof(InfoText));
+        RaisePropertyChanged(nameof(ShowInfoVisiblity));
       }
       finally
       {
