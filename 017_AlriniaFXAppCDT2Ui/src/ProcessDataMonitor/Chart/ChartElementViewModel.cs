@@ -589,6 +589,12 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
         private void SeriesPackagesOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             TwoSeriesAdded = SeriesPackages.Count == 2;
+            for (int index = 0; index < SeriesPackages.Count; index++)
+            {
+                var axisId = index == 1 ? RightAxisId : LeftAxisId;
+                SeriesPackages[index].RenderableSeries.YAxisId = axisId;
+                SeriesPackages[index].OverviewSeries.YAxisId = axisId;
+            }
             TotalPointCount = SeriesPackages.Sum(s => s.DataSource.DataObject.DataPointsCount);
             UpdateRange();
             UpdateTitles();
