@@ -447,24 +447,34 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Logger
             MinDate = now;
             MaxDate = now;
 
-            // start timer
-            _timer.Start();
-
-            // start logging (if needed)
-            if (_settings.UserSettings.ProcessDataMonitorCreateAutoLogFile)
+            try
             {
-                await _logFileService.StartLoggingAsync(serialNo, orderNo, dataObjects);
+                // start timer
+                _timer.Start();
+
+                // start logging (if needed)
+                if (_settings.UserSettings.ProcessDataMonitorCreateAutoLogFile)
+                {
+                    await _logFileService.StartLoggingAsync(serialNo, orderNo, dataObjects);
+                }
+
+                // add subscribed objects
+                _subscribedDataObjects.AddRange(dataObjects);
+
+                foreach (var dataObject in dataObjects)
+                {
+                    dataObject.MinDate = MinDate.Value;
+
+                    // start new subscription
+                    await SubscribeDataObjectAsync(dataObject);
+                }
             }
-
-            // add subscribed objects
-            _subscribedDataObjects.AddRange(dataObjects);
-
-            foreach (var dataObject in dataObjects)
+            catch
             {
-                dataObject.MinDate = MinDate.Value;
-
-                // start new subscription
-                await SubscribeDataObjectAsync(dataObject);
+                _timer.Stop();
+                IsLoggingStarting = false;
+                IsLoggingActive = false;
+                throw;
             }
 
             // Cleared only after every subscription has been written.
