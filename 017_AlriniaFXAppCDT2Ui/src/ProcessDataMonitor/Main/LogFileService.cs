@@ -35,8 +35,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
         {
             _settings = settings;
             _logs = new ConcurrentQueue<string>();
-            // AutoReset is false, so the timer fires once, one second after Start.
-            _timer = new Timer { AutoReset = false, Interval = 1000 };
+            // AutoReset is true, so the timer fires every second after Start until Stop.
+            _timer = new Timer { AutoReset = true, Interval = 1000 };
             _timer.Elapsed += TimerOnElapsed;
         }
 

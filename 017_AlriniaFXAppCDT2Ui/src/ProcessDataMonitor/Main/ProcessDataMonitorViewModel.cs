@@ -110,7 +110,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
             _settings = settings;
             _recentFilesService = recentFilesService;
 
-            _logFileService = new LogFileService(_settings);
+            _logFileService = new LogFileService(_settings) { UseInternalTimer = true };
             _loggerService = new LoggerService(_logFileService, _settings, journalViewModel);
             _loggerService.LoggingStarted += LoggerServiceOnLoggingStarted;
             _loggerService.LoggingStopped += LoggerServiceOnLoggingStopped;
