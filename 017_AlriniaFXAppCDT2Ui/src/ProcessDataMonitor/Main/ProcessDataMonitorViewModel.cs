@@ -625,11 +625,10 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
 
             if (configuration.DataObjects.Where(s => s.DataPoints != null).SelectMany(s => s.DataPoints).Any())
             {
-                // First() and Last() assume each object's points are in time order. An object with
-                // a null DataPoints list would throw here even though the surrounding check
-                // filtered only for the Any() test.
-                DateTime min = configuration.DataObjects.Select(s => s.DataPoints.First()).Min(s => s.Timestamp);
-                DateTime max = configuration.DataObjects.Select(s => s.DataPoints.Last()).Max(s => s.Timestamp);
+                // First() and Last() assume each object's points are in time order. Objects with a
+                // null or empty DataPoints list are skipped.
+                DateTime min = configuration.DataObjects.Where(s => s.DataPoints != null && s.DataPoints.Any()).Select(s => s.DataPoints.First()).Min(s => s.Timestamp);
+                DateTime max = configuration.DataObjects.Where(s => s.DataPoints != null && s.DataPoints.Any()).Select(s => s.DataPoints.Last()).Max(s => s.Timestamp);
 
                 // Adds 5 % of the recorded span as margin on each side, truncated to whole
                 // milliseconds. Example: a 100 s recording gets 5 s before the first point and 5 s
@@ -1146,9 +1145,9 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
 
             if (IsLoggingActive)
             {
-                // The stop task started inside Task.Run is not awaited, so loading continues
-                // before logging has ended.
-                await Task.Run(() => { _loggerService.StopLoggingAsync(); });
+                // The stop task started inside Task.Run is awaited, so loading continues
+                // only after logging has ended.
+                await Task.Run(() => _loggerService.StopLoggingAsync());
             }
 
             await ReloadAvailableDataObjects();
