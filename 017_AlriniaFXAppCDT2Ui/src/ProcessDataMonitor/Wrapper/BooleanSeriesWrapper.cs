@@ -166,10 +166,14 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
         /// </summary>
         private double AdjustValue(double originalValue)
         {
-            if (!Offset.HasValue ||
-                double.IsNaN(originalValue))
+            if (double.IsNaN(originalValue))
             {
                 return originalValue;
+            }
+
+            if (!Offset.HasValue)
+            {
+                return (originalValue > 0 ? 1 : 0);
             }
 
             var value = Convert.ToUInt32(originalValue);
