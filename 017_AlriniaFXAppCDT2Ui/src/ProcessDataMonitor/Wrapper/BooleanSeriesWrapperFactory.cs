@@ -38,6 +38,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
             var sortedPoints = dataObject.DataPoints.OrderBy(s => s.Timestamp).ToList();
 
             var persistedDates = new List<DateTime>();
+            var persistedPoints = new List<DataPoint>();
             var yPoints = new List<double>();
 
             foreach (var dataPoint in sortedPoints)
@@ -48,6 +49,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     uint.TryParse(dataPoint.ValueString, NumberStyles.Integer, CultureInfo.CurrentUICulture, out var value))
                 {
                     persistedDates.Add(dataPoint.Timestamp);
+                    persistedPoints.Add(dataPoint);
 
                     var booleanValue = (byte)(value > 0 ? 1 : 0);
                     yPoints.Add(Convert.ToDouble(booleanValue));
@@ -66,9 +68,9 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     throw new InvalidOperationException("DataPointMetadata expected");
                 }
 
-                // sortedPoints[i] is only the correct sample while no sample was skipped above;
-                // after the first skip the metadata points at the wrong sample.
-                dataPointMetadata.DataPoint = sortedPoints[i];
+                // persistedPoints[i] is the sample that produced point i, even when samples
+                // were skipped above.
+                dataPointMetadata.DataPoint = persistedPoints[i];
                 dataPointMetadata.YValue = yPoints[i];
                 // Stores 0 or 1, the value after reduction to on-off, not the parsed raw value.
                 dataPointMetadata.RawValue = Convert.ToUInt16(yPoints[i]);
@@ -88,9 +90,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
                 if (uint.TryParse(dataObject.DummyPoint.ValueString, out var upperValue))
                 {
-                    // Unlike the stored samples, the trailing value is appended as parsed, without
-                    // reduction to 0 or 1.
-                    var yPoint = upperValue;
+                    // Like the stored samples, the trailing value is reduced to 0 or 1.
+                    var yPoint = (double)(upperValue > 0 ? 1 : 0);
 
                     dataSeries.Append(dataObject.DummyPoint.Timestamp, yPoint,
                         new BooleanPointMetaData(dataObject, alternativeTextType)
