@@ -33,6 +33,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
             dataSeries.AcceptsUnsortedData = true;
 
             var sortedPoints = dataObject.DataPoints.OrderBy(s => s.Timestamp).ToList();
+            var keptPoints = sortedPoints.Where(p => (p.Timestamp > DateTime.MinValue) &&
+                                                     !string.IsNullOrEmpty(p.ValueString)).ToList();
 
             var persistedDates = new List<DateTime>();
             var yPoints = new List<double>();
@@ -58,8 +60,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     throw new InvalidOperationException("DataPointMetadata expected");
                 }
 
-                // The metadata index only matches sortedPoints while no sample is skipped above.
-                dataPointMetadata.DataPoint = sortedPoints[i];
+                // The metadata index matches the samples kept by the filter above.
+                dataPointMetadata.DataPoint = keptPoints[i];
                 dataPointMetadata.YValue = yPoints[i];
             });
 
