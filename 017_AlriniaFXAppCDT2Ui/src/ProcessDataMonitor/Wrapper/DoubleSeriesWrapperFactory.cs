@@ -49,8 +49,10 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
             series.Append(dates, yPoints, dates.Select(d => new NumericPointMetaData(dataObject, alternativeTextType)));
 
-            // Metadata is filled by index i into dataPoints and yPoints, so it only matches while
-            // no point was skipped above.
+            // Only the points kept above, in the same order, so index i lines up with yPoints.
+            var keptPoints = dataPoints.Where(p => (p.Timestamp > DateTime.MinValue) && !string.IsNullOrEmpty(p.ValueString)).ToList();
+
+            // Metadata is filled by index i into keptPoints and yPoints.
             Parallel.For(0, series.Metadata.Count, i =>
             {
                 var metadata = series.Metadata[i] as NumericPointMetaData;
@@ -60,7 +62,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     throw new InvalidOperationException("DataPointMetadata expected");
                 }
 
-                metadata.DataPoint = dataPoints[i];
+                metadata.DataPoint = keptPoints[i];
                 metadata.YValue = yPoints[i];
             });
 
