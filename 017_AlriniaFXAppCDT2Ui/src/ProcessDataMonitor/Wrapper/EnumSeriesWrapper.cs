@@ -56,7 +56,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
             {
                 // The Y value is the index of the matching value-list element, not the raw value.
                 // For example, raw 7 at index 2 is plotted at 2.
-                var rawValue = ushort.Parse(point.ValueString);
+                ushort rawValue;
+                if (!ushort.TryParse(point.ValueString, out rawValue))
+                {
+                    continue;
+                }
 
                 var value = DataObject.ValueListElements
                     .FirstOrDefault(s => s.ValueListItem.Value == rawValue);
@@ -90,8 +94,9 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
                 {
                     // The dummy point is mapped to its value-list index the same way, so it sits
-                    // on the same Y scale as the data.
-                    var rawValue = ushort.Parse(e.DummyPoint.ValueString);
+                    // on the same Y scale as the data. A value that does not parse matches no
+                    // element.
+                    var rawValue = ushort.TryParse(e.DummyPoint.ValueString, out var parsed) ? parsed : (ushort?)null;
 
                     var value = DataObject.ValueListElements
                         .FirstOrDefault(s => s.ValueListItem.Value == rawValue);
