@@ -39,6 +39,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
             var dates = new List<DateTime>();
             var yPoints = new List<double>();
+            var keptPoints = dataPoints.GetRange(0, 0);
 
             foreach (var dataPoint in dataPoints)
             {
@@ -50,6 +51,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     if (valueListItem != null)
                     {
                         dates.Add(dataPoint.Timestamp);
+                        keptPoints.Add(dataPoint);
                         yPoints.Add(valueListElements.IndexOf(valueListItem));
                     }
                 }
@@ -57,8 +59,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
             series.Append(dates, yPoints, dates.Select(d => new EnumPointMetaData(dataObject, alternativeTextType)));
 
-            // Metadata is paired with dataPoints by index, so it only lines up when no point was
-            // filtered out above.
+            // Metadata is paired by index with the points kept above.
             Parallel.For(0, series.Metadata.Count, i =>
             {
                 var metadata = series.Metadata[i] as EnumPointMetaData;
@@ -68,7 +69,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     throw new InvalidOperationException("DataPointMetadata expected");
                 }
 
-                metadata.DataPoint = dataPoints[i];
+                metadata.DataPoint = keptPoints[i];
                 metadata.YValue = yPoints[i];
             });
 
@@ -82,10 +83,14 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                     dataObject.DummyPoint.Timestamp = maxTime;
                 }
 
-                // The dummy point is added with its raw value, not its value-list index.
+                // The dummy point is added with its value-list index, like the other points; as in
+                // EnumSeriesWrapper, no match gives 65535, and it is always added, since each update
+                // takes off the last two entries as the dummy and the end point.
                 var rawValue = ushort.Parse(dataObject.DummyPoint.ValueString, CultureInfo.CurrentUICulture);
+                var dummyItem = valueListElements.FirstOrDefault(s => s.ValueListItem.Value == rawValue);
 
-                series.Append(dataObject.DummyPoint.Timestamp, rawValue, new ConstantPointMetaData(dataObject, alternativeTextType) { DataPoint = dataObject.DummyPoint, YValue = rawValue });
+                double dummyIndex = (ushort)valueListElements.IndexOf(dummyItem);
+                series.Append(dataObject.DummyPoint.Timestamp, dummyIndex, new ConstantPointMetaData(dataObject, alternativeTextType) { DataPoint = dataObject.DummyPoint, YValue = dummyIndex });
             }
 
             if (series.HasValues)
