@@ -311,9 +311,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                             {
                                 var fwVersion = new Version(majorVersion, minorVersion);
                                 var firstSupportedVersion = new Version(1, 22);
-                                // Versions up to and including 1.22 are rejected. 1.23 and later
+                                // Versions before 1.22 are rejected. 1.22 and later
                                 // pass.
-                                if (fwVersion <= firstSupportedVersion)
+                                if (fwVersion < firstSupportedVersion)
                                 {
                                     AlriniaMessageBox.ShowError(View, Client.Modules.Localization.Common.Logic.Service.SoftwareTexts.SoftwareTexts.T_RemoteControl_SetEndpositionWithStrokeFunctionNotSupportedByMwg);
                                     return false;
