@@ -257,7 +257,6 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                         this.New.IncrementsStroke =
                             stroke != null
                                 ? (uint?) this.ConvertUnitBaseToIncrements(Math.Abs((double) stroke), maxStroke)
-                                    .Value
                                 : null;
                         return true;
                     }
