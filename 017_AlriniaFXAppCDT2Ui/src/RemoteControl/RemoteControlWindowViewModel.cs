@@ -69,6 +69,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
                 await LedsViewModel.InitBaseAsync(View);
                 await TakeControlViewModel.InitBaseAsync(View);
                 await DriveCommandViewModel.InitBaseAsync(View);
+                await StatusViewModel.InitBaseAsync(View);
 
                 if (IntermediatePositionsViewModel is not null)
                 {
