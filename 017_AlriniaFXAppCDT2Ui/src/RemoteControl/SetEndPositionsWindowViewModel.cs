@@ -87,13 +87,14 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl
             Dispatcher.CurrentDispatcher.BeginInvoke(new Action(async () =>
             {
                 // Children initialise one at a time in this order. Position, switch, LEDs,
-                // take-control and drive command always exist; the rest are optional and may be
+                // take-control, drive command and status always exist; the rest are optional and may be
                 // null.
                 await PositionViewModel.InitBaseAsync(View);
                 await SwitchViewModel.InitBaseAsync(View);
                 await LedsViewModel.InitBaseAsync(View);
                 await TakeControlViewModel.InitBaseAsync(View);
                 await DriveCommandViewModel.InitBaseAsync(View);
+                await StatusViewModel.InitBaseAsync(View);
 
                 // The adjuster is initialised after the drive command and take-control view models
                 // it was constructed with.
