@@ -536,9 +536,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
         CloseWidth = closeNormalized >= 0 ? new GridLength((double)closeNormalized, GridUnitType.Star) : new GridLength(0, GridUnitType.Pixel);
         OverflowCloseWidth = (maxCloseNormalized - closeNormalized) >= 0 ? new GridLength((double)(maxCloseNormalized - closeNormalized), GridUnitType.Star) : new GridLength(0, GridUnitType.Pixel);
 
-        // This is the part of the row that lies beyond the open tripping torque, measured against
-        // the overall maximum. Example: with open 60 and max 100 it is 0.4 star.
-        var renamed = 1.0m - (TrippingTorqueOpen.Value / maxTorque);
+        // This is the part of the row that lies beyond the open maximum, measured against the
+        // overall maximum, as on the close side. Example: with open max 80 and max 100 it is 0.2 star.
+        var renamed = 1.0m - (TrippingTorqueOpenMax.Value / maxTorque);
         OpenFillWidth = renamed >= 0 ? new GridLength((double)renamed, GridUnitType.Star) : new GridLength(0, GridUnitType.Pixel);
         var clsFill = 1.0m - (TrippingTorqueCloseMax.Value / maxTorque);
         CloseFillWidth = (clsFill) >= 0 ? new GridLength((double)clsFill, GridUnitType.Star) : new GridLength(0, GridUnitType.Pixel);
