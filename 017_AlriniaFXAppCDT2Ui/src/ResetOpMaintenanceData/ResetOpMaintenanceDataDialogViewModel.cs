@@ -162,9 +162,13 @@ namespace Alrinia.FX.App.CDT2.Ui.ResetOpMaintenanceData
                     foreach (var dir in logFilesDirs)
                     {
                         var path = $@"LOGFILES\{dir.Name}";
-                        // The result of each delete is not checked, so a failed deletion neither
-                        // sets the error flag nor stops the loop.
-                        await _renlanixService.WriteDeleteFileAsync(path);
+                        // A failed deletion sets the error flag but does not stop the loop.
+                        var deleteResponse = await _renlanixService.WriteDeleteFileAsync(path);
+                        if (deleteResponse.Error)
+                        {
+                            error = true;
+                            MessageBoxEx.ShowError(View, deleteResponse.ErrorMessage);
+                        }
                     }
                 }
                 // Refreshes the device's log file availability after chart files are removed,
