@@ -521,9 +521,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
 
         private bool CheckCanTakeControl()
         {
-            // && binds before ||. Control is allowed when the device is connected with service
-            // mode 0 and switch position 1, or when service mode is 1 with switch position 1 or 3.
-            CanTakeControl = _renlanixService?.IsConnected == true && ServiceModeDo.Value.Value == 0 && SwitchPositionDo.Value.Value == 1 || ServiceModeDo.Value.Value == 1 && (SwitchPositionDo.Value.Value == 1 || SwitchPositionDo.Value.Value == 3);
+            // && binds before ||. Control is allowed only when the device is connected, with service
+            // mode 0 and switch position 1, or with service mode 1 and switch position 1 or 3.
+            CanTakeControl = _renlanixService?.IsConnected == true && (ServiceModeDo.Value.Value == 0 && SwitchPositionDo.Value.Value == 1 || ServiceModeDo.Value.Value == 1 && (SwitchPositionDo.Value.Value == 1 || SwitchPositionDo.Value.Value == 3));
             return CanTakeControl;
         }
 
