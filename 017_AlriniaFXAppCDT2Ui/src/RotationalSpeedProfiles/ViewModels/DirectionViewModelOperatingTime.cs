@@ -179,8 +179,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
             double delatX = xValue - DataSeries.XValues[dataSeriesIndex - 1];
             double deltaY = yValue - DataSeries.YValues[dataSeriesIndex - 1];
 
-            ((DataObjectSettingScaledConvertedUnit)DirectionSettings.SupportPoints[listIndex].Value).OriginalValue = (decimal)(delatX / (deltaY / 100));
-            DirectionSettings.SupportPoints[listIndex].Position.ValueSettingScaled.UiValue = (decimal)Math.Round(yValue, 1);
+            ((DataObjectSettingScaledConvertedUnit)DirectionSettings.SupportPoints[listIndex].Value).OriginalValue = (decimal)Math.Abs(delatX / (deltaY / SelectedUnitItemY.Factor / 100));
+            DirectionSettings.SupportPoints[listIndex].Position.ValueSettingScaled.UiValue = (decimal)Math.Round(yValue / SelectedUnitItemY.Factor, 1);
             RedrawChart();
         }
 
@@ -243,8 +243,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.ViewModels
             SupportPointMetadata supportPointMetaData = new SupportPointMetadata(activatableValuePair.Name, 
                 op.OriginalUnitStr, 
                 SelectedUnitItemY.AxisUnitLabel,
-                op.OriginalMinValue.Value * (deltaY/100),
-                op.OriginalMaxValue.Value * (deltaY / 100),
+                op.OriginalMinValue.Value * (Math.Abs(deltaY) / (decimal)SelectedUnitItemY.Factor / 100),
+                op.OriginalMaxValue.Value * (Math.Abs(deltaY) / (decimal)SelectedUnitItemY.Factor / 100),
                 activatableValuePair.Position.ValueSettingScaled.UiValueMin.Value * (decimal)SelectedUnitItemY.Factor,
                 activatableValuePair.Position.ValueSettingScaled.UiValueMax.Value * (decimal)SelectedUnitItemY.Factor,
                 Math.Round(deltaX, 1),
