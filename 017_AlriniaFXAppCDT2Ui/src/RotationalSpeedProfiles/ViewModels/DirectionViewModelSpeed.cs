@@ -289,6 +289,7 @@ public class DirectionViewModelSpeed : DirectionViewModelBase
             // The closing zone reaches from 100 minus the reduction width up to 100; e.g. a width
             // of 10 gives 90 to 100.
             _endPosSpeedAdaptionMarker100.X1 = 100 - _rotationalSpeedProfilesServiceService.Settings.EndPosSpeedReduction.Position.ValueSettingScaled.UiValue.Value;
+            _endPosSpeedAdaptionMarker0.X2 = _rotationalSpeedProfilesServiceService.Settings.EndPosSpeedReduction.Position.ValueSettingScaled.UiValue.Value;
 
             if (!_rotationalSpeedProfilesServiceService.Settings.EndPosSpeedReduction.IsActive.ValueSettingEnum.ValueBool)
             {
