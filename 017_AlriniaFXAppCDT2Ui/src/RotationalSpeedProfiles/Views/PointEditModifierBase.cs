@@ -152,6 +152,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Views
     /// </summary>
     public class PointEditModifierOperatingTime : PointEditModifierBase
     {
+        private double _pendingOffsetX;
+        private double _pendingOffsetY;
         protected override void UpdatePoint(XyDataSeries<double, double> xySeries, int index, double offsetX,
             double offsetY, SupportPointMetadata metadata)
         {
@@ -161,9 +163,15 @@ namespace Alrinia.FX.App.CDT2.Ui.RotationalSpeedProfiles.Views
             double newY = xySeries.YValues[index];
             double newX = xySeries.XValues[index];
             // Example: an offsetX of 2.6 adds 3, and an offsetY of 0.04 rounds to 0.0, so that
-            // move changes nothing in Y.
-            newX += (int) System.Math.Round(offsetX);
-            newY += System.Math.Round(offsetY, 1);
+            // move changes nothing in Y until later moves add up to a full step.
+            offsetX += _pendingOffsetX;
+            offsetY += _pendingOffsetY;
+            double stepX = System.Math.Round(offsetX);
+            double stepY = System.Math.Round(offsetY, 1);
+            _pendingOffsetX = offsetX - stepX;
+            _pendingOffsetY = offsetY - stepY;
+            newX += (int) stepX;
+            newY += stepY;
 
             if (newY > (double)metadata.YMax)
             {
