@@ -287,12 +287,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
                             }
 
                             // Bit previews are written only for the command selected in the
-                            // editor, and only when its value is non-zero. The index passed is the
-                            // absolute index including Bit. For example, a value of 5 with Bit 0
+                            // editor, and only when its value is non-zero. The index passed is
+                            // relative to the start of the field. For example, a value of 5 with Bit 0
                             // sets indices 0 and 2.
                             if (driveCommandDefinitionViewModel.NumericCommandValue > 0 && CommandViewModels.SelectedDriveCommand == driveCommandDefinitionViewModel)
                             {
-                                segmentBit.BitIsSet = IsBitSet(driveCommandDefinitionViewModel.NumericCommandValue, indexBits);
+                                segmentBit.BitIsSet = IsBitSet(driveCommandDefinitionViewModel.NumericCommandValue, consumed);
                             }
 
                             // A bit claimed by several definitions keeps all their names, joined
