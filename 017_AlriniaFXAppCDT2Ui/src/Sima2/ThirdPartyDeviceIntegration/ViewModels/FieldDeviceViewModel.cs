@@ -279,6 +279,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
                 }
                 _thirdPartyFieldbusDevice = value;
                 RaisePropertyChanged(() => ThirdPartyFieldbusDevice);
+                RaisePropertyChanged(() => FieldbusDeviceTypeString);
             }
         }
 
