@@ -666,8 +666,8 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
         {
             if (ConvertToCSTInProgress)
             {
-                // Unlike the other commands, the token is not replaced here; the worker loop
-                // replaces it when it sees the cancel request.
+                // Unlike the other commands, the token is not replaced here; the running
+                // conversion replaces it when it sees the cancel request.
                 _cancellationTokenSource.Cancel();
                 return;
             }
@@ -701,6 +701,11 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                     index++;
                 }
             });
+
+            if (_cancellationTokenSource.IsCancellationRequested)
+            {
+                _cancellationTokenSource = new CancellationTokenSource();
+            }
 
             ConvertToCSTInProgress = false;
         }, () => SnapshotFileNames.Any(x => x.EndsWith(FileExtensions.GetDotExtension(FileExtensionType.Csf))));
@@ -1020,7 +1025,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             // been counted.
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
-                Progress = (decimal)CurrentCount * 100 / TotalCount;
+                Progress = TotalCount == 0 ? decimal.Zero : (decimal)CurrentCount * 100 / TotalCount;
                 ProgressString = $"Analyzed {Progress:F1} %";
             }));
 
@@ -1399,11 +1404,14 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             var hasAc1Snapshots = filesWithSupportedExtension.Any(s => s.EndsWith(".AC1"));
 
             // Any AC1 file switches the whole analysis to AC1; otherwise LegacyAU is chosen.
-            // Setting this reloads the data objects, but only while not busy, because the setter
-            // ignores changes when busy.
+            // Setting this reloads the data objects. Busy is cleared first, because the setter
+            // ignores changes when busy, and set again after, so the file scan stays busy.
+            var wasBusy = IsBusy;
+            IsBusy = false;
             SelectedProductType = hasAc1Snapshots
                 ? ProductTypes.Select(x => x.Value).First(y => y.ProductType == ProductType.AC1)
                 : ProductTypes.Select(x => x.Value).First(y => y.ProductType == ProductType.AC2);
+            if (wasBusy) IsBusy = true;
 
             try
             {
