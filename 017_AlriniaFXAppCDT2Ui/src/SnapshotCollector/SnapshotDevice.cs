@@ -202,8 +202,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
 
                                 // DownloadSnapshotFilesSilent returns null on cancel or a move
                                 // failure and an empty string on a read error. Both, and a path
-                                // that no longer exists, count as "file not created".
-                                if (string.IsNullOrEmpty(snapshotFileName) || !File.Exists(snapshotFileName))
+                                // that no longer exists, count as "file not created", unless the
+                                // run was cancelled.
+                                if ((string.IsNullOrEmpty(snapshotFileName) || !File.Exists(snapshotFileName)) && !GlobalCancellationTokenSource.IsCancellationRequested)
                                 {
                                     fileNotCreated = true;
                                     _failed = true;
@@ -224,7 +225,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                                         await UploadSnapshotAsync(snapshotFileName);
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception e) when (e is not OperationCanceledException || !GlobalCancellationTokenSource.IsCancellationRequested)
                             {
                                 _failed = true;
                             }
@@ -243,6 +244,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         }
                     },
                     GlobalCancellationTokenSource.Token);
+            }
+            catch (OperationCanceledException) when (GlobalCancellationTokenSource.IsCancellationRequested)
+            {
             }
             catch (Exception)
             {
