@@ -392,10 +392,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
                     // matches it.
                     CurrentZNumber = currentZNumber;
 
-                    // SingleOrDefault throws when two listed motors share the Z number read from
-                    // the device, so duplicate Z numbers in a file make this method fail after
-                    // IsCurrentMotor has already been cleared on every entry.
-                    var currentMotor = Motors.SingleOrDefault(x => x.PRM_5402.ValueAbstract.GetValueAsString() == currentZNumber);
+                    // When several listed motors share the Z number read from the device, the
+                    // first of them is marked as current.
+                    var currentMotor = Motors.FirstOrDefault(x => x.PRM_5402.ValueAbstract.GetValueAsString() == currentZNumber);
 
                     if (currentMotor != null)
                     {
@@ -574,9 +573,16 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
 
             // The chosen file replaces the current list through the same path as the embedded
             // list, including refreshing the current-motor marking.
-            var specialMotors = XmlHelper.DeserializeObject<XMLSpecialMotors>(filepath);
+            try
+            {
+                var specialMotors = XmlHelper.DeserializeObject<XMLSpecialMotors>(filepath);
 
-            await LoadImpl(specialMotors);
+                await LoadImpl(specialMotors);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxEx.ShowError(Application.Current.MainWindow, ex);
+            }
         }
     }
 }
