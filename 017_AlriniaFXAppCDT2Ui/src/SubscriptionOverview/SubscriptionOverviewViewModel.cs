@@ -169,7 +169,8 @@ namespace Alrinia.FX.App.CDT2.Ui.SubscriptionOverview
 
             // Sends one unsubscribe per counted subscription, so the count drops to zero; writes
             // run one after another.
-            for (var i = 0; i < subscriptionOverviewInfo.Counter; i++)
+            var subscriptionCounter = subscriptionOverviewInfo.Counter;
+            for (var i = 0; i < subscriptionCounter; i++)
             {
                 await _renlanixService.WriteMonitoringAsync(subscriptionOverviewInfo.DataObject.ID, false);
             }
