@@ -181,11 +181,22 @@ public class TorquePivotPointsViewModel : BaseWindowViewModel
             if (!WindowHelper.ShowWindowModal(View, new ERPDownloadWindow(), erpModel))
                 return;
 
+            // A value GetValue cannot read is shown as an error and leaves the old values in place.
+            List<CSVIdValuePair> pairs;
+            try
+            {
+                pairs = GetCSVValuesFromMeasureValues(erpModel.SelectedLifeCycleEventForMeasureValues);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxEx.ShowError(ex);
+                return;
+            }
+
             // Old values are cleared before the check, so an order with no usable values leaves an
             // empty list.
             ClearAndDisposeValues();
 
-            var pairs = GetCSVValuesFromMeasureValues(erpModel.SelectedLifeCycleEventForMeasureValues);
             if (pairs.Count == 0)
             {
                 MessageBoxEx.Show(
