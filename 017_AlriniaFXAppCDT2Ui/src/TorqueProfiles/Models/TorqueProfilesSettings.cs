@@ -156,10 +156,15 @@ public class TorqueProfilesSettings : DisposableNotifyObject
         // they are disposed with this object.
         MovingType = new(_renlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(TorqueProfilesObjectId.MOVING_TYPE_ID.GetObjectId()),string.Empty);
         CompositeDisposable.Add(MovingType);
-        // Unlike the warning switches, the moving type mirrors its own change state, so it can
-        // also set IsChanged back to false.
+        // Like the warning switches, the moving type only sets IsChanged; it never clears it.
         MovingType.IsChangedObs
-            .Subscribe(x => IsChanged = x)
+            .Subscribe(x =>
+            {
+                if (x)
+                {
+                    IsChanged = true;
+                }
+            })
             .DisposeWith(CompositeDisposable);
 
         GenerateWarningLevel1 = new(_renlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueEnum>(TorqueProfilesObjectId.WARN_LEVEL_1_GENERATE_WARNING_ID.GetObjectId()),string.Empty);
@@ -183,13 +188,14 @@ public class TorqueProfilesSettings : DisposableNotifyObject
 
     public bool Check()
     {
-        // Valid only when the four limits X1..X4, in list order, already ascend by scaled value
+        // Valid only when the limits among X1..X4 that exist, in list order, already ascend by scaled value
         // and no two are equal. Example: 10, 30, 50, 80 passes; 10, 50, 30, 80 fails the order
         // test; 10, 30, 30, 80 fails the distinct test. An equal pair can pass the ordered
         // comparison, so the distinct count is what rejects it.
-        if (!ThresholdSettings.AreaLimits.OrderBy(x => x.ValueSettingScaled.Value)
-                .SequenceEqual(ThresholdSettings.AreaLimits) ||
-            ThresholdSettings.AreaLimits.DistinctBy(x => x.ValueSettingScaled.Value).Count() != ThresholdSettings.AreaLimits.Count)
+        var areaLimits = ThresholdSettings.AreaLimits.Where(x => x != null).ToList();
+        if (!areaLimits.OrderBy(x => x.ValueSettingScaled.Value)
+                .SequenceEqual(areaLimits) ||
+            areaLimits.DistinctBy(x => x.ValueSettingScaled.Value).Count() != areaLimits.Count)
         {
             return false;
         }
