@@ -93,6 +93,8 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
                                BusyMessage = SoftwareTexts.T_PhysicalDeviceViewModel_TheChartFilesAreRead;
 
                                var fileNames = new List<string>();
+                               try
+                               {
 
                                var fileName = await _torqueProfilesService.ReadProfileFile(TorqueProfilesFile.CompareClose);
                                if (!string.IsNullOrEmpty(fileName)) fileNames.Add(fileName);
@@ -106,9 +108,13 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
                                fileName = await _torqueProfilesService.ReadProfileFile(TorqueProfilesFile.ReferenceOpen);
                                if (!string.IsNullOrEmpty(fileName)) fileNames.Add(fileName);
 
-                               IsBusy = false;
+                               }
+                               finally
+                               {
+                                   IsBusy = false;
+                               }
                                // IsBusy is cleared first because OpenFiles may show modal
-                               // warnings. An exception from a read leaves IsBusy set.
+                               // warnings. It is also cleared when a read throws.
                                OpenFiles(fileNames.ToArray());
                            },
                            () => _torqueProfilesService.CanRecordProfileCompare || _torqueProfilesService.CanRecordProfileReference));
