@@ -108,9 +108,15 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
                                BusyMessage = SoftwareTexts.T_TorqueProfilesChartViewModel_TheReferenceRunWasStarted;
                                IsBusy = true;
                                // Waits for the reference run to finish before clearing IsBusy. An
-                               // exception leaves IsBusy set.
-                               await TorqueProfilesService.StartRecordProfileReferenceAndWait();
-                               IsBusy = false;
+                               // exception also clears IsBusy.
+                               try
+                               {
+                                   await TorqueProfilesService.StartRecordProfileReferenceAndWait();
+                               }
+                               finally
+                               {
+                                   IsBusy = false;
+                               }
                            },
                            () => TorqueProfilesService.CanRecordProfileReference));
             }
