@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts;
@@ -49,10 +50,20 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
 
                                IsBusy = true;
                                BusyMessage = SoftwareTexts.T_TorqueProfilesChartViewModel_TheCompareRunWasStarted;
-                               // Unlike the reference run, this awaits only the start of the
-                               // compare run, not its completion.
-                               await _torqueProfilesService.StartRecordProfileCompare();
-                               IsBusy = false;
+                               try
+                               {
+                                   // Unlike the reference run, this awaits only the start of the
+                                   // compare run, not its completion.
+                                   await _torqueProfilesService.StartRecordProfileCompare();
+                               }
+                               catch (Exception ex)
+                               {
+                                   MessageBoxEx.ShowWarning(View, ex.Message);
+                               }
+                               finally
+                               {
+                                   IsBusy = false;
+                               }
                            },
                            () => _torqueProfilesService.CanRecordProfileCompare));
             }
@@ -85,14 +96,24 @@ namespace Alrinia.FX.App.CDT2.Ui.TorqueProfiles.ViewModels
         #region Methods
 
         /// <summary>
-        /// async void as an override of the base event hook; an exception from Init leaves IsBusy
-        /// set.
+        /// async void as an override of the base event hook; an exception from Init is shown and
+        /// IsBusy is cleared.
         /// </summary>
         protected override async void OnViewLoaded()
         {
             IsBusy = true;
-            await _torqueProfilesService.Init();
-            IsBusy = false;
+            try
+            {
+                await _torqueProfilesService.Init();
+            }
+            catch (Exception ex)
+            {
+                MessageBoxEx.ShowWarning(View, ex.Message);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         protected override void OnViewClosed()
