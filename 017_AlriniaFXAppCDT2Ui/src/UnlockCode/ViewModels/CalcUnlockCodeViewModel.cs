@@ -321,7 +321,10 @@ public class CalcUnlockCodeViewModel : BaseWindowViewModel
         }
         else
         {
-            var dataDefinitionService = await CreateAndGetDataDefService(SelectedProductType);
+            var requestedProductType = SelectedProductType;
+            var dataDefinitionService = await CreateAndGetDataDefService(requestedProductType);
+            // A newer selection made during the load takes over, so this result is dropped.
+            if (!Equals(requestedProductType, SelectedProductType)) return;
             // The Renlanix function list is shared across Renlanix variants and is refilled on every
             // switch.
             FillListWithUnlockFunctions(dataDefinitionService, _functionVmRenlanix.Items);
