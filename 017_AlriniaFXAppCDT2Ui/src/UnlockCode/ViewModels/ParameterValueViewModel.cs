@@ -87,12 +87,13 @@ namespace Alrinia.FX.App.CDT2.Ui.UnlockCode.ViewModels
         }
 
         /// <summary>
-        /// This assumes DataObject is set. The null case closes the dialog through OnViewLoaded,
-        /// and this method would then fail when it accesses DataObject.
+        /// DataObject may be null here. The null case closes the dialog through OnViewLoaded,
+        /// and there is then nothing to reset.
         /// </summary>
         protected override void OnViewClosed()
         {
-            DataObject.IgnoreReadOnly = false;
+            if (DataObject != null)
+                DataObject.IgnoreReadOnly = false;
             base.OnViewClosed();
         }
     }
