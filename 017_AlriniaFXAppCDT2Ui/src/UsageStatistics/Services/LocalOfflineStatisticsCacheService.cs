@@ -170,7 +170,7 @@ namespace Alrinia.FX.App.CDT2.Ui.UsageStatistics.Services
             {
                 if (!File.Exists(OfflineStatisticsCacheFilePath))
                 {
-                    return null;
+                    return Task.FromResult<List<IdentifiableEvent>>(null);
                 }
 
                 _lock.EnterReadLock();
@@ -201,7 +201,7 @@ namespace Alrinia.FX.App.CDT2.Ui.UsageStatistics.Services
                 }
             }
             
-            return null;
+            return Task.FromResult<List<IdentifiableEvent>>(null);
         }
 
         #endregion
