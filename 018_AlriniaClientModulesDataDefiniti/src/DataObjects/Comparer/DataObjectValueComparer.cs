@@ -127,9 +127,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
 
         private static int CompareImpl(IComparable x, IComparable y)
         {
-            // An empty nullable boxes to null. A null x sorts first even against another null, so
-            // Compare(null, null) returns -1, not 0.
-            if (x == null) return -1;
+            // An empty nullable boxes to null. A null x sorts first, and two nulls compare equal.
+            if (x == null) return y == null ? 0 : -1;
 
             return x.CompareTo(y);
         }
