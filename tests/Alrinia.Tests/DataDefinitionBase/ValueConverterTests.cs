@@ -56,6 +56,16 @@ namespace Alrinia.Tests.DataDefinitionBase
             Assert.Equal(new byte[] { 0x41, 0x42, 0x43, 0x44, 0x45, 0x46 }, converter.ToByteArray("ABCDEFGH"));
         }
 
+        [Fact]
+        public void StringConverterFillsItsLengthInBytesAndReadsBackWithoutPadding()
+        {
+            var converter = DataObjectValueConverterString.Instance(4);
+
+            // "ä" takes two UTF-8 bytes, so only "AäB" fits four bytes.
+            Assert.Equal(new byte[] { 0x41, 0xC3, 0xA4, 0x42 }, converter.ToByteArray("AäBC"));
+            Assert.Equal("AB", converter.ToValue(converter.ToByteArray("AB")));
+        }
+
         [Theory]
         [InlineData("0x1F", 31u)]
         [InlineData("ff", 255u)]

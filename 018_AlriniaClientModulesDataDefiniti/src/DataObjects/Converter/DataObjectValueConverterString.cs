@@ -88,9 +88,13 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
                 cutValue = _invalidCharsRegex.Replace(cutValue, string.Empty);
             }
 
-            // Pads to MaxLength characters. The UTF-8 byte count equals MaxLength only for
-            // characters below U+0080; "ä", for example, takes two bytes.
-            var valueAsAscii = cutValue.PadRight(MaxLength, _terminator);
+            // Pads to MaxLength UTF-8 bytes. Characters above U+007F take more than one byte
+            // ("ä", for example, takes two), so trailing characters that do not fit are cut off.
+            while (Encoding.UTF8.GetByteCount(cutValue) > MaxLength)
+            {
+                cutValue = cutValue.Substring(0, cutValue.Length - (cutValue.Length >= 2 && char.IsLowSurrogate(cutValue[cutValue.Length - 1]) ? 2 : 1));
+            }
+            var valueAsAscii = cutValue.PadRight(cutValue.Length + MaxLength - Encoding.UTF8.GetByteCount(cutValue), _terminator);
             return Encoding.UTF8.GetBytes(valueAsAscii);
         }
 
@@ -99,9 +103,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
             if (bytes == null) return null;
             if (bytes.Length == 0) return string.Empty;
 
-            // Terminator padding is not stripped, so trailing '\0' characters remain unless the
-            // pattern removes them.
-            var value = Encoding.UTF8.GetString(bytes);
+            // Trailing terminator padding is stripped.
+            var value = Encoding.UTF8.GetString(bytes).TrimEnd(_terminator);
             if (_invalidCharsRegex != null)
             {
                 value = _invalidCharsRegex.Replace(value, string.Empty);
