@@ -29,6 +29,17 @@ namespace Alrinia.Tests.DataDefinitionBase
         }
 
         [Fact]
+        public void FreeTextUnitSurvivesCloning()
+        {
+            // ImaticExplorer3 builds its numbers with the unit text of the definition.
+            var value = new DataObjectValueDecimal("PRM_7", DataObjectValueConverterDecimal.Instance(DataTypeInt.S16), 1m, 0m, 10m, 1m, "mA");
+            var scaled = new DataObjectValueScaled("PRM_8", DataObjectValueConverterScaledDecimal.Instance(0.1m, DataTypeInt.U16), 0.1m, 1m, 0m, 10m, "bar");
+
+            Assert.Equal("mA", ((DataObjectValueDecimal)value.CloneWithInitialProperties(false)).UnitString);
+            Assert.Equal("bar", ((DataObjectValueScaled)scaled.CloneWithInitialProperties(false)).UnitString);
+        }
+
+        [Fact]
         public void DecimalValueRejectsTextThatIsNoNumber()
         {
             var value = Torque();

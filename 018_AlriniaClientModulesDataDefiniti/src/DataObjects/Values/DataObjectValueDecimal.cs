@@ -79,9 +79,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         protected override DataObjectValue<decimal?> CloneWithInitialPropertiesImpl()
         {
-            // Passes the unit type, so a clone of the free-text unit variant gets
-            // UnitTypeBase.Invalid and not the unit string.
-            return new DataObjectValueDecimal(ID, DataObjectValueConverter, ValueDefault, ValueMin, ValueMax, Increment, Unit);
+            // The free-text unit variant (UnitTypeBase.Invalid) is cloned with its unit string.
+            return Unit == UnitTypeBase.Invalid
+                ? new DataObjectValueDecimal(ID, DataObjectValueConverter, ValueDefault, ValueMin, ValueMax, Increment, _unitString)
+                : new DataObjectValueDecimal(ID, DataObjectValueConverter, ValueDefault, ValueMin, ValueMax, Increment, Unit);
         }
     }
 }

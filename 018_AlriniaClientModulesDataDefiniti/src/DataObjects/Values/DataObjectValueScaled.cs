@@ -32,9 +32,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         protected override DataObjectValue<decimal?> CloneWithInitialPropertiesImpl()
         {
-            // Unit is passed even when the unit-string constructor built this, so a clone keeps
-            // Unit but not a custom unit label.
-            return new DataObjectValueScaled(ID, DataObjectValueConverter, ScaleFactor, ValueDefault, ValueMin, ValueMax, Unit);
+            // The free-text unit variant (UnitTypeBase.Invalid) is cloned with its unit string.
+            return Unit == UnitTypeBase.Invalid
+                ? new DataObjectValueScaled(ID, DataObjectValueConverter, ScaleFactor, ValueDefault, ValueMin, ValueMax, _unitString)
+                : new DataObjectValueScaled(ID, DataObjectValueConverter, ScaleFactor, ValueDefault, ValueMin, ValueMax, Unit);
         }
 
         private void SetScaleFactor(decimal? scaleFactor)
