@@ -133,6 +133,19 @@ namespace Alrinia.Tests.DataDefinitionBase
         }
 
         [Fact]
+        public void DriveCommandTargetBeyondTwelveBitsIsInvalid()
+        {
+            var command = new DataObjectValueDrvCmd("PRM_13", DataObjectValueConverterUInt.Instance);
+            command.UiValueAsHexString = "0x20000000";
+            Assert.True(command.IsValid);
+
+            // 409.6 does not fit the 12-bit field; it must not travel as position 0.
+            command.TargetPosition = 409.6m;
+            Assert.False(command.IsValid);
+            Assert.Equal(ValidationError.DrvCmdTargetPositionGreaterThanMaxValue, command.LastValidationError);
+        }
+
+        [Fact]
         public void InitializedObs_TellsWhenAValueArrivesOrIsLost_OncePerChange()
         {
             // The torque pivot point comparison of CDT2 recomputes on these notifications.

@@ -544,14 +544,14 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             bitArray[24] = ReserveBit24.Value;
 
             // BitConverter.GetBytes gives two bytes, and the BitArray index follows bit
-            // significance on little-endian platforms. Only the low 12 bits are copied, so raw
-            // 4096 would pack as 0.
-            BitArray targetPosition = new BitArray(BitConverter.GetBytes(TargetPositionRaw.Value));
+            // significance on little-endian platforms. Raw values above the 12-bit maximum are
+            // packed as 4095.
+            BitArray targetPosition = new BitArray(BitConverter.GetBytes(Math.Min(TargetPositionRaw.Value, (ushort) 0xFFF)));
 
             //Target Position
             for (int i = 12; i < 24; i++) bitArray[i] = targetPosition[i - 12];
 
-            BitArray numberOfRevolutions = new BitArray(BitConverter.GetBytes(NumberOfRevolutionsRaw.Value));
+            BitArray numberOfRevolutions = new BitArray(BitConverter.GetBytes(Math.Min(NumberOfRevolutionsRaw.Value, (ushort) NumberOfRevolutionsMaxValue)));
             //NumberOfRevolutions
             for (int i = 0; i < 12; i++) bitArray[i] = numberOfRevolutions[i];
 
