@@ -114,6 +114,26 @@ namespace Alrinia.Tests.DataDefinitionRenlanix
         }
 
         [Fact]
+        public async Task EnumItemPickedInTheList_FollowsItsRule()
+        {
+            using var service = await LoadXml(Write("dd.xml", DefinitionXml));
+            var repo = service.DataObjectRepositoryRenlanix;
+            var mode = repo.GetRenlanix<DataObjectValueEnum>("PRM_1").Value;
+            var speed = repo.GetRenlanix<DataObjectValueScaled>("PRM_2").Value;
+            speed.SetValue("5", OriginOfValue.UserInput);
+            mode.SetValue("1", OriginOfValue.UserInput);
+
+            // The user ticks "Remote" in the list; from then on its rule decides the validity.
+            var remote = mode.SelectableValueList.SelectableItems.Single(x => x.ValueListItem.ID == "VLE_REMOTE");
+            mode.SelectableValueList.SelectableItems.Single(x => x.ValueListItem.ID == "VLE_LOCAL").Unselect();
+            remote.Select();
+            Assert.False(mode.IsValid);
+
+            speed.SetValue("20", OriginOfValue.UserInput);
+            Assert.True(mode.IsValid);
+        }
+
+        [Fact]
         public async Task ZippedProtobufFile_RoundTripsTheXmlDefinition()
         {
             var xml = DataDefinitionHelper.LoadXmlFile(Write("dd.xml", DefinitionXml));

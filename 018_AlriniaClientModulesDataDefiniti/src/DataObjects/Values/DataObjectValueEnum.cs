@@ -118,8 +118,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         protected override void OnValueChanged()
         {
-            // When the change came from an item being selected, the selection is already right and
-            // is left as it is.
+            // When the change came from an item being selected, the items' selection is already
+            // right and is left as it is; only SelectedValue follows.
             if (!_updatingUiValueFromSelecting)
             {
                 _updatingSelectedFromUiValue = true;
@@ -128,6 +128,12 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 SelectableValueList.SelectableItems.ForEach(x => x.Unselect());
                 SelectedValue = GetItem(UiValue != null ? (long)UiValue : (long?)null);
                 SelectedValue?.Select();
+                _updatingSelectedFromUiValue = false;
+            }
+            else
+            {
+                _updatingSelectedFromUiValue = true;
+                SelectedValue = GetItem(UiValue != null ? (long)UiValue : (long?)null);
                 _updatingSelectedFromUiValue = false;
             }
 
