@@ -69,6 +69,16 @@ namespace Alrinia.Tests.DataDefinitionBase
         }
 
         [Fact]
+        public void FloatCloneKeepsItsUnit()
+        {
+            var freeText = new DataObjectValueFloat("PRM_9", DataObjectValueConverterFloat.Instance, 1f, 0f, 10f, 0.1f, "mA");
+            var torque = new DataObjectValueFloat("PRM_10", DataObjectValueConverterFloat.Instance, 1f, 0f, 10f, 0.1f, UnitTypeBase.Newtonmeter);
+
+            Assert.Equal("mA", ((DataObjectValueFloat)freeText.CloneWithInitialProperties(false)).UnitString);
+            Assert.Equal(UnitTypeBase.Newtonmeter, ((DataObjectValueFloat)torque.CloneWithInitialProperties(false)).Unit);
+        }
+
+        [Fact]
         public void UserEditMarksChangedUntilWrittenToBase()
         {
             var value = Torque();

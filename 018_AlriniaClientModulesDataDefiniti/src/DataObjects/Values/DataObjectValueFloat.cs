@@ -68,7 +68,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         protected override DataObjectValue<float?> CloneWithInitialPropertiesImpl()
         {
-            return new DataObjectValueFloat(ID, DataObjectValueConverter, ValueDefault, ValueMin, ValueMax, Increment, Unit);
+            return Unit == UnitTypeBase.Invalid
+                ? new DataObjectValueFloat(ID, DataObjectValueConverter, ValueDefault, ValueMin, ValueMax, Increment, _unitString)
+                : new DataObjectValueFloat(ID, DataObjectValueConverter, ValueDefault, ValueMin, ValueMax, Increment, Unit);
         }
 
         protected override void OnValueMinChanged()
