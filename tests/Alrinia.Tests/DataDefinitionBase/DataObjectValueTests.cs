@@ -53,6 +53,13 @@ namespace Alrinia.Tests.DataDefinitionBase
             Assert.False(canBeParsed);
         }
 
+        [Fact]
+        public void RangeTextIsReadyWhenTheValueIsBuilt()
+        {
+            Assert.Equal("-100 – 500 Nm", Torque().DisplayRange);
+            Assert.Equal("0 – 10 mA", new DataObjectValueDecimal("PRM_11", DataObjectValueConverterDecimal.Instance(DataTypeInt.S16), 1m, 0m, 10m, 1m, "mA").DisplayRange);
+        }
+
         [Theory]
         [InlineData("501", ValidationError.GreaterThanMaxValue)]
         [InlineData("-101", ValidationError.LessThanMinValue)]

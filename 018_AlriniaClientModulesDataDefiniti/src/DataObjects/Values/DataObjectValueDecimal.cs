@@ -47,6 +47,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         public DataObjectValueDecimal(string id, IDataObjectValueConverter<decimal?> dataObjectValueConverter, decimal? valueDefault, decimal? valueMin, decimal? valueMax, decimal? increment, string? unitString) : this(id, dataObjectValueConverter, valueDefault, valueMin, valueMax, increment, UnitTypeBase.Invalid)
         {
             _unitString = unitString;
+            UpdateDisplayRange();
         }
 
         public override decimal? GetValueAsDecimal()

@@ -39,6 +39,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             : this(id, dataObjectValueConverter, valueDefault, valueMin, valueMax, increment, UnitTypeBase.Invalid)
         {
             _unitString = unitString;
+            UpdateDisplayRange();
         }
 
         #endregion

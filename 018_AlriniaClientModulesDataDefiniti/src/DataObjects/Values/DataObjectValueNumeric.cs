@@ -74,6 +74,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             Unit = unit;
             _valueMin = valueMin;
             _valueMax = valueMax;
+            DisplayRange = GetRange();
             // Comparisons treat values within 1e-14 of each other as equal, so rounding noise does
             // not fail a bound check. The cast requires T to be a type that comparer handles,
             // otherwise construction throws.
@@ -83,9 +84,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
         protected DataObjectValueNumeric(string id, IDataObjectValueConverter<T> dataObjectValueConverter, T valueDefault, T valueMin, T valueMax, string unitString)
             : this(id, dataObjectValueConverter, valueDefault, valueMin, valueMax, UnitTypeBase.Invalid)
         {
-            // Assigned to the field directly, so no change notification, text update or range
-            // rebuild happens.
+            // Assigned to the field directly, so no change notification or text update happens;
+            // only the range text is rebuilt.
             _unitString = unitString;
+            DisplayRange = GetRange();
         }
 
         public void SetMinAndMax(string valueMinRaw, string valueMaxRaw)
@@ -190,6 +192,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             DisplayRange = GetRange();
             UpdateIsValid();
         }
+
+        protected void UpdateDisplayRange() => DisplayRange = GetRange();
 
         private string GetRange()
         {
