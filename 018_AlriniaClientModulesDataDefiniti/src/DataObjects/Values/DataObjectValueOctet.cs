@@ -50,7 +50,16 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         public bool Validate(string colonSeperatedValue, out string errorText)
         {
-            var value = ColonSeparatedValueToByteArray(colonSeperatedValue);
+            byte[] value;
+            try
+            {
+                value = ColonSeparatedValueToByteArray(colonSeperatedValue);
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
+            {
+                errorText = e.Message;
+                return false;
+            }
             var success = Validate(value, out string validationText);
             errorText = validationText;
             return success;
