@@ -117,7 +117,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             var ts = DecimalToTimeSpan(seconds);
             // The TimeSpan text uses a dot between days and hours, which is swapped for a space,
             // e.g. "1.01:01:01" becomes "1 01:01:01".
-            var timeString = ts?.ToString().Replace('.', ' ');
+            var timeString = (years > 0 && ts?.Days == 0 ? "0 " : "") + ts?.ToString().Replace('.', ' ');
             var yString = years > 0 ? "y " : "";
             // The day label is shown whenever a year label is shown, even if the day count is
             // zero, so the format label keeps the same shape as the value.
@@ -127,8 +127,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 format = $"[{format}]";
             _unitString = format;
 
-            // The years count is always written first, even when it is zero.
-            ValueString = $"{years} {timeString}";
+            // The years count is written first, only when it is above zero.
+            ValueString = years > 0 ? $"{years} {timeString}" : timeString;
 
             return $"{ValueString} {UnitString}";
         }
