@@ -106,6 +106,19 @@ namespace Alrinia.Tests.DataDefinitionBase
         }
 
         [Fact]
+        public void TimeSpanTextEditReachesTheValue()
+        {
+            var value = new DataObjectValueTimeSpan("PRM_12", TimeSpanDisplayType.MMSS01, DataObjectValueConverterScaledDecimal.Instance(1m, DataTypeInt.U16), 1m, 0m, 0m, 60000m, UnitTypeBase.Millisecond);
+
+            value.TimeSpanValueAsString = "00:00:01.5";
+            Assert.Equal(1500m, value.Value);
+
+            // Tenths of a second follow the point, so 50 ms shows as 0.0 s.
+            value.SetValue("50");
+            Assert.Equal("00:00.0 min:s", value.DisplayValue);
+        }
+
+        [Fact]
         public void ScaledValueStoresTheUnscaledDeviceNumber()
         {
             var value = new DataObjectValueScaled("PRM_2", DataObjectValueConverterScaledDecimal.Instance(0.1m, DataTypeInt.U16), 0.1m, 0m, 0m, 100m);

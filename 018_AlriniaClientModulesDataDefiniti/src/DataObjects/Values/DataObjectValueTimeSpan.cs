@@ -36,9 +36,9 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
     public string TimeSpanValueAsString
     {
       get { return TimeSpanValue.ToString(); }
-      // This setter writes the field directly, so Value is not updated; TimeSpan.Parse throws on
+      // This setter goes through TimeSpanValue, so Value is updated too; TimeSpan.Parse throws on
       // text it cannot read.
-      set { RaiseAndSetIfChanged(ref _timeSpanValue, ToTimeSpanValue(value)); }
+      set { TimeSpanValue = ToTimeSpanValue(value); }
     }
 
     public string Mask { get; }
@@ -187,7 +187,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
       return DisplayType switch
       {
         TimeSpanDisplayType.Undefined => string.Empty,
-        TimeSpanDisplayType.MMSS01 => $"{Math.Floor(timeSpanValue.Value.TotalMinutes):00}:{timeSpanValue.Value.Seconds:00}.{timeSpanValue.Value.Milliseconds:0}",
+        TimeSpanDisplayType.MMSS01 => $"{Math.Floor(timeSpanValue.Value.TotalMinutes):00}:{timeSpanValue.Value.Seconds:00}.{timeSpanValue.Value.Milliseconds / 100:0}",
         TimeSpanDisplayType.HHMM => $"{Math.Floor(timeSpanValue.Value.TotalHours):00}:{timeSpanValue.Value.Minutes:00}",
         _                        => timeSpanValue?.ToString(Mask)
       };
