@@ -22,7 +22,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Extensions
 
         public static int GetDecimalCount(this double value)
         {
-            return GetDecimalCount(value.ToString(CultureInfo.InvariantCulture).Split('.'));
+            return GetDecimalCount(value.ToString("0.########################################",
+                CultureInfo.InvariantCulture).Split('.'));
         }
 
         private static int GetDecimalCount(string[] valueSplit)
