@@ -79,7 +79,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu
         public IObservable<MenuItem> SelectedContentItemObs =>
             _selectedContentItemSubject.GetSubject();
 
-        public bool IsRefreshing => _isRefreshing.Value;
+        public bool IsRefreshing => _isRefreshing?.Value ?? false;
 
         public bool TextWrapping
         {
@@ -137,6 +137,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu
         public void SelectContentItem(string contentItemId)
         {
             SelectedContentItemId.GetSubject().OnNext(contentItemId);
+            SelectContentItem(RootFolder.Find(contentItemId));
         }
 
         public bool SelectFolderItem(MenuItem menuItem)
