@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Text;
+using System.Windows;
 using System.Windows.Data;
 
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
@@ -77,9 +78,9 @@ namespace Alrinia.FX.App.Common.WPF.Ui.Converter
                     builder.AppendLine(" °");
                     break;
                 default:
-                    // An Undefined set-point unit throws here, so the binding fails rather than
+                    // An Undefined set-point unit returns UnsetValue here, so the binding fails rather than
                     // showing a value without a unit.
-                    throw new ArgumentOutOfRangeException();
+                    return DependencyProperty.UnsetValue;
             }
 
             builder.Append("Drehzahl: ");
