@@ -70,9 +70,9 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls
 
             Size = size;
             Minimum = 0;
-            // All bits set, e.g. 255 for 8 bits. Math.Pow works in double, which cannot represent
-            // 2^64 - 1 exactly, so sizes near 64 may not give this value.
-            Maximum = Convert.ToUInt64(Math.Pow(2, Size) - 1);
+            // All bits set, e.g. 255 for 8 bits. A shift by 64 or more wraps, so that case is
+            // set directly.
+            Maximum = Size >= 64 ? ulong.MaxValue : (1UL << Size) - 1;
 
             UpdateHexString();
         }
@@ -85,7 +85,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls
 
             Size = size;
             Minimum = 0;
-            Maximum = Convert.ToUInt64(Math.Pow(2, Size) - 1);
+            Maximum = Size >= 64 ? ulong.MaxValue : (1UL << Size) - 1;
 
             UpdateHexString();
         }
@@ -102,6 +102,12 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls
 
         protected virtual void UpdateValue()
         {
+            if (Bits.Any() && Bits.All(s => s.IsChecked == null))
+            {
+                Value = null;
+                return;
+            }
+
             ulong sumValue = 0;
             foreach (var bit in this.Bits.Where(s => s.IsChecked == true))
             {

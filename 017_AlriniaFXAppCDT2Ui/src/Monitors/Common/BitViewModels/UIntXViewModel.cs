@@ -390,9 +390,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
             HexStringLength = (int)Math.Ceiling(size / (decimal)4);
             Size = size;
             Minimum = 0;
-            // Largest unsigned value of Size bits, e.g. 8 gives 255; computed in double, so very
-            // large sizes lose precision.
-            Maximum = Convert.ToUInt64(Math.Pow(2, Size) - 1);
+            // Largest unsigned value of Size bits, e.g. 8 gives 255; a shift by 64 or more wraps,
+            // so that case is set directly.
+            Maximum = Size >= 64 ? ulong.MaxValue : (1UL << Size) - 1;
 
             UpdateHexString();
 
