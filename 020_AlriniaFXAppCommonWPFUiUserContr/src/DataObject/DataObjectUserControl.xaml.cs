@@ -124,8 +124,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
 
             // Each change of ItemsSource builds a fresh handler that forwards Add and Reset
             // notifications of the bound collection to the view model. Any other change (Remove,
-            // Replace, Move) throws ArgumentOutOfRangeException, so the bound collection must only
-            // be appended to or cleared.
+            // Replace, Move) rebuilds the view model's items from the whole collection.
             userControl.CollectionChangedHandler += (sender, args) =>
             {
                 // The view model is read again on every notification, because ViewModel may have
@@ -151,7 +150,16 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                         viewModel.ClearItems();
                         break;
                     default:
-                        throw new ArgumentOutOfRangeException();
+                        viewModel.ClearItems();
+                        if (sender is IEnumerable items)
+                        {
+                            foreach (TextIdItem item in items)
+                            {
+                                viewModel.AddItem(item);
+                            }
+                        }
+
+                        break;
                 }
             };
 
@@ -161,7 +169,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
             }
 
             // ItemsSource can arrive before DataType has created a view model. In that case the
-            // handler is still attached and the existing items are not copied.
+            // handler is still attached and the existing items are copied when DataType creates it.
             if (userControl.ViewModel is null)
             {
                 // Before the initializing of the ItemSource
@@ -283,6 +291,15 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
             if (dataType == DataType.OctetString)
             {
                 userControlViewModel.ViewModel.Digits = userControl.Digits;
+            }
+
+            if (userControl.ItemsSource is not null && userControlViewModel.ViewModel is IItemsViewModel itemsViewModel)
+            {
+                itemsViewModel.ClearItems();
+                foreach (TextIdItem item in userControl.ItemsSource)
+                {
+                    itemsViewModel.AddItem(item);
+                }
             }
 
             // Value is passed on only if the new type can parse it. Otherwise the editor starts
