@@ -146,8 +146,11 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DataObject
                     viewModelObject.ViewModel = new Ipv4ViewModel();
                     viewModelObject.UserControl = new Ipv4UserControl() {ViewModel = viewModelObject.ViewModel};
                     break;
-                // Percentage is not handled here, although GetViewModel accepts it, so Create
-                // throws for it.
+                // Percentage is edited as a decimal, matching GetViewModel.
+                case DataType.Percentage:
+                    viewModelObject.ViewModel = new DecimalViewModel();
+                    viewModelObject.UserControl = new DecimalUserControl() {ViewModel = viewModelObject.ViewModel};
+                    break;
                 default:
                     // Any DataType without a case, including a newly added enum member, throws
                     // rather than returning an object with no editor.
