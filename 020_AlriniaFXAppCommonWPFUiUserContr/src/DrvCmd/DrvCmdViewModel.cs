@@ -744,7 +744,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DrvCmd
 
                     // Toggling SetPoint, direction, temporary activation or the setpoint value all
                     // rebuild the setpoint form of the word, which clears Open and Close.
-                    resultBitArray[29] = SetPoint.Value;
+                    resultBitArray[29] = SetPoint == true;
 
                     switch (SelectedDrvCmdDirection)
                     {
@@ -790,21 +790,21 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DrvCmd
                 // Open, Close, SetPoint. If none is set, the word keeps only the speed bits, and
                 // CheckDrvCmd then clears them.
                 case UserInputType.SpeedValue:
-                    // Open, Close and SetPoint must be non-null here; they are null only after a
-                    // null Value, and .Value throws in that case.
-                    if (Open.Value)
+                    // Open, Close and SetPoint are null only after a null Value; a null flag
+                    // counts as not set.
+                    if (Open == true)
                     {
                         resultBitArray[31] = true;
                         resultBitArray[30] = false;
                         resultBitArray[29] = false;
                     }
-                    else if (Close.Value)
+                    else if (Close == true)
                     {
                         resultBitArray[31] = false;
                         resultBitArray[30] = true;
                         resultBitArray[29] = false;
                     }
-                    else if (SetPoint.Value)
+                    else if (SetPoint == true)
                     {
                         resultBitArray[31] = false;
                         resultBitArray[30] = false;
