@@ -28,6 +28,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Ewc
         private readonly List<SystemErrorType> _systemErrorTypes;
         private readonly List<ErrorClass> _errorClasses;
         private bool _showButtonSpinner;
+        private bool _isUnpackingValue;
         #endregion
 
         #region Ctors
@@ -77,12 +78,16 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Ewc
         /// </summary>
         private void UpdateValueRepresentations()
         {
+            // Each Selected* setter calls UpdateValue, which skips repacking while unpacking is
+            // still in progress.
+            _isUnpackingValue = true;
             if (!Value.HasValue) // reset all to undefined/null
             {
                 SelectedErrorClass = ErrorClass.Undefined;
                 SelectedDataObjectType = DataObjectType.Undefined;
                 SelectedSystemErrorType = SystemErrorType.Undefined;
                 IdentifierValue = null;
+                _isUnpackingValue = false;
                 return;
             }
 
@@ -95,9 +100,6 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Ewc
             // slice correct bit ranges
             uint errorClass = valueList.GetRange(16, 8).ToUInt32Value();
 
-            // Each Selected* setter calls UpdateValue, which repacks Value while unpacking is
-            // still in progress; the equality checks in the setters stop the loop once the values
-            // match.
             SelectedErrorClass = (ErrorClass)(int)errorClass;
 
             // For any other class the previous sub-type selection is kept unchanged.
@@ -114,13 +116,21 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Ewc
 
             ushort identifierValue = valueList.GetRange(0, 16).ToUInt16Value();
             IdentifierValue = identifierValue;
+            _isUnpackingValue = false;
         }
 
         private void UpdateValue()
         {
-            // Packing requires a class, an identifier and at least one sub-type selection;
-            // otherwise Value becomes null.
-            if (SelectedErrorClass == null || (SelectedDataObjectType == null && SelectedSystemErrorType == null) || IdentifierValue == null)
+            if (_isUnpackingValue)
+            {
+                return;
+            }
+
+            // Packing requires a class, an identifier and the sub-type selection that the class
+            // uses; otherwise Value becomes null.
+            if (SelectedErrorClass == null || IdentifierValue == null
+                || (SelectedErrorClass == ErrorClass.DataObject && SelectedDataObjectType == null)
+                || (SelectedErrorClass == ErrorClass.System && SelectedSystemErrorType == null))
             {
                 Value = null;
                 return;
