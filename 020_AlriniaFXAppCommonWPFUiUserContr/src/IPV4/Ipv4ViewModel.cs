@@ -75,8 +75,8 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.IPV4
       if (_bytesUpdating)
         return;
 
-      // Each byte setter calls UpdateValue. The flag stops that write-back from calling
-      // UpdateBytes again while the bytes are being filled in.
+      // Each byte setter calls UpdateValue. The flag stops that write-back to Value while the
+      // bytes are being filled in.
       _bytesUpdating = true;
 
       if (string.IsNullOrEmpty(Value))
@@ -112,11 +112,17 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.IPV4
       }
       
       _bytesUpdating = false;
+
+      // The address is written back once, in its normal form ("10.1" becomes "10.0.0.1").
+      UpdateValue();
     }
 
 
     private void UpdateValue()
     {
+      if (_bytesUpdating)
+        return;
+
       // Any missing byte makes the whole address null.
       if (!Byte0.HasValue || !Byte1.HasValue || !Byte2.HasValue || !Byte3.HasValue)
       {
