@@ -94,8 +94,13 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Mmss
                 throw new InvalidOperationException("Parsing tenthseconds failed");
             }
 
-            // Seconds and tenths are not range-checked, so "00:75.0" yields 750, and the 35999
-            // limit is not applied here.
+            // Minutes, seconds and tenths are range-checked, so the result stays within the 35999
+            // limit.
+            if (minutes > 59 || seconds > 59 || tenthSeconds > 9)
+            {
+                throw new InvalidOperationException(string.Format("MMSS01 value is limited to {0}.", 35999));
+            }
+
             return (minutes * 60 * 10) + (seconds * 10) + (tenthSeconds * 1);
         }
     }
