@@ -139,7 +139,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
             ShowOkButton                = true;
             ShowCancelButton            = true;
             // Starts collapsed even though the registered default is Visible; it only turns
-            // Visible once the HeaderText changed callback runs.
+            // Visible once a header property changed callback runs.
             HeaderContentTemplateVisibilty = Visibility.Collapsed;
             BusyIndicatorWidth          = 30;
             ShowInTaskbar               = false;
@@ -174,9 +174,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
         }
 
         /// <summary>
-        /// Shows the header area when any of text, image or right template is set. Only the
-        /// HeaderText callback calls this, so setting just HeaderImage or
-        /// HeaderRightContentTemplate leaves the header collapsed.
+        /// Shows the header area when any of text, image or right template is set. The
+        /// HeaderText, HeaderImage and HeaderRightContentTemplate callbacks call this.
         /// </summary>
         private static void SetHeaderContentTemplateVisibilty(DependencyObject o){
             ((BaseWindowCard) o).HeaderContentTemplateVisibilty = (((BaseWindowCard) o).HeaderText   != null ||
@@ -192,7 +191,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
             DependencyProperty.Register ( "AdditionalContent", typeof(object), typeof(BaseWindowCard), new PropertyMetadata(null));
 
         public static readonly DependencyProperty HeaderImageProperty = 
-            DependencyProperty.Register ( "HeaderImage", typeof(Image), typeof(BaseWindowCard), new PropertyMetadata(null));
+            DependencyProperty.Register ( "HeaderImage", typeof(Image), typeof(BaseWindowCard), new PropertyMetadata(null, (o, args) => SetHeaderContentTemplateVisibilty(o)));
 
         public static readonly DependencyProperty HeaderTextProperty = 
             DependencyProperty.Register ( "HeaderText", typeof(string), typeof(BaseWindowCard), new PropertyMetadata(null,
@@ -202,7 +201,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Base{
                                                                                                                          })));
 
         public static readonly DependencyProperty HeaderRightContentTemplateProperty = 
-            DependencyProperty.Register ( "HeaderRightContentTemplate", typeof(DataTemplate), typeof(BaseWindowCard), new PropertyMetadata(null));
+            DependencyProperty.Register ( "HeaderRightContentTemplate", typeof(DataTemplate), typeof(BaseWindowCard), new PropertyMetadata(null, (o, args) => SetHeaderContentTemplateVisibilty(o)));
 
         /// <summary>
         /// Default Visible is overridden to Collapsed in the constructor.

@@ -25,7 +25,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
         /// </summary>
         public static readonly DependencyProperty HeaderImageProperty =
             DependencyProperty.Register(nameof(HeaderImage), typeof(Image),
-                typeof(CDT2WindowBase), new PropertyMetadata(null));
+                typeof(CDT2WindowBase), new PropertyMetadata(null, (o, args) => SetHeaderContentTemplateVisibilty(o)));
 
         /// <summary>
         /// Identifies <see cref="HeaderText"/>
@@ -43,7 +43,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
         /// </summary>
         public static readonly DependencyProperty HeaderRightContentTemplateProperty =
             DependencyProperty.Register(nameof(HeaderRightContentTemplate), typeof(DataTemplate),
-                typeof(CDT2WindowBase), new PropertyMetadata(null));
+                typeof(CDT2WindowBase), new PropertyMetadata(null, (o, args) => SetHeaderContentTemplateVisibilty(o)));
 
         /// <summary>
         /// Identifies <see cref="ShowAdditionalButton"/>
@@ -287,7 +287,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
             Style = new CDT2WindowBaseResDict().GetStyle();
             //switching position when owner exists
             WindowStartupLocation = Owner == null ? WindowStartupLocation.CenterScreen : WindowStartupLocation.CenterOwner;
-            // The header starts collapsed and is shown once HeaderText is set.
+            // The header starts collapsed and is shown once HeaderText, HeaderImage or
+            // HeaderRightContentTemplate is set.
             HeaderContentTemplateVisibility = Visibility.Collapsed;
 
             // The Preview event is tunnelling, so the handler runs before any child control takes
@@ -312,8 +313,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
 
         #region Methods
         /// <summary>
-        /// Only a HeaderText change calls this, so setting just the image or the right template
-        /// leaves the header as it was.
+        /// A change of HeaderText, HeaderImage or HeaderRightContentTemplate calls this.
         /// </summary>
         private static void SetHeaderContentTemplateVisibilty(DependencyObject o)
         {
