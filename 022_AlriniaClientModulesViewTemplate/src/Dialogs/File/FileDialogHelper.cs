@@ -56,7 +56,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
                             }
                         }
 
-                        if (i < fileGroupExtensionType.Count - 1)
+                        if (fileGroupExtensionType.Skip(i + 1).Any(g => g != FileGroupExtensionType.None))
                         {
                             sb.Append("|");
                         }
@@ -67,8 +67,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             if (fileExtentionTypes != null && fileExtentionTypes.Count > 0)
             {
                 // This separator goes between the group entries and the extension entries. It is
-                // skipped when the only extension is None, because that entry adds nothing.
-                if (sb.Length > 0 && (fileExtentionTypes.Count != 1 || fileExtentionTypes[0] != FileExtensionType.None))
+                // skipped when every extension is None, because those entries add nothing.
+                if (sb.Length > 0 && fileExtentionTypes.Any(e => e != FileExtensionType.None))
                 {
                     sb.Append("|");
                 }
@@ -87,7 +87,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
                         sb.Append("|");
                         sb.Append(ext);
 
-                        if (i < fileExtentionTypes.Count - 1)
+                        if (fileExtentionTypes.Skip(i + 1).Any(e => e != FileExtensionType.None))
                         {
                             sb.Append("|");
                         }
