@@ -43,6 +43,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             this(initialDirectory, pathKey, title)
         {
             FileExtensionType.Add(fileExtensionType);
+            DefaultExtension = fileExtensionType;
             ShowOverwritePrompt = showOverwritePrompt;
             SaveLastFolder = saveRecentlySelectedDirectory;
             IllegalChars = illegalChars;
@@ -53,6 +54,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             this(initialDirectory, pathKey, title, showOverwritePrompt)
         {
             FileExtensionType.Add(fileExtensionType);
+            DefaultExtension = fileExtensionType;
         }
 
         public FileDialogSettings(string initialDirectory, string pathKey, List<FileExtensionType> fileExtensionType, string title = null, bool showOverwritePrompt = true, bool saveRecentlySelectedDirectory = true, char[] illegalChars = null, bool overrideRecentFiles = false) :
