@@ -66,7 +66,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Dialogs.File
             fileNames.AddRange(dlg.FileNames);
 
             // Only the folder of the first selected file is remembered.
-            if (dialogSettings.SaveLastFolder)
+            if (!string.IsNullOrWhiteSpace(dialogSettings.PathKey) && dialogSettings.SaveLastFolder)
                 FilePathsConfigProvider.Save(dialogSettings.PathKey, dlg.FileNames[0]);
 
             return true;
