@@ -404,16 +404,24 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Perforce.ViewModels
                 catch (Exception exception) // wahrscheinlich falsches Passwort
                 {
                     // A failed query is treated as a login need. If the password prompt is
-                    // cancelled or login fails, the lists stay as before and the handler is never
-                    // reattached, so later edits to Server or user have no effect.
-                    isAbleToGetClients = this.GetPassword(isAbleToGetClients);
+                    // cancelled or login fails, the lists stay as before and the handler is
+                    // reattached, so later edits to Server or user still take effect.
+                    isAbleToGetClients = this.GetPassword(false);
+                    if (isAbleToGetClients)
+                    {
+                        this.AllUsers = this.PerforceService.GetAllUsers();
+                        this.AllClients = this.PerforceService.GetAllWorkspacesFromUser();
+                    }
+                    else
+                    {
+                        this.PropertyChanged += this.UiPerforceUserOnPropertyChanged;
+                    }
                 }
 
                 if (isAbleToGetClients)
                 {
-                    // After a password login, AllUsers and AllClients are not queried again, so
-                    // the lists are rebuilt from whatever they held before, which is empty on
-                    // first run.
+                    // After a password login, AllUsers and AllClients have been queried again, so
+                    // the lists are rebuilt from the current query results.
                     this.UiClients.Clear();
                     foreach (var allClient in this.AllClients)
                     {
@@ -554,15 +562,25 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Perforce.ViewModels
         }
 
         /// <summary>
-        /// Reconnects with the selected workspace's name and root. A Connect exception propagates
-        /// out of the command, and IsConnectionSet then stays false.
+        /// Reconnects with the selected workspace's name and root. A Connect exception is reported,
+        /// the dialog stays open, and IsConnectionSet then stays false.
         /// </summary>
         private void Accept()
         {
-            this.PerforceService.SetConnectionParameter(this.Server, this.SelectedUser.Id,
-                                                        this.SelectedClient.Name, this.SelectedClient.Root);
+            try
+            {
+                this.PerforceService.SetConnectionParameter(this.Server, this.SelectedUser.Id,
+                                                            this.SelectedClient.Name, this.SelectedClient.Root);
 
-            this.PerforceService.Connect();
+                this.PerforceService.Connect();
+            }
+            catch (Exception exception)
+            {
+                _ = System.Windows.MessageBox.Show("Problem: " + exception.Message, "Problem with Connection", MessageBoxButton.OK,
+                                    MessageBoxImage.Information);
+                return;
+            }
+
             this.IsConnectionSet = true;
 
             // Raised after IsConnectionSet is set, so listeners can read the outcome when closing.
