@@ -102,7 +102,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Printing.PrinterSelection
                 foreach (var installedPrinter in tmpInstalledPrinters)
                 {
                     //Filter NETWORK PRINTERS
-                    if (_showOnlyPhysicalOrNetworkPrinters == false || (installedPrinter.IsNetworkPrinter && (installedPrinter.IsLocalPrinter==false || installedPrinter.PortName.StartsWith("USB") || installedPrinter.PortName.StartsWith("LPT"))))
+                    if (_showOnlyPhysicalOrNetworkPrinters == false || (installedPrinter.IsNetworkPrinter && installedPrinter.IsLocalPrinter==false) || installedPrinter.PortName.StartsWith("USB") || installedPrinter.PortName.StartsWith("LPT"))
                     {
                         // The collection is bound to the view, so adds are sent to the UI thread.
                         // They are queued, so some may appear after IsBusy is cleared.
