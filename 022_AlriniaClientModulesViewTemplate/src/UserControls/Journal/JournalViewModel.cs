@@ -154,7 +154,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.Journal
         {
             // Created once, on first access. Clearing also zeroes the counts, because they are
             // recalculated only when an entry is added.
-            get { return _clearJournalCommand ?? (_clearJournalCommand = _clearJournalCommand = new RelayCommand(() => { Items.Clear(); InfosCount = WarningsCount = ErrorsCount = 0; })); }
+            get { return _clearJournalCommand ?? (_clearJournalCommand = _clearJournalCommand = new RelayCommand(() => { lock (syncLock) { Items.Clear(); InfosCount = WarningsCount = ErrorsCount = 0; } })); }
         }
 
         public RelayCommand<JournalItem> ItemDoubleClickedCmd
@@ -168,20 +168,29 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.Journal
         {
             // Inserting at 0 keeps the newest entry first. The count is recalculated over all
             // Items rather than incremented, which takes one pass per add.
-            Items.Insert(0, new JournalItem(JournalItemType.Info, message) { Tag = tag });
-            InfosCount = Items.Count(x => x.JournalItemType == JournalItemType.Info);
+            lock (syncLock)
+            {
+                Items.Insert(0, new JournalItem(JournalItemType.Info, message) { Tag = tag });
+                InfosCount = Items.Count(x => x.JournalItemType == JournalItemType.Info);
+            }
         }
 
         public void AddWarning(string warning, object tag = null)
         {
-            Items.Insert(0, new JournalItem(JournalItemType.Warning, warning) { Tag = tag });
-            WarningsCount = Items.Count(x => x.JournalItemType == JournalItemType.Warning);
+            lock (syncLock)
+            {
+                Items.Insert(0, new JournalItem(JournalItemType.Warning, warning) { Tag = tag });
+                WarningsCount = Items.Count(x => x.JournalItemType == JournalItemType.Warning);
+            }
         }
 
         public void AddError(string error, object tag = null)
         {
-            Items.Insert(0, new JournalItem(JournalItemType.Error, error) { Tag = tag });
-            ErrorsCount = Items.Count(x => x.JournalItemType == JournalItemType.Error);
+            lock (syncLock)
+            {
+                Items.Insert(0, new JournalItem(JournalItemType.Error, error) { Tag = tag });
+                ErrorsCount = Items.Count(x => x.JournalItemType == JournalItemType.Error);
+            }
         }
 
         public void AddEntry(JournalItemType type, string text, object tag = null)
