@@ -15,7 +15,13 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.LimitedTextB
         /// the length counter beneath it.
         /// </summary>
         public static readonly DependencyProperty HeightProperty =
-            DependencyProperty.Register("Height", typeof(double), typeof(LimitedIndicatedTextBox), new PropertyMetadata(32d));
+            DependencyProperty.Register("Height", typeof(double), typeof(LimitedIndicatedTextBox), new PropertyMetadata(32d, OnHeightChanged));
+
+        private static void OnHeightChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var control = (LimitedIndicatedTextBox)d;
+            control.LimIndTextBox.Height = (double)e.NewValue - control.LimIndTextBlock.Height;
+        }
 
         /// <summary>
         /// Bound to the inner text box, which writes back on every keystroke rather than on losing
@@ -79,10 +85,10 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.LimitedTextB
 
         public string MaxLength
         {
-            get { return (string)GetValue(MaxLengthProperty); }
+            get { return ((int)GetValue(MaxLengthProperty)).ToString(); }
             set
             {
-                SetValue(MaxLengthProperty, value);
+                SetValue(MaxLengthProperty, int.Parse(value));
             }
         }
 
