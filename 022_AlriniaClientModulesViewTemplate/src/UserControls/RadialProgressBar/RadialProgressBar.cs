@@ -1036,8 +1036,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.UserControls.RadialProgre
 
             PercentageValue = progressPercentage;
 
-            var middlePoint = new Point(ActualWidth / 2, ActualHeight / 2);
-            var valueRadius = middlePoint.X - StrokeThickness / 2;
+            var middlePoint = MiddlePoint;
+            var valueRadius = _radius;
 
             var endPointValue =
                 CalculateEndpoint(valueRadius, middlePoint, percentage, out var _, out var _);
