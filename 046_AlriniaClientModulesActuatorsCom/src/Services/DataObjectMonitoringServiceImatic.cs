@@ -55,11 +55,17 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
                         continue;
                     }
 
-                    // Only byte-array results reach the delegate; any other result is dropped and
-                    // the loop waits the polling interval again.
-                    if (await dataObject.ReadWriteService.ReadValueAsync(id) is ReadValueResultByteArray readValueResult)
+                    // Only byte-array results reach the delegate; any other result, or a read that
+                    // throws, is dropped and the loop waits the polling interval again.
+                    try
                     {
-                        valueChangedDelegate(readValueResult.Value, null);
+                        if (await dataObject.ReadWriteService.ReadValueAsync(id) is ReadValueResultByteArray readValueResult)
+                        {
+                            valueChangedDelegate(readValueResult.Value, null);
+                        }
+                    }
+                    catch (Exception) when (!cancelationToken.IsCancellationRequested)
+                    {
                     }
 
                     // Cancelling the token ends the wait with a TaskCanceledException, which is

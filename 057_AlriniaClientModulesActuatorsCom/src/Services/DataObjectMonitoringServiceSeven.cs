@@ -50,6 +50,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services
 						continue;
 					}
 
+					try
+					{
 					if (await dataObject.ReadWriteService.ReadValueAsync(id) is ReadValueResultByteArray result)
 					{
 						valueChangedDelegate(result.Value, null);
@@ -60,6 +62,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services
 						}
 					}
 
+					}
+					catch (Exception) when (!cancellationToken.IsCancellationRequested)
+					{
+					}
 					await Task.Delay(300, cancellationToken.Token);
 				}
 			}, cancellationToken.Token);

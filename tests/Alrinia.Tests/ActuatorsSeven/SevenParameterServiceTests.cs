@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services;
 using Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol;
 using Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol.Models;
 using Alrinia.Client.Modules.Communication.Common.Logic.Seven.Services.DataObjects;
@@ -9,6 +11,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
+using Alrinia.Client.Modules.Utils.Common.Logic.DataDefinition.DataObjects;
 using Alrinia.Tests.Seven;
 using Google.Protobuf;
 using Xunit;
@@ -120,6 +123,32 @@ namespace Alrinia.Tests.ActuatorsSeven
             // Read back what the device now holds.
             Assert.True(await torque.ReadValueAsync());
             Assert.Equal(77m, torque.Value.Value);
+        }
+
+        /// <summary>Reads through the Seven service, except that the first read fails as a dropped link does.</summary>
+        private sealed class FirstReadFails : IDataObjectReadWriteService
+        {
+            private readonly IDataObjectReadWriteService _inner;
+            private int _reads;
+            public FirstReadFails(IDataObjectReadWriteService inner) { _inner = inner; }
+            public Task<ReadValueResult> ReadValueAsync(string ID, CancellationToken cancellationToken = default) =>
+                Interlocked.Increment(ref _reads) == 1 ? throw new IOException("link lost") : _inner.ReadValueAsync(ID, cancellationToken);
+            public Task<CommunicationError> WriteValueAsync(string ID, string valueString, byte[] valueBytes, CancellationToken cancellationToken = default) =>
+                _inner.WriteValueAsync(ID, valueString, valueBytes, cancellationToken);
+        }
+
+        [Fact]
+        public async Task Monitoring_GoesOnAfterAReadThatFails()
+        {
+            using var definition = await LoadDefinition();
+            definition.DataObjectRepository.SetReadWriteService(new FirstReadFails(new DataObjectReadWriteServiceSeven(_manager, definition)));
+            using var monitoring = new DataObjectMonitoringServiceSeven(definition);
+            var value = new TaskCompletionSource<byte[]>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+            Assert.Equal(CommunicationError.None, await monitoring.StartMonitoringAsync("PRM_5899", (bytes, _) => value.TrySetResult(bytes), this));
+
+            var bytes = await value.Task.WaitAsync(TimeSpan.FromSeconds(5));
+            Assert.NotEmpty(bytes);
         }
 
         [Fact]
