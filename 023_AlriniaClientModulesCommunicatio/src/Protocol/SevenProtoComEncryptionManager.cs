@@ -38,7 +38,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
         private uint _pinCode = 0;
 
         public byte[] SharedKey { get; set; }
-        private byte[] SharedKeyPrev { get; }
+        private byte[] SharedKeyPrev { get; set; }
 
         public bool EncryptedConInitOk { get; private set; }
         public byte[] InitVector { get; set; }
@@ -88,7 +88,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
         public async Task<bool> SendClientHelloResume(CancellationToken ct = default)
         {
             var response = await SendResumeSecCon(ct);
-            if (response.Crypt.Serverhelloresume.Tokenok)
+            if (response != null && response.Crypt.Serverhelloresume.Tokenok)
             {
                 SharedKey = GenerateSharedKeyResume(SharedKeyPrev, GetClientPk());
 
@@ -112,7 +112,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
                 IBasicAgreement ecdh = AgreementUtilities.GetBasicAgreement("ECDH");
                 ecdh.Init(_keyPair.Private);
 
-                byte[] secretBytes = ecdh.CalculateAgreement(peerPublicKey).ToByteArray();
+                byte[] secretBytes = BigIntegers.AsUnsignedByteArray(32, ecdh.CalculateAgreement(peerPublicKey));
 
                 SharedKey = new byte[32];
 
@@ -152,6 +152,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
             {
                 _initVector = confirmationResponse.Crypt.Restoretoken.Token.ToByteArray();
                 InitVector = _initVector;
+                SharedKeyPrev = SharedKey;
                 EncryptedConInitOk = true;
             }
 

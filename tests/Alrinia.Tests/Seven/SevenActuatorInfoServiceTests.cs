@@ -30,6 +30,7 @@ namespace Alrinia.Tests.Seven
 
             public byte[] SharedKey;
             public string Pin;
+            public bool LeadingZeroSecret;
 
             public SecureDevice(SevenLink link, Dictionary<int, string> parameters, bool wrongMac)
             {
@@ -112,8 +113,7 @@ namespace Alrinia.Tests.Seven
 
             /// <summary>
             /// The device picks its ephemeral key; the shared key is the 32-byte X coordinate. Keys
-            /// whose secret starts with a zero byte are skipped: the client copies the secret from
-            /// a trimmed big integer and needs all 32 bytes.
+            /// are drawn until the secret starts with a zero byte exactly when LeadingZeroSecret is set.
             /// </summary>
             private ECDiffieHellman KeyWithFullLengthSecret()
             {
@@ -126,7 +126,7 @@ namespace Alrinia.Tests.Seven
                 {
                     var ecdh = ECDiffieHellman.Create(ECCurve.NamedCurves.nistP256);
                     SharedKey = ecdh.DeriveRawSecretAgreement(client.PublicKey);
-                    if (SharedKey[0] == 0) { ecdh.Dispose(); continue; }
+                    if ((SharedKey[0] == 0) != LeadingZeroSecret) { ecdh.Dispose(); continue; }
                     var q = ecdh.ExportParameters(false).Q;
                     _serverPk = new byte[] { 4 }.Concat(q.X).Concat(q.Y).ToArray();
                     return ecdh;
@@ -187,6 +187,28 @@ namespace Alrinia.Tests.Seven
                 Assert.True(seven.EncryptionInfo.IsEncrypted);
                 Assert.Equal("1.00.00-241231", seven.FirmwareVersion);
                 Assert.Equal("2.5", seven.DataDefinitionVersion);
+            }
+            finally
+            {
+                link.Dispose();
+            }
+        }
+
+        [Fact]
+        public async Task SharedSecretWithLeadingZeroByteStillGivesTheActuatorInfo()
+        {
+            var link = new SevenLink { DeviceIdleTimeoutMs = 2000 };
+            var device = new SecureDevice(link, Parameters, wrongMac: false) { LeadingZeroSecret = true };
+            var deviceTask = Task.Run(device.Run);
+            try
+            {
+                var info = await new SevenActuatorInfoService(pin => Task.FromResult<bool?>(true))
+                    .GetActuatorInfoAsync(link.Client, link.Client).WaitAsync(TimeSpan.FromSeconds(30));
+                await deviceTask;
+
+                var seven = Assert.IsType<SevenActuatorInfo>(info);
+                Assert.Equal(device.SharedKey, seven.EncryptionInfo.SharedKey);
+                Assert.Equal("1.00.00-241231", seven.FirmwareVersion);
             }
             finally
             {
