@@ -177,8 +177,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
 
             Response response = await SendAsync(request, token);
 
-            // A null response, for example after a timeout, is not guarded here.
-            return response.RemoteControl.Code;
+            // A null response, for example after a timeout, yields NotReady, never Ok.
+            return response?.RemoteControl?.Code ?? RemoteControlResponseCode.NotReady;
         }
 
         private void UpdateBatchQueue(InfoResponse info)
@@ -497,8 +497,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
                 }
             }, ct);
             
-            // No null guard here, so a timeout surfaces as a NullReferenceException.
-            return result.Auth.CreateUser;
+            // Returns null when no response arrives.
+            return result?.Auth?.CreateUser;
         }
 
         public async Task<DeleteUserResponseCode> DeleteUserAsync(byte userid, CancellationToken ct = default(CancellationToken))
@@ -514,8 +514,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven.Protocol
                 }
             }, ct);
 
-            // No null guard here, so a timeout surfaces as a NullReferenceException.
-            return result.Auth.Delete.Code;
+            // A missing response yields the default enum value of the code.
+            return result?.Auth?.Delete?.Code ?? default;
         }
 
         public async Task<Response> SendFtpRequest(FTP_Message request, CancellationToken ct = default(CancellationToken))

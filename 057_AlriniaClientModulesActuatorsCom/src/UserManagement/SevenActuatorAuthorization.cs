@@ -149,7 +149,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
         public async Task<AddUserResult> AddUser(string username, byte userLevel, string password)
         {
             var result = await _communicationManager.AddUserAsync(username, userLevel, password);
-            var response = result.Code switch
+            var response = result?.Code switch
             {
                 CreateUserResponseCode.Success => AddUserResultType.Success,
                 CreateUserResponseCode.InsufficientPasswordStrength => AddUserResultType.InsufficientPasswordStrength,
@@ -161,7 +161,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.UserManagement
             };
             // The user list is refreshed from the device only after a successful create, so the
             // cached lists match what the device holds.
-            if (result.Code == CreateUserResponseCode.Success)
+            if (result?.Code == CreateUserResponseCode.Success)
             {
                 var users = await _communicationManager.ListUsersAsync();
                 UpdateUsers(users);

@@ -89,6 +89,27 @@ namespace Alrinia.Tests.Seven
             }
         }
 
+        [Fact]
+        public async Task RemoteControlCommandWithoutAnswerIsNotReportedOk()
+        {
+            var link = new SevenLink();
+            var manager = new SevenProtoCommunicationManager(link.Client, link.Client) { ResponseTimeout = 1 };
+            try
+            {
+                var device = Task.Run(() => link.ReadFrame()); // the device never answers
+
+                var code = await manager.SendRemoteControlCommand(RemoteControlCommand.Open);
+                await device;
+
+                Assert.NotEqual(RemoteControlResponseCode.Ok, code);
+            }
+            finally
+            {
+                link.Dispose();
+                manager.Dispose();
+            }
+        }
+
         [Theory]
         [InlineData(true, 0)]
         [InlineData(false, 2)]
