@@ -65,8 +65,11 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven
                 }
             }
 
-            fwversion = fwversion.Insert(1, ".");
-            fwversion = fwversion.Insert(4, ".00-");
+            if (fwversion.Length >= 3)
+            {
+                fwversion = fwversion.Insert(1, ".");
+                fwversion = fwversion.Insert(4, ".00-");
+            }
 
             var ordernumResp = await communicationManager.CommunicationManager.ReadParameterAsync(new ReadParameterRequest()
             {
