@@ -109,6 +109,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Seven
 			{
 				var request = new RequestReadParam(paramNum);
 				var res = await SendAsync(request);
+				if (res == null)
+					break;
 
 				readBytes.AddRange(BitConverter.GetBytes(res.ParamData));
 			}
