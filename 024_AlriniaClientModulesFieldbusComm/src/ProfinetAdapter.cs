@@ -186,7 +186,10 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
         {
             while (!DiscoveryIsCanceled)
             {
-                _discoveredDevices.Clear();
+                lock (_discoveredDevices)
+                {
+                    _discoveredDevices.Clear();
+                }
                 EthernetTransport.SendIdentifyBroadcast();
                 bool doBreak = false;
                 const int sleep = 50;
@@ -209,7 +212,12 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 }
 
                 // Devices whose GetDeviceInfo throws are logged and skipped, not yielded.
-                foreach (var device in _discoveredDevices)
+                IDevice[] found;
+                lock (_discoveredDevices)
+                {
+                    found = _discoveredDevices.ToArray();
+                }
+                foreach (var device in found)
                 {
                     try
                     {
@@ -398,6 +406,11 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 // cleared, so a stopped device must be added again.
                 while ((StopCyclicLoop == false) && (_devicesInLoop.Count > 0))
                 {
+                    var observe = ++observeCounter > observeLimit;
+                    if (observe)
+                    {
+                        observeCounter = 0;
+                    }
                     // Iterates over a copy because devices are removed during the pass, both here
                     // and from other threads. Removed devices are skipped.
                     foreach (var device in _devicesInLoop.ToArray())
@@ -413,13 +426,12 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                             var settings = (ProfinetSettings)device.Fieldbus.Settings;
                             if (device.CyclicState != CyclicState.Undefined)
                             {
-                                // observeCounter is shared by all devices in the loop, so with
-                                // several devices each is checked less often. About once per
+                                // observeCounter counts loop passes, so every device in the loop
+                                // is checked on the same pass. About once per
                                 // second per device, an unchanged input count means the device is
                                 // stopped.
-                                if (++observeCounter > observeLimit)
+                                if (observe)
                                 {
-                                    observeCounter = 0;
                                     if (device.lastCyclicInputCount == device.cyclicInputCount)
                                     {
                                         Logger.WriteError(device, ErrorId.Timeout, "Timeout: No cyclic input data -> Switch to STOPP state");
@@ -613,7 +625,10 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 device.IdInfo = idInfo;
                 device.MacAddress = macAddr;
                 device.PhysicalAddress = sender.Source;
-                _discoveredDevices.Add(device);
+                lock (_discoveredDevices)
+                {
+                    _discoveredDevices.Add(device);
+                }
                 // A subnet mismatch still records the device but flags it and logs the reason.
                 string error = GetIpAddressError(ipInfo.Ip);
                 if (string.IsNullOrWhiteSpace(error) == false)
@@ -639,7 +654,12 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                     return profinetDevice;
                 }
             }
-            foreach (var device in _discoveredDevices)
+            IDevice[] found;
+            lock (_discoveredDevices)
+            {
+                found = _discoveredDevices.ToArray();
+            }
+            foreach (var device in found)
             {
                 var profinetDevice = device as ProfinetDevice;
                 if ((profinetDevice != null) && (profinetDevice.MacAddress == macAddr))
