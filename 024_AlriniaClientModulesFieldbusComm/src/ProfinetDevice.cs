@@ -86,6 +86,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             Logger.WriteInfo(this, "### Flash LEDS ###");
 
             Result res1;
+            var started = false;
             try
             {
                 if (!HandleStartService("Flash LEDs", false, out res1))
@@ -93,15 +94,23 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                     result.UpdateBy(res1);
                     return;
                 }
+                started = true;
 
                 // The signal request goes by MAC address, so this path doesn't require a
                 // connection.
                 Network.EthernetTransport.SendSetSignalRequest(PhysicalAddress);
-
+                result.UpdateBy(this.FinishService(true));
 
             }
             catch (Exception ex)
             {
+                if (started)
+                {
+                    lock (this._lockBusy)
+                    {
+                        this._isBusy = false;
+                    }
+                }
                 result.AddError(ex);
             }
         }
@@ -122,7 +131,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
         public Result WriteFlashLeds()
         {
             // This uses the same DCP signal option as InternFlashLeds, but goes through
-            // SetDcpValue, which waits for the device's response.
+            // SetDcpValue. Both wait for the device's response.
             var res = this.SetDcpValue(BlockOptions.VendorSpecific_SIGNAL_VALUE);
             return res;
         }
@@ -265,12 +274,14 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 return result.Return(false);
             }
 
+            var started = false;
             try
             {
                 if (!this.HandleStartService("Write Data", out result))
                 {
                     return result.Return(false);
                 }
+                started = true;
 
                 var reqHeader = new ProfinetIO.IODWriteReqHeader();
                 // The sequence counter is shared by reads and writes, starts at 0 on each Connect,
@@ -290,6 +301,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             }
             catch (Exception ex)
             {
+                if (started)
+                {
+                    lock (this._lockBusy)
+                    {
+                        this._isBusy = false;
+                    }
+                }
                 return this.HandleFinalException(ex);
             }
 
@@ -305,12 +323,14 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 return result.Return(false);
             }
 
+            var started = false;
             try
             {
                 if (!this.HandleStartService("Read Data", out result))
                 {
                     return result;
                 }
+                started = true;
 
                 var readHeader = new ProfinetIO.IODReadReqHeader();
                 readHeader.SeqNumber = this._sequence++;
@@ -327,6 +347,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             }
             catch (Exception ex)
             {
+                if (started)
+                {
+                    lock (this._lockBusy)
+                    {
+                        this._isBusy = false;
+                    }
+                }
                 return this.HandleFinalException(ex);
             }
 
@@ -772,6 +799,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             var blockOptionName = string.Format("Get DCP Value ({0})", blockOption);
             Logger.WriteInfo(this, "==> " + blockOptionName);
             Result result;
+            var started = false;
 
             try
             {
@@ -779,6 +807,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 {
                     return result;
                 }
+                started = true;
 
 
                 // DCP requests go through the Ethernet transport, but the HandleStartService call
@@ -788,6 +817,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             }
             catch (Exception ex)
             {
+                if (started)
+                {
+                    lock (this._lockBusy)
+                    {
+                        this._isBusy = false;
+                    }
+                }
                 return this.HandleFinalException(ex);
             }
         }
@@ -797,6 +833,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             var blockOptionName = string.Format("Set DCP Value ({0})", blockOption);
             Logger.WriteInfo(this, "==> " + blockOptionName);
             Result result;
+            var started = false;
 
             try
             {
@@ -804,6 +841,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 {
                     return result;
                 }
+                started = true;
 
                 switch (blockOption)
                 {
@@ -847,6 +885,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             }
             catch (Exception ex)
             {
+                if (started)
+                {
+                    lock (this._lockBusy)
+                    {
+                        this._isBusy = false;
+                    }
+                }
                 return this.HandleFinalException(ex);
             }
         }
@@ -944,9 +989,9 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
             var result = new PnetResult(this);
             result.AddError(fbEx);
 
-            // This is the only place a started service clears the busy flag. Every
-            // HandleStartService call that returns true needs a matching HandleFinishService or
-            // FinishService, or each later service on this device fails with Device_Busy.
+            // Here a finished service clears the busy flag (a service's catch clears it after an
+            // exception). Every HandleStartService call that returns true needs a matching
+            // HandleFinishService or FinishService, or each later service fails with Device_Busy.
             lock (this._lockBusy)
             {
                 this._isBusy = false;
