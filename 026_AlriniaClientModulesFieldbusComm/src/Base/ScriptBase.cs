@@ -211,8 +211,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Base
 
         /// <summary>
         /// Waiting happens in 100 ms steps, and milliseconds is rounded down: 250 gives 2 steps of
-        /// about 200 ms, and anything below 100 returns true at once. breakCondition is checked
-        /// only after startCondition ms, for example 300 means from the fourth step on.
+        /// about 200 ms, and anything below 100 returns true at once unless cancelled. breakCondition
+        /// is checked only after startCondition ms, for example 300 means from the fourth step on.
         /// </summary>
         public async Task<bool> WaitAsync(int milliseconds, Func<bool> breakCondition = null, int startCondition = 0)
         {
@@ -236,9 +236,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Base
             }
 
             // Returns false if the wait was cut short by the condition or by cancellation.
-            // Cancellation before the first step, or between steps, exits the loop without setting
-            // doBreak and returns true.
-            return !doBreak;
+            // Cancellation before the first step, or between steps, also returns false.
+            return !doBreak && !IsCanceled;
         }
 
         public void Delay(int milliseconds)
