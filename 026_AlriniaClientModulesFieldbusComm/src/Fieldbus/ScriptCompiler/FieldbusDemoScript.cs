@@ -28,9 +28,6 @@ namespace Fieldbus.ScriptCompiler
                 await InitAsync().ConfigureAwait(true);
                 await Test1Async().ConfigureAwait(true);
                 await Test2Async().ConfigureAwait(true);
-
-                SendMessage("Fahrtest beenden, Steuerung trennen ...");
-                await SetDeviceToOff().ConfigureAwait(true);
             }
             catch (Exception ex)
             {
@@ -38,6 +35,15 @@ namespace Fieldbus.ScriptCompiler
             }
             finally
             {
+                try
+                {
+                    SendMessage("Fahrtest beenden, Steuerung trennen ...");
+                    await SetDeviceToOff().ConfigureAwait(true);
+                }
+                catch (Exception ex)
+                {
+                    AddError(ScriptErrorId.RuntimeError, ex);
+                }
                 SendMessage("Fahrtest Fertig!");
             }
         }
