@@ -287,7 +287,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script.Models
                 await Task.Delay(_waitTimeIncremental);
             }
 
-            return !doBreak;
+            return !doBreak && !IsCanceled;
         }
 
         public async Task<bool> WaitAsync(int milliseconds, string message)

@@ -82,6 +82,17 @@ namespace Tests.Scripts
         }
 
         [Fact]
+        public async Task WaitAsync_CancelledDuringWait_ReturnsFalse()
+        {
+            var script = new ScriptModel();
+            var wait = script.WaitAsync(3000);
+            await Task.Delay(250);
+            script.Cancel();
+
+            Assert.False(await wait);
+        }
+
+        [Fact]
         public async Task MissingMethod_IsRuntimeError()
         {
             var script = ScriptHelper.CompileFile<ScriptModel>(null, Write("Square", Script), Assemblies, true);
