@@ -83,11 +83,13 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Script
                 // Compile code
                 var result = codeProvider.CompileAssemblyFromSource(parameters, code);
 
-                if (result.Errors.Count > 0)
+                if (result.Errors.HasErrors)
                 {
                     ScriptError error = null;
                     foreach (CompilerError item in result.Errors)
                     {
+                        if (item.IsWarning)
+                            continue;
                         error = new ScriptError(ScriptErrorId.CompilationError, new InvalidOperationException(item.ErrorText), item.Line, item.Column)
                         {
                             InnerError = error

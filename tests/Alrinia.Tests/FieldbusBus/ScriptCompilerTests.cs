@@ -56,6 +56,16 @@ namespace Tests.Scripts
         }
 
         [Fact]
+        public async Task CompilerWarning_StillCompiles()
+        {
+            var script = ScriptHelper.CompileFile<ScriptModel>(null, Write("Square", Script.Replace("await Task.Yield();", "await Task.Yield(); int unused = 1;")), Assemblies, true);
+
+            Assert.False(script.HasError, script.GetErrorText());
+            Assert.True(await script.InvokeMethodAsync("Main", 3));
+            Assert.Equal(9, script.OutputValue);
+        }
+
+        [Fact]
         public void SyntaxError_GivesCompilationErrorWithLine()
         {
             var script = ScriptHelper.CompileFile<ScriptModel>(null, Write("Square", Script.Replace("value * value;", "value * ;")), Assemblies, true);
