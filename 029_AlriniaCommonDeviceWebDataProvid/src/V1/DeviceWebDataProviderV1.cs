@@ -86,6 +86,10 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
                 // Unknown by the general catch below.
                 order = DeserializeJson<Order>(json);
             }
+            catch (AlriniaWebserviceAuthorizationException)
+            {
+                return new DeviceWebDataResultOrder(DeviceWebDataResultType.Unauthorized);
+            }
             catch (WebException wex)
             {
                 var responseError   = wex.Response as HttpWebResponse;
@@ -136,8 +140,8 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
         }
 
         /// <summary>
-        /// Checks whether the service knows the number. Success means the body parses as a boolean,
-        /// whatever its value.
+        /// Checks whether the service knows the number. Success means the body parses as the
+        /// boolean true.
         /// </summary>
         public async Task<DeviceWebDataResultType> CheckNumberAsync(
             string                  number, 
@@ -180,9 +184,9 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
 
             var json = await response.GetResponseContentStringAsync();
 
-            // Both "true" and "false" count as OK. Only a body that does not parse as a boolean
+            // Only "true" counts as OK. "false" or a body that does not parse as a boolean
             // gives NotFound. The response is never disposed.
-            if (!bool.TryParse(json, out var wasParsed))
+            if (!bool.TryParse(json, out var wasParsed) || !wasParsed)
             {
                 return DeviceWebDataResultType.NotFound;
             }
@@ -191,8 +195,8 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
         }
 
         /// <summary>
-        /// Downloads a file by its absolute URL taken from the document list. The URL is appended
-        /// to the base address in CreateRequest, so a full URL is not used on its own.
+        /// Downloads a file by its absolute URL taken from the document list. CreateRequest uses
+        /// a full http or https URL on its own.
         /// </summary>
         public async Task<DeviceWebDataResultDocument> GetDocumentForUrlAsync(
             DeviceWebDataDocumentType webData, 
@@ -273,8 +277,8 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
         }
 
         /// <summary>
-        /// Builds an absolute URI by joining the fixed base address and url. A url that is not
-        /// relative ends up with a malformed address.
+        /// Builds an absolute URI by joining the fixed base address and url. An absolute http or
+        /// https url is used as it is.
         /// </summary>
         private async Task<WebRequest> CreateRequest(string url, string method)
         {
@@ -291,7 +295,11 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
             // Ends with a slash, so the relative paths above are appended without a separator.
             string baseUrl = "https://devicedata.example/DeviceApp/api/";
 
-            var wrRequest = WebRequestCreator.Create(new Uri(baseUrl + url));
+            var wrRequest = WebRequestCreator.Create(
+                Uri.TryCreate(url, UriKind.Absolute, out var absoluteUri)
+                && (absoluteUri.Scheme == Uri.UriSchemeHttp || absoluteUri.Scheme == Uri.UriSchemeHttps)
+                    ? absoluteUri
+                    : new Uri(baseUrl + url));
             wrRequest.Method = method;
             await SetAuthHeader(wrRequest);
 

@@ -84,6 +84,7 @@ namespace Alrinia.Tests.DeviceWebData
         [InlineData(400, "", DeviceWebDataResultType.WrongParameter)]
         [InlineData(500, "", DeviceWebDataResultType.NoParameter)]
         [InlineData(404, "", DeviceWebDataResultType.Unknown)]
+        [InlineData(401, "", DeviceWebDataResultType.Unauthorized)]
         [InlineData(200, "", DeviceWebDataResultType.Unknown)]
         [InlineData(200, "{\"No\": [1,2]}", DeviceWebDataResultType.Unknown)]
         public async Task GetAvailableDocs_MapsFailuresToResultStates(int status, string body, DeviceWebDataResultType expected)
@@ -113,7 +114,7 @@ namespace Alrinia.Tests.DeviceWebData
 
         [Theory]
         [InlineData(200, "true", DeviceWebDataResultType.OK)]
-        [InlineData(200, "false", DeviceWebDataResultType.OK)]
+        [InlineData(200, "false", DeviceWebDataResultType.NotFound)]
         [InlineData(200, "no", DeviceWebDataResultType.NotFound)]
         [InlineData(401, "", DeviceWebDataResultType.Unauthorized)]
         [InlineData(403, "", DeviceWebDataResultType.Unauthorized)]
@@ -146,6 +147,18 @@ namespace Alrinia.Tests.DeviceWebData
                 Assert.Equal("%PDF-1.4 body", Encoding.UTF8.GetString(res.DocumentAsByteArray));
             else
                 Assert.Null(res.DocumentAsByteArray);
+        }
+
+        [Fact]
+        public async Task GetDocument_AbsoluteUrlFromTheDocumentList_IsRequestedAsItIs()
+        {
+            using var server = Serve(200, "%PDF-1.4 body");
+            var doc = new DeviceWebDataDocumentType("t", null, null, null, null, server.BaseUrl + "/Files/m.pdf", null, null, null, null);
+
+            var res = await Provider().GetDocumentForUrlAsync(doc, CancellationToken.None, 5000);
+
+            Assert.Equal(DeviceWebDataResultType.OK, res.ReadResultType);
+            Assert.Equal("/Files/m.pdf", server.LastPathAndQuery);
         }
 
         [Fact]
