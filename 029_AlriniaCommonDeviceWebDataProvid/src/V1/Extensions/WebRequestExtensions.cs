@@ -73,10 +73,10 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
             using (var stream = await request.GetRequestStreamAsync())
             {
                 // The value is sent as indented JSON. Objects that refer back to themselves are
-                // written out again instead of causing a serializer error.
+                // left out instead of causing a serializer error.
                 var valuestring = JsonConvert.SerializeObject(value, Formatting.Indented, new JsonSerializerSettings
                     {
-                        ReferenceLoopHandling = ReferenceLoopHandling.Serialize
+                        ReferenceLoopHandling = ReferenceLoopHandling.Ignore
                     });
 
                 // GetBytes adds no byte-order mark, so the body is plain UTF-8 JSON.
