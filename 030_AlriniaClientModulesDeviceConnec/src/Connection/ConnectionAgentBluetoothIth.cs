@@ -106,7 +106,9 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Connect
                     {
                         if (!await btClient.ConnectAsync(endPoint, cancellationToken))
                         {
-                            return await ConnectErrorHandler(btClient, cancellationToken, retries, authentication, address, btAddress);
+                            var connection = await ConnectErrorHandler(btClient, cancellationToken, retries, authentication, address, btAddress);
+                            if (connection != null) btClient = null;
+                            return connection;
                         }
                     }
                     catch (OperationCanceledException)
@@ -117,11 +119,15 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Connect
                     }
                     catch (SocketException)
                     {
-                        return await ConnectErrorHandler(btClient, cancellationToken, retries, authentication, address, btAddress);
+                        var connection = await ConnectErrorHandler(btClient, cancellationToken, retries, authentication, address, btAddress);
+                        if (connection != null) btClient = null;
+                        return connection;
                     }
                     catch (AggregateException)
                     {
-                        return await ConnectErrorHandler(btClient, cancellationToken, retries, authentication, address, btAddress);
+                        var connection = await ConnectErrorHandler(btClient, cancellationToken, retries, authentication, address, btAddress);
+                        if (connection != null) btClient = null;
+                        return connection;
                     }
 
                     if (!btClient.Connected)
