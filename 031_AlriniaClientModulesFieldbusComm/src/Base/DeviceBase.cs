@@ -300,9 +300,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
                     this._fieldbus.Settings.Update(set.TextId, set.Value, valList, null, null);
                 }
 
-                // The module configuration is forced to 9999 before it is applied to the
+                // The module configuration is applied to the
                 // description.
-                this._fieldbus.Settings.ModuleConfiguration.Value = 9999;
                 DeviceDescription.SetConfiguration(this._fieldbus.Settings.ModuleConfiguration.Value, this._fieldbus.Settings.ModuleConfiguration.ValueList);
 
                 this.InternGetDeviceDescription();
@@ -634,6 +633,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
             }
             catch (Exception ex)
             {
+                result.ChangedState = this.CyclicState;
                 result.AddError(ErrorId.INTERNAL_ERROR_FB, ex.Message);
             }
 
