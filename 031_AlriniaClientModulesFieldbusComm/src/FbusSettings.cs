@@ -180,6 +180,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
                 }
             }
 
+            _selectedAdapter = adapter;
+
             // Adapter may be still empty ...
             if (AdapterSavedSettings.Settings == null)
             {
