@@ -207,7 +207,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
         {
             // Blocks the calling thread until the async lookup has finished, and passes its
             // exceptions through unchanged.
-            return GetDeviceAsync(fbusType, adapterName, deviceAddress, adapterSettings, language, enableReadDeviceValues, logFilePath).GetAwaiter().GetResult();
+            return Task.Run(() => GetDeviceAsync(fbusType, adapterName, deviceAddress, adapterSettings, language, enableReadDeviceValues, logFilePath)).GetAwaiter().GetResult();
         }
 
         /// <summary>

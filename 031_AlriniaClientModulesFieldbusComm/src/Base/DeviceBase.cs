@@ -401,7 +401,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
 
         public Result ChangeCyclicState(CyclicState newState)
         {
-            return ChangeCyclicStateAsync(newState).GetAwaiter().GetResult();
+            return Task.Run(() => ChangeCyclicStateAsync(newState)).GetAwaiter().GetResult();
         }
 
         /// <summary>
