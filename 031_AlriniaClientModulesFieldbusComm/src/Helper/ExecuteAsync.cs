@@ -48,7 +48,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper
 
         /// <summary>
         /// The caller supplies the Result that requestFunction fills in; it is returned unless a
-        /// FieldbusException replaces it.
+        /// FieldbusException replaces it or another exception turns it into an error Result.
         /// </summary>
         public static async Task<Result> Call(object caller, Result result, Func<Result, Task> requestFunction)
         {
@@ -73,7 +73,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Helper
                 }
             });
 
-            if (result == null)
+            if (result == null || functionException != null)
             {
                 result = Result.ResultError(caller, functionException);
             }
