@@ -212,6 +212,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
         /// </summary>
         public bool Save()
         {
+            ClearError();
             Update();
             if (!IsDirectoryAvailable)
             {
@@ -256,8 +257,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
                 ErrorMessage = ex.Message;
             }
 
-            // An error left from before Save also makes it return false, because Save does not
-            // clear old errors itself.
+            // Errors left from before Save are cleared at its start, so only errors of this save
+            // make it return false.
             return !HasError;
         }
 

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
@@ -52,6 +54,24 @@ namespace Alrinia.Tests.Fieldbus
             Assert.Contains("30", addresses);
             Assert.DoesNotContain("91", addresses);
             Assert.Equal(2, dev.DeviceValues.IdentCode.Number);
+        }
+
+        [Fact]
+        public void Settings_save_after_a_load_without_file_succeeds()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "fbsettings_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                var saved = new SavedSettings("Testbus", new FieldbusSettings("T_Test_"), dir);
+
+                Assert.False(saved.Load()); // no file yet
+                Assert.True(saved.Save());
+                Assert.True(File.Exists(saved.FilePath));
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
