@@ -167,7 +167,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
         public void Init(object defaultAndCurrentValue)
         {
             DefaultValue = defaultAndCurrentValue;
-            Value = defaultAndCurrentValue;
+            Value = ShadowValue = defaultAndCurrentValue;
         }
         public string GetValueListItem()
         {

@@ -75,6 +75,18 @@ namespace Alrinia.Tests.Fieldbus
         }
 
         [Fact]
+        public void Initialised_setting_value_is_kept_when_the_settings_are_applied()
+        {
+            var settings = new FieldbusSettings("T_Test_");
+            settings.ResponseTimeout.Init(1500); // as a bus driver sets its own default
+            var saved = new SavedSettings("Testbus", settings, Path.GetTempPath());
+
+            saved.Update();
+
+            Assert.Equal(1500, settings.ResponseTimeout.Value);
+        }
+
+        [Fact]
         public async Task Data_object_read_needs_connection_definition_and_known_parameter()
         {
             var dev = await DiscoverModbusDemoDevice("01");
