@@ -31,7 +31,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Extensions
         /// </summary>
         public static List<bool> ToBooleanList(this ulong i, int length = 64)
         {
-            return i.ToBooleanArray().ToList();
+            return i.ToBooleanArray(length).ToList();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Extensions
         /// </summary>
         public static List<bool> ToBooleanList(this uint i, int length = 32)
         {
-            return i.ToBooleanArray().ToList();
+            return i.ToBooleanArray(length).ToList();
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Extensions
         /// </summary>
         public static List<bool> ToBooleanList(this ushort i, int length = 16)
         {
-            return i.ToBooleanArray().ToList();
+            return i.ToBooleanArray(length).ToList();
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Extensions
         /// </summary>
         public static List<bool> ToBooleanList(this byte i, int length = 8)
         {
-            return i.ToBooleanArray().ToList();
+            return i.ToBooleanArray(length).ToList();
         }
     }
 }
