@@ -25,9 +25,9 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Extensions
 
             Action action = list[list.Count - 1];
 
-            // Remove deletes the first equal delegate, which is not always this last entry when
+            // Remove by index so this last entry is taken even when
             // the same action was pushed twice.
-            list.Remove(action);
+            list.RemoveAt(list.Count - 1);
 
             return action;
         }
