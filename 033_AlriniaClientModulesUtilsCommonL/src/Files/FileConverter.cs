@@ -151,6 +151,12 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Files
                 if (File.Exists(binaryFileName))
                     binaryFileName = AddNumberToFileName(binaryFileName, extension);
 
+                var baseFileName = binaryFileName;
+                var suffixNumber = 1;
+                while (File.Exists(binaryFileName))
+                    binaryFileName = Path.Combine(Path.GetDirectoryName(baseFileName) ?? string.Empty,
+                        $"{Path.GetFileNameWithoutExtension(baseFileName)}_{suffixNumber++}{Path.GetExtension(baseFileName)}");
+
                 binaryFile = new FileStream(binaryFileName, FileMode.Create);
                 binaryReader = new BinaryWriter(binaryFile);
 

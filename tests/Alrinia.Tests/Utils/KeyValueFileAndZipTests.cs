@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.XML;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Xunit;
@@ -54,6 +55,21 @@ namespace Alrinia.Tests.Utils
             Assert.Equal(new[] { "a.log", "sub/b.txt" }, archive.Entries.Select(e => e.FullName).OrderBy(x => x));
             using var reader = new StreamReader(archive.GetEntry("a.log").Open());
             Assert.Equal("AB", reader.ReadToEnd());
+        }
+
+        [Fact]
+        public void HexFileConvertedOntoAnExistingTarget_LeavesItAndWritesANumberedFile()
+        {
+            Directory.CreateDirectory(_dir);
+            var hex = Path.Combine(_dir, "DiagCfg.ltr");
+            var target = Path.Combine(_dir, "DiagCfg.bin");
+            File.WriteAllText(hex, "4142");
+            File.WriteAllText(target, "old");
+
+            FileConverter.ConvertFromAscii(hex, target);
+
+            Assert.Equal("old", File.ReadAllText(target));
+            Assert.Equal("AB", File.ReadAllText(Path.Combine(_dir, "DiagCfg_1.bin")));
         }
     }
 }
