@@ -359,11 +359,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Files
 
         /// <summary>
         /// Returns the path unchanged unless it holds invalid path characters. In that case
-        /// characters that are invalid in file names are stripped.
+        /// those invalid path characters are stripped.
         /// </summary>
         public static String CheckAndCorrectPath(String path)
         {
-            return FilePathHasInvalidChars(path) ? CleanFilePath(path) : path;
+            return FilePathHasInvalidChars(path) ? Path.GetInvalidPathChars().Aggregate(path, (current, c) => current.Replace(c.ToString(), String.Empty)) : path;
         }
 
         public static Boolean FilePathHasInvalidChars(String path)
@@ -519,6 +519,8 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Files
             
                 String hash = HashHelper.CalculateHash(filetoCheck);
                 
+                lock (fileHashDict)
+                {
                 if (fileHashDict.Where(keyValuePair => fileInfo.Length == keyValuePair.Key.Length).Any(keyValuePair => hash == keyValuePair.Value))
                 {
                     return true; // Duplicate-file found!
@@ -526,6 +528,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Files
 
                 // Add throws if a FileInfo key is already present.
                 fileHashDict.Add(fileInfo, hash);
+                }
            
 
             return false;

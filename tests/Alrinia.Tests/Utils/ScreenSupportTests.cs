@@ -9,6 +9,7 @@ using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Connection.Measu
 using Alrinia.Client.Modules.Utils.Common.Logic.Collection;
 using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
+using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Xunit;
@@ -116,6 +117,14 @@ namespace Alrinia.Tests.Utils
 
             Assert.Equal(Tuple.Create("2 KB/s", "1 KB/s"), await first.WaitAsync(TimeSpan.FromSeconds(5)));
             Assert.Equal("KB/s", info.GetDataUnitText());
+        }
+
+        [Fact]
+        public void PathWithAnInvalidPathCharacter_KeepsItsFolders()
+        {
+            var path = Path.Combine(Path.GetTempPath(), "docs", "ORD\01", "m.pdf");
+
+            Assert.Equal(Path.Combine(Path.GetTempPath(), "docs", "ORD1", "m.pdf"), FileHelper.CheckAndCorrectPath(path));
         }
     }
 }

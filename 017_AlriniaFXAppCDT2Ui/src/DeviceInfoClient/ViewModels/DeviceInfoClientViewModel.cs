@@ -598,7 +598,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.ViewModels
         {
             var path = GetPositionBaseDirectoryPath(item);
             if (FileHelper.FilePathHasInvalidChars(path))
-                path = FileHelper.CleanFilePath(path);
+                path = FileHelper.CheckAndCorrectPath(path);
             EnsureInsideDeviceDocsDirectory(path);
             var filePath = EnsureInsideDeviceDocsDirectory(Path.Combine(path, GetFileNameFromDocItem(item)));
             if (createDirectory && !Directory.Exists(path))
