@@ -157,7 +157,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Firmware
                 // in den riesen firmware Versinfos kann eine Kommentarblock vorhanden sein.
                 if (line.Trim().StartsWith("/*") && count == 0)
                 {
-                    isCommentLine = true;
+                    isCommentLine = !line.Trim().EndsWith("*/");
                     DeviceIdentType = MapToProductType(line.Trim(new[] { '/', '*' }));
                     continue;
                 }
@@ -302,12 +302,12 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Firmware
             var match = System.Text.RegularExpressions.Regex.Match(line, @"(?<=FI-)(?<id>\d{2}).(?<nr>\d{2})");
 
             var topic = match.Groups["id"];
-            if (topic == null)
+            if (topic == null || !topic.Success)
                 return null;
             var id = int.Parse(topic.Value);
 
             var selection = match.Groups["nr"];
-            if (selection == null)
+            if (selection == null || !selection.Success)
                 return null;
             var nr = int.Parse(selection.Value);
 

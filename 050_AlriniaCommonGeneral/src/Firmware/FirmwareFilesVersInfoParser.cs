@@ -189,7 +189,7 @@ namespace Alrinia.Common.General.Firmware
 			    
                 if (line.Trim().StartsWith("/*") && lineIndex == 0)
 			    {
-			        isInCommentOutBlock = true;
+			        isInCommentOutBlock = !line.Trim().EndsWith("*/");
 			        DeviceIdentType = MapToProductType(line.Trim(new []{'/', '*'}));
 			        continue;
                 }

@@ -51,6 +51,16 @@ namespace Alrinia.Tests.General
         }
 
         [Fact]
+        public void OneLineCommentAtTheTopLeavesTheEntriesParsed()
+        {
+            var parser = Parse("/* SAX SIL */", Lines[3], Lines[6]);
+
+            Assert.Equal(DeviceIdentType.TIGRON_Safety, parser.DeviceIdentType);
+            Assert.Equal(new Version(1, 2, 5, 7), parser.OverallVersion);
+            Assert.Equal("APP\\MAIN.BIN", Assert.Single(parser.FILines).FileNameRelativePath);
+        }
+
+        [Fact]
         public void FileWithoutEntriesGivesPlaceholders()
         {
             var parser = Parse("just text");
