@@ -132,9 +132,11 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Helper
                 var sourceValue = propertyInfo.GetValue(source);
                 var targetValue = propertyInfo.GetValue(target);
 
-                // Unless both values are null or the same reference, one of them must implement
-                // IComparable, otherwise Compare throws ArgumentException.
-                var compare = Comparer.Default.Compare(sourceValue, targetValue);
+                // Values implementing IComparable are compared with Compare; all others fall back
+                // to Equals.
+                var compare = sourceValue is IComparable || targetValue is IComparable
+                    ? Comparer.Default.Compare(sourceValue, targetValue)
+                    : (Equals(sourceValue, targetValue) ? 0 : 1);
                 if (compare != 0)
                 {
                     return true;
