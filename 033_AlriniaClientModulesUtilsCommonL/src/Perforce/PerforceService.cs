@@ -156,7 +156,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Perforce
                 if (description == descriptionMatch[0].Groups[1].Value.Trim())
                 {
                     Console.WriteLine($"Try to find changelist number with 'Change (.*) on' match on '{line}'");
-                    var changelistNumber = Regex.Matches(line, @"Change (.*) on");
+                    var changelistNumber = Regex.Matches(line, @"Change (.*?) on");
                     Console.WriteLine($"Match value is '{changelistNumber[0].Groups[1].Value.Trim()}'");
                     return changelistNumber[0].Groups[1].Value.Trim();
                 }
