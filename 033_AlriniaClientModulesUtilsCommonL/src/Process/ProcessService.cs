@@ -32,6 +32,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Process
             proc.StartInfo.RedirectStandardOutput = true;
             proc.StartInfo.UseShellExecute = false;
             proc.Start();
+            var errorTask = proc.StandardError.ReadToEndAsync();
 
             // The stream is closed after writing so the child process sees end of input.
             if (stdInput != null)
@@ -39,6 +40,10 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Process
                 StreamWriter sw = proc.StandardInput;
                 sw.Write(stdInput);
                 sw.Close();
+            }
+            else
+            {
+                proc.StandardInput.Close();
             }
 
             // get output here, it is synchronized on this thread. Delays and waits will occur. For Async use events to handle this
@@ -55,7 +60,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Process
             }
 
             // look for success
-            var isSuccess = true;
+            var isSuccess = proc.ExitCode >= 0;
             // Any output added here is what was written after the first read; the combined text is
             // echoed to the console.
             if (proc.ExitCode == 0)
@@ -65,9 +70,9 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Process
             }
             if (proc.ExitCode > 0)
             {
-                // Stderr is read only after stdout has been fully drained; if the child fills the
-                // stderr pipe before closing stdout, the read above can wait forever.
-                output += proc.StandardError.ReadToEnd();
+                // Stderr is collected in the background while stdout is read, so neither pipe
+                // can fill up and block the child.
+                output += errorTask.Result;
                 Console.Error.WriteLine(output);
                 isSuccess = false;
             }

@@ -11,6 +11,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.DeviceConnection;
 using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
+using Alrinia.Client.Modules.Utils.Common.Logic.Process;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Xunit;
 
@@ -125,6 +126,19 @@ namespace Alrinia.Tests.Utils
             var path = Path.Combine(Path.GetTempPath(), "docs", "ORD\01", "m.pdf");
 
             Assert.Equal(Path.Combine(Path.GetTempPath(), "docs", "ORD1", "m.pdf"), FileHelper.CheckAndCorrectPath(path));
+        }
+
+        [Fact]
+        public void ChildProcess_EndsWithoutInput_AndItsLongErrorOutputIsReturned()
+        {
+            var noInput = Task.Run(() => ProcessService.ExecuteProcess("cat", "-", timeout: 5000));
+            var longError = Task.Run(() => ProcessService.ExecuteProcess("sh", "-c \"head -c 100000 /dev/zero >&2; exit 3\"", timeout: 5000));
+
+            Assert.True(noInput.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Equal((true, ""), noInput.Result);
+            Assert.True(longError.Wait(TimeSpan.FromSeconds(20)));
+            Assert.False(longError.Result.success);
+            Assert.Equal(100000, longError.Result.message.Length);
         }
     }
 }
