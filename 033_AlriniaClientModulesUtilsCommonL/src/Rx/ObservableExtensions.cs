@@ -106,12 +106,13 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
             // between is not lost.
             return Observable.Create((IObserver<TR> observer) =>
             {
+                IDisposable disposable = null;
                 try
                 {
-                    var disposable = Observable
+                    disposable = Observable
                         .FromEventPattern<PropertyChangedEventHandler, PropertyChangedEventArgs>(handler => source.PropertyChanged += handler,
                             handler => source.PropertyChanged -= handler)
-                        .Where(x => x.EventArgs.PropertyName.Equals(property))
+                        .Where(x => string.IsNullOrEmpty(x.EventArgs.PropertyName) || x.EventArgs.PropertyName.Equals(property))
                         .Select(a => selector(source))
                         .Subscribe(observer);
 
@@ -119,9 +120,10 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
                     observer.OnNext(value);
                     return disposable;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    return null;
+                    observer.OnError(ex);
+                    return disposable ?? Disposable.Empty;
                 }
             });
         }
