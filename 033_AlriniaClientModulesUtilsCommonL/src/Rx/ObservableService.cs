@@ -141,7 +141,10 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
         public void Cancel()
         {
             _isCanceled = true;
-            CancelSource?.Cancel();
+            if (!IsDisposed)
+            {
+                CancelSource?.Cancel();
+            }
         }
 
         [PublicAPI]
@@ -178,12 +181,10 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
         }
 
         /// <summary>
-        /// Counts every call so ObserverAsync knows whether any OnNext has already been sent.
+        /// Counts every OnNext sent here so ObserverAsync knows whether any OnNext has already been sent.
         /// </summary>
         protected virtual void SetProgress(IObserver<ObservableService> observer, double value)
         {
-            _progressCounter++;
-
             if (value < ProgressMin)
             {
                 value = ProgressMin;
@@ -202,6 +203,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
             // until the run ends.
             if (!EnableOnlyLastOnNext)
             {
+                _progressCounter++;
                 observer.OnNext(this);
             }
         }
@@ -263,6 +265,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Rx
                 // A disposed service completes at once, without calling OnNext or OnError.
                 if (IsDisposed)
                 {
+                    observer.OnCompleted();
                     return;
                 }
 

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DateTimeService;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.FileServices.EventLog;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Test;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix;
@@ -133,6 +134,21 @@ namespace Alrinia.Tests.ActuatorsRenlanix
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public async Task ServiceReportingOnlyItsLastValue_SendsThatValueAtTheEnd()
+        {
+            var service = new TestObservableService(100, 50, false, System.Threading.CancellationToken.None)
+            {
+                EnableOnlyLastOnNext = true,
+                EnableOnNextIfCompleted = false,
+                EnableInSuccession = false
+            };
+
+            var values = await service.Observable.ToList().ToTask().WaitAsync(TimeSpan.FromSeconds(10));
+
+            Assert.Single(values);
         }
     }
 }

@@ -12,6 +12,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Extensions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Process;
+using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Xunit;
 
@@ -118,6 +119,19 @@ namespace Alrinia.Tests.Utils
 
             Assert.Equal(Tuple.Create("2 KB/s", "1 KB/s"), await first.WaitAsync(TimeSpan.FromSeconds(5)));
             Assert.Equal("KB/s", info.GetDataUnitText());
+        }
+
+        [Fact]
+        public async Task DisposedObservableService_CompletesAtOnce_AndCancelDoesNotThrow()
+        {
+            var service = new ObservableService();
+            service.Dispose();
+
+            service.Cancel();
+            var values = await service.Observable.ToList().ToTask().WaitAsync(TimeSpan.FromSeconds(5));
+
+            Assert.Empty(values);
+            Assert.True(service.IsCanceled);
         }
 
         [Fact]

@@ -396,14 +396,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
         /// </summary>
         public virtual void SetProgress(IObserver<ObservableService> observer, double value)
         {
-            _progressCounter++;
-
             if (value < ProgressMin) value = ProgressMin;
             if (value > ProgressMax) value = ProgressMax;
             Progress = 100 * value / ProgressMax;
 
-            // With EnableOnlyLastOnNext, intermediate values only update Progress and the counter.
-            if (EnableOnlyLastOnNext == false) observer.OnNext(this);
+            // With EnableOnlyLastOnNext, intermediate values only update Progress; the counter
+            // counts the values sent.
+            if (EnableOnlyLastOnNext == false) { _progressCounter++; observer.OnNext(this); }
         }
 
         #endregion
