@@ -165,7 +165,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.TreeView
         {
             // Ancestors are expanded before the selection is raised, so the node is reachable in
             // the view when listeners react. The node's own expansion is unchanged.
-            Parent?.ExpandBranchUntilRoot();
+            ExpandBranchUntilRoot();
             IsSelected = true;
         }
 
@@ -334,8 +334,30 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.TreeView
                     UpdateHasItems();
                     break;
                 case NotifyCollectionChangedAction.Reset:
-                // These actions only refresh HasItems; parent links are left as they are.
+                    foreach (var child in Children)
+                    {
+                        child.Parent = this;
+                    }
+                    UpdateHasItems();
+                    break;
                 case NotifyCollectionChangedAction.Replace:
+                    foreach (var item in e.OldItems)
+                    {
+                        if (item is TreeViewItemBase child)
+                        {
+                            child.Parent = null;
+                        }
+                    }
+                    foreach (var item in e.NewItems)
+                    {
+                        if (item is TreeViewItemBase child)
+                        {
+                            child.Parent = this;
+                        }
+                    }
+                    UpdateHasItems();
+                    break;
+                // This action only refreshes HasItems; parent links are left as they are.
                 case NotifyCollectionChangedAction.Move:
                     UpdateHasItems();
                     break;

@@ -25,5 +25,36 @@ namespace Alrinia.Tests.Utils
             root.Children.RemoveWithChangeTracking(items[1]);
             Assert.Null(items[1].Parent);
         }
+
+        [Fact]
+        public void SelectingANodeExpandsItsParentAndAncestors()
+        {
+            var root = new TreeViewItemBase();
+            var folder = new TreeViewItemBase();
+            var leaf = new TreeViewItemBase();
+            root.Children.Add(folder);
+            folder.Children.Add(leaf);
+
+            leaf.Select();
+
+            Assert.True(leaf.IsSelected);
+            Assert.True(folder.IsExpanded);
+            Assert.True(root.IsExpanded);
+            Assert.False(leaf.IsExpanded);
+        }
+
+        [Fact]
+        public void ReplacingAChildMovesTheParentLink()
+        {
+            var root = new TreeViewItemBase();
+            var old = new TreeViewItemBase();
+            var replacement = new TreeViewItemBase();
+            root.Children.Add(old);
+
+            root.Children[0] = replacement;
+
+            Assert.Same(root, replacement.Parent);
+            Assert.Null(old.Parent);
+        }
     }
 }
