@@ -22,14 +22,14 @@ public class ValidateableValue<T> : ValidateableObject
         set
         {
             // Assigning null while nothing is held changes nothing. Every other assignment stores
-            // the value and sets IsValid to true.
+            // the value and sets IsValid to whether that value is non-null.
             if (value == null && this.ValueObject == null)
             {
                 return;
             }
 
             ValueObject = value;
-            IsValid = true;
+            IsValid = value != null;
         }
     }
 

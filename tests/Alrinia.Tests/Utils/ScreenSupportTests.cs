@@ -13,6 +13,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Files;
 using Alrinia.Client.Modules.Utils.Common.Logic.Helper;
 using Alrinia.Client.Modules.Utils.Common.Logic.Process;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
+using Alrinia.Client.Modules.Utils.Common.Logic.Values;
 using Alrinia.Client.Modules.Utils.Common.Logic.Zip;
 using Xunit;
 
@@ -132,6 +133,15 @@ namespace Alrinia.Tests.Utils
 
             Assert.Empty(values);
             Assert.True(service.IsCanceled);
+        }
+
+        [Fact]
+        public void ValueSetBackToNull_IsInvalid_AndPrintsAsDash()
+        {
+            var value = new ValidateableValue<string>("12 Nm") { Value = null };
+
+            Assert.False(value.IsValid);
+            Assert.Equal("-", value.ToString());
         }
 
         [Fact]
