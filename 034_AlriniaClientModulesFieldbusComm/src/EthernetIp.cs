@@ -62,9 +62,12 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
             base.Dispose();
 
             // Dispose the driver api object
-            _enipLib.ErrorEvent         -= OnErrorEvent;
-            _enipLib.DeviceStateChanged -= OnDeviceApiStateChanged;
-            _enipLib.Dispose();
+            if (_enipLib != null)
+            {
+                _enipLib.ErrorEvent         -= OnErrorEvent;
+                _enipLib.DeviceStateChanged -= OnDeviceApiStateChanged;
+                _enipLib.Dispose();
+            }
 
             // Marked invalid so any later adapter update returns an empty list.
             IsDriverValid = false;
