@@ -211,7 +211,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
 
         public override Task InternFlashLeds(Result result)
         {
-            return null;
+            return Task.CompletedTask;
         }
 
         /* I N T E R N   M E T H O D S */
@@ -236,7 +236,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
             if (doStart == false && _cyclicTaskIsRunning == false)
                 return;
 
-            _cyclicTaskIsRunning = doStart;
+            if (doStart)
+                _cyclicTaskIsRunning = true;
             _stopCyclicTask = doStart == false;
 
             // Stopping blocks the caller, polling every 200 ms, until the loop has closed the
@@ -268,7 +269,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
                 // A failed open sets the stop flag, so the loop is skipped and the connection is
                 // closed at once.
                 bool res = await NetworkDevice.CyclicOpenAsync();
-                _stopCyclicTask = res == false;
+                if (res == false)
+                    _stopCyclicTask = true;
                 await Task.Delay(50);
 
                 // Each pass reads inputs, writes outputs, then waits InputCycleTime;
@@ -292,7 +294,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
                 // Cleared last, after closing, which releases a waiting stop call.
                 _cyclicTaskIsRunning = false;
                 Logger.WriteInfo(this, "Task Running Loop finished");
-            });
+            }).ContinueWith(t => _cyclicTaskIsRunning = false, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void StartAcyclicTask(bool doStart)
