@@ -87,6 +87,8 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
                 .ToPropertyUnsafe(this, x => x.IsDiscovering)
                 .DisposeWith(CompositeDisposable);
 
+            _filter = filter;
+
             // The cache is filtered, wrapped into view models, moved to the UI thread and bound in
             // batches of 25 changes. DisposeMany disposes each view model when it leaves the list.
             discoveryManager
@@ -100,9 +102,6 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.View
                 .Subscribe()
                 .DisposeWith(CompositeDisposable);
 
-            // Assigned after the pipeline above is built, so FilterDevices may first run while the
-            // filter is still null and let every device through.
-            _filter = filter;
             // Discovery stops when this view model is disposed. The same action is registered
             // again further down, so it runs twice on disposal.
             CompositeDisposable.Add(Disposable.Create(discoveryManager.StopDiscovery));
