@@ -244,7 +244,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
       if (!doStart && !_cyclicTaskIsRunning) return;
 
       // Variablen setzen
-      _cyclicTaskIsRunning = doStart;
+      if (doStart) _cyclicTaskIsRunning = true;
       _stopCyclicTask = !doStart;
 
       // Block in case of stop, otherwise Black will deliver wrong values.
@@ -286,7 +286,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Testbus
         _cyclicTaskIsRunning = false;
 
         Logger.WriteInfo(this, "Task Running Loop finished");
-      });
+      }).ContinueWith(t => _cyclicTaskIsRunning = false, TaskContinuationOptions.OnlyOnFaulted);
     }
 
     /// <summary>
