@@ -144,5 +144,19 @@ namespace Alrinia.Tests.ERP
             Assert.Contains("ServiceEingang", body);
             Assert.Matches("<[^>]*key[^>]*>a01760</[^>]*key>\\s*<[^>]*value[^>]*>4711<", body);
         }
+
+        [Theory]
+        [InlineData(ERPWebServiceVersion.V1, 0, ERPError.OK)]
+        [InlineData(ERPWebServiceVersion.V1, 1, ERPError.UnknownError)]
+        public async Task WriteLifecycleEventAsync_SucceedsOnlyOnErrorCodeZero(ERPWebServiceVersion version, int errCode, ERPError expected)
+        {
+            _server.Reply(version == ERPWebServiceVersion.V1 ? "ISAM/SNR_ActionWrite" : "ISAMsphere/SNR_ActionWrite",
+                ErpSoapServer.DataObjects, $"<a:ErrCode>{errCode}</a:ErrCode>");
+
+            ERPResult result = await new ERPService(version).WriteLifecycleEventAsync("12345-67890", ERPActionType.ServiceIn,
+                new Dictionary<uint, string> { [1760] = "4711" }, "42", 3, 7);
+
+            Assert.Equal(expected, result.Error);
+        }
     }
 }

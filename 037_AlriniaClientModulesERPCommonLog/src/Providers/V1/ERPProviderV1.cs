@@ -55,14 +55,13 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 				ORD_Order result;
 				try
 				{
-					// Any failure here, including an unreachable endpoint, is treated as "order
-					// not found", so callers see OK with a null order and not
+					// Any failure here, including an unreachable endpoint, is reported as
 					// RequestedUrlNotAvailable.
 					result = await SamClient.ORD_ERP_OrderAsync(CultureProvider.CultureName, ifaxServerName, orderNumberAsInt, false, false);
 				}
 				catch
 				{
-					return (ERPWebServiceError.OK, null);
+					return (ERPWebServiceError.RequestedUrlNotAvailable, null);
 				}
 
 				if (result == null)
@@ -117,7 +116,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 		{
 			try
 			{
-				SerialDO[] result = await SamClient.SNR_SerialsReadFromOrderAsync(CultureProvider.CultureName, ServerName, orderPosition.OrderNumberAsInt);
+				SerialDO[] result = await SamClient.SNR_SerialsReadFromOrderAsync(CultureProvider.CultureName, ServerName, orderPosition.OrderNumberAsInt) ?? Array.Empty<SerialDO>();
 				List<ERPArticle> articles = new List<ERPArticle>();
 				// The service returns every serial of the order, so only those on the requested
 				// position are kept.
@@ -231,9 +230,9 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 				// FormatException, which is not caught below.
 				ActionValidity result = await SamClient.SNR_ActionWriteAsync(null, ServerName, serialNumber, actionTypeSam, int.Parse(serviceOrderNumberAsInt), actionNumber, companyId, Environment.UserName, Environment.MachineName, Array.Empty<int>(), Array.Empty<KeyValuePairOfstringstring>(), samValues, ServerName, ServerName);
 
-				// The boolean is true when the service reports a nonzero error code, so true means
-				// the write was rejected, not that it succeeded.
-				return (ERPWebServiceError.OK, result.ErrCode != 0);
+				// The boolean is true when the service reports error code zero, so true means
+				// the write succeeded.
+				return (ERPWebServiceError.OK, result.ErrCode == 0);
 			}
 			catch (System.ServiceModel.EndpointNotFoundException)
 			{
@@ -385,7 +384,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 		/// <summary>
 		/// Resolves which server holds the order: asks the default server for the order's home
 		/// company, then maps that company to its server. Returns null when the order is unknown or
-		/// the info call fails for any reason.
+		/// the info call fails for any reason other than an unreachable endpoint.
 		/// </summary>
 		private async Task<string> GetIfaxServer(int orderNumberAsInt)
 		{
@@ -396,7 +395,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 				var result = await SamClient.ORD_GetOrderInfoAsync(CultureProvider.CultureName, ServerName, orderNumberAsInt, false, false);
 				orderInfo = result;
 			}
-			catch
+			catch (Exception e) when (!(e is System.ServiceModel.EndpointNotFoundException))
 			{
 				return null;
 			}
@@ -411,7 +410,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1
 			// created.
 			if (_serverInfos == null)
 			{
-				CompanyDescriptionDO[] companyDescriptions = await SamClient.SNR_CompanyCatalogReadAsync(CultureProvider.CultureName, ServerName);
+				CompanyDescriptionDO[] companyDescriptions = await SamClient.SNR_CompanyCatalogReadAsync(CultureProvider.CultureName, ServerName) ?? Array.Empty<CompanyDescriptionDO>();
 				_serverInfos = companyDescriptions.ToList();
 			}
 

@@ -105,8 +105,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
             try
             {
                 // Serials are looked up by customer order line, keyed by the position's order and
-                // position numbers. A null array from the service throws here instead of returning
-                // an empty list.
+                // position numbers. A null array from the service gives an empty list.
                 SerialDO[] serialNumbers =
                     await SamClient.SNR_SerialsReadFromMasterContextAsync(CultureProvider.CultureName,
                                                                           ServerName,
@@ -114,7 +113,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
                                                                           orderPosition.OrderNumber,
                                                                           orderPosition.PositionNumber,
                                                                           null,
-                                                                          null);
+                                                                          null) ?? Array.Empty<SerialDO>();
 
                 List<ERPArticle> articles = new List<ERPArticle>();
                 articles.AddRange(serialNumbers.Select(x => new ERPArticle(this,
