@@ -478,7 +478,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete
             if (merkmalWert.IndexOf(',') >= 0)
             {
                 double value;
-                if (!double.TryParse(merkmalWert, out value))
+                if (!double.TryParse(merkmalWert, NumberStyles.Float, new NumberFormatInfo { NumberDecimalSeparator = "," }, out value))
                 {
                     ExceptionInvalidValue(merkmalName);
                 }
@@ -1631,7 +1631,8 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete
         private void MeAc167()
         {
             // Only the first character of NETZ is compared, against "1" and "3".
-            string nt = Read("NETZ").Substring(0, 1);
+            string nt = Read("NETZ");
+            nt = nt.Length > 0 ? nt.Substring(0, 1) : "";
             string ms = Read("MOLEIS");
             // Checks run in order, and the network-specific matches take priority over the prefix
             // rules below. For example, "AC015." codes match no rule above, so they fall to the
