@@ -122,7 +122,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete {
                 MasterServer = erpCompanyInfoMasterServer,
                 OrderNumber = orderNumber,
                 InPAS = orderInfo.IsArchivedInPAS,
-                OrderExistsOnSelectedIFAXServer = await IsSavedOnSelectedServer(erpCompanyInfoHomeServer.Name, erpCompanyInfoHomeServer.Id)
+                OrderExistsOnSelectedIFAXServer = await IsSavedOnSelectedServer(ServerName, erpCompanyInfoHomeServer.Id)
             };
 
             return erpOrderInfo;
