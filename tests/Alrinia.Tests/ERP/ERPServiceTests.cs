@@ -148,6 +148,8 @@ namespace Alrinia.Tests.ERP
         [Theory]
         [InlineData(ERPWebServiceVersion.V1, 0, ERPError.OK)]
         [InlineData(ERPWebServiceVersion.V1, 1, ERPError.UnknownError)]
+        [InlineData(ERPWebServiceVersion.V2, 0, ERPError.OK)]
+        [InlineData(ERPWebServiceVersion.V2, 1, ERPError.UnknownError)]
         public async Task WriteLifecycleEventAsync_SucceedsOnlyOnErrorCodeZero(ERPWebServiceVersion version, int errCode, ERPError expected)
         {
             _server.Reply(version == ERPWebServiceVersion.V1 ? "ISAM/SNR_ActionWrite" : "ISAMsphere/SNR_ActionWrite",

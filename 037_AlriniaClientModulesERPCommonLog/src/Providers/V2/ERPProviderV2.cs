@@ -301,7 +301,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V2
 
                 // Only ErrCode is turned into the returned flag. The status stays OK whenever the
                 // call completes, so callers have to read the flag as well as the status.
-                bool success = s.ErrCode != 0;
+                bool success = s.ErrCode == 0;
                 return (ERPWebServiceError.OK, success);
             }
             catch (EndpointNotFoundException)
