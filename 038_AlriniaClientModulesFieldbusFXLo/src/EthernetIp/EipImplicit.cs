@@ -174,6 +174,19 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
 
                 await CloseAsync();       // muss am Fehlerende der Open-Funktion ausgeführt werden
 
+                try
+                {
+                    if (SessionHandle > 0)
+                    {
+                        SessionHandle = EthernetIp.UnRegisterSession(Parent, Tcp, SessionHandle);
+                    }
+                }
+                finally
+                {
+                    Tcp?.Close(false);
+                    Tcp = null;
+                }
+
                 return false;
             }
         }
@@ -663,7 +676,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
         private void StopReceive()
         {
             // Needs a listener that has already been created.
-            _udpListener.Stop();
+            _udpListener?.Stop();
 
             Helper.DebugLine("Cyclic Receive finished - " + Parent.IpAddress);
         }
@@ -705,7 +718,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
         private void StopSend()
         {
             // Needs a sender that has already been created.
-            _udpSender.Stop();
+            _udpSender?.Stop();
 
             Helper.DebugLine("Cyclic Send finished - " + Parent.IpAddress);
         }
