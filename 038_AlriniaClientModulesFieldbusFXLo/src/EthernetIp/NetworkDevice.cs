@@ -58,7 +58,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
         /// <inheritdoc />
         public bool HasError => Error != null;
         /// <inheritdoc />
-        public string ErrorMessage => Error.ToString();
+        public string ErrorMessage => Error?.ToString() ?? string.Empty;
         /// <inheritdoc />
         public Error Error { get; set; } = new Error();
         /// <inheritdoc />
