@@ -16,6 +16,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
     {
         #region Felder
         private readonly object _lockBuffer = new object();
+        private Task _task;
         private UdpClient _client;
         private IPEndPoint _remoteEndPoint;
         private byte[] _receiveBuffer;
@@ -60,6 +61,8 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
         #region Methoden
         public bool Start(int timeout = 500)
         {
+            if (IsRunning && IsStopped)
+                _task?.Wait();
             if (IsRunning)
                 return true;
             IsRunning = true;
@@ -72,7 +75,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
                 _receiveBuffer = null;
             }
 
-            var task = Task.Run(() =>
+            _task = Task.Run(() =>
             {
                 try
                 {

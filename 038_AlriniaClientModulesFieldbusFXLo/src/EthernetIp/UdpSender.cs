@@ -16,6 +16,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
     {
         #region Felder
         private readonly object _lockBuffer = new object();
+        private Task _task;
         /// <summary>
         /// Sized for 505 bytes, the longest originator profile length.
         /// </summary>
@@ -65,6 +66,8 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
         #region Methoden
         public bool Start()
         {
+            if (IsRunning && IsStopped)
+                _task?.Wait();
             if (IsRunning)
                 return true;
             IsRunning = true;
@@ -72,7 +75,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             Exception = null;
             _sendCounter = 0;
 
-            var task = Task.Run(async () =>
+            _task = Task.Run(async () =>
             {
                 try
                 {
