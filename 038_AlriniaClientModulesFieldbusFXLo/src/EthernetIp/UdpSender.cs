@@ -102,8 +102,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
                         }
                         // gewünschte Datenbytes im verfügbarem Puffer kopieren
                         // Anm.: immer nur einzelne Bytes kopieren, da Auftreten eines no available capacity exception
-                        for (int i = 0; i < _originatorLength; i++)
-                            _sendData[_dataOffset + i] = _payloadBytes[i];
+                        lock (_lockBuffer)
+                        {
+                            for (int i = 0; i < _originatorLength; i++)
+                                _sendData[_dataOffset + i] = _payloadBytes[i];
+                        }
                         // Sends the header plus originatorLength payload bytes. For example, with
                         // Header32Bit and length 26 the offset is 24, so 50 bytes are sent.
                         await _client.SendAsync(_sendData, _originatorLength + _dataOffset, _remoteEndPoint);
@@ -154,7 +157,10 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             // earlier values.
             if (data.Length < count)
                 count = (ushort)data.Length;
-            Buffer.BlockCopy(data, 0, _payloadBytes, 0, count);
+            lock (_lockBuffer)
+            {
+                Buffer.BlockCopy(data, 0, _payloadBytes, 0, count);
+            }
         }
 
         private void Reset()
