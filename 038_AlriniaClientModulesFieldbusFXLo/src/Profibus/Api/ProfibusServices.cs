@@ -19,8 +19,8 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         public event EventHandler<ProcDataInfo> ProcDataEvent;
         public event EventHandler<SlaveDiagEventArgs> SlaveDiagEvent;
         /// <summary>
-        /// Guards only the send call; receiving runs outside this lock, so two callers sending at
-        /// once can each pick up the other's confirmation.
+        /// Guards a send together with the receive of its confirmation, so two callers sending at
+        /// once do not pick up each other's confirmation.
         /// </summary>
         private readonly object _txRxLock = new object();
 
@@ -221,8 +221,12 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         };
 
         DebugWriteLine("### Finish Communication:");
-        rcv = Send(sdb, null);
-        bool result = Receive(sdb, out rcv);
+        bool result;
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, null);
+            result = Receive(sdb, out rcv);
+        }
         if (result)
         {
             OperationMode = OperationMode.Offline;
@@ -243,8 +247,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Set Configuration:");
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool InitDpMaster(ref TDpInitMasterReq setReq, out ReceiveBlock rcv)
@@ -260,8 +267,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Init Master:");
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool SetBusParameter(ref TFmbSetBusparameterReq setReq, out ReceiveBlock rcv)
@@ -277,8 +287,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Set Bus Parameter:");
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     /// <summary>
@@ -300,8 +313,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine(string.Format("### Set Operation Mode: 0x{0:X2} ({0})", setReq.activate));
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     /// <summary>
@@ -329,9 +345,12 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
 
         DebugWriteLine("### Get Live List:");
 
-        rcv = Send(sdb, null);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, null);
 
-        return Receive(sdb, out rcv);
+            return Receive(sdb, out rcv);
+        }
     }
 
     /// <summary>
@@ -357,17 +376,20 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
 
         DebugWriteLine("### Get Slave Diagnostic:");
 
-        ReceiveBlock rcv = Send(sdb, setReq);
-        // A failed send or a missing confirmation both yield the default status 0x11 for that
-        // address.
-        if (!rcv.Success) return new SlaveDiagInfo(slaveAddr);
-
-        if (!Receive(sdb, out rcv))
+        lock (_txRxLock)
         {
-            return new SlaveDiagInfo(slaveAddr); //status 17;       // Station not ready
-        };
+            ReceiveBlock rcv = Send(sdb, setReq);
+            // A failed send or a missing confirmation both yield the default status 0x11 for that
+            // address.
+            if (!rcv.Success) return new SlaveDiagInfo(slaveAddr);
 
-        return new SlaveDiagInfo(rcv.Data);
+            if (!Receive(sdb, out rcv))
+            {
+                return new SlaveDiagInfo(slaveAddr); //status 17;       // Station not ready
+            };
+
+            return new SlaveDiagInfo(rcv.Data);
+        }
 
     }
 
@@ -384,8 +406,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Initialisiere Service (DPV1 bereitstellen):");
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool DpWrite(ref TDpWriteReq setReq, byte[] dataReq, out ReceiveBlock rcv)
@@ -400,8 +425,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
 
         DebugWriteLine(string.Format("### DPV1-Write (slot = {0}, index = {1}):", setReq.slot_number, setReq.index));
 
-        rcv = Send(sdb, setReq, dataReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq, dataReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool DpRead(ref TDpReadReq setReq, out ReceiveBlock rcv)
@@ -415,8 +443,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         };
 
             Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Logger.WriteInfo(_logObj, string.Format("=> DPV1-Data read (slot = {0}, index = {1}):", setReq.slot_number, setReq.index));
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool DpReadSlaveInfo(ref TDpGetSlaveParamReq setReq, out ReceiveBlock rcv)
@@ -432,8 +463,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Slave Info lesen:");
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool DpAbort(ref TDpAbortReq setReq, out ReceiveBlock rcv)
@@ -468,8 +502,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteObjectInfo(setReq);
         DebugWriteLine(string.Format("    Data [{0}] = {1}", (dataReq != null ? dataReq.Length : 0), (dataReq != null ? BitConverter.ToString(dataReq) : "-")));
 
-        rcv = Send(sdb, setReq, dataReq);
-        return Receive(sdb, out rcv);
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq, dataReq);
+            return Receive(sdb, out rcv);
+        }
     }
 
     internal bool DpUpload(ref TDpUploadReq setReq, out ReceiveBlock rcv)
@@ -485,8 +522,12 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Slave Data Upload:");
         DebugWriteObjectInfo(setReq);
 
-        rcv = Send(sdb, setReq);
-        bool s = Receive(sdb, out rcv);
+        bool s;
+        lock (_txRxLock)
+        {
+            rcv = Send(sdb, setReq);
+            s = Receive(sdb, out rcv);
+        }
         DebugWriteLine(string.Format("    Data [{0}] = {1}", rcv.Data?.Length ?? 0, (rcv.Data != null ? BitConverter.ToString(rcv.Data) : "-")));
         return s;
     }
@@ -609,10 +650,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
                 case OperationMode.Dpv0:
                     switch (mode)
                     {
+                        case OperationMode.None:
                         case OperationMode.Offline:
                         case OperationMode.Stop:
                         case OperationMode.Dpv1:
-                            // Dpv0 offers no way back to Offline, Stop or Dpv1; the request fails
+                            // Dpv0 offers no way back to None, Offline, Stop or Dpv1; the request fails
                             // and the communication is reset.
                             success = false;
                             break;
