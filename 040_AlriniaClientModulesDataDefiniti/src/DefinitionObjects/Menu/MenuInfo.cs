@@ -19,6 +19,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
             List<string> result = new List<string>();
 
             // Each call deserializes the stream again and keeps one name per menu element.
+            if (_xmlFile.CanSeek)
+            {
+                _xmlFile.Seek(0, SeekOrigin.Begin);
+            }
             foreach (MenuDefinitionHwMenu menuDefinition in XmlFileSerializer.DeserializeStream<MenuDefinitionHw>(_xmlFile).Menu)
             {
                 result.Add(menuDefinition.Name);
