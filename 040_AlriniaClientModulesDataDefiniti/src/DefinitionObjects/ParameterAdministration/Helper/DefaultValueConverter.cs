@@ -145,10 +145,10 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
 			    return 0;
 		    }
 
-		    if (DataTypeHelper.IsFloat(type) || DataTypeHelper.IsIpv4(type))
+		    if (DataTypeHelper.IsFloat(type) || DataTypeHelper.IsIpv4(type) || DataTypeHelper.IsOs4(type))
 		    {
-			    // Float and IPv4 take their raw byte pattern as the uint, not a numeric
-			    // conversion.
+			    // Float, IPv4 and four-byte octet strings take their raw byte pattern as the
+			    // uint, not a numeric conversion.
 			    return BitConverter.ToUInt32(DefaultValueToByteArray(type, value), 0);
 		    }
 
