@@ -58,6 +58,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
 
                     // The using disposes the writer, which also closes the memory stream, so the
                     // field is reset right after it.
+                    try
+                    {
                     using (var binaryWriter = _binaryWriter = new BinaryWriter(memoryStream))
                     {
                         var head = VersionHelper.ParseVersion(version);
@@ -79,8 +81,11 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
                         _binaryWriter.Write(checksumValue);
                         file.Write(memoryStream.ToArray(), 0, (int) memoryStream.Length);
                     }
-
-                    _binaryWriter = null;
+                    }
+                    finally
+                    {
+                        _binaryWriter = null;
+                    }
                 }
             }
         }
