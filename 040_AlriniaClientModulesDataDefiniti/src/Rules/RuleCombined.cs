@@ -35,7 +35,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules
                 Children.Select(x => x.CreateRuleExpression(detailed)));
 
             // Negating the whole group wraps it in "!( … )" instead of inverting each child.
-            return !negate ? ruleExp : "!(" + ruleExp + ")";
+            return !negate ? (Children.Count > 1 ? "(" + ruleExp + ")" : ruleExp) : "!(" + ruleExp + ")";
         }
 
         public override IList<DataObject> GetAllDataObjects()
