@@ -307,6 +307,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules
                     if (!result.Any(x => x.Rule.ID == consistencyRule.RulesetId))
                     {
                         var rule = Get(consistencyRule.RulesetId);
+                        if (rule == null) continue;
                         var dataObject = _dataObjectRepositoryRenlanix.Get(consistencyRule.ProcDataId);
 
                         result.Add(new ConsistencyRule(rule, dataObject));

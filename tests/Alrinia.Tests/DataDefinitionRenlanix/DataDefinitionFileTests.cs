@@ -162,6 +162,18 @@ namespace Alrinia.Tests.DataDefinitionRenlanix
         }
 
         [Fact]
+        public async Task ConsistencyRuleOfAnUnknownRuleset_IsLeftOut()
+        {
+            var path = Write("cr.xml", DefinitionXml.Replace("<DefaultValue>5</DefaultValue></Parameter>",
+                "<DefaultValue>5</DefaultValue><ConsistencyRule><RulesetId>R_NONE</RulesetId><ProcDataId>PRM_1</ProcDataId></ConsistencyRule></Parameter>"));
+
+            using var service = await LoadXml(path);
+
+            Assert.True(service.IsLoaded);
+            Assert.Empty(service.RuleRepository.ConsistencyRules);
+        }
+
+        [Fact]
         public async Task ZipWithoutEntry_IsRejected()
         {
             var zipPath = Path.Combine(_dir, "empty.zip");
