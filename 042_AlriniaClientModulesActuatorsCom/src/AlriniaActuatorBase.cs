@@ -215,7 +215,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             await DataDefinitionFacade.DeviceNamePrm.StartMonitoringAsync(this);
             // Keeps DiagnosisStatusStream subscribed for the actuator's lifetime. It is released
             // in Dispose.
-            _diagnosisStatusSub = DiagnosisStatusStream.Subscribe();
+            if (DataDefinitionFacade.DiagnosticClassificationPrm != null)
+            {
+                _diagnosisStatusSub = DiagnosisStatusStream.Subscribe();
+            }
 
             if (DataDefinitionFacade.DiagnosticClassificationPrm != null)
             {
