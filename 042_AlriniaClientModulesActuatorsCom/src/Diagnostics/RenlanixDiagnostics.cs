@@ -154,19 +154,24 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Diagnostics
             }
 
             IsInitializing = true;
-            await DeviceStatusService.InitializeAsync();
-            await DeviceStatusService.StartAsync();
-            // Stays true if either awaited call throws, because the flag is reset only on success.
-            IsInitializing = false;
+            try
+            {
+                await DeviceStatusService.InitializeAsync();
+                await DeviceStatusService.StartAsync();
+            }
+            finally
+            {
+                // Reset whether or not either awaited call throws.
+                IsInitializing = false;
+            }
         }
 
         public async Task StopAsync()
         {
-            // Clearing the list first raises Stopped and sets IsRunning false. StopAsync then
-            // returns at once, so the device-side monitoring of the status objects is not switched
-            // off.
-            await DeviceStatusService.ClearAboListAsync();
+            // Stopping first while the service still reports running, so the device-side
+            // monitoring of the status objects is switched off before the list is cleared.
             await DeviceStatusService.StopAsync();
+            await DeviceStatusService.ClearAboListAsync();
         }
         /// <summary>
         /// Async void: the caller does not wait for the stop, and an exception from StopAsync is
@@ -174,7 +179,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Diagnostics
         /// </summary>
         public async void Dispose()
         {
-            await StopAsync();
+            try
+            {
+                await StopAsync();
+            }
+            catch (Exception)
+            {
+            }
             _compositeDisposable?.Clear();
             _compositeDisposable?.Dispose();
             _compositeDisposable = null;
