@@ -76,7 +76,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate
                             isControlled
                             && driveCommandSent
                             && selfHolding.HasValue && (selfHolding.Value == Logic.Base.Faceplate.SelfHoldingMode.NoSelfHolding
-                                                        || selfHolding.Value == Logic.Base.Faceplate.SelfHoldingMode.SelfHoldingAfterReset);
+                                                        || selfHolding.Value == Logic.Base.Faceplate.SelfHoldingMode.Close);
 
                         return returnValue && openButtonHistory[0] && !openButtonHistory[1];
                     })
