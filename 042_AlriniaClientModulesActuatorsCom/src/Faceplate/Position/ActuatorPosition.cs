@@ -114,6 +114,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                            PositionCalculator.Inputs.IncrementsOpen = PositionCalculator.Inputs.OriginalIncrementsClose;
                    });
             Facade.AbsoluteValueEndpositionOpenPrm.Value.ValueBaseObs.GetSubject()
+                  .ObserveOn(MainThreadHelper.MainThreadScheduler)
                   .Subscribe(x =>
                    {
                        // This mirrors the close handler. With Clockwise the open value goes to
@@ -218,7 +219,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
         public IObservable<bool> LimitPosition { get; }
         public IObservable<bool> SettingEndPositionOpenEnabled { get; }
         public IObservable<bool> SettingEndPositionCloseEnabled { get; }
-        public IObservable<ValveClosingDirections> ValveClosingDirection => Facade.EndPositionOpenSeatingPrm.Value.ValueObs.GetSubject(nameof(ValveClosingDirection))
+        public IObservable<ValveClosingDirections> ValveClosingDirection => Facade.ClosingRotationPrm.Value.ValueObs.GetSubject(nameof(ValveClosingDirection))
                                                                                    .Select(ToValveClosingDirection);
 
         public IObservable<EndPositionType> EndPositionOpenSeating => Facade.EndPositionOpenSeatingPrm.Value.ValueObs.GetSubject(nameof(EndPositionOpenSeating))
