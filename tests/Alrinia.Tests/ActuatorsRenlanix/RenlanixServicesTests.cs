@@ -8,11 +8,14 @@ using System.Text;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DateTimeService;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.FileServices.EventLog;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Test;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix;
+using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
 using Xunit;
 
@@ -26,6 +29,15 @@ namespace Alrinia.Tests.ActuatorsRenlanix
             var device = new RenlanixStandInDevice();
             device.Start();
             return (device, new RenlanixCommunicationManagerV2(device.ToHost, device.ToDevice));
+        }
+
+        [Fact]
+        public void FeatureServiceMEC3_Firmware115_HasThePhysicalOperationModeSwitch()
+        {
+            var features = new ActuatorFeatureServiceMEC3(new EmbeddedVersion(null, new Version(1, 1, 5), null)).GetSupportedTypes();
+
+            Assert.Contains(FeatureType.HasPhysicalOperationModeSwitch, features);
+            Assert.DoesNotContain(FeatureType.HasVirtualOperationModeSwitch, features);
         }
 
         [Fact]

@@ -37,10 +37,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Servic
                 {
                     // Version(0,0,0) is the lowest value a three-part System.Version can hold, so
                     // nothing the firmware reports can fall below it. The physical-switch entry
-                    // further down stops at 1.1.1, and the virtual-switch entry starts at 1.2.0.
-                    // For example, 1.1.1 falls only in the physical range and 1.2.0 only in the
-                    // virtual range. No three-part version lies strictly between them, so the two
-                    // ranges never overlap. If either bound is moved, both switches could become
+                    // further down covers every 1.1.x release, and the virtual-switch entry starts
+                    // at 1.2.0. For example, 1.1.1 falls only in the physical range and 1.2.0 only
+                    // in the virtual range. No three-part version lies between the two ranges, so
+                    // they never overlap. If either bound is moved, both switches could become
                     // active at once, or neither could.
                     MinFwVersion = new Version(0,0,0),
                     MaxFwVersion = MaxDummyVersion,
@@ -169,7 +169,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Servic
                 new TypeVersionInfo<FeatureType>()
                 {
                     MinFwVersion = new Version(0,0,0),
-                    MaxFwVersion = new Version(1,1,1),
+                    MaxFwVersion = new Version(1,1,int.MaxValue),
                     Type = FeatureType.HasPhysicalOperationModeSwitch
                 },
                 new TypeVersionInfo<FeatureType>()
