@@ -41,6 +41,14 @@ namespace Alrinia.Tests.ActuatorsRenlanix
         }
 
         [Fact]
+        public void FeatureServiceTigron_SafetyVariant_OffersSettingEndPositionsViaTool()
+        {
+            var features = new ActuatorFeatureServiceTigron(new EmbeddedVersion(2, new Version(1, 0, 0), null)).GetSupportedTypes();
+
+            Assert.Contains(FeatureType.SetEndpositionsViaTool, features);
+        }
+
+        [Fact]
         public async Task DateTimeService_SetsAndReadsTheDeviceClock()
         {
             var (device, manager) = Connect();

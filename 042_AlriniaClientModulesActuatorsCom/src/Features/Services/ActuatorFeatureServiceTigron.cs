@@ -456,6 +456,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Servic
                 {
                     MinFwVersion = new Version(0, 0, 0),
                     MaxFwVersion = MaxDummyVersion,
+                    Type = FeatureType.SetEndpositionsViaTool
+                },
+                new TypeVersionInfo<FeatureType>
+                {
+                    MinFwVersion = new Version(0, 0, 0),
+                    MaxFwVersion = MaxDummyVersion,
                     Type = FeatureType.SetEndpositionActuatorCounterClockwise
                 },
                 new TypeVersionInfo<FeatureType>
