@@ -51,15 +51,16 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
         #region public methods
         /// <summary>
         /// Copies all files first and starts the update only if every copy step succeeded. If the
-        /// transfer returns false, the update is still started, because only its result is
-        /// discarded. An exception thrown while the context is built is not caught here.
+        /// transfer returns false, the update is not started and false is returned. An exception
+        /// thrown while the context is built is not caught here.
         /// </summary>
         public async Task<bool> TransferFirmwareFilesAndStartUpdateAsync(string firmwareFolderPath, bool onlyRelevantFiles, bool? resetDeviceAfterFinish = null,
             CancellationToken ct = default, FirmwareProgressHandler progressInfoService = null)
         {
             try
             {
-                await TransferFirmwareFilesAsync(firmwareFolderPath, onlyRelevantFiles, ct, progressInfoService);
+                if (!await TransferFirmwareFilesAsync(firmwareFolderPath, onlyRelevantFiles, ct, progressInfoService))
+                    return false;
                 // A null resetDeviceAfterFinish means disconnect, true means reset, and false
                 // means leave the device connected.
                 return await StartFirmwareUpdateOnDevice(resetDeviceAfterFinish);
