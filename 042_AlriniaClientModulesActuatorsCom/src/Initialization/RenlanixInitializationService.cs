@@ -84,17 +84,19 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Initialization
                 {
                     await DoInitialization();
                 }
+                IsInitialized = true;
             }
-            catch (System.Exception e)
+            catch (System.Exception)
             {
-                // The error goes to IsInitializedChanged subscribers and is not rethrown; the
-                // finally block still sets IsInitialized to true.
-                _isInitializedController.GetSubject("StartInitialization").OnError(e);
+                // The error is rethrown to the caller; partly made subscriptions are dropped so a
+                // later start reads everything again, and IsInitialized stays false.
+                _initSubscriptions?.Dispose();
+                _initSubscriptions = null;
+                throw;
             }
             finally
             {
                 IsInitializing = false;
-                IsInitialized = true;
             }
         }
 

@@ -59,19 +59,18 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Initialization
                     
                     Actuator.ResumePollingAsync();
                 }
+                IsInitialized = true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // A failure is pushed to the subject as an error instead of being rethrown to the
-                // caller.
-                _isInitializedController.GetSubject().OnError(e);
+                // The error is rethrown to the caller, polling resumes, and IsInitialized stays
+                // false, so the next call reads again.
+                Actuator.ResumePollingAsync();
+                throw;
             }
             finally
             {
                 IsInitializing = false;
-                // Set in finally, so a failed run is also marked initialized and the next call
-                // skips the reads.
-                IsInitialized = true;
             }
         }
 
