@@ -293,6 +293,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
             IsDisposed = true;
 
             CancelSource?.Dispose();
+            CancelSource = null;
             _readyEvent.Set();
         }
 
@@ -309,7 +310,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
                 await WaitWhileBusy();
                 // Dispose sets the ready event to wake a waiting service, which must then leave
                 // without running.
-                if (IsDisposed) return;
+                if (IsDisposed)
+                {
+                    observer.OnCompleted();
+                    StartNextService();
+                    return;
+                }
 
                 HandleBegin();
                 await Execute(observer);
@@ -329,7 +335,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
             IsCompleted = true;
             HandleFinal();
 
-            if (IsDisposed) return;
+            if (IsDisposed)
+            {
+                observer.OnCompleted();
+                StartNextService();
+                return;
+            }
 
             // With EnableOnNextIfCompleted off, a final OnNext is still sent if SetProgress never
             // ran, so subscribers always get at least one value.
@@ -425,6 +436,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
             lock (LockQueue)
             {
                 IsWaiting = true;
+                if (!IsDisposed) _readyEvent.Reset();
                 Queue.Enqueue(this);
 
                 // Nothing running, so this service is released immediately from inside the lock.
@@ -434,9 +446,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
                 }
             }
 
-            // WaitOne has no timeout; the token only prevents the task from starting, and a wait
-            // already in progress ends only when the event is set.
-            await Task.Run(() => _readyEvent.WaitOne(), CancelToken);
+            // WaitOne has no timeout; the wait ends only when the event is set, even when the
+            // token is already cancelled.
+            await Task.Run(() => _readyEvent.WaitOne());
         }
 
         private void StartNextService()
@@ -454,7 +466,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
 
             lock (LockQueue)
             {
-                StartNextServiceUnlocked();
+                if (_currentService == this) StartNextServiceUnlocked();
             }
         }
 
@@ -464,6 +476,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
         private void StartNextServiceUnlocked()
         {
             IsRunning = false;
+
+            // A dropped service is woken as well, in case its wait began after its Dispose.
+            while (Queue.Count > 0 && Queue.Peek().IsDisposed) Queue.Dequeue()._readyEvent.Set();
 
             if (Queue.Count > 0)
             {
