@@ -443,7 +443,20 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
                 // that were not read are still reported as failed.
                 if (IsReadingAllDataObjects)
                 {
-                    UpdateValueStates(_dataObjectType);
+                    if (_allPrms)
+                    {
+                        UpdateValueStates(DataObjectType.Prm);
+                    }
+
+                    if (_allPzds)
+                    {
+                        UpdateValueStates(DataObjectType.Pdi);
+                    }
+
+                    if (_allChns)
+                    {
+                        UpdateValueStates(DataObjectType.Chn);
+                    }
                 }
             }
 
@@ -541,8 +554,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
 
             // read the parameters from the file
             var readDobjs = new List<ResponseReadDataObject>();
-            readDobjs.AddRange(doReadAllParametersPrmDatBinResult.ReadDataObjectsList);
-            readDobjs.AddRange(doReadAllParametersBDatDatBinResult.ReadDataObjectsList);
+            readDobjs.AddRange(doReadAllParametersPrmDatBinResult.ReadDataObjectsList ?? new List<ResponseReadDataObject>());
+            readDobjs.AddRange(doReadAllParametersBDatDatBinResult.ReadDataObjectsList ?? new List<ResponseReadDataObject>());
 
             var unreadDataObjectIds = FilterDataObjects(readDobjs, allPrmList);
 
@@ -592,8 +605,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
             var byteArray = memoryStream.ToArray();
             memoryStream.Dispose();
             
-            // An empty transfer yields a result with a null list. The caller adds that list
-            // straight into its own list.
+            // An empty transfer yields a result with a null list. The caller treats that list
+            // as empty.
             if (byteArray == null || byteArray.Length == 0)
             {
                 return new DoReadAllParametersResult(null, true, "File does not exist or could not be read");
