@@ -213,15 +213,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             }
 
             await DataDefinitionFacade.DeviceNamePrm.StartMonitoringAsync(this);
-            // Keeps DiagnosisStatusStream subscribed for the actuator's lifetime. It is released
-            // in Dispose.
             if (DataDefinitionFacade.DiagnosticClassificationPrm != null)
             {
+                // Keeps DiagnosisStatusStream subscribed for the actuator's lifetime. It is released
+                // in Dispose.
                 _diagnosisStatusSub = DiagnosisStatusStream.Subscribe();
-            }
 
-            if (DataDefinitionFacade.DiagnosticClassificationPrm != null)
-            {
                 // Devices without parameter subscription get a single read only, so a later change
                 // to the classification is not seen until the next read.
                 if (Features.IsParameterSubscriptionSupported)
