@@ -11,6 +11,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Snapshot
 
         private const int AndroidOrWinVersionFieldCount = 4;
         private const int iOsVersionFieldCount = 3;
+        private const int MajorMinorVersionFieldCount = 2;
 
         #endregion Private fields
 
@@ -48,11 +49,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Snapshot
         #region Private methods
 
         /// <summary>
-        /// Three fields when no revision is set, since ToString with four fields would throw in
-        /// that case.
+        /// Two fields when no build is set, three fields when no revision is set, since ToString
+        /// with more fields would throw in those cases.
         /// </summary>
         private int GetFieldCount()
         {
+            if (Version.Build <= -1)
+                return MajorMinorVersionFieldCount;
+
             // According to the docs: Revision: Returns -1 in property value if no revision number is defined.
             return Version.Revision <= -1 ? iOsVersionFieldCount : AndroidOrWinVersionFieldCount;
         }
