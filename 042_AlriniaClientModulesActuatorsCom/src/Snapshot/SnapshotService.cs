@@ -209,6 +209,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Snapshot
             }
             catch (TimeoutException)
             {
+                throw;
             }
             catch (OperationCanceledException)
             {
@@ -245,6 +246,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Snapshot
             }
             catch (TimeoutException)
             {
+                throw;
             }
             catch (OperationCanceledException)
             {
