@@ -1,5 +1,6 @@
 using System;
 using System.Reactive.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
@@ -118,22 +119,31 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
                 .DistinctUntilChanged(x => x)
                 .Select(_ => GetReferencedDataObject())
                 .CombineWithPrevious()
-                .Do(async x => {
-                    // The subject is updated before the duplicate check, so subscribers stay in
-                    // step even when monitoring is left as is.
-                    ReferencedDataObject = x.Current;
-                    // InitAsync already started monitoring the first object. If the first emission
-                    // resolves to that same object, it is not started a second time.
-                    if (_referencedDataObject != null && _referencedDataObject == x.Current)
-                        return;
-                    _referencedDataObject = x.Current;
-                    // The previous object is stopped before the new one is started. A port
-                    // therefore never monitors two referenced objects at once.
-                    if (x.Previous != null)
-                        await x.Previous.StopMonitoringAsync(this);
-                    if (x.Current != null)
-                        await x.Current.StartMonitoringAsync(this);
-                }).Select(x => x.Current);
+                .Select(x => Observable.FromAsync(async () => {
+                    await _switchLock.WaitAsync();
+                    try
+                    {
+                        // The subject is updated before the duplicate check, so subscribers stay in
+                        // step even when monitoring is left as is.
+                        ReferencedDataObject = x.Current;
+                        // InitAsync already started monitoring the first object. If the first emission
+                        // resolves to that same object, it is not started a second time.
+                        if (_referencedDataObject != null && _referencedDataObject == x.Current)
+                            return x;
+                        _referencedDataObject = x.Current;
+                        // The previous object is stopped before the new one is started. A port
+                        // therefore never monitors two referenced objects at once.
+                        if (x.Previous != null)
+                            await x.Previous.StopMonitoringAsync(this);
+                        if (x.Current != null)
+                            await x.Current.StartMonitoringAsync(this);
+                        return x;
+                    }
+                    finally
+                    {
+                        _switchLock.Release();
+                    }
+                }).Catch(Observable.Return(x))).Concat().Select(x => x.Current);
         }
 
         internal DataObjectRenlanix GetReferencedDataObject()
@@ -148,7 +158,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
         public virtual async Task InitAsync()
         {
             // Monitoring starts for the current object before the subscription is made, and the
-            // check in the Do step relies on _referencedDataObject already being set.
+            // check in the switch step relies on _referencedDataObject already being set.
             _referencedDataObject = GetReferencedDataObject();
             if (_referencedDataObject != null)
                 await _referencedDataObject.StartMonitoringAsync(this);
@@ -175,11 +185,20 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
             }
 
             // This stops whichever object was last switched to, not the one resolved in InitAsync.
-            if (_referencedDataObject != null)
-                await _referencedDataObject.StopMonitoringAsync(this);
+            await _switchLock.WaitAsync();
+            try
+            {
+                if (_referencedDataObject != null)
+                    await _referencedDataObject.StopMonitoringAsync(this);
+            }
+            finally
+            {
+                _switchLock.Release();
+            }
         }
 
         private IDisposable _refDoSubscriptionForSubscriptionControlling = null;
+        private readonly SemaphoreSlim _switchLock = new SemaphoreSlim(1, 1);
 
         public void Dispose()
         {
