@@ -73,12 +73,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
 
         /// <summary>
         /// Emits only once every port's referenced-object stream has produced a value. The value
-        /// itself is recomputed from Initialized, not taken from the streams.
+        /// itself is recomputed from Initialized, not taken from the streams. Each list gets one
+        /// more stream that yields once, so an empty list emits too.
         /// </summary>
         public IObservable<bool> InitializedChanged => _initialized ?? (_initialized = _digitalPorts.Select(x => x.ReferencedDataObjectObs.GetSubject(nameof(RenlanixStatusInterfaceBase)))
-                                                                                                    .CombineLatest()
+                                                                                                    .Append(Observable.Return<DataObjectRenlanix>(null)).CombineLatest()
                                                                                                     .CombineLatest(_analogPorts.Select(x => x.ReferencedDataObjectObs.GetSubject(nameof(RenlanixStatusInterfaceBase)))
-                                                                                                                               .CombineLatest(), (_, __) => Initialized)
+                                                                                                                               .Append(Observable.Return<DataObjectRenlanix>(null)).CombineLatest(), (_, __) => Initialized)
                                                                                                     .DistinctUntilChanged()
                                                                                                     .ReusableReplay(1)
                                                                                                     .RefCount());

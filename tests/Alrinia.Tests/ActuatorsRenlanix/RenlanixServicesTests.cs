@@ -12,11 +12,13 @@ using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Enums;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features.Services;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.FileServices.EventLog;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Test;
+using Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem;
 using Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests;
 using Alrinia.Client.Modules.Communication.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator.Renlanix;
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
+using Alrinia.Tests.ActuatorBase;
 using Xunit;
 
 namespace Alrinia.Tests.ActuatorsRenlanix
@@ -169,6 +171,22 @@ namespace Alrinia.Tests.ActuatorsRenlanix
             var values = await service.Observable.ToList().ToTask().WaitAsync(TimeSpan.FromSeconds(10));
 
             Assert.Single(values);
+        }
+
+        /// <summary>A status interface side of a device without any digital or analog port.</summary>
+        private sealed class NoPorts : RenlanixStatusInterfaceBase
+        {
+            public NoPorts() : base(null, new Session(0))
+            {
+                BuildDigitalPorts();
+                BuildAnalogPorts();
+            }
+        }
+
+        [Fact]
+        public async Task StatusInterfaceWithoutPorts_ReportsItselfInitialized()
+        {
+            Assert.True(await new NoPorts().InitializedChanged.FirstAsync().ToTask().WaitAsync(TimeSpan.FromSeconds(5)));
         }
     }
 }
