@@ -43,8 +43,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
         public bool Initializing { get; private set; }
 
         /// <summary>
-        /// Guards against overlapping initialisation. The flag is not reset if an init throws, so
-        /// later calls would then return at once.
+        /// Guards against overlapping initialisation. The flag is reset even if an init throws, so
+        /// later calls can try again.
         /// </summary>
         public async Task InitAsync()
         {
@@ -54,10 +54,16 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.StatusInterface
             }
 
             Initializing = true;
-            // Inputs are fully initialised before outputs start.
-            await Input.InitAsync();
-            await Output.InitAsync();
-            Initializing = false;
+            try
+            {
+                // Inputs are fully initialised before outputs start.
+                await Input.InitAsync();
+                await Output.InitAsync();
+            }
+            finally
+            {
+                Initializing = false;
+            }
         }
 
 
