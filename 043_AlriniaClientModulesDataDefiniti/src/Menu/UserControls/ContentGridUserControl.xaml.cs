@@ -63,13 +63,13 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
                 _propertyChangeNotifiers.Add(propertyChangeNotifier);
             }
 
-            // This subscribes to a static event, so every instance ever constructed stays
-            // referenced by it and receives every broadcast.
+            // This subscribes to a static event; the handler is removed on unload and added again
+            // when the control is loaded once more.
             DataObjectGridColumnSizeSettingsChanged += ContentGridUserControl_DataObjectGridColumnSizeSettingsChanged;
         }
 
         /// <summary>
-        /// Notifiers are disposed and cleared here but not recreated if the control is loaded
+        /// Notifiers are disposed and cleared here and recreated if the control is loaded
         /// again.
         /// </summary>
         private void OnUnloaded(object sender, RoutedEventArgs e)
@@ -80,6 +80,25 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
             }
 
             _propertyChangeNotifiers.Clear();
+
+            DataObjectGridColumnSizeSettingsChanged -= ContentGridUserControl_DataObjectGridColumnSizeSettingsChanged;
+            Loaded -= OnReloaded;
+            Loaded += OnReloaded;
+        }
+
+        private void OnReloaded(object sender, RoutedEventArgs e)
+        {
+            Loaded -= OnReloaded;
+
+            foreach (var gridColumn in GridControl1.Columns)
+            {
+                var propertyChangeNotifier = new PropertyChangeNotifier(gridColumn, BaseColumn.ActualHeaderWidthProperty);
+                propertyChangeNotifier.ValueChanged += OnColumnSizeChanged;
+                _propertyChangeNotifiers.Add(propertyChangeNotifier);
+            }
+
+            DataObjectGridColumnSizeSettingsChanged -= ContentGridUserControl_DataObjectGridColumnSizeSettingsChanged;
+            DataObjectGridColumnSizeSettingsChanged += ContentGridUserControl_DataObjectGridColumnSizeSettingsChanged;
         }
 
         public static void InvokeDataObjectGridColumnSizeSettingsChanged(ColumnSizes e)
