@@ -335,7 +335,11 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                 }
                 // On every loop exit the outputs are cleared and written once more before the
                 // running flag is released.
-                WriteOutput(devAddr, true);
+                try
+                {
+                    WriteOutput(devAddr, true);
+                }
+                catch (Exception) { }
                 _cyclicTaskIsRunning = false;
                 Logger.WriteInfo(this, "Task Running cyclic Loop finished");
             });
@@ -443,7 +447,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
                     ModbusApi.WriteSingleOutput(devAddr, this._cyclicOutputStartAddress, onoff);
                 }
             }
-            else
+            else if (!isAC1)
             {
                 ModbusApi.WriteOutput(devAddr, _cyclicOutputStartAddress, outImg);
             }
