@@ -101,7 +101,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Operati
 
         public async System.Threading.Tasks.Task<decimal?> ReadModeAsync()
         {
-            // Assumes OperationModeRaw is present; unlike ChangeModeAsync there is no null check.
+            // Like ChangeModeAsync, without a raw object nothing is read and the result is null.
+            if (_facade.OperationModeRaw == null)
+            {
+                return null;
+            }
+
             await _facade.OperationModeRaw.ReadValueAsync();
             return _facade.OperationModeRaw.Value.Value;
         }
