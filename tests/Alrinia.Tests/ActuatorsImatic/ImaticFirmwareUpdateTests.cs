@@ -20,9 +20,9 @@ namespace Alrinia.Tests.ActuatorsImatic
             ":00000001FF"
         };
 
-        private static string WriteHexFile()
+        private static string WriteHexFile(string directory = null)
         {
-            var path = Path.Combine(Path.GetTempPath(), "046_" + Guid.NewGuid().ToString("N") + ".hex");
+            var path = Path.Combine(directory ?? Path.GetTempPath(), "046_" + Guid.NewGuid().ToString("N") + ".hex");
             File.WriteAllLines(path, HexLines);
             return path;
         }
@@ -61,6 +61,25 @@ namespace Alrinia.Tests.ActuatorsImatic
             Assert.Contains("ErrorCrc", error.Message);
             Assert.False(device.Burned);
             Assert.True(device.ApplicationStarted);
+        }
+
+        [Theory]
+        [InlineData(typeof(BasePlateApplicationUpdater))]
+        public async Task UpdateThroughDisplayPlate_BasePlateDoesNotAnswer_FailsWithTheDisplayPlateBackInBinaryMode(Type updaterType)
+        {
+            // The display plate dials through to no base plate; the interface updater also needs
+            // the one .air file beside the firmware file.
+            var device = new BootloaderStandInDevice();
+            var directory = Directory.CreateTempSubdirectory("046_").FullName;
+            File.WriteAllLines(Path.Combine(directory, "ram.air"), HexLines);
+            var file = WriteHexFile(directory);
+            using var manager = Manager(device);
+            var updater = (TargetUpdaterBase)Activator.CreateInstance(updaterType, manager);
+
+            await Assert.ThrowsAsync<InvalidOperationException>(async () => await updater.Update(file).ToList());
+
+            Assert.Empty(device.Flash);
+            Assert.Equal(2, device.Mode);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 	using System.Collections.Generic;
 	using System.Reactive.Linq;
 	using System.Threading;
+	using System.Threading.Tasks;
 	using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy;
 	using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Models;
 	using Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Responses;
@@ -42,7 +43,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 
 					if (!await this._communicationManager.NavigateToEntryPointAsync())
 					{
-						return;
+						throw new InvalidOperationException("Switching to communication entry point failed!");
 					}
 
 					var response = await this._communicationManager.SendPingAsync();
@@ -52,7 +53,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 						this.LogToUserInterface("Starting bootloader...");
 						if (!await this._communicationManager.LeaveBinaryModeAsync())
 						{
-							return;
+							throw new InvalidOperationException("Leaving binary mode failed!");
 						}
 
 						if (!await this._communicationManager.EnterBootloaderModeAsync())
@@ -60,7 +61,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 							// If the bootloader cannot be started, binary mode is restored so the
 							// display plate stays reachable.
 							await this._communicationManager.EnterBinaryModeAsync();
-							return;
+							throw new InvalidOperationException("Starting the bootloader failed!");
 						}
 
 						this.LogToUserInterface("Switching to target hardware...");
@@ -72,7 +73,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 							await this._communicationManager.StartApplicationAsync();
 
 							await this._communicationManager.EnterBinaryModeAsync();
-							return;
+							throw new InvalidOperationException("Switching to target hardware failed!");
 						}
 					}
 
@@ -86,6 +87,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 						const string cIncompatibleMessage = "This firmware version is not compatible with this base plate!";
 
 						this.LogToUserInterface(cIncompatibleMessage, Utils.Common.Logic.Handler.MessageType.Error);
+
+						await this.RestoreEntryPointAsync(response);
 
 						throw new InvalidOperationException(cIncompatibleMessage);
 					}
@@ -162,11 +165,50 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
 									observer.OnCompleted();
 								}
 							}
+							else
+							{
+								await this._communicationManager.StartApplicationAsync();
+
+								await this.RestoreEntryPointAsync(response);
+
+								throw new InvalidOperationException("Entering binary mode in the bootloader failed!");
+							}
 						}
+						else
+						{
+							await this._communicationManager.EnterBinaryModeAsync();
+
+							await this.RestoreEntryPointAsync(response);
+
+							throw new InvalidOperationException("Starting the bootloader failed!");
+						}
+					}
+					else
+					{
+						await this.RestoreEntryPointAsync(response);
+
+						throw new InvalidOperationException("Leaving binary mode failed!");
 					}
 				})
 				.Publish()
 				.RefCount();
+		}
+
+		/// <summary>
+		/// A display plate that was dialled through to the base plate sits in its bootloader: the
+		/// dial-through is left, since the base plate still answers a ping, and the display plate
+		/// is returned to its application and to binary mode.
+		/// </summary>
+		private async Task RestoreEntryPointAsync(PingResponse response)
+		{
+			if (response.DeviceType.IsDisplayPlate())
+			{
+				await this._communicationManager.LeaveDialThroughModeAsync();
+
+				await this._communicationManager.StartApplicationAsync();
+
+				await this._communicationManager.EnterBinaryModeAsync();
+			}
 		}
 	}
 }
