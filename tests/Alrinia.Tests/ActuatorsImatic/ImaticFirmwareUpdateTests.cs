@@ -65,6 +65,7 @@ namespace Alrinia.Tests.ActuatorsImatic
 
         [Theory]
         [InlineData(typeof(BasePlateApplicationUpdater))]
+        [InlineData(typeof(BasePlateBootloaderUpdater))]
         public async Task UpdateThroughDisplayPlate_BasePlateDoesNotAnswer_FailsWithTheDisplayPlateBackInBinaryMode(Type updaterType)
         {
             // The display plate dials through to no base plate; the interface updater also needs

@@ -37,28 +37,38 @@ public class BasePlateBootloaderUpdater : TargetUpdaterBase {
 
                                                 LogToUserInterface("Switching to communication entry point...");
                                                 var result = await _communicationManager.NavigateToEntryPointAsync();
-                                                if (!result)
+                                                if (!result) {
+                                                    observer.OnError(new InvalidOperationException("Switching to communication entry point failed"));
                                                     return;
+                                                }
 
                                                 PingResponse ping = await _communicationManager.SendPingAsync(500);
                                                 // When a display board answers, it is first put into
                                                 // its bootloader and then dialled through to the
                                                 // base board. Any failed step ends the sequence
-                                                // without an error or completion signal.
+                                                // with an error.
                                                 if (ping.DeviceType.IsDisplayPlate()) {
                                                     LogToUserInterface("Starting bootloader...");
                                                     result = await _communicationManager.LeaveBinaryModeAsync();
-                                                    if (!result)
+                                                    if (!result) {
+                                                        observer.OnError(new InvalidOperationException("Leaving binary mode failed"));
                                                         return;
+                                                    }
 
                                                     result = await _communicationManager.EnterBootloaderModeAsync();
-                                                    if (!result)
+                                                    if (!result) {
+                                                        observer.OnError(new InvalidOperationException("Starting bootloader failed"));
                                                         return;
+                                                    }
 
                                                     LogToUserInterface("Switching to target hardware...");
                                                     result = await _communicationManager.DialThroughBasePlateAsync();
-                                                    if (!result)
+                                                    if (!result) {
+                                                        await _communicationManager.StartApplicationAsync();
+                                                        await _communicationManager.EnterBinaryModeAsync();
+                                                        observer.OnError(new InvalidOperationException("Switching to target hardware failed"));
                                                         return;
+                                                    }
                                                 }
 
                                                 // From here the commands go to the base board,
