@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reactive.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Legacy;
@@ -80,6 +81,21 @@ namespace Alrinia.Tests.ActuatorsImatic
             await Assert.ThrowsAsync<InvalidOperationException>(async () => await updater.Update(file).ToList());
 
             Assert.Empty(device.Flash);
+            Assert.Equal(2, device.Mode);
+        }
+
+        [Fact]
+        public async Task DisplayPlateApplicationUpdate_Cancelled_RestartsTheApplication()
+        {
+            var device = new BootloaderStandInDevice();
+            var file = WriteHexFile();
+            using var manager = Manager(device);
+            using var cts = new CancellationTokenSource();
+            cts.Cancel();
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(async () => await new DisplayPlateApplicationUpdater(manager).Update(file, cts.Token, true).ToList());
+
+            Assert.True(device.ApplicationStarted);
             Assert.Equal(2, device.Mode);
         }
 

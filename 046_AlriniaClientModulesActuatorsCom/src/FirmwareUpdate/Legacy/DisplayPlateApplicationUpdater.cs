@@ -132,9 +132,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                     subscription.Dispose();
 
                     // The application is restarted even when the transfer failed or was cancelled.
-                    // This delay uses the same token, so after cancellation it throws and the
-                    // restart and the final OnError/OnCompleted below it do not run.
-                    await Task.Delay(3100, cancellationToken);
+                    // This delay does not use the token, so the restart and the final
+                    // OnError/OnCompleted below it also run after cancellation.
+                    await Task.Delay(3100);
 
                     await _communicationManager.LeaveBinaryModeAsync();
                     await _communicationManager.StartApplicationAsync();
