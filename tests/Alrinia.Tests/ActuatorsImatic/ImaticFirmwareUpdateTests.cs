@@ -67,6 +67,7 @@ namespace Alrinia.Tests.ActuatorsImatic
         [Theory]
         [InlineData(typeof(BasePlateApplicationUpdater))]
         [InlineData(typeof(BasePlateBootloaderUpdater))]
+        [InlineData(typeof(InterfaceApplicationUpdater))]
         public async Task UpdateThroughDisplayPlate_BasePlateDoesNotAnswer_FailsWithTheDisplayPlateBackInBinaryMode(Type updaterType)
         {
             // The display plate dials through to no base plate; the interface updater also needs

@@ -76,11 +76,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                 }
 
                 LogToUserInterface("Switching to communication entry point...", MessageType.Info);
-                // Early returns before the transfer end the sequence without OnCompleted or
-                // OnError, so subscribers see neither completion nor error.
+                // Failures before the transfer end the sequence with an error (a cancellation with
+                // OperationCanceledException), so subscribers never see a completion for an
+                // update that did not run.
                 if (!await _communicationManager.NavigateToEntryPointAsync() || cancellationToken.IsCancellationRequested)
                 {
-                    return;
+                    cancellationToken.ThrowIfCancellationRequested();
+                    throw new InvalidOperationException("Switching to communication entry point failed!");
                 }
 
                 LogToUserInterface("Connecting to interface board...", MessageType.Info);
@@ -90,7 +92,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                 {
                     if (!await _communicationManager.LeaveBinaryModeAsync() || cancellationToken.IsCancellationRequested)
                     {
-                        return;
+                        cancellationToken.ThrowIfCancellationRequested();
+                        throw new InvalidOperationException("Connecting to interface board failed!");
                     }
 
                     if (!await _communicationManager.DialThroughBasePlateAsync() || cancellationToken.IsCancellationRequested)
@@ -98,20 +101,25 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                         // A failed dial-through restores binary mode so the link stays usable for
                         // the next attempt.
                         await _communicationManager.EnterBinaryModeAsync();
-                        return;
+                        cancellationToken.ThrowIfCancellationRequested();
+                        throw new InvalidOperationException("Connecting to interface board failed!");
                     }
                 }
 
                 if (!await _communicationManager.DialThroughInterfaceAsync() || cancellationToken.IsCancellationRequested)
                 {
                     await _communicationManager.EnterBinaryModeAsync();
-                    return;
+                    cancellationToken.ThrowIfCancellationRequested();
+                    throw new InvalidOperationException("Connecting to interface board failed!");
                 }
 
                 if (!await _communicationManager.EnterInterfaceBinaryModeAsync() ||
                     cancellationToken.IsCancellationRequested)
                 {
-                    return;
+                    await _communicationManager.LeaveBinaryModeAsync();
+                    await _communicationManager.NavigateToEntryPointAsync();
+                    cancellationToken.ThrowIfCancellationRequested();
+                    throw new InvalidOperationException("Connecting to interface board failed!");
                 }
 
                 IDisposable? disposable = null;
