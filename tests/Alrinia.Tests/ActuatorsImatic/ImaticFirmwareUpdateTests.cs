@@ -126,6 +126,22 @@ namespace Alrinia.Tests.ActuatorsImatic
             Assert.All(pairs, pair => updateManager.Update("x.hex", pair.Item1, pair.Item2));
         }
 
+        [Fact]
+        public async Task LegacyManager_UpdateCancelledAtStart_HandsTheConnectionBack()
+        {
+            var device = new BootloaderStandInDevice();
+            using var manager = Manager(device);
+            await manager.IsRunningObs.Where(x => x).FirstAsync();
+            using var updateManager = new LegacyFirmwareUpdateManager(null, manager, new Connection(device));
+            using var cts = new CancellationTokenSource();
+            cts.Cancel();
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(async () =>
+                await updateManager.Update(WriteHexFile(), ImaticDeviceType.IMC02, FirmwareType.Application, cts.Token).ToList());
+
+            Assert.True(manager.IsRunning);
+        }
+
         [Theory]
         [InlineData("V2.15.37", "V2.15.37", true)]
         [InlineData("V2.15.37b", "V2.15.37a", true)]

@@ -72,9 +72,17 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                 await _applicationCommunicationManager.PauseAsync();
 
                 // Gives the paused application link time to settle before the update traffic
-                // starts. Cancelling here throws before the finally block runs, so the application
-                // manager stays paused.
-                await Task.Delay(500, cancellationToken);
+                // starts. Cancelling here resumes the application manager before the exception
+                // propagates.
+                try
+                {
+                    await Task.Delay(500, cancellationToken);
+                }
+                catch
+                {
+                    await _applicationCommunicationManager.ResumeAsync();
+                    throw;
+                }
 
                 if (updater.UsesCommunicationManager)
                 {
@@ -122,7 +130,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
         }
 
         /// <summary>
-        /// Same handover as Update. If the query throws, neither manager is switched back.
+        /// Same handover as Update. Both managers are switched back even if the query throws.
         /// </summary>
         public override async Task<List<ConnectedHardware>> GetConnectedHardwareAsync(CancellationToken ct = default)
         {
@@ -130,10 +138,16 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
             await Task.Delay(500);
             await _communicationManager.ResumeAsync();
 
-            var result = await GetConnectedHardwareAsyncImpl(_communicationManager, _applicationCommunicationManager, ct);
-
-            await _communicationManager.PauseAsync();
-            await _applicationCommunicationManager.ResumeAsync();
+            List<ConnectedHardware> result;
+            try
+            {
+                result = await GetConnectedHardwareAsyncImpl(_communicationManager, _applicationCommunicationManager, ct);
+            }
+            finally
+            {
+                await _communicationManager.PauseAsync();
+                await _applicationCommunicationManager.ResumeAsync();
+            }
 
             return result;
         }
