@@ -193,8 +193,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                         var payloadMem = new MemoryStream();
                         uint index = 0;
 
-                        // Cancelling only stops sending chunks; the check and commit steps below
-                        // still run on a partial image.
+                        // Cancelling stops sending chunks and ends the update before the check
+                        // and commit steps.
                         while (stream.Position < stream.Length && !ct.IsCancellationRequested)
                         {
                             var read = stream.Read(buffer, 0, buffer.Length);
@@ -215,8 +215,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                             retry = 5;
                             while (true)
                             {
-                                // A busy reply (0x80) resends at once without using up a retry, so
-                                // a target that stays busy keeps this loop running.
+                                // A busy reply (0x80) resends after a short wait without using up a
+                                // retry, so a target that stays busy keeps this loop running until
+                                // cancelled.
                                 if (use5Byte)
                                 {
                                     resp5 = await _communicationManager.SendRoutingCommand5Byte(destAdr, 0x61, (byte)bytes.Length, bytes);
@@ -227,6 +228,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                                     else if (resp5 != null && resp5.PlId == 0x80)
                                     {
                                         // Target busy, resend
+                                        await Task.Delay(500, ct);
                                         continue;
                                     }
                                 }
@@ -240,6 +242,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                                     else if (resp4 != null && resp4.PlId == 0x80)
                                     {
                                         // Target busy, resend
+                                        await Task.Delay(500, ct);
                                         continue;
                                     }
                                 }
@@ -258,6 +261,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Le
                             // example, 120 of 480 bytes reports 0.125.
                             observer.OnNext(new UpdateProgress(stream.Position / (double)stream.Length / 2));
                         }
+
+                        ct.ThrowIfCancellationRequested();
 
                         // Check firmware
                         observer.OnNext(new UpdateProgress(0.5));
