@@ -67,6 +67,22 @@ namespace Alrinia.Tests.ActuatorsImatic
             await app.IsRunningObs.Where(r => r).FirstAsync().Timeout(TimeSpan.FromSeconds(5));
         }
 
+        [Fact]
+        public async Task Update_MalformedHexFile_FailsAndHandsTheConnectionBack()
+        {
+            var device = new ProtobufStandInDevice();
+            var file = Path.Combine(Path.GetTempPath(), "046_" + Guid.NewGuid().ToString("N") + ".hex");
+            File.WriteAllLines(file, new[] { ":10000000ZZ" });
+            using var updater = UpdateManager(device, out var app);
+            using var _ = app;
+
+            await Assert.ThrowsAsync<FormatException>(async () =>
+                await updater.Update(file, ImaticDeviceType.Master, FirmwareType.Application).ToList());
+
+            Assert.Null(device.FileName);
+            Assert.True(app.IsRunning);
+        }
+
         private sealed class Connection : IDeviceConnection
         {
             public Connection(ProtobufStandInDevice device) { InputStream = device.HostIn; OutputStream = device.HostOut; }

@@ -102,50 +102,54 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Pr
             // reads the shared device connection at a time; the finally block undoes this in
             // reverse order.
             await _applicationCommunicationManager.PauseAsync();
-            await Task.Delay(500, ctInner);
-            await _communicationManager.ResumeAsync();
 
-            var fileWriter = new FileWriter(_communicationManager);
             var deleteTempFile = false;
 
             var tempFile = file;
 
-            // Only files whose extension ends in "hex" are converted, without regard to case; all
-            // others are sent as they are.
-            if (Path.GetExtension(file).EndsWith("hex", StringComparison.InvariantCultureIgnoreCase))
-            {
-              tempFile = Path.GetTempFileName();
-
-              using (var outputStream = File.OpenWrite(tempFile))
-              using (var hexFile = File.OpenRead(file))
-              {
-                IntelHexFileConverter.Convert(hexFile, outputStream);
-              }
-
-              deleteTempFile = true;
-            }
-
-            LogToUserInterface("Transferring firmware binary...", MessageType.Info);
-            // The device receives the original file name even when a converted temporary file is
-            // sent.
-            var fileTransfer = fileWriter.WriteFile(tempFile,
-                Path.GetFileName(file),
-                _communicationManager.MaxBatchSize);
-            // Transfer errors go straight to the observer here and are also rethrown by the await
-            // below, so OnError can be reached twice.
-            var fileTransferSubscription = fileTransfer
-              .Subscribe(x =>
-                {
-                  // The file transfer covers the first half of the overall progress, so a transfer
-                  // progress of 0.4 is reported as 0.2.
-                  observer.OnNext(new UpdateProgress(x.Progress / 2.0));
-                },
-                observer.OnError);
+            IDisposable fileTransferSubscription = null;
 
             Exception capturedError = null;
 
             try
             {
+              await Task.Delay(500, ctInner);
+              await _communicationManager.ResumeAsync();
+
+              var fileWriter = new FileWriter(_communicationManager);
+
+              // Only files whose extension ends in "hex" are converted, without regard to case; all
+              // others are sent as they are.
+              if (Path.GetExtension(file).EndsWith("hex", StringComparison.InvariantCultureIgnoreCase))
+              {
+                tempFile = Path.GetTempFileName();
+
+                using (var outputStream = File.OpenWrite(tempFile))
+                using (var hexFile = File.OpenRead(file))
+                {
+                  IntelHexFileConverter.Convert(hexFile, outputStream);
+                }
+
+                deleteTempFile = true;
+              }
+
+              LogToUserInterface("Transferring firmware binary...", MessageType.Info);
+              // The device receives the original file name even when a converted temporary file is
+              // sent.
+              var fileTransfer = fileWriter.WriteFile(tempFile,
+                  Path.GetFileName(file),
+                  _communicationManager.MaxBatchSize);
+              // Transfer errors go straight to the observer here and are also rethrown by the await
+              // below, so OnError can be reached twice.
+              fileTransferSubscription = fileTransfer
+                .Subscribe(x =>
+                  {
+                    // The file transfer covers the first half of the overall progress, so a transfer
+                    // progress of 0.4 is reported as 0.2.
+                    observer.OnNext(new UpdateProgress(x.Progress / 2.0));
+                  },
+                  observer.OnError);
+
               // Awaiting the observable waits for its last value or rethrows its error, which the
               // catch below records.
               await fileTransfer;
@@ -276,7 +280,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Pr
 
               // The transfer subscription is released before the connection is handed back, so
               // later transfer values are not passed on.
-              fileTransferSubscription.Dispose();
+              fileTransferSubscription?.Dispose();
 
               // The connection must be handed back to the application manager on every path,
               // including errors and cancellation.
@@ -383,14 +387,21 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.FirmwareUpdate.Pr
       await Task.Delay(500);
       await _communicationManager.ResumeAsync();
 
-      var result = await GetConnectedHardwareAsyncImpl(
-        _communicationManager,
-        _applicationCommunicationManager,
-        ct);
+      List<ConnectedHardware> result;
 
-      // Not in a finally block, so if the query throws, the application manager stays paused.
-      await _communicationManager.PauseAsync();
-      await _applicationCommunicationManager.ResumeAsync();
+      try
+      {
+        result = await GetConnectedHardwareAsyncImpl(
+          _communicationManager,
+          _applicationCommunicationManager,
+          ct);
+      }
+      finally
+      {
+        // In a finally block, so the application manager is resumed even if the query throws.
+        await _communicationManager.PauseAsync();
+        await _applicationCommunicationManager.ResumeAsync();
+      }
 
       return result;
     }
