@@ -60,21 +60,25 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
 
         public async Task InitAsync()
         {
-            // Background polling is paused while the initial reads run and resumed afterwards; if
-            // an await throws, it stays paused.
+            // Background polling is paused while the initial reads run and resumed afterwards,
+            // also when an await throws.
             DataObjectImatic.InterruptPolling = true;
+            try
+            {
+                // The feature filter is read first so the simulation flag has a value before the ports
+                // initialize.
+                await _facadeFeatureFilter.ReadValueAsync();
 
-            // The feature filter is read first so the simulation flag has a value before the ports
-            // initialize.
-            await _facadeFeatureFilter.ReadValueAsync();
+                await Input.InitAsync();
+                await Output.InitAsync();
 
-            await Input.InitAsync();
-            await Output.InitAsync();
-
-            // Continuous ITFIN monitoring starts only after both sides are initialized.
-            await _dataObjectITFIN.StartMonitoringAsync(this);
-
-            DataObjectImatic.InterruptPolling = false;
+                // Continuous ITFIN monitoring starts only after both sides are initialized.
+                await _dataObjectITFIN.StartMonitoringAsync(this);
+            }
+            finally
+            {
+                DataObjectImatic.InterruptPolling = false;
+            }
         }
 
         public void Dispose()
