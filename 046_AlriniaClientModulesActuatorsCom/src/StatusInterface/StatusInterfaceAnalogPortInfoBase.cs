@@ -22,7 +22,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
         /// Defaults to never enabled unless the constructor is given an enabled stream.
         /// </summary>
         public IObservable<bool> IsEnabledObs { get; } = Observable.Return(false);
-        public bool IsEnabled => false;
+        public bool IsEnabled => _isEnabled;
+        private bool _isEnabled;
         
         
         public string PortTextId { get; }
@@ -155,6 +156,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
             if (isEnabled != null)
             {
                 IsEnabledObs = isEnabled;
+                IsEnabledObs.Subscribe(x => _isEnabled = x);
             }
         }
 
