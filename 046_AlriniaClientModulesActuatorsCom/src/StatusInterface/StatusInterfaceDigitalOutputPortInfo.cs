@@ -26,6 +26,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
             Index = index;
             DigitalOutput = digitalOutput;
             SimulationEnabled = isSimulationEnabled.GetSubject();
+            _isSimulationEnabled = isSimulationEnabled;
         }
 
         public override Task<bool> SimulateAsync(bool value)
@@ -64,7 +65,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
         /// </summary>
         public override IObservable<bool> SimulationEnabled { get; }
 
-        public override bool IsSimulationEnabled => ((BehaviorSubjectEx<bool>) SimulationEnabled).GetSubject().Value;
+        private readonly BehaviorSubjectEx<bool> _isSimulationEnabled;
+
+        public override bool IsSimulationEnabled => _isSimulationEnabled.GetSubject().Value;
 
         /// <summary>
         /// Nothing to switch on the device; simulation is driven only by the shared controller.
