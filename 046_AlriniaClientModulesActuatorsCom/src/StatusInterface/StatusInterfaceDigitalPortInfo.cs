@@ -52,7 +52,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
                 Polarity = logic.Value.SelectedValueObs.GetSubject()
                     .ObserveOn(MainThreadHelper.MainThreadScheduler)
                     .Select(x =>
-                        x?.ValueListItem.Value switch
+                        x?.ValueListItem?.Value switch
                         {
                             0 => Base.StatusInterface.Polarity.NormallyClosed,
                             1 => Base.StatusInterface.Polarity.NormallyOpen,
