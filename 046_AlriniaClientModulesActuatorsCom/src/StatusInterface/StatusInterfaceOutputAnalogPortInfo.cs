@@ -42,8 +42,15 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
             _writeSubscription = _writeObservable
                 .Subscribe(async x =>
                 {
-                    ValueDo.Value.UiValue = x;
-                    await ValueDo.WriteValueAsync();
+                    try
+                    {
+                        ValueDo.Value.UiValue = x;
+                        await ValueDo.WriteValueAsync();
+                    }
+                    catch (Exception)
+                    {
+                        // A failed write is dropped; later values are still written.
+                    }
                 });
 
             return Task.FromResult(true);
