@@ -57,13 +57,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
         }
 
         /// <summary>
-        /// Throws if called before EnableSimulationAsync, because both subscriptions are still null
-        /// then.
+        /// Both subscriptions are only assigned in EnableSimulationAsync, so they may still be null
+        /// here.
         /// </summary>
         public Task<bool> DisableSimulationAsync()
         {
-            _refreshSubscription.Dispose();
-            _writeSubscription.Dispose();
+            _refreshSubscription?.Dispose();
+            _writeSubscription?.Dispose();
 
             // Leaving simulation always drives the output back to zero.
             ValueDo.Value.UiValue = 0; //Default value

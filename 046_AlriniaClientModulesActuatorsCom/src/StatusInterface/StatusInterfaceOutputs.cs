@@ -149,9 +149,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
             // Listeners are told simulation is off before the refresh stops, so no port offers
             // simulation while the register is being rewritten.
             _simulationEnabledController.GetSubject().OnNext(false);
-            // Throws if DisableSimulation runs before EnableSimulation, because the subscription
-            // is only assigned there.
-            _refreshSubscription.Dispose();
+            // The subscription is only assigned in EnableSimulation, so it may still be null
+            // here.
+            _refreshSubscription?.Dispose();
             Facade.DigitalOutput.Value.UiValue = simInactive;
             var result = await Facade.DigitalOutput.WriteValueAsync();
             // After the inactive flag, every bit is written as 1 (0xFFFF).
