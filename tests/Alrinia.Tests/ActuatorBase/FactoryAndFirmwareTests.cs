@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Hashing;
 using System.Linq;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Actuators.Common.Logic.Base;
@@ -67,9 +68,22 @@ namespace Alrinia.Tests.ActuatorBase
 
         private static readonly byte[] Header = Record(GblFileValidator.GBL_Header_Tag, 0x03000000, GblFileValidator.GBL_TYPE_NONE);
 
+        /// <summary>The records followed by an end record holding the CRC-32 of all bytes before that CRC.</summary>
+        private static byte[] WithEnd(byte[] records)
+        {
+            var upToCrc = records.Concat(BitConverter.GetBytes(GblFileValidator.GBL_End_Tag)).Concat(BitConverter.GetBytes(4u)).ToArray();
+            return upToCrc.Concat(BitConverter.GetBytes(Crc32.HashToUInt32(upToCrc))).ToArray();
+        }
+
+        private static readonly byte[] Image = WithEnd(Header.Concat(Record(GblFileValidator.GBL_Program_Data_Tag1, 1, 2)).ToArray());
+
         public static TheoryData<byte[], GblFileErrorCode> Files => new TheoryData<byte[], GblFileErrorCode>
         {
-            { Header.Concat(Record(GblFileValidator.GBL_Program_Data_Tag1, 1, 2)).Concat(Record(GblFileValidator.GBL_End_Tag, 7)).ToArray(), GblFileErrorCode.Ok },
+            { Image, GblFileErrorCode.Ok },
+            // One byte of program data changed after the CRC was taken, framing intact.
+            { Image.Select((b, i) => i == 24 ? (byte)(b ^ 0xFF) : b).ToArray(), GblFileErrorCode.HeaderTagInconsistency },
+            // Header and program data but no end record.
+            { Header.Concat(Record(GblFileValidator.GBL_Program_Data_Tag1, 1, 2)).ToArray(), GblFileErrorCode.HeaderTagInconsistency },
             { Record(GblFileValidator.GBL_Header_Tag, 0x03000000), GblFileErrorCode.HeaderTagLen },
             { Record(GblFileValidator.GBL_Header_Tag, 0x02000000, 0), GblFileErrorCode.GblFileVersion },
             { Record(GblFileValidator.GBL_Program_Data_Tag1, 1).Concat(Header).ToArray(), GblFileErrorCode.HeaderTagInconsistency },

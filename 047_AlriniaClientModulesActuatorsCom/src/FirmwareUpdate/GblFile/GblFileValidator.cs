@@ -46,6 +46,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.FirmwareUpdate.GblF
             var bytes = File.ReadAllBytes(gblFile);
             var hashFileLenght = bytes.Length;
             uint _partLen;
+            bool hasHeader = false, hasEnd = false;
 
             // Each pass consumes an 8-byte tag/length prefix plus the payload. For example, a
             // header record moves index from 0 to 16.
@@ -90,6 +91,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.FirmwareUpdate.GblF
                         if (GBL_SupportedVersions.FirstOrDefault(x => x == gblType) != gblType)
                             return GblFileErrorCode.GblFileType;
 
+                        hasHeader = true;
                         break;
 
                     case GBL_Application_Info_Tag:
@@ -124,17 +126,23 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.FirmwareUpdate.GblF
                             return GblFileErrorCode.HeaderTagInconsistency;
 
                         var crc32b = new Crc32();
-                        // This hashes the whole file, including the end record itself. Nothing
-                        // compares it with the stored value.
-                        crc32b.Append(bytes);
+                        // This hashes the file up to the end record's payload, excluding the
+                        // stored value, and compares it with the stored value.
+                        crc32b.Append(bytes.AsSpan(0, index));
                         var compute = BitConverter.ToUInt32(bytes, index);
+                        if (BitConverter.ToUInt32(crc32b.GetCurrentHash(), 0) != compute)
+                            return GblFileErrorCode.HeaderTagInconsistency;
 
+                        hasEnd = true;
                         break;
                 }
             }
 
-            // Reaching the end of the file, even with no header or end record, counts as valid,
-            // and an empty file returns Ok.
+            // Reaching the end of the file counts as valid only if a header and an end record
+            // were seen.
+            if (!hasHeader || !hasEnd)
+                return GblFileErrorCode.HeaderTagInconsistency;
+
             return GblFileErrorCode.Ok;
         }
         #endregion
