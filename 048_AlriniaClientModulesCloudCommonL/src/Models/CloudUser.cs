@@ -176,11 +176,10 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
             }
 
             var readToken = Encoding.UTF8.GetString(tokenBytes);
-            // Deserialisation sits outside the try below, so a corrupt saved token throws to the
-            // caller instead of returning Broken.
-            var token = JsonSerializer.Deserialize<TokenResponse>(readToken);
+            // Deserialisation sits inside the try below, so a corrupt saved token returns Broken.
             try
             {
+                var token = JsonSerializer.Deserialize<TokenResponse>(readToken);
                 var result = await LogInWithRefreshTokenAsync(token);
                 if (result.Result == ECloudResult.Ok)
                 {
@@ -516,9 +515,13 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
                     // Check if the received token is expired
                     if (AlriniaTokenHelper.IsTokenExpired(_token))
                     {
-                        // The refresh result is ignored; on failure the login path calls LogOut,
-                        // which nulls _token, so null is returned below.
-                        await LogInWithRefreshTokenAsync(_token);
+                        // On failure the login path calls LogOut, and an expired refresh token
+                        // logs out here; both null _token, so null is returned below.
+                        var refreshResult = await LogInWithRefreshTokenAsync(_token);
+                        if (refreshResult.Result == ECloudResult.TokenExpired)
+                        {
+                            LogOut();
+                        }
                     }
 
                     return _token; // token should have been updated by LogInWithRefreshTokenAsync

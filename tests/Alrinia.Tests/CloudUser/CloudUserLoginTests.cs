@@ -96,6 +96,31 @@ namespace Alrinia.Tests.CloudUser
         }
 
         [Fact]
+        public async Task CorruptSavedToken_GivesBrokenInsteadOfThrowing()
+        {
+            var tokens = new TokenService(_tokenFile);
+            tokens.SaveToken(Encoding.UTF8.GetBytes("{\"access_token\":\"a"));
+            var user = new Alrinia.Client.Modules.Cloud.Common.Logic.User.Models.CloudUser(new LocalConfig("http://127.0.0.1:9/token"), tokens);
+
+            Assert.Equal(ECloudResult.Broken, await user.LogInWithToken());
+        }
+
+        [Fact]
+        public async Task ExpiredAccessToken_WithoutRefreshToken_LogsOut()
+        {
+            long exp = DateTimeOffset.UtcNow.AddMinutes(-1).ToUnixTimeSeconds();
+            string jwt = B64("{\"alg\":\"none\",\"typ\":\"JWT\"}") + "." + B64("{\"extension_IsValidated\":\"true\",\"ALRINIA_UMS_USERRIGHTSCLAIM_1\":\"" +
+                Hex() + "\",\"exp\":" + exp + "}") + ".";
+            using var server = new CloudTestServer(_ => (200, "{\"access_token\":\"" + jwt + "\"}"));
+            var user = new Alrinia.Client.Modules.Cloud.Common.Logic.User.Models.CloudUser(new LocalConfig(server.BaseUrl + "/token"), new TokenService(_tokenFile));
+            Assert.Equal(ECloudResult.Ok, await user.LogInAsync("ada", "pw"));
+
+            Assert.Equal(string.Empty, await user.GetAccessTokenAsync());
+            Assert.False(user.IsAuthenticated);
+            Assert.Null(user.GetToken());
+        }
+
+        [Fact]
         public async Task UnverifiedEmail_IsAuthenticatedButNotAuthorized()
         {
             using var server = new CloudTestServer(_ => (200, TokenAnswer(false, (long)EUserRight.FirmwareDownload)));
