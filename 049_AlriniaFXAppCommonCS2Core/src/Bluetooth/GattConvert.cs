@@ -19,7 +19,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Bluetooth
             value[startIndex + 3] = 0; // set most-significant byte to zero
 
             // Parse the 24-bit signed twos complement mantissa, stored in the least significant 3 bytes of the 4-byte value.
-            int mantissa = BitConverter.ToInt32(value, startIndex);
+            int mantissa = (BitConverter.ToInt32(value, startIndex) << 8) >> 8;
 
             // Parse the exponent, stored in the most significant  byte of the 4-byte value.
             // Sign-extend the exponent to a short because it is a signed 8-bit twos complement value.
