@@ -59,6 +59,11 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
             // The agent and its subscriptions are built once per agent. DisposeDiscoveryObjects
             // sets the agent to null, so the next discovery builds them again.
+            if (_windowsDiscoveryAgent != null && _subscriptionIsDiscovering == null)
+            {
+                DisposeDiscoveryObjects();
+            }
+
             if (_windowsDiscoveryAgent == null)
             {
                 _windowsDiscoveryAgent = new DiscoveryAgentBluetoothIth();
@@ -72,6 +77,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
                         {
                             _subscriptionDeviceFound?.Dispose();
                             _subscriptionIsDiscovering?.Dispose();
+                            _subscriptionIsDiscovering = null;
                         }
 
                         if (_isBtDiscovering && !x)
@@ -178,7 +184,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
                 await _windowsDiscoveryAgent.IsDiscoveringObs
                     .Where(x => x == false)
                     .Take(1)
-                    .Concat(Observable.FromAsync(() => _windowsDiscoveryAgent.StopDiscoveryAsync()).Select(x => true));
+                    .Merge(Observable.FromAsync(() => _windowsDiscoveryAgent.StopDiscoveryAsync()).Select(x => true));
             }
 
             DisposeDiscoveryObjects();
@@ -194,7 +200,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
                     await _windowsDiscoveryAgent.IsDiscoveringObs
                         .Where(x => x == false)
                         .Take(1)
-                        .Concat(Observable.FromAsync(() => _windowsDiscoveryAgent.StopDiscoveryAsync()).Select(x => true));
+                        .Merge(Observable.FromAsync(() => _windowsDiscoveryAgent.StopDiscoveryAsync()).Select(x => true));
                 }
                 
                 // The cache is reset only after discovery has stopped, and the agent is then
@@ -329,7 +335,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
                {
                    _connectedStream.Dispose();
                    _connectedStream = null;
-                   _disconnectCompletionTask?.SetResult(true);
+                   _disconnectCompletionTask?.TrySetResult(true);
                });
 
             _cancellationTokenSource = new CancellationTokenSource();
@@ -361,6 +367,10 @@ namespace Alrinia.FX.App.Common.CS2.Core
                     {
                         Array.Resize(ref buffer, bytes);
                         DataInput.Add(buffer);
+                    }
+                    else
+                    {
+                        break;
                     }
                 }
             }
@@ -404,21 +414,29 @@ namespace Alrinia.FX.App.Common.CS2.Core
             if (_readerTask != null)
             {
                 _cancellationTokenSource.Cancel(false);
-                // The reader checks the token only between reads, so this blocks until the current
-                // Read returns or throws.
-                _readerTask.Wait();
             }
 
             DebugWriteLine($"_devConnection.Close() {_devConnection.IsConnected}");
             // The completion source is created before Close so that the IsConnectedStream
             // callback, which fires on the first false, has something to complete.
             _disconnectCompletionTask = new TaskCompletionSource<bool>();
+            if (_connectedStream == null)
+            {
+                _disconnectCompletionTask.TrySetResult(true);
+            }
             _devConnection.Close();
+
+            if (_readerTask != null)
+            {
+                // The reader checks the token only between reads; the connection is closed first
+                // so that the current Read returns or throws and this wait ends.
+                _readerTask.Wait();
+            }
             device.IsConnected = false;
             // The input buffer is cleared after the device is marked disconnected.
             NativeClearInputBuffer();
 
-            // The returned task completes only when IsConnectedStream reports false after Close.
+            // The returned task completes when IsConnectedStream reports false, at once if it already did.
             return _disconnectCompletionTask.Task;
         }
 
