@@ -53,6 +53,13 @@ namespace Alrinia.FX.App.Common.CS2.Core
                 return;
             }
             _discoveryFinished = new TaskCompletionSource<bool>();
+            // An agent whose run ended on its own has no subscriptions left; it is replaced, since
+            // its ItemFoundObs would replay the devices of the earlier run to new subscribers.
+            if (_windowsDiscoveryAgent != null && _subscriptionIsDiscovering == null)
+            {
+                DisposeDiscoveryObjects();
+            }
+
             if (_windowsDiscoveryAgent == null)
             {
                 _windowsDiscoveryAgent = new DiscoveryAgentBluetoothUwp();
@@ -64,11 +71,11 @@ namespace Alrinia.FX.App.Common.CS2.Core
                     // run; repeated false values do nothing.
                     if (_isBtDiscovering == true && x == false)
                     {
-                        // Both subscriptions end with the run, yet the agent is kept, so a later
-                        // call reuses it without subscribing again and gets no more found devices
-                        // or state updates.
+                        // Both subscriptions end with the run; a later call builds a new agent.
                         _subscriptionDeviceFound?.Dispose();
                         _subscriptionIsDiscovering?.Dispose();
+                        _subscriptionDeviceFound = null;
+                        _subscriptionIsDiscovering = null;
                     }
 
 
@@ -438,6 +445,10 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
                         DataInput.Add(buffer);
                     }
+                    else
+                    {
+                        break;
+                    }
                 }
             }
             catch (System.IO.IOException ex)
@@ -475,19 +486,18 @@ namespace Alrinia.FX.App.Common.CS2.Core
             }
             IsCanceling = true;
 
-            // The reader is stopped before Close so it does not keep reading from a stream being
-            // closed; Wait blocks the calling thread until the read loop leaves.
-            if (_readerTask != null)
-            {
-                if (_cancellationTokenSource != null)
-                    _cancellationTokenSource.Cancel(false);
-                _readerTask.Wait();
-            }
-
             // Created before Close so the false from IsConnectedStream, which may come during
             // Close, finds a completion source to set.
             _disconnectCompletionTask = new TaskCompletionSource<bool>();
+
+            // The reader is cancelled before Close, and Close ends a pending read (a low energy
+            // connection's Close leaves its input stream open, so the stream is disposed too);
+            // Wait then blocks the calling thread until the read loop leaves.
+            if (_readerTask != null && _cancellationTokenSource != null)
+                _cancellationTokenSource.Cancel(false);
             _devConnection.Close();
+            _devConnection.InputStream.Dispose();
+            _readerTask?.Wait();
             currentDevice.IsConnected = false;
             NativeClearInputBuffer();
 
