@@ -72,6 +72,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                         if (dec > 0)
                         {
                             // Example: maximum "1000" with 1 digit gives 1000 / 10 = 100.
+                            item.DecimalMinimum /= (int)Math.Pow(10, dec);
                             item.DecimalMaximum /= (int)Math.Pow(10, dec);
                         }
                     }

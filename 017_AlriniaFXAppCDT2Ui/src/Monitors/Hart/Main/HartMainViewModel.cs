@@ -1989,7 +1989,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                         {
                             // The maximum is scaled down by 10 to the power of the digit count.
                             // For example, a maximum of 1000 with mode 1 becomes 100, shown with
-                            // one decimal place. The minimum is not scaled.
+                            // one decimal place. The minimum is scaled the same way.
+                            el.DecimalMinimum /= (int)Math.Pow(10, mode);
                             el.DecimalMaximum /= (int)Math.Pow(10, mode);
                         }
                     }
