@@ -132,6 +132,10 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
             HartApi.RequestDataObjectUpdateEvent += HartApi_RequestDataObjectStringsEvent;
 
             await Task.Run(async () => { res = await HartApi.ConnectAsync(comPort, deviceAddress, retries); });
+            if (res != Result.Ok)
+            {
+                return false;
+            }
 
             // Waits on a pool thread so the caller's thread is not blocked while the device setup
             // runs.
@@ -250,7 +254,8 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 
                 await Task.Run(async () =>
                 {
-
+                  try
+                  {
                     // The type designation read from the device selects the data definition that
                     // is loaded next.
                     var deviceType = await ReadDataObjectAsync("PRM_2761"); // Typenbezeichnung
@@ -269,6 +274,12 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                     // Released only after the images and the parameter and process-data lists are
                     // rebuilt, so a waiting ConnectAsync sees complete data.
                     _backendSync.Set();
+                  }
+                  catch (Exception ex)
+                  {
+                    ErrorException = ex;
+                    _backendSync.Set();
+                  }
                 });
 
                 // Set only after the awaited setup task has finished.
