@@ -755,9 +755,8 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
             var retries = SettingMaxConnectTries.Value;
             var isFound = false;
 
-            // The loop also keeps going past the retry count while IsDiscoveringStopped is true. A
-            // failed attempt is simply tried again.
-            for (int i = 0; i < retries || IsDiscoveringStopped; i++)
+            // A failed attempt is simply tried again, up to the retry count.
+            for (int i = 0; i < retries; i++)
             {
                 try
                 {
@@ -1047,14 +1046,14 @@ namespace Alrinia.FX.App.Common.CS2.Core.Modbus
         }
 
         /// <summary>
-        /// Reads until the driver reports no more pending data. Everything read still lands in
-        /// _tcpPortBuffer.
+        /// Reads until the driver reports no more pending data, then empties _tcpPortBuffer.
         /// </summary>
         protected override void NativeClearInputBuffer()
         {
             // leeren der Tcp-Port-Datenbuffers
             while (TcpPort.CheckIfDataExist())
                 TcpReadData(false);
+            _tcpPortBuffer.Clear();
         }
 
         /// <summary>
