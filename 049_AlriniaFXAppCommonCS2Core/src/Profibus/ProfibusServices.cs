@@ -126,11 +126,14 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             DebugWriteLine("### Finish Communication:", DEBUG.Level.Info);
 
-            // The send result is replaced by Receive; only the received block is returned.
-            rcv = Send(sdb, null);
+            lock (_txRxLock)
+            {
+                // The send result is replaced by Receive; only the received block is returned.
+                rcv = Send(sdb, null);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
         internal bool SetConfiguration(ref TFmbSetConfigurationReq setReq, out ReceiveBlock rcv)
@@ -145,10 +148,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             DebugWriteLine("### Set Configuration:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
 
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
         internal bool InitDpMaster(ref TDpInitMasterReq setReq, out ReceiveBlock rcv)
@@ -163,10 +169,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             DebugWriteLine("### Init Master:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
         #region XXXXX
@@ -184,10 +193,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             DebugWriteLine("### Set Bus Parameter:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
 
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
         #endregion
@@ -204,10 +216,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             DebugWriteLine($"### Set Operation Mode: 0x{setReq.activate.ToString("X2")} ({setReq.activate})", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
 
@@ -225,17 +240,20 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             DebugWriteLine("### Get Live List:", DEBUG.Level.Info);
 
-            rcv = Send(sdb, null);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, null);
 
-            // profi_rcv_con_ind
-            var res = Receive(out rcv);
+                // profi_rcv_con_ind
+                var res = Receive(out rcv);
 
-            // If the first block is not the live-list reply, one more block is read and its result
-            // returned instead.
-            if (rcv.Sdb.service == sdb.service)
-                return res;
+                // If the first block is not the live-list reply, one more block is read and its result
+                // returned instead.
+                if (rcv.Sdb.service == sdb.service)
+                    return res;
 
-            return Receive(out rcv);
+                return Receive(out rcv);
+            }
         }
 
         public SlaveDiagInfo GetSlaveDiag(byte slaveAddr)
@@ -253,15 +271,18 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             };
 
             DebugWriteLine("### Get Slave Diagnose:", DEBUG.Level.Info);
-            var rcv = Send(sdb, setReq);
-            // Returns null only when sending fails; a missing reply still yields a SlaveDiagInfo
-            // built from null data, with IsValid false.
-            if (!rcv.Success)
-                return null;
+            lock (_txRxLock)
+            {
+                var rcv = Send(sdb, setReq);
+                // Returns null only when sending fails; a missing reply still yields a SlaveDiagInfo
+                // built from null data, with IsValid false.
+                if (!rcv.Success)
+                    return null;
 
-            // profi_rcv_con_ind
-            Receive(out rcv);
-            return new SlaveDiagInfo(rcv.Data);
+                // profi_rcv_con_ind
+                Receive(out rcv);
+                return new SlaveDiagInfo(rcv.Data);
+            }
         }
 
 
@@ -277,10 +298,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             DebugWriteLine("### Initialisiere Service (DPV1 bereitstellen):", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
 
@@ -294,10 +318,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
                 service = 67
             };
 
-            rcv = Send(sdb, setReq, dataReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq, dataReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
         internal bool DpRead(ref TDpReadReq setReq, out ReceiveBlock rcv)
@@ -310,10 +337,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
                 service = 66
             };
 
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
 
         internal bool DpReadSlaveInfo(ref TDpGetSlaveParamReq setReq, out ReceiveBlock rcv) // d.h. DP_GET_SLAVE_PARAM
@@ -328,10 +358,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
 
             DebugWriteLine("### Slave Info lesen:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
-            rcv = Send(sdb, setReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
 
         }
 
@@ -370,10 +403,13 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             DebugWriteLine("### Slave Data Download:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
             DebugWriteLine($"    Data [{dataReq?.Length ?? 0}] = {(dataReq != null ? BitConverter.ToString(dataReq) : "-")}", DEBUG.Level.Info);
-            rcv = Send(sdb, setReq, dataReq);
+            lock (_txRxLock)
+            {
+                rcv = Send(sdb, setReq, dataReq);
 
-            // profi_rcv_con_ind
-            return Receive(out rcv);
+                // profi_rcv_con_ind
+                return Receive(out rcv);
+            }
         }
         #endregion
 
