@@ -179,14 +179,19 @@ namespace Alrinia.FX.App.Common.CS2.Core
                                     // ReadDeviceValuesAsync returns empty values while it is
                                     // false.
                                     IsConnected = true;
+                                    try
+                                    {
+                                        DeviceValues deviceValues = await ReadDeviceValuesAsync();
+                                        HandleDeviceDiscovery(device.Address, $"({deviceValues.IdentCode.MapToDeviceIdentType()}) {deviceValues.DeviceTag}", Client.Modules.DeviceConnection.Common.Logic.Base.Discovery.EDiscoveringStatus.DiscoveringDone);
 
-                                    DeviceValues deviceValues = await ReadDeviceValuesAsync();
-                                    HandleDeviceDiscovery(device.Address, $"({deviceValues.IdentCode.MapToDeviceIdentType()}) {deviceValues.DeviceTag}", Client.Modules.DeviceConnection.Common.Logic.Base.Discovery.EDiscoveringStatus.DiscoveringDone);
+                                        DebugWriteLine($"Device values read: ident code  = {deviceValues.IdentCode}, Profibus Id number = {deviceValues.ProfibusIdentNumber}, DD-Version = {deviceValues.DataDefinitionVersion}");
 
-                                    DebugWriteLine($"Device values read: ident code  = {deviceValues.IdentCode}, Profibus Id number = {deviceValues.ProfibusIdentNumber}, DD-Version = {deviceValues.DataDefinitionVersion}");
-
-                                    WriteNextOperationMode(ProfibusOperationMode.None);
-                                    IsConnected = false;
+                                        WriteNextOperationMode(ProfibusOperationMode.None);
+                                    }
+                                    finally
+                                    {
+                                        IsConnected = false;
+                                    }
                                 }
                             }
                         }
@@ -244,7 +249,13 @@ namespace Alrinia.FX.App.Common.CS2.Core
             {
                 try
                 {
+                    bool wasRunning = (ProcessImageOperationMode != ProfibusOperationMode.Undefined) && (ProcessImageOperationMode != ProfibusOperationMode.None);
                     if (!WriteNextOperationMode(ProfibusOperationMode.Stop))
+                    {
+                        throw new Exception(msg + "Can't initiate Profibus");
+                    }
+
+                    if (wasRunning && !WriteInitOrDeInitV0OrV1())
                     {
                         throw new Exception(msg + "Can't initiate Profibus");
                     }
@@ -333,6 +344,9 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
                     //Read
                     _pbReadReq.rem_add = _connectedDeviceAddr;
+                    _pbReadReq.slot_number = 253;
+                    _pbReadReq.index = 11;
+                    _pbReadReq.length = 240;
                     if (ok)
                     {
                         ok = _pbServ.DpRead(ref _pbReadReq, out receiveBlock);
