@@ -56,8 +56,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Test
 			await Task.Delay(100);
 			if (!Disconnect()) return false;
 			await Task.Delay(100);
-			// Nothing in this class sets eventDisconnected, so this wait only ends if something
-			// else signals it.
+			// Waits until OnDisconnected signals eventDisconnected.
 			await Task.Run(() => eventDisconnected.WaitOne());
 
 			return true;
@@ -251,6 +250,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Test
 		private void OnDisconnected(object sender, DeviceEventArgs e)
 		{
 			DebugWriteLine("...Gerät wurde getrennt.");
+			eventDisconnected.Set();
 		}
 		/// <summary>
 		/// Starten des Writes und Reads über den aktuell gesetzten Profibus-Kanal
