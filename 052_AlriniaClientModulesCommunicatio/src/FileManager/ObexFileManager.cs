@@ -49,8 +49,15 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
                         return;
                     }
                     FtpService ftp = new FtpService(ReqResp, BATerminalBtAddr);
-                    FtpProtocol prot = await ftp.GetDirectoryListingAsync( path );
-                    await ChangeUserLevel(userLevel);
+                    FtpProtocol prot;
+                    try
+                    {
+                        prot = await ftp.GetDirectoryListingAsync( path );
+                    }
+                    finally
+                    {
+                        await ChangeUserLevel(userLevel);
+                    }
                     // A null protocol result still gives an empty list, so subscribers always get
                     // exactly one item.
                     observer.OnNext( new ListDirectoryContext( 1.0, prot?.DirectoryItems ?? new List<DirectoryItemInfo>() ) );
@@ -76,12 +83,18 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
                 if (userLevel == 0)
                     return;
                 FtpService ftp = new FtpService(ReqResp, BATerminalBtAddr);
-                await ftp.CreateDirectoryAsync(path);
-                await ChangeUserLevel(userLevel);
+                try
+                {
+                    await ftp.CreateDirectoryAsync(path);
+                }
+                finally
+                {
+                    await ChangeUserLevel(userLevel);
+                }
 
                 completeSub.GetSubject(nameof(CreateDirectory)).OnNext(true);
                 completeSub.GetSubject(nameof(CreateDirectory)).OnCompleted();
-            } ).Take( 1 ).Subscribe();
+            } ).Take( 1 ).Subscribe(_ => { }, ex => completeSub.GetSubject(nameof(CreateDirectory)).OnError(ex));
 
             return task;
         }
@@ -103,12 +116,18 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
                 if (userLevel == 0)
                     return;
                 FtpService ftp = new FtpService(ReqResp, BATerminalBtAddr);
-                await ftp.DeleteDirectoryAsync(path);
-                await ChangeUserLevel(userLevel);
+                try
+                {
+                    await ftp.DeleteDirectoryAsync(path);
+                }
+                finally
+                {
+                    await ChangeUserLevel(userLevel);
+                }
 
                 completeSub.GetSubject(nameof(DeleteDirectory)).OnNext(true);
                 completeSub.GetSubject(nameof(DeleteDirectory)).OnCompleted();
-            } ).Take( 1 ).Subscribe();
+            } ).Take( 1 ).Subscribe(_ => { }, ex => completeSub.GetSubject(nameof(DeleteDirectory)).OnError(ex));
 
             return task;
         }
@@ -140,7 +159,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
                     {
                         await ReadFile2(path, observer, token);
                     })
-                    .Subscribe(_ => { }, observer.OnCompleted);
+                    .Subscribe(_ => { }, observer.OnError, observer.OnCompleted);
                 })
                 .Publish()
                 .RefCount();
@@ -149,7 +168,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
         {
             byte userLevel = await ChangeUserLevel(0);
             // The finally block restores the level even when the transfer throws. When userLevel
-            // is 0 it runs ChangeUserLevel(0), which reads the level again and may raise it.
+            // is 0 it does nothing.
             try
             {
                 if (userLevel != 0)
@@ -185,7 +204,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
             }
             finally
             {
-                await ChangeUserLevel(userLevel);
+                if (userLevel != 0)
+                    await ChangeUserLevel(userLevel);
             }
             DEBUG.WriteLine( "Obex.ReadFile() Finished" );
         }
@@ -253,12 +273,18 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.FileManager
                 if (userLevel == 0)
                     return;
                 FtpService ftp = new FtpService(ReqResp, BATerminalBtAddr);
-                await ftp.DeleteFileAsync(path);
-                await ChangeUserLevel(userLevel);
+                try
+                {
+                    await ftp.DeleteFileAsync(path);
+                }
+                finally
+                {
+                    await ChangeUserLevel(userLevel);
+                }
 
                 completeSub.GetSubject(nameof(DeleteFile)).OnNext(true);
                 completeSub.GetSubject(nameof(DeleteFile)).OnCompleted();
-            } ).Take( 1 ).Subscribe();
+            } ).Take( 1 ).Subscribe(_ => { }, ex => completeSub.GetSubject(nameof(DeleteFile)).OnError(ex));
 
             return task;
         }
