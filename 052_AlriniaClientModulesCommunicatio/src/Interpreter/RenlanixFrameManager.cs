@@ -61,7 +61,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
         /// <exception cref="ArgumentException"></exception>
         public byte[] Pack(byte[] data)
         {
-            if (data is null || data.Length == 0)
+            if (data is null || data.Length < 2)
             {
                 throw new ArgumentException($"wrong data length: {data?.Length}");
             }
@@ -81,7 +81,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 
             frame[0] = slaveId;
 
-            // A payload of 1 byte gives 0xFFFF here through the cast.
+            // Payloads shorter than 2 bytes are rejected above, so the cast cannot wrap.
             ushort dataLength = (ushort)(data.Length - 0x02);
 
             if (withExtendedAddressingMode)
@@ -162,11 +162,16 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
                 // stored 8 gives 15, matching Pack's data.Length + 5.
                 frameContentLength = frameContentLength + HEADER_SIZE; /// include header
 
-                // An oversized length returns immediately, dropping the rest of this batch without
-                // re-buffering it.
+                // An oversized length skips ahead to the next delimiter byte and continues scanning.
                 if (frameContentLength > 4096)
                 {
-                    return result;
+                    int nextStart = startPos + 1;
+                    while (nextStart < NextTelegramAvailable.Length && !StartDelimiters.Contains(NextTelegramAvailable[nextStart]))
+                    {
+                        nextStart++;
+                    }
+                    startPos = nextStart;
+                    continue;
                 }
 
                 // An incomplete frame is kept so that later bytes can complete it.

@@ -73,6 +73,17 @@ namespace Alrinia.Tests.Obex
             Assert.Single(errors);
         }
 
+        [Fact]
+        public void Unpack_NoiseWithOversizedLength_KeepsTheValidFrameAfterIt()
+        {
+            var payload = new byte[] { 7, 0x11, 0x08, 0x01 };
+            var fm = new RenlanixFrameManager();
+
+            var frames = fm.Unpack(new byte[] { 0xFE, 0xFF, 0xFF }.Concat(DeviceFrame(payload)).ToArray());
+
+            Assert.Equal(payload, Assert.Single(frames));
+        }
+
         private static byte[] V2Reply(byte handle, byte fcl, byte fco, PB_Message msg)
             => new byte[] { handle, 0x22, fcl, fco }.Concat(msg.ToByteArray()).ToArray();
 
