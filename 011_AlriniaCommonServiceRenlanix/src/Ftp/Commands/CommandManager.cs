@@ -95,9 +95,9 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
         /// <returns></returns>
         public async Task ChangeDirectoryAsync(string directory, bool createIfNotExists = false)
         {
-            // Only ".." while the working directory reads as root takes the reconnect path. Every
-            // other name, ".." included, is sent to the device as CD.
-            if (directory == ".." && GetWorkingDirectory() == @"\")
+            // "\" and ".." while the working directory reads as root take the reconnect path.
+            // Every other name, ".." included, is sent to the device as CD.
+            if (directory == @"\" || (directory == ".." && GetWorkingDirectory() == @"\"))
             {
                 //Renlanix doesn't support navigate one level back.
                 //Change back by disconnect + connect.

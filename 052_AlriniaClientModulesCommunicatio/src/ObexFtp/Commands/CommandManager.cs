@@ -94,7 +94,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Com
         public async Task ChangeDirectoryAsync(string directory, bool createIfNotExists = false)
         {
             // ".." at the root reconnects instead of sending a backup request.
-            if ((directory == "..") && GetWorkingDirectory() == "\\")
+            if ((directory == "\\") || ((directory == "..") && GetWorkingDirectory() == "\\"))
             {
                 await ChangeToRootDirectoryAsync();
                 return;
