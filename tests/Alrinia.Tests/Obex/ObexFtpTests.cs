@@ -39,6 +39,27 @@ namespace Alrinia.Tests.Obex
             Assert.Equal(data, get.ResponseData);
         }
 
+        /// <summary>A stream that hands out at most MaxRead bytes per Read, as buffered or network streams may.</summary>
+        private sealed class ShortReadStream : MemoryStream
+        {
+            private const int MaxRead = 100;
+            public ShortReadStream(byte[] data) : base(data) { }
+            public override int Read(byte[] buffer, int offset, int count) => base.Read(buffer, offset, System.Math.Min(count, MaxRead));
+        }
+
+        [Fact]
+        public async Task Put_FromAStreamGivingShortReads_SendsTheWholeFile()
+        {
+            var device = new ObexStandInDevice();
+            var ftp = new FtpService(device.Handle, 0, ConnectionType.Bluetooth, ProductType.AC2);
+            var data = Data(1000);
+
+            var put = await ftp.PutFileAsync(new ShortReadStream(data), "c.bin");
+
+            Assert.False(put.Error, put.ErrorMsg);
+            Assert.Equal(data, device.Files["c.bin"]);
+        }
+
         [Fact]
         public async Task Put_ErrorResponseCode_IsReportedAsError()
         {

@@ -90,14 +90,15 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
             {
                 try
                 {
-                    readSize = PutStream.Read(objectData, 0, (Int32)objectLength);
+                    Int32 r;
+                    while (readSize < objectLength && (r = PutStream.Read(objectData, readSize, (Int32)objectLength - readSize)) > 0)
+                        readSize += r;
                 }
                 catch (IOException e)
                 {
                     DEBUG.WriteLine("ObexPut - " + e.Message);
-                    // A read error counts as zero bytes read, which ends the upload with an empty
-                    // EndOfBody in a final packet.
-                    readSize = 0;
+                    // A read error is passed on to the caller instead of ending the upload.
+                    throw;
                 }
             }
 

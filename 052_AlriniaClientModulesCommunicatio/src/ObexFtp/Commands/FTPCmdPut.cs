@@ -81,14 +81,15 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Com
             {
                 try
                 {
-                    n = PutStream.Read(tempdate, 0, tempdatelänge);
+                    int r;
+                    while (n < tempdatelänge && (r = PutStream.Read(tempdate, n, tempdatelänge - n)) > 0)
+                        n += r;
                 }
                 catch (IOException exc)
                 {
                     DEBUG.WriteLine("ObexPut - " + exc.Message);
-                    // A read failure is treated as zero bytes read, which ends the transfer with
-                    // an empty final body.
-                    n = 0;
+                    // A read failure is passed on to the caller instead of ending the transfer.
+                    throw;
                 }
             }
             // A short read marks the end of the stream, so the data goes out as EndOfBody in a
