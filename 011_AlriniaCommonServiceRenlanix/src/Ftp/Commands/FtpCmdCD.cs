@@ -108,6 +108,10 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
                     ObexFsm.CurrentWorkingDirectory.RemoveAt(ObexFsm.CurrentWorkingDirectory.Count - 1);
                 }
             }
+            else if (_directory.Length == 0)
+            {
+                ObexFsm.CurrentWorkingDirectory.Clear();
+            }
             else
             {
                 ObexFsm.CurrentWorkingDirectory.Add(_directory);

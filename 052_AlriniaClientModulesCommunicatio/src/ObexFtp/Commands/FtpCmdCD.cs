@@ -105,6 +105,10 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Com
                 if (ObexFsm.CurrentWorkingDirectory.Count > 0)
                     ObexFsm.CurrentWorkingDirectory.RemoveAt(ObexFsm.CurrentWorkingDirectory.Count - 1);
             }
+            else if (_directory.Length == 0)
+            {
+                ObexFsm.CurrentWorkingDirectory.Clear();
+            }
             else
             {
                 ObexFsm.CurrentWorkingDirectory.Add(_directory);
