@@ -132,12 +132,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
             }
         }
         /// <summary>
-        /// Each entry is cast to DataDefinition, so an entry of another DataDefinitionBase type
-        /// throws InvalidCastException.
+        /// Linear search over all DataDefinitionBase entries that returns the first match by
+        /// ObjectId, or null if no entry has that id.
         /// </summary>
         public DataDefinitionBase GetDataDefinition(uint objId)
         {
-            foreach (DataDefinition dat in DataDefinitionList)
+            foreach (DataDefinitionBase dat in DataDefinitionList)
             {
                 if (dat.ObjectId == objId)
                 {
