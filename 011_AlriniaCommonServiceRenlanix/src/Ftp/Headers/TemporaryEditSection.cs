@@ -369,9 +369,8 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Fsm
         }
 
         /// <summary>
-        /// Subscribers are notified first, then the FSM drops back to Init. Unlike ResetFSM, event
-        /// subscribers stay attached, Enter and the init event do not run, and the lock is not
-        /// taken.
+        /// Subscribers are notified first, then the FSM drops back to Init under _locker. Unlike
+        /// ResetFSM, event subscribers stay attached, and Enter and the init event do not run.
         /// </summary>
         public void OnRenlanixIsActiveChanged(object sender, IsActiveEventArgs args)
         {
@@ -381,9 +380,12 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Fsm
                 eh(sender, args);
             }
 
-            _mActiveState = new StateObexInit(this);
-            ConnectionId = 0;
-            CurrentWorkingDirectory = new List<string>();
+            lock (_locker)
+            {
+                _mActiveState = new StateObexInit(this);
+                ConnectionId = 0;
+                CurrentWorkingDirectory = new List<string>();
+            }
         }
     }
 

@@ -209,7 +209,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Fsm
             }
         }
         /// <summary>
-        /// Resets state without taking _locker and without clearing event subscribers, unlike
+        /// Resets state under _locker but without clearing event subscribers, unlike
         /// ResetFSM.
         /// </summary>
         public void OnRenlanixIsActiveChanged(Object sender, IsActiveEventArgs args)
@@ -220,9 +220,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Fsm
                 this.RenlanixIsActiveChanged(sender, args);
             }
 
-            _mActiveState = new StateObexInit(this);
-            ConnectionId = 0;
-            CurrentWorkingDirectory = new List<string>();
+            lock (_locker)
+            {
+                _mActiveState = new StateObexInit(this);
+                ConnectionId = 0;
+                CurrentWorkingDirectory = new List<string>();
+            }
         }
         #endregion
 
