@@ -603,7 +603,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
             var elapsedMs = (int)((AccurateTimer.GetTime().Ticks - _progressStarted) / 10000);
             // Example: 51200 bytes after 2000 ms give 25600 bytes per second; at 0 ms the rate is
             // reported as 0 to avoid dividing by zero.
-            _progressInfo.BytesPerSecond = elapsedMs > 0 ? 1000 * args.ProgressPercentage / elapsedMs : 0;
+            _progressInfo.BytesPerSecond = elapsedMs > 0 ? (int)(1000L * args.ProgressPercentage / elapsedMs) : 0;
             _progressInfo.CurrentData = args.UserState as byte[];
             _progressInfo.BytesTransferred = args.ProgressPercentage;
 
@@ -611,7 +611,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
             {
                 // Example: 300 of 1200 bytes gives 250 per mille, reported to subscribers as 25
                 // percent. A size of 0 counts as complete.
-                _progressInfo.PerMilleTransfered = (int)(1000 * args.ProgressPercentage / _progressInfo.FileSize);
+                _progressInfo.PerMilleTransfered = (int)(1000L * args.ProgressPercentage / _progressInfo.FileSize);
             }
             else
             {
