@@ -72,7 +72,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Obj
                 {
                     // Expects a compact UTC form such as 20240102T030405Z; any other form gives
                     // DateTime.MinValue.
-                    var dt = DateTime.ParseExact(XmlModified, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo);
+                    var dt = DateTime.ParseExact(XmlModified, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo,
+                        DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
                     dt = DateTime.SpecifyKind(dt, DateTimeKind.Utc);
                     return dt;
                 }
@@ -106,7 +107,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Obj
                 // returns DateTime.MinValue.
                 try
                 {
-                    var dt = DateTime.ParseExact(XmlCreated, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo);
+                    var dt = DateTime.ParseExact(XmlCreated, "yyyyMMddTHHmmssZ", DateTimeFormatInfo.InvariantInfo,
+                        DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
                     dt = DateTime.SpecifyKind(dt, DateTimeKind.Utc);
                     return dt;
                 }

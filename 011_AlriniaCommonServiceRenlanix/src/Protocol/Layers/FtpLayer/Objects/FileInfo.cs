@@ -70,7 +70,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Objects
 				DateTime result;
 				try
 					{
-					result =DateTime.ParseExact(XmlModified ,"yyyyMMddTHHmmssZ" ,System.Globalization.DateTimeFormatInfo.InvariantInfo);
+					result =DateTime.ParseExact(XmlModified ,"yyyyMMddTHHmmssZ" ,System.Globalization.DateTimeFormatInfo.InvariantInfo ,System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal);
 					result = DateTime.SpecifyKind(result ,DateTimeKind.Utc);
 					}
 				catch (Exception)
@@ -106,7 +106,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Objects
 				DateTime result;
 				try
 					{
-					result =DateTime.ParseExact(XmlCreated ,"yyyyMMddTHHmmssZ" ,System.Globalization.DateTimeFormatInfo.InvariantInfo);
+					result =DateTime.ParseExact(XmlCreated ,"yyyyMMddTHHmmssZ" ,System.Globalization.DateTimeFormatInfo.InvariantInfo ,System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal);
 					result = DateTime.SpecifyKind(result ,DateTimeKind.Utc);
 					}
 				catch (Exception)
