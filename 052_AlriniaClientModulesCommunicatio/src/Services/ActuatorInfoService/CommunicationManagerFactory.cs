@@ -34,7 +34,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Ac
             var actuatorInfo = await communicationService.GetActuatorInfoAsync(deviceConnection.InputStream, deviceConnection.OutputStream);
             // The manager used for the query has already been disposed, so a separate instance is
             // created for the caller.
-            return Create(actuatorInfo.ProtocolVersion, deviceConnection.InputStream, deviceConnection.OutputStream);
+            return Create(actuatorInfo?.ProtocolVersion ?? ProtocolVersion.None, deviceConnection.InputStream, deviceConnection.OutputStream);
         }
     }
 }
