@@ -45,7 +45,11 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Da
                     // The filter above passes ResponseUpdateDataObject, but values are read only
                     // when the item is also a ResponseReadDataObject.
                     if (!(x is ResponseReadDataObject updateDataObject)) return;
-                    if (!_monitoredDelegates.TryGetValue(updateDataObject.Identifier, out var valueOrStatusChangedDelegate)) return;
+                    Action<byte[], byte?> valueOrStatusChangedDelegate;
+                    lock (_monitoredDelegates)
+                    {
+                        if (!_monitoredDelegates.TryGetValue(updateDataObject.Identifier, out valueOrStatusChangedDelegate)) return;
+                    }
 
                     valueOrStatusChangedDelegate.Invoke(updateDataObject.Value, updateDataObject.StatusByte);
                 });
@@ -83,25 +87,39 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Da
 
             // Registered before the request so pushes arriving right after the device starts
             // monitoring are not dropped.
-            _monitoredDelegates.Add(id, valueOrStatusChangedDelegate);
-            var responseStartMonitoring = await _communicationManager.StartMonitoringAsync(new RequestStartMonitoring(id));
-
-            // On failure the caller and delegate are rolled back, but the ID key stays with an
-            // empty list.
-            if (responseStartMonitoring == null || responseStartMonitoring.ErrorId != CommunicationError.Success)
+            lock (_monitoredDelegates) _monitoredDelegates.Add(id, valueOrStatusChangedDelegate);
+            try
             {
-                if (SubscribedDataObjects.TryGetValue(id, out var idManagedSubscribers2))
+                var responseStartMonitoring = await _communicationManager.StartMonitoringAsync(new RequestStartMonitoring(id));
+
+                // On failure the caller and delegate are rolled back, but the ID key stays with an
+                // empty list.
+                if (responseStartMonitoring == null || responseStartMonitoring.ErrorId != CommunicationError.Success)
                 {
-                    idManagedSubscribers2.Remove(caller);
+                    if (SubscribedDataObjects.TryGetValue(id, out var idManagedSubscribers2))
+                    {
+                        idManagedSubscribers2.Remove(caller);
+                    }
+
+                    lock (_monitoredDelegates) _monitoredDelegates.Remove(id);
                 }
 
-                _monitoredDelegates.Remove(id);
+                _semaphoreSlim.Release();
+                
+                // A missing response maps to NoResponse_8.
+                return responseStartMonitoring?.ErrorId ?? CommunicationError.NoResponse_8;
             }
+            catch
+            {
+                if (SubscribedDataObjects.TryGetValue(id, out var idManagedSubscribers3))
+                {
+                    idManagedSubscribers3.Remove(caller);
+                }
 
-            _semaphoreSlim.Release();
-            
-            // A missing response maps to NoResponse_8.
-            return responseStartMonitoring?.ErrorId ?? CommunicationError.NoResponse_8;
+                lock (_monitoredDelegates) _monitoredDelegates.Remove(id);
+                _semaphoreSlim.Release();
+                throw;
+            }
         }
 
         public async Task<CommunicationError> StopMonitoringAsync(string id, object caller)
@@ -138,11 +156,16 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Services.Da
 
             // The stop result is ignored; the delegate is removed and Success is returned either
             // way.
-            await _communicationManager.StopMonitoringAsync(new RequestStopMonitoring(id));
-            
-            _monitoredDelegates.Remove(id);
-            
-            _semaphoreSlim.Release();
+            try
+            {
+                await _communicationManager.StopMonitoringAsync(new RequestStopMonitoring(id));
+            }
+            finally
+            {
+                lock (_monitoredDelegates) _monitoredDelegates.Remove(id);
+                
+                _semaphoreSlim.Release();
+            }
             
             return CommunicationError.Success;
         }
