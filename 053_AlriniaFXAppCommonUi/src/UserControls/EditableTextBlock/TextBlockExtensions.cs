@@ -107,9 +107,11 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.EditableTextBlock
                 // A fresh manager per edit session replaces any earlier one stored on the block.
                 EditableTextBlockManager etbm = new();
                 textBlock.SetValue(TextBlockExtensions.EditableTextBlockManagerProperty, etbm);
-                etbm.ShowTextBox(textBlock);
                 // Focus must follow ShowTextBox, because SetFocus uses the TextBox created there.
-                etbm.SetFocus();
+                if (etbm.ShowTextBox(textBlock) != null)
+                {
+                    etbm.SetFocus();
+                }
             }
             else
             {
@@ -362,9 +364,8 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.EditableTextBlock
                     _textBox.TextWrapping = textBlock.TextWrapping;
                 }
 
-                // The TextBox gets its own two-way binding to the same path, using the block's
-                // DataContext copied above, so committing the edit updates the source the block
-                // displays.
+                // The TextBox gets its own two-way binding to the same source and path, so
+                // committing the edit updates the source the block displays.
                 BindingOperations.SetBinding(_textBox, TextBox.TextProperty, textboxTextBinding);
 
                 _adornerContentPresenter = new AdornerContentPresenter(textBlock, _textBox);
@@ -430,8 +431,8 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.EditableTextBlock
             }
 
             /// <summary>
-            /// Copies only the path of the block's binding; source, converter and other settings of
-            /// the original binding are not carried over.
+            /// Copies the resolved source, path and converter settings of the block's binding; other
+            /// settings of the original binding are not carried over.
             /// </summary>
             private Binding GetBinding(TextBlock textBlock)
             {
@@ -443,7 +444,11 @@ namespace Alrinia.FX.App.Common.Ui.UserControls.EditableTextBlock
 
                 return new Binding
                 {
+                    Source = textblockTextBindingExpression.DataItem,
                     Path = new PropertyPath(textblockTextBindingExpression.ParentBinding.Path.Path),
+                    Converter = textblockTextBindingExpression.ParentBinding.Converter,
+                    ConverterParameter = textblockTextBindingExpression.ParentBinding.ConverterParameter,
+                    ConverterCulture = textblockTextBindingExpression.ParentBinding.ConverterCulture,
                     Mode = BindingMode.TwoWay,
                     UpdateSourceTrigger = UpdateSourceTrigger.LostFocus
                 };

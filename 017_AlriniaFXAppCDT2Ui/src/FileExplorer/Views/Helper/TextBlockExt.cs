@@ -113,8 +113,8 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views.Helper
                 if (textBlock.TextWrapping.CompareTo(TextWrapping.NoWrap) != 0)
                     _textBox.TextWrapping = textBlock.TextWrapping;
 
-                // DataContext is copied above so that the copied path resolves against the same
-                // source as the text block.
+                // The copied binding carries the text block's source, so the box edits the same
+                // value.
                 _textBox.SetBinding(TextBox.TextProperty, binding);
                 _adornerContentPresenter = new AdornerContentPresenter(textBlock, _textBox);
 
@@ -177,15 +177,19 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views.Helper
             /// <returns></returns>
             private Binding GetBinding(TextBlock textBlock)
             {
-                // Only the path is copied, so the text block's Text must be a plain path binding
-                // on its DataContext. Converter, Source and ElementName are not carried over.
+                // The resolved source, the path and the converter are copied, so a binding with
+                // Source, ElementName, RelativeSource or a converter edits the value it shows.
                 var bindingExpression = textBlock.GetBindingExpression(TextProperty);
                 if (bindingExpression == null)
                     return null;
 
                 return new Binding
                 {
+                    Source = bindingExpression.DataItem,
                     Path = new PropertyPath(bindingExpression.ParentBinding.Path.Path),
+                    Converter = bindingExpression.ParentBinding.Converter,
+                    ConverterParameter = bindingExpression.ParentBinding.ConverterParameter,
+                    ConverterCulture = bindingExpression.ParentBinding.ConverterCulture,
                     Mode = BindingMode.TwoWay,
                     UpdateSourceTrigger = UpdateSourceTrigger.LostFocus
                 };
