@@ -121,7 +121,15 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
             }
 
             ReadObject(ddParams.ImageFilepath, out DeviceDescription descImages, ddParams.LoadedAssembly);
-            ReadObject(ddParams.SettingsFilepath, out DeviceDescription descSettings, ddParams.LoadedAssembly);
+            DeviceDescription descSettings = null;
+            try
+            {
+                ReadObject(ddParams.SettingsFilepath, out descSettings, ddParams.LoadedAssembly);
+            }
+            catch (FileNotFoundException)
+            {
+                descSettings = null;
+            }
             
             DeviceDescription deviceDescription = CombineDescriptions(descSettings, descImages);
 

@@ -108,11 +108,14 @@ namespace Alrinia.Tests.DeviceDescription
         }
 
         [Fact]
-        public void MissingSettingsFileIsReported()
+        public void MissingSettingsFileLeavesTheImageFileAlone()
         {
-            File.Copy(Path.Combine(_dir, "Dev_Fb_Img.xml"), Path.Combine(_dir, "Dev_Other_Img.xml"));
+            File.WriteAllText(Path.Combine(_dir, "Dev_Other_Img.xml"), Images.Replace("<TextList>", "<Profile><TextIdPrefix>FB_</TextIdPrefix></Profile><SettingList /><TextList>"));
 
-            Assert.Throws<FileNotFoundException>(() => Read(file: "Dev_Other_Img.xml"));
+            var dd = Read(file: "Dev_Other_Img.xml");
+
+            Assert.True(dd.IsValid);
+            Assert.Empty(dd.SettingList);
         }
 
         [Theory]
