@@ -536,6 +536,10 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
         // An item with more than 8 bits spans two bytes, so byteIndex becomes its last byte. The
         // loop returns from the first item whose last byte reaches the mapped byte, so DataList
         // must be ordered by ascending Offset.
+        if (item.BitList == null)
+        {
+          continue;
+        }
         var sixteenBit = item.BitList.Length > 8;
         var byteIndex = item.Offset;
         if (sixteenBit)
@@ -685,9 +689,9 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
     /// </summary>
     private void CheckShadow(bool forceUpdate = false)
     {
-      // The shadow is created lazily with the length Image has at first use, and the first copy is
-      // forced. Image must not be null at this point.
-      if (ShadowImage == null)
+      // The shadow is created lazily, and again whenever Image changes length, and the copy after
+      // that is forced. Image must not be null at this point.
+      if (ShadowImage == null || ShadowImage.Length != Image.Length)
       {
         ShadowImage = new byte[Image.Length];
         forceUpdate = true;

@@ -118,6 +118,17 @@ namespace Alrinia.Tests.DeviceDescription
             Assert.Empty(dd.SettingList);
         }
 
+        [Fact]
+        public void ImageReadAfterClearHasTheClearedLength()
+        {
+            var dd = Read();
+            Assert.Equal(5, dd.InputImage.GetImage().Length);
+
+            dd.Clear();
+
+            Assert.Empty(dd.InputImage.GetImage());
+        }
+
         [Theory]
         [InlineData("ROTORK Controls Ltd", true)]
         [InlineData("Other vendor", false)]
