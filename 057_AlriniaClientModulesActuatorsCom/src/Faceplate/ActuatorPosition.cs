@@ -19,13 +19,15 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate
         private readonly IObservable<bool> _settingEndOpenEnabled;
         private readonly IObservable<bool> _settingEndCloseEnabled;
         private readonly IList<DataObject> _dataObjectsMonitored = new List<DataObject>();
+        private readonly SevenDataDefinitionFacade _facade;
 
         public ActuatorPosition(SevenDataDefinitionFacade facade, SevenProtoCommunicationManager deviceService, int SetEndPositionsRequiredUserLevel)
         {
             // Facade is static, so every instance shares the facade passed to the most recently
-            // constructed one. Init_Endposition and Uninit_Endposition read this shared field, not
-            // the constructor argument.
+            // constructed one. Init_Endposition and Uninit_Endposition use the facade passed to
+            // this instance instead.
             ActuatorPosition.Facade = facade;
+            _facade = facade;
             _deviceCommunicationManager = deviceService;
             // Here CurrentPositionWithOverflow is the same stream as CurrentPosition, so values
             // outside the limits are passed on unchanged.
@@ -49,7 +51,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate
             EndPositionCloseDataObject = facade.EndpositionCloseType;
 
             EndPositionCloseSeating = facade.EndPositionCloseSeating.Value.ValueObs.GetSubject().Select(ToEndpositionType);
-            EndPositionOpenSeating = facade.EndPositionCloseSeating.Value.ValueObs.GetSubject().Select(ToEndpositionType);
+            EndPositionOpenSeating = facade.EndPositionOpenSeating.Value.ValueObs.GetSubject().Select(ToEndpositionType);
             // Only an explicit false marks the range invalid. Both null and true give true. If the
             // data object is absent, the range always counts as valid and is not monitored.
             this.IsEndpositionRangeValid = facade.EndPositionAdjustmentRangeValid != null
@@ -274,8 +276,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate
         {
             // The starts are awaited one after another, so the close parameter is monitored before
             // the open one.
-            await Facade.SetEndPositionCloseEnabledPrm.StartMonitoringAsync(this);
-            await Facade.SetEndPositionOpenEnabledPrm.StartMonitoringAsync(this);
+            await _facade.SetEndPositionCloseEnabledPrm.StartMonitoringAsync(this);
+            await _facade.SetEndPositionOpenEnabledPrm.StartMonitoringAsync(this);
         }
         /// <summary>
         /// Needed for switching monitoring mode for settingEndPositionOpen as it won't work with high performance one.
@@ -285,8 +287,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate
         {
             // Both parameters must be stopped with this same instance as the key used to start
             // them.
-            await Facade.SetEndPositionCloseEnabledPrm.StopMonitoringAsync(this);
-            await Facade.SetEndPositionOpenEnabledPrm.StopMonitoringAsync(this);
+            await _facade.SetEndPositionCloseEnabledPrm.StopMonitoringAsync(this);
+            await _facade.SetEndPositionOpenEnabledPrm.StopMonitoringAsync(this);
         }
 
         #region Overrides of MonitoringBase
