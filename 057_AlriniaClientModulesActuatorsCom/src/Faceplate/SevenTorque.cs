@@ -11,7 +11,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate {
 
     public IObservable<bool> ShouldBeAvailable { get; } = Observable.Return(true);
 
-    public IObservable<string> TorqueUnitLabel { get; }
+    public IObservable<string> TorqueUnitLabel { get; } = Observable.Return(string.Empty);
 
     /// <summary>
     /// One signed current torque is split by sign. Positive values feed the open side and negative

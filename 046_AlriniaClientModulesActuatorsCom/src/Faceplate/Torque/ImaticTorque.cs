@@ -15,7 +15,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Torque
     {
         #region properties
 
-        public IObservable<string> TorqueUnitLabel { get; }
+        public IObservable<string> TorqueUnitLabel { get; } = Observable.Return(string.Empty);
 
         public IObservable<decimal?> CurrentTorqueOpen { get; }
         public IObservable<decimal?> CurrentTorqueClose { get; }
