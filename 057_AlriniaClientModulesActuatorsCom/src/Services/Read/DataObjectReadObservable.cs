@@ -33,8 +33,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Read
                 new ReadParameterRequest { ParameterId = addr });
 
             // The typed value is flattened to raw bytes: UTF-8 for strings, BitConverter (platform
-            // byte order) for float and int; any other value case throws.
-            byte[] value = resultParameter.Value.ValueCase switch
+            // byte order) for float and int; an error response gives no bytes, and any other value
+            // case throws.
+            byte[] value = resultParameter.Code != ReadParameterResponseCode.Ok ? Array.Empty<byte>() : resultParameter.Value.ValueCase switch
             {
                 ParameterValue.ValueOneofCase.StringValue => System.Text.Encoding.UTF8.GetBytes(resultParameter.Value.StringValue),
                 ParameterValue.ValueOneofCase.FloatValue => BitConverter.GetBytes(resultParameter.Value.FloatValue),
@@ -87,8 +88,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Read
         protected override Task<ReadParameterResponse> ReadAsync()
         {
             // Same addressing as above: numeric suffix after the last underscore; otherwise a null
-            // task is returned.
-            if (!int.TryParse(DataObject.ID.Split('_').Last(), out var addr)) return default;
+            // result is returned.
+            if (!int.TryParse(DataObject.ID.Split('_').Last(), out var addr)) return Task.FromResult<ReadParameterResponse>(default);
             
             return _communicationManager.ReadParameterAsync(
                 new ReadParameterRequest { ParameterId = addr });
