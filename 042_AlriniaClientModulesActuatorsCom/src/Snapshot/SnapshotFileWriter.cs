@@ -217,7 +217,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Snapshot
 
       var directoryName = Path.GetDirectoryName(filePath);
 
-      if (!Directory.Exists(directoryName))
+      if (!string.IsNullOrEmpty(directoryName) && !Directory.Exists(directoryName))
       {
         Directory.CreateDirectory(directoryName);
       }

@@ -149,7 +149,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Snapshot
             var directoryPath = Path.GetDirectoryName(filePath);
             // GetDirectoryName can return an empty string for a bare file name, which
             // CreateDirectory would reject.
-            if (!Directory.Exists(directoryPath))
+            if (!string.IsNullOrEmpty(directoryPath) && !Directory.Exists(directoryPath))
                 Directory.CreateDirectory(directoryPath);
 
             return File.Open(filePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
