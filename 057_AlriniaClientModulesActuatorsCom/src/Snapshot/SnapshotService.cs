@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
@@ -74,9 +75,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Snapshot
 
             try
             {
-                // The read progress subscription is not awaited; the repository contents returned
-                // here are whatever it holds when GetAll runs.
-                var dataObjects = ReadAllDataObjectsAsync(_cancellationTokenSource);
+                // The read is awaited to completion before the repository contents are taken.
+                var dataObjects = await ReadAllDataObjectsAsync(_cancellationTokenSource);
                 snapshotFile.UpdateActuatorProperties(_actuator);
                 snapshotFile.DataObjects = dataObjects;
 
@@ -227,7 +227,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Snapshot
             return await snapshotFileCreator.WriteAsync(snapshotFile, path);
         }
 
-        private IReadOnlyList<DataObject> ReadAllDataObjectsAsync(CancellationTokenSource cancellationTokenSource)
+        private async Task<IReadOnlyList<DataObject>> ReadAllDataObjectsAsync(CancellationTokenSource cancellationTokenSource)
         {
             _currentAction.OnNext("Data objects are being read...");
 
@@ -235,7 +235,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Snapshot
             var readDataObjectObs = _actuator.ReadAllDataObjects(cancellationTokenSource.Token);
 
             if (readDataObjectObs != null)
-                readDataObjectObs.Subscribe(async x => { OnProgressChanged(x.Progress, actionNumber: 1); });
+                await readDataObjectObs.Do(x => { OnProgressChanged(x.Progress, actionNumber: 1); }).DefaultIfEmpty();
 
             return _actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetAll();
         }
