@@ -364,9 +364,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven
                     (dO as DataObjectRenlanix<DataObjectValueString>)?.Value.SetValue(writeParameter.Value.StringValue, DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Local);
                     break;
 
-                // The scaled case passes the IntValue field, not a scaled field.
+                // The scaled case passes the ScaledValue field.
                 case ParameterValue.ValueOneofCase.ScaledValue:
-                    (dO as DataObjectRenlanix<DataObjectValueScaled>)?.Value.SetValue(writeParameter.Value.IntValue, DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Local);
+                    (dO as DataObjectRenlanix<DataObjectValueScaled>)?.Value.SetValue(writeParameter.Value.ScaledValue, DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Local);
                     break;
 
                 case ParameterValue.ValueOneofCase.None:
