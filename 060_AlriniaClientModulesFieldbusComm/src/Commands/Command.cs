@@ -143,6 +143,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         {
             Result res = Result.Unknown;
 
+            try
+            {
             await Task.Run(() =>
             {
                 WriteLog($"Kommando: {CommandId} ({Description})");
@@ -196,11 +198,20 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
                 }
                 CommandInfo.CommandValuesOut.AddRange(Command<T>.Instance.CommandValuesOut);
             });
-
-            CommandInfo.Result = res;
-            // OnCommandCompleted is expected to release the execution gate; nothing else in this
-            // path sets it.
-            HartApi.OnCommandCompleted(res);
+            }
+            catch (Exception)
+            {
+                // A command that threw is not reported as Ok to the completion listeners.
+                res = Result.Unknown;
+                throw;
+            }
+            finally
+            {
+                CommandInfo.Result = res;
+                // OnCommandCompleted is expected to release the execution gate; nothing else in this
+                // path sets it.
+                HartApi.OnCommandCompleted(res);
+            }
 
             return res;
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands;
@@ -33,6 +34,25 @@ namespace Alrinia.Tests.Hart
             // A gate left closed would make the next command wait and report CommandIsStillExecuting.
             Assert.Equal(Result.CommandWithoutConnection, await api.CmdReadProcDataAsync("PZD_12"));
             Assert.Equal(Result.CommandWithoutConnection, api.CommandInfo.Result);
+        }
+
+        [Fact]
+        public async Task CommandWhoseDriverCallThrowsReleasesTheGate()
+        {
+            var api = HartApi.Instance;
+            api.ConnectionInfo.Status = ConnectionStatus.IsConnected;
+            try
+            {
+                // The native driver is not installed here, so the driver call throws.
+                await Assert.ThrowsAnyAsync<Exception>(() => Command130.Instance.ExecuteAsync());
+                // A gate left closed would make the next command report CommandIsStillExecuting.
+                await Assert.ThrowsAnyAsync<Exception>(() => Command130.Instance.ExecuteAsync());
+                Assert.NotEqual(Result.Ok, api.CommandInfo.Result);
+            }
+            finally
+            {
+                api.ConnectionInfo.Status = ConnectionStatus.IsDisconnected;
+            }
         }
 
         [Theory]
