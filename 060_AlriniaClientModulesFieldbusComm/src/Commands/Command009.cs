@@ -97,14 +97,14 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override Result AfterExecute()
         {
             var b = CommandInfo.ResponseBytes;
-            // With a shorter response, no outputs are written and they keep their previous values.
-            if (CommandInfo.ResponseBytesCount >= 68)
+            // With a response too short for one slot, no outputs are written and they keep their previous values.
+            if (CommandInfo.ResponseBytesCount >= 12)
             {
                 CommandValuesOut[0].Value = $"{b[0]}";
                 var iTo = 1; var oTo = 1;
-                // iTo takes the values 1, 9, ..., 57 and oTo takes 1, 6, ..., 36, which gives
+                // iTo takes the values 1, 9, ..., 57 and oTo takes 1, 6, ..., 36, for as many as
                 // eight slots. For example, slot 2 reads bytes 17 to 24 into outputs 11 to 15.
-                while (iTo < 65)
+                while (iTo < 65 && iTo + 11 <= CommandInfo.ResponseBytesCount)
                 {
                     CommandValuesOut[oTo].Value = $"{b[iTo]}";
                     CommandValuesOut[oTo + 1].Value = $"{b[iTo + 1]}";
@@ -119,8 +119,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
                     iTo += 8; oTo += 5;
                 }
                 // Output 41 comes right after the last slot's status output (1 + 8 × 5). Its bytes
-                // start after the eight 8-byte slots (1 + 8 × 8 = 65).
-                CommandValuesOut[41].Value = StrInt32FromBytes(ref b[65]) ?? "";
+                // start right after the last returned 8-byte slot (1 + 8 × 8 = 65 for eight slots).
+                CommandValuesOut[41].Value = StrInt32FromBytes(ref b[iTo]) ?? "";
             }
             return Result.Ok;
         }
