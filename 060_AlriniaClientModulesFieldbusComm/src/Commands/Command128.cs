@@ -42,7 +42,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
             var b = CommandInfo.ResponseBytes;
             // A missing or short response clears all four outputs, so stale values are not shown,
             // and the command reports a response error.
-            if ((b == null) || (b.Length < 4))
+            if ((b == null) || (b.Length < 5))
             {
                 CommandValuesOut[0].Value = string.Empty;
                 CommandValuesOut[1].Value = string.Empty;
@@ -56,7 +56,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
             CommandValuesOut[index++].Value = b[1].ToString();
             // Bytes 2 onward are decoded as a 16-bit value.
             CommandValuesOut[index++].Value = StrInt16FromBytes(ref b[2]);
-            CommandValuesOut[index].Value = b[3].ToString();
+            CommandValuesOut[index].Value = b[4].ToString();
             return Result.Ok;
 
         }
