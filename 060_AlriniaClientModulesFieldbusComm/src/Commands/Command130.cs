@@ -61,9 +61,9 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override Result AfterExecute()
         {
             var b = CommandInfo.ResponseBytes;
-            // Each received byte fills the output with the same index. Outputs past the response
-            // length keep their previous values.
-            for (var i = 0; i < CommandInfo.ResponseBytesCount; ++i)
+            // Each received byte, up to the number of outputs, fills the output with the same index.
+            // Outputs past the response length keep their previous values.
+            for (var i = 0; i < CommandInfo.ResponseBytesCount && i < CommandValuesOut.Count; ++i)
             {
                 CommandValuesOut[i].Value = b[i].ToString();
             }
