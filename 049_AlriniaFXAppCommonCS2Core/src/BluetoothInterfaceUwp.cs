@@ -490,13 +490,11 @@ namespace Alrinia.FX.App.Common.CS2.Core
             // Close, finds a completion source to set.
             _disconnectCompletionTask = new TaskCompletionSource<bool>();
 
-            // The reader is cancelled before Close, and Close ends a pending read (a low energy
-            // connection's Close leaves its input stream open, so the stream is disposed too);
-            // Wait then blocks the calling thread until the read loop leaves.
+            // The reader is cancelled before Close, and Close ends a pending read; Wait then
+            // blocks the calling thread until the read loop leaves.
             if (_readerTask != null && _cancellationTokenSource != null)
                 _cancellationTokenSource.Cancel(false);
             _devConnection.Close();
-            _devConnection.InputStream.Dispose();
             _readerTask?.Wait();
             currentDevice.IsConnected = false;
             NativeClearInputBuffer();

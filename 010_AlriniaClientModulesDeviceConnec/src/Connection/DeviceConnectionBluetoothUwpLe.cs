@@ -13,8 +13,8 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
 {
     /// <summary>
     /// Bluetooth Low Energy connection built from the actuator's GATT read, write and
-    /// write-with-acknowledgement characteristics. Close releases the device, every GATT service
-    /// and the wrapped characteristics.
+    /// write-with-acknowledgement characteristics. Close releases the input stream, the device,
+    /// every GATT service and the wrapped characteristics.
     /// </summary>
     public class DeviceConnectionBluetoothUwpLe : Common.Logic.Base.Connection.DeviceConnection
     {
@@ -110,7 +110,9 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
         {
             Log.Verbose(@"BLE device connection closing " + _bluetoothLeDevice.DeviceId);
 
-            // Services are disposed before the device that owns them.
+            // The input stream is disposed first, so a pending read ends as it does on a classic
+            // connection. Services are disposed before the device that owns them.
+            InputStream.Dispose();
             _gattServices.ForEach(x => x.Dispose());
 
             _bluetoothLeDevice?.Dispose();

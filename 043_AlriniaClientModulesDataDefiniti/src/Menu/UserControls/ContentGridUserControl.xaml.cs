@@ -54,6 +54,14 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
 
             _propertyChangeNotifiers = new List<PropertyChangeNotifier>();
 
+            ObserveColumnSizes();
+        }
+
+        /// <summary>
+        /// Runs at construction and again when the control is loaded after an unload.
+        /// </summary>
+        private void ObserveColumnSizes()
+        {
             foreach (var gridColumn in GridControl1.Columns)
             {
                 // One notifier per column reports header width changes; the list keeps them so
@@ -89,16 +97,7 @@ namespace Alrinia.Client.Modules.DataDefinition.FX.View.Menu.UserControls
         private void OnReloaded(object sender, RoutedEventArgs e)
         {
             Loaded -= OnReloaded;
-
-            foreach (var gridColumn in GridControl1.Columns)
-            {
-                var propertyChangeNotifier = new PropertyChangeNotifier(gridColumn, BaseColumn.ActualHeaderWidthProperty);
-                propertyChangeNotifier.ValueChanged += OnColumnSizeChanged;
-                _propertyChangeNotifiers.Add(propertyChangeNotifier);
-            }
-
-            DataObjectGridColumnSizeSettingsChanged -= ContentGridUserControl_DataObjectGridColumnSizeSettingsChanged;
-            DataObjectGridColumnSizeSettingsChanged += ContentGridUserControl_DataObjectGridColumnSizeSettingsChanged;
+            ObserveColumnSizes();
         }
 
         public static void InvokeDataObjectGridColumnSizeSettingsChanged(ColumnSizes e)
