@@ -36,16 +36,16 @@ namespace Alrinia.Client.Modules.Localization.Common.Logic.Service {
         public static FallbackCultureInfo Create(string name, string fallbackName1 = null,
             string fallbackName2 = null) {
             var cultureInfo = new FallbackCultureInfo(name);
-            FallbackCultureInfo ci2 = null;
+            FallbackCultureInfo firstFallbackCulture = null;
             if (fallbackName1 != null) {
-                ci2 = new FallbackCultureInfo(fallbackName1);
-                cultureInfo.ParentCulture = ci2;
+                firstFallbackCulture = new FallbackCultureInfo(fallbackName1);
+                cultureInfo.ParentCulture = firstFallbackCulture;
             }
 
             // A second fallback is ignored when no first fallback is given, since it can only hang
             // below the first one.
-            if (fallbackName2 != null && ci2 != null) {
-                ci2.ParentCulture = new FallbackCultureInfo(fallbackName2);
+            if (fallbackName2 != null && firstFallbackCulture != null) {
+                firstFallbackCulture.ParentCulture = new FallbackCultureInfo(fallbackName2);
             }
 
             return cultureInfo;
