@@ -97,9 +97,8 @@ namespace Alrinia.Client.Modules.ActuatorsResources.Common.Logic.Imatic
         private static string GetResourceName(string fileNameWithoutExtension, out Assembly assembly)
         {
             assembly = typeof(ZippedFileReader).GetTypeInfo().Assembly;
-            string resourceName = assembly.GetManifestResourceNames()
+            return assembly.GetManifestResourceNames()
                 .FirstOrDefault(x => x.EndsWith(fileNameWithoutExtension + "." + "zip"));
-            return resourceName;
         }
     }
 }
