@@ -396,7 +396,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 {
                     planningCycle = 600;
                 }
-                ushort ioParInc = (ushort)(((int)(planningCycle / 3)) * 100); // reduction_ratio * 100
+                ushort ioParInc = (ushort)((planningCycle / 3) * 100); // reduction_ratio * 100
                 int observeLimit = 1 + 1000 / planningCycle;
                 int observeCounter = 0;
                 Logger.WriteInfo(this, $"-> Cyclic Loop Started with delay = {planningCycle} ms, observe value = {observeLimit}");
@@ -574,7 +574,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                 }
                 var message = new ProfiNetUDPProtocol();
                 var status = (ResponseStatus)statusBlock;
-                message.Status = (uint)status.Error;
+                message.Status = status.Error;
                 message.ServiceId = serviceId;
                 message.Blocks = blocks;
                 device.ResponseReceived(message);

@@ -392,8 +392,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
                     {
                         // The vendor ID and the device ID are both stored as int. The device ID
                         // goes into IdentCode, which decides IsIdentified.
-                        this.VendorIdentCode = (int)idInfo.VendorId;
-                        deviceValues.IdentCode.Number = (int)idInfo.DeviceId;
+                        this.VendorIdentCode = idInfo.VendorId;
+                        deviceValues.IdentCode.Number = idInfo.DeviceId;
                     }
                 }
 

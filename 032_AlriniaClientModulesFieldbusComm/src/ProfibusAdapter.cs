@@ -103,7 +103,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profibus
             // The baud rate list position is looked up with 1500000 as the fallback. That index is
             // what gets passed to ConvertBaudrate.
             _pbSettings.BaudRate.GetValueListItem(out int idx, 1500000);
-            PbService._pbSetBusparameterReq.baud_rate = (byte) ConvertBaudrate(idx);
+            PbService._pbSetBusparameterReq.baud_rate = ConvertBaudrate(idx);
             PbService._pbSetBusparameterReq.tsl = _pbSettings.SlotTime.Value;
             PbService._pbSetBusparameterReq.min_tsdr = _pbSettings.MinStationDelay.Value;
             PbService._pbSetBusparameterReq.max_tsdr = _pbSettings.MaxStationDelay.Value;

@@ -93,9 +93,9 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.ModbusRtu
         }
       });
             // Free-entry settings pass null for choices, so any int may be entered.
-            this.ConnectTriesMax = this.AddUserValue<int>("ConnectTriesMax", this.ConnectionGroup, 3, "", (Dictionary<string, string>)null);
-            this.ConnectTimeout = this.AddUserValue<int>("ConnectTimeout", this.ConnectionGroup, 100, "", (Dictionary<string, string>)null);
-            this.MaxDiscoveredDevices = this.AddUserValue<int>("MaxDiscoveredDevices", this.ConnectionGroup, 1, "", (Dictionary<string, string>)null);
+            this.ConnectTriesMax = this.AddUserValue<int>("ConnectTriesMax", this.ConnectionGroup, 3, "", null);
+            this.ConnectTimeout = this.AddUserValue<int>("ConnectTimeout", this.ConnectionGroup, 100, "", null);
+            this.MaxDiscoveredDevices = this.AddUserValue<int>("MaxDiscoveredDevices", this.ConnectionGroup, 1, "", null);
             // Labels are given German first, then English, keyed by each setting's TextId.
             Localization.Add(this.BaudRate.TextId, "Baudrate", "Baudrate");
             Localization.Add(this.Parity.TextId, "Parität", "Parity");

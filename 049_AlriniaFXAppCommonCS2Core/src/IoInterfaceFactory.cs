@@ -26,7 +26,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
 				case ConnectionType.BluetoothClassic:
 					// All four Bluetooth variants share one class choice: the UWP implementation
 					// on a capable Windows 10, the classic one otherwise.
-					return IsRequiredWindows10Version() ? (IIoInterface)new BluetoothInterfaceUwp() : new BluetoothInterface();
+					return IsRequiredWindows10Version() ? new BluetoothInterfaceUwp() : new BluetoothInterface();
 
 				case ConnectionType.Serial:
 					return new ComInterface();

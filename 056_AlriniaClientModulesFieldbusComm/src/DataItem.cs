@@ -65,7 +65,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
         public bool IsValid => Offset + ByteSize <= Parent.Image.Length;
 
         [XmlIgnore]
-        public ushort Value { get => Parent.GetValue(Offset, ByteSize); set => Parent.UpdateImage(value, (uint)Offset, (uint)ByteSize); }
+        public ushort Value { get => Parent.GetValue(Offset, ByteSize); set => Parent.UpdateImage(value, Offset, ByteSize); }
 
         [XmlIgnore]
         public ushort Mask { get; set; } = 0xFFFF;

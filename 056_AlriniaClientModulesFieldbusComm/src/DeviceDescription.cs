@@ -367,12 +367,12 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
                     {
                         // Maps the byte count that ends with an item to the number of items up to
                         // it, e.g. sizes 2, 2, 1 give 2→1, 4→2, 5→3.
-                        _configInputMapping[(uint)((uint)dataItem.Offset + (uint)dataItem.ByteSize)] = dataItem.Index + 1;
+                        _configInputMapping[(uint)dataItem.Offset + dataItem.ByteSize] = dataItem.Index + 1;
                     }
 
                     foreach (DataItem dataItem in OutputImage.DataList)
                     {
-                        _configOutputMapping[(uint)((uint)dataItem.Offset + (uint)dataItem.ByteSize)] = dataItem.Index + 1;
+                        _configOutputMapping[(uint)dataItem.Offset + dataItem.ByteSize] = dataItem.Index + 1;
                     }
 
                     foreach (EBitItemId eid in Enum.GetValues(typeof(EBitItemId)))

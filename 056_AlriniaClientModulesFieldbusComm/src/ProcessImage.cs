@@ -676,7 +676,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
       // This is a read-modify-write on the live Image, and bits outside the mask are kept. For
       // example, current byte 0xFF with bitOffset 2, bitSize 2 and value 1 gives mask 3, which is
       // cleared to 0xF3 and then ORed with 0x04 to make 0xF7.
-      ushort value = (ushort)((this.GetValue((int)byteOffset, (int)byteSize, fromImage: true) & ~(mask << bitOffset)) | newData);
+      ushort value = (ushort)((this.GetValue(byteOffset, byteSize, fromImage: true) & ~(mask << bitOffset)) | newData);
       UpdateImage(value, byteOffset, byteSize);
     }
 
@@ -725,7 +725,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.DeviceDescription
         return 0;
       }
 
-      ushort value = (ushort)mem[byteOffset];
+      ushort value = mem[byteOffset];
       if (byteSize > 1)
       {
         // combine both bytes according to the byte order

@@ -54,9 +54,9 @@ namespace Alrinia.FX.App.Common.CS2.Core.Com
                 // types, so their numeric values must stay equal to the framework's.
                 ComPort = new SerialPort(portname)
                 {
-                    StopBits = (System.IO.Ports.StopBits)stopBits,
+                    StopBits = stopBits,
                     BaudRate = baudrate,
-                    Parity = (System.IO.Ports.Parity)parity,
+                    Parity = parity,
                     ReadTimeout = readTimeout,
                     WriteTimeout = writeTimeout,
                     ReadBufferSize = 2048,

@@ -76,12 +76,12 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 {
                     // Each byte is widened to uint before shifting, so a top byte of 0x80 or more
                     // cannot become a negative int.
-                    uint uintValue = (uint)(data[3] + ((uint)data[2] << 8) + ((uint)data[1] << 16) + ((uint)data[0] << 24));
+                    uint uintValue = data[3] + ((uint)data[2] << 8) + ((uint)data[1] << 16) + ((uint)data[0] << 24);
                     return uintValue.ToString(CultureInfo.InvariantCulture);
                 }
                 case DataTypeRenlanix.BITENUM_32:
                 {
-                    uint uintValue = (uint)(data[3] + ((uint)data[2] << 8) + ((uint)data[1] << 16) + ((uint)data[0] << 24));
+                    uint uintValue = data[3] + ((uint)data[2] << 8) + ((uint)data[1] << 16) + ((uint)data[0] << 24);
                     return uintValue.ToString(CultureInfo.InvariantCulture);
                 }
                 case DataTypeRenlanix.VisibleString8:
@@ -112,11 +112,11 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                 case DataTypeRenlanix.TIME16:
                     return ((ushort)((data[1] + (data[0] << 8)))).ToString(CultureInfo.InvariantCulture);
                 case DataTypeRenlanix.TIME32:
-                    return ((uint)(data[3] + ((uint)data[2] << 8) + ((uint)data[1] << 16) + ((uint)data[0] << 24))).ToString(CultureInfo.InvariantCulture);
+                    return (data[3] + ((uint)data[2] << 8) + ((uint)data[1] << 16) + ((uint)data[0] << 24)).ToString(CultureInfo.InvariantCulture);
                 case DataTypeRenlanix.TIME48:
                     // TIME48 takes 8 bytes here, matching its size of 8 in GetByteSize, and is
                     // read big-endian into a ulong.
-                    return ((ulong)(data[7] + ((ulong)data[6] << 8) + ((ulong)data[5] << 16) + ((ulong)data[4] << 24) + ((ulong)data[3] << 32) + ((ulong)data[2] << 40) + ((ulong)data[1] << 48) + ((ulong)data[0] << 56))).ToString(CultureInfo.InvariantCulture);
+                    return (data[7] + ((ulong)data[6] << 8) + ((ulong)data[5] << 16) + ((ulong)data[4] << 24) + ((ulong)data[3] << 32) + ((ulong)data[2] << 40) + ((ulong)data[1] << 48) + ((ulong)data[0] << 56)).ToString(CultureInfo.InvariantCulture);
                 case DataTypeRenlanix.OCTETSTRING16:
                 case DataTypeRenlanix.OCTETSTRING24:
                 case DataTypeRenlanix.OCTETSTRING32:

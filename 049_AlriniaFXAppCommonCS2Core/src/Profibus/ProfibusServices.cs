@@ -91,8 +91,8 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
                 {
                     switch (rcv.Sdb.service)
                     {
-                        case (byte)Softing.Definitions.DpDefs.DP_SLAVE_DIAG:
-                        case (byte)Softing.Definitions.DpDefs.DP_GET_SLAVE_DIAG:
+                        case Softing.Definitions.DpDefs.DP_SLAVE_DIAG:
+                        case Softing.Definitions.DpDefs.DP_GET_SLAVE_DIAG:
                             OnSlaveDiagEvent(new SlaveDiagEventArgs(rcv));
                             break;
 

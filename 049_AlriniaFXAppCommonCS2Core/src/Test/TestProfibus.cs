@@ -216,7 +216,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Test
 			this.PbInterface.Disconnected += OnDisconnected;
 
 			// Not awaited: the result arrives through the Connected event, which Start waits for.
-			this.PbInterface.ConnectAsync((ISettings)null);
+			this.PbInterface.ConnectAsync(null);
 			return true;
 		}
 

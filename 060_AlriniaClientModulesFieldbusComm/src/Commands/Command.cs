@@ -40,7 +40,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
                                 // _instance is assigned before Init runs, because Init reads
                                 // Command<T>.Instance; the check on line 360 then sees non-null,
                                 // so no recursion occurs.
-                                _instance = instance as T;
+                                _instance = instance;
                                 _instance.Init();
                             }
                         }

@@ -12,7 +12,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)0;
+            CommandId = 0;
             Description = "Read Unique Identifier";
             CommandValuesOut.Add(new CommandValue() { Name = "Static (must be 254)", Type = "u8" });
             CommandValuesOut.Add(new CommandValue() { Name = "Device Type Code", Type = "u16" });

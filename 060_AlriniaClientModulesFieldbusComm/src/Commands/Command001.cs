@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)1;
+            CommandId = 1;
             Description = "Read Primary Variable";
             CommandValuesOut.Add(new CommandValue() { Name = "PV units code", Type = "enum" });
             CommandValuesOut.Add(new CommandValue() { Name = "Primary variable", Type = "float", Unit = "%" });

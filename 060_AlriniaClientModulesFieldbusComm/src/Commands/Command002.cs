@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)2;
+            CommandId = 2;
             Description = "Read Loop Current and Percent of Range";
             CommandValuesOut.Add(new CommandValue() { Name = "PV Loop Current", Type = "float", Unit="mA", Value=string.Empty });
             CommandValuesOut.Add(new CommandValue() { Name = "PV Percent of Range", Type = "float", Unit = "%", Value = string.Empty });

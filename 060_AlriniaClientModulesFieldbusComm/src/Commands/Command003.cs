@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)3;
+            CommandId = 3;
             Description = "Read Dynamic Variables, Loop Current";
             CommandValuesOut.Add(new CommandValue() { Name = "PV Loop Current (mA)", Type = "float", Unit = "mA" });
             CommandValuesOut.Add(new CommandValue() { Name = "PV Units Code", Type = "enum" });

@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)6;
+            CommandId = 6;
             Description = "Write Polling Address";
             // These defaults mean that running the command without input writes address 0 with
             // loop current mode 1.

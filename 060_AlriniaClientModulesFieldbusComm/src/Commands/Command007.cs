@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)7;
+            CommandId = 7;
             Description = "Read Loop Configuration";
             CommandValuesOut.Add(new CommandValue() { Name = "Polling Adress", Type = "u8", Value = string.Empty });
             CommandValuesOut.Add(new CommandValue() { Name = "Loop Current Mode", Type = "enum",  EnumType = typeof(LoopCurrentMode), Value = string.Empty });

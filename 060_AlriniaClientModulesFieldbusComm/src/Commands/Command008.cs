@@ -8,7 +8,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
         protected override void Init()
         {
             base.Init();
-            CommandId = (byte)8;
+            CommandId = 8;
             Description = "Read Dynamic Variable";
             CommandValuesOut.Add(new CommandValue() { Name = "Primary Variable Classification", Type = "enum" });
             CommandValuesOut.Add(new CommandValue() { Name = "Secondary Variable Classification", Type = "enum" });

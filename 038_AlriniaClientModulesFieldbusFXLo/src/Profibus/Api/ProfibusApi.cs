@@ -146,7 +146,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
 
             Byte[] data = new Byte[rcvDataLen];
 
-            Marshal.Copy(ptrData, data, 0, (int)data.Length);
+            Marshal.Copy(ptrData, data, 0, data.Length);
             Marshal.FreeHGlobal(ptrData);
 
             // Return code 1 means a block was received; Success then reflects the result field of
@@ -232,7 +232,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
                 retVal = profi_get_data(dataId, (UInt16)offset, ref len, ptrData);
 
                 inData = new Byte[len];
-                Marshal.Copy(ptrData, inData, 0, (int)len);
+                Marshal.Copy(ptrData, inData, 0, len);
 
                 if (rcvIgnoreEnabled)
                 {

@@ -907,7 +907,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         // Up to three attempts, 2 s apart, about 6 s at most before giving up.
         for (int i = 0; i < 3; i++)
         {
-            if (ProfibusApi.ProfiInit(Boardnumber, (uint)1, 1) == 0)
+            if (ProfibusApi.ProfiInit(Boardnumber, 1, 1) == 0)
             {
                 OperationMode = OperationMode.Offline;
                 return true;
