@@ -88,9 +88,9 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
             ICollection<Setting> settings = ViewModel.SettingCollection;
             TabItem tabItem;
             var row = 0;
-            // Counts every setting, including skipped ones, so num - 1 stays equal to the
+            // Counts every setting, including skipped ones, so settingCount - 1 stays equal to the
             // setting's index in SettingCollection.
-            var num = 0;
+            var settingCount = 0;
             var dictGroupTab = new Dictionary<string, TabItem>();
             const string settingCollection = "SettingCollection";
 
@@ -112,7 +112,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
             // Settings with no group, or whose group has no tab, get no input but still use up an
             // index.
             foreach(var setting in settings) {
-                num++;
+                settingCount++;
                 if(setting.Group == null)
                     continue;
                 if(!dictGroupTab.ContainsKey(setting.Group.TextId))
@@ -154,7 +154,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
                 // Binds by index, for example the 4th setting gives
                 // "SettingCollection[3].ShadowValue"; the path stays correct only while the
                 // collection order does not change.
-                var bind = new Binding(string.Format("{0}[{1}].ShadowValue", settingCollection, num - 1)) {
+                var bind = new Binding(string.Format("{0}[{1}].ShadowValue", settingCollection, settingCount - 1)) {
                     Source = ViewModel,
                     Mode = BindingMode.TwoWay,
                     UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged

@@ -441,8 +441,8 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
                 {
                     if (!value.IsValid && value.PrmId >= 1)
                     {
-                        bool bb = await this.ReadDataObjectAsync(result, resDobj, "PRM_" + value.PrmId);
-                        if (bb)
+                        bool readOk = await this.ReadDataObjectAsync(result, resDobj, "PRM_" + value.PrmId);
+                        if (readOk)
                         {
                             value.Set(resDobj.ResponseData);
                             continue;

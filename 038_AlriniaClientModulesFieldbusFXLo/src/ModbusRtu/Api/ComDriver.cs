@@ -58,7 +58,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.ModbusRtu.Api
 		public bool Open(string portname = "COM1", int baudrate = 115200, System.IO.Ports.Parity parity = System.IO.Ports.Parity.Even, System.IO.Ports.StopBits stopBits = StopBits.One, int readTimeout = 3000, int writeTimeout = 3000, bool enableHandshake = false)
 		{
 			Logger.WriteInfo(_logObj, string.Format("Öffnet COM-Port: Port = {0}, Baudrate = {1}, Parity = {2}, StopBits = {3}", portname, baudrate, parity, stopBits));
-			bool flag = true;
+			bool opened = true;
 			try
 			{
 				ComPort = new System.IO.Ports.SerialPort(portname)
@@ -101,9 +101,9 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.ModbusRtu.Api
 					ComPort.Close();
 					ComPort = null;
 				}
-				flag = false;
+				opened = false;
 			}
-			return flag;
+			return opened;
 		}
 
 		public bool WriteData(byte[] data)
@@ -134,12 +134,12 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.ModbusRtu.Api
 				{
 					return;
 				}
-				string text = "?";
+				string portName = "?";
 				try
 				{
 					// Reading the name can throw on a broken port; "?" keeps the closing log line
 					// possible.
-					text = ComPort.PortName;
+					portName = ComPort.PortName;
 				}
 				catch
 				{
@@ -165,7 +165,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.ModbusRtu.Api
 				catch
 				{
 				}
-				Logger.WriteInfo(_logObj, "Schliesst COM-Port: Port = " + text);
+				Logger.WriteInfo(_logObj, "Schliesst COM-Port: Port = " + portName);
 			}
 			catch (System.Exception ex)
 			{
@@ -195,19 +195,19 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.ModbusRtu.Api
 		/// </summary>
 		public byte[] GetData(int length)
 		{
-			int num = BytesToRead;
-			if (num > length)
+			int count = BytesToRead;
+			if (count > length)
 			{
-				num = length;
+				count = length;
 			}
-			byte[] array = new byte[num];
-			if (num > 0)
+			byte[] data = new byte[count];
+			if (count > 0)
 			{
-				ComPort.Read(array, 0, num);
+				ComPort.Read(data, 0, count);
 				// Running total of bytes read since Open, reported in GetBytesToRead errors.
-				_dataCount += num;
+				_dataCount += count;
 			}
-			return array;
+			return data;
 		}
 
 		private void ComPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
@@ -263,23 +263,23 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.ModbusRtu.Api
 						object obj = managementObject["Caption"];
 						if (obj != null)
 						{
-							string text = obj.ToString();
-							if (text.Contains("(COM"))
+							string caption = obj.ToString();
+							if (caption.Contains("(COM"))
 							{
 								if (!string.IsNullOrEmpty(portFilter))
 								{
-									if (!text.Contains(portFilter))
+									if (!caption.Contains(portFilter))
 									{
 										continue;
 									}
 								}
 								// Takes the last "(COM" group from the caption, so "USB Serial
 								// Port (COM3)" yields key "COM3" mapped to the full caption.
-								string text2 = text.Substring(text.LastIndexOf("(COM", System.StringComparison.Ordinal)).Replace("(", string.Empty).Replace(")", string.Empty);
+								string portName = caption.Substring(caption.LastIndexOf("(COM", System.StringComparison.Ordinal)).Replace("(", string.Empty).Replace(")", string.Empty);
 								// Duplicate port names keep the first caption found.
-								if (!dictionary.ContainsKey(text2))
+								if (!dictionary.ContainsKey(portName))
 								{
-									dictionary.Add(text2, text);
+									dictionary.Add(portName, caption);
 								}
 							}
 						}

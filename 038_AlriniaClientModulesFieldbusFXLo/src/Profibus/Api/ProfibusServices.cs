@@ -522,14 +522,14 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
         DebugWriteLine("### Slave Data Upload:");
         DebugWriteObjectInfo(setReq);
 
-        bool s;
+        bool received;
         lock (_txRxLock)
         {
             rcv = Send(sdb, setReq);
-            s = Receive(sdb, out rcv);
+            received = Receive(sdb, out rcv);
         }
         DebugWriteLine(string.Format("    Data [{0}] = {1}", rcv.Data?.Length ?? 0, (rcv.Data != null ? BitConverter.ToString(rcv.Data) : "-")));
-        return s;
+        return received;
     }
 
         #endregion Services
