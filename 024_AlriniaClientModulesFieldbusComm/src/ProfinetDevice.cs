@@ -132,8 +132,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
         {
             // This uses the same DCP signal option as InternFlashLeds, but goes through
             // SetDcpValue. Both wait for the device's response.
-            var res = this.SetDcpValue(BlockOptions.VendorSpecific_SIGNAL_VALUE);
-            return res;
+            return this.SetDcpValue(BlockOptions.VendorSpecific_SIGNAL_VALUE);
         }
 
 
@@ -154,8 +153,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Profinet
         {
             // The reset request is sent to the device's MAC address, so no open connection is
             // needed.
-            var res = this.SetDcpValue(BlockOptions.VendorSpecific_RESET_TO_FACTORY);
-            return res;
+            return this.SetDcpValue(BlockOptions.VendorSpecific_RESET_TO_FACTORY);
         }
 
 

@@ -59,8 +59,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.EthernetIp
             string ioBytes = Fieldbus.Settings.ModuleConfiguration.GetValueListItem();
             Logger.WriteInfo(this, "In/Output bytes = " + ioBytes);
 
-            Result result = new Result(this);
-            return result;
+            return new Result(this);
         }
 
         protected override void InternGetDeviceDescriptionInfo(DevDescParams devDescParams)

@@ -201,8 +201,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
                 Description = adapterInfo.Description,
                 DriverAdapter = adapterInfo
             };
-            var bdl = new System.Collections.ObjectModel.Collection<Adapter> { _adapter };
-            return bdl;
+            return new System.Collections.ObjectModel.Collection<Adapter> { _adapter };
         }
 
         protected override async Task<bool> NativeStopDiscoverDevices()

@@ -1194,14 +1194,12 @@ namespace Alrinia.FX.App.Common.CS2.Core
 
         private bool WriteConfiguration()
         {
-            bool ok = _pbServ.SetConfiguration(ref _pbSetConfigurationReq, out ReceiveBlock rb);
-            return ok;
+            return _pbServ.SetConfiguration(ref _pbSetConfigurationReq, out ReceiveBlock rb);
         }
 
         private bool WriteInitMaster()
         {
-            bool ok = _pbServ.InitDpMaster(ref _pbInitMasterReq, out ReceiveBlock rb);
-            return ok;
+            return _pbServ.InitDpMaster(ref _pbInitMasterReq, out ReceiveBlock rb);
         }
 
         /// <summary>
@@ -1220,8 +1218,7 @@ namespace Alrinia.FX.App.Common.CS2.Core
             _pbSetBusparameterReq.hsa = (byte)SettingHighestStationAddress.Value;
             _pbSetBusparameterReq.max_retry_limit = (byte)SettingMaxRetryLimit.Value;
 
-            bool ok = _pbServ.SetBusParameter(ref _pbSetBusparameterReq, out ReceiveBlock rb);
-            return ok;
+            return _pbServ.SetBusParameter(ref _pbSetBusparameterReq, out ReceiveBlock rb);
         }
 
         /// <summary>
