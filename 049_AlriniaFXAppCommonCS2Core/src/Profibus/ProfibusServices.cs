@@ -121,7 +121,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 5,
-                service = 21
+                service = Softing.Definitions.FmbDefs.FMB_EXIT
             };
 
             DebugWriteLine("### Finish Communication:", DEBUG.Level.Info);
@@ -143,7 +143,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 5,
-                service = 27
+                service = Softing.Definitions.FmbDefs.FMB_SET_CONFIGURATION
             };
             DebugWriteLine("### Set Configuration:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
@@ -164,7 +164,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 11,
-                service = 193
+                service = Softing.Definitions.DpDefs.DP_INIT_MASTER
             };
 
             DebugWriteLine("### Init Master:", DEBUG.Level.Info);
@@ -188,7 +188,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 5,
-                service = 22
+                service = Softing.Definitions.FmbDefs.FMB_SET_BUSPARAMETER
             };
             DebugWriteLine("### Set Bus Parameter:", DEBUG.Level.Info);
             DebugWriteObjectInfo(setReq, DEBUG.Level.Info);
@@ -211,7 +211,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 11,
-                service = 194
+                service = Softing.Definitions.DpDefs.DP_ACT_PARAM_LOC
             };
 
             DebugWriteLine($"### Set Operation Mode: 0x{setReq.activate.ToString("X2")} ({setReq.activate})", DEBUG.Level.Info);
@@ -235,7 +235,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 5,
-                service = 26
+                service = Softing.Definitions.FmbDefs.FMB_GET_LIVE_LIST
             };
 
             DebugWriteLine("### Get Live List:", DEBUG.Level.Info);
@@ -263,7 +263,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 11,
-                service = 3
+                service = Softing.Definitions.DpDefs.DP_SLAVE_DIAG
             };
             var setReq = new TDpSlaveDiagReq()
             {
@@ -293,7 +293,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 1,
                 layer = 11,
-                service = 64
+                service = Softing.Definitions.DpDefs.DP_INITIATE
             };
 
             DebugWriteLine("### Initialisiere Service (DPV1 bereitstellen):", DEBUG.Level.Info);
@@ -315,7 +315,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 1,
                 layer = 11,
-                service = 67
+                service = Softing.Definitions.DpDefs.DP_WRITE
             };
 
             lock (_txRxLock)
@@ -334,7 +334,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 1,
                 layer = 11,
-                service = 66
+                service = Softing.Definitions.DpDefs.DP_READ
             };
 
             lock (_txRxLock)
@@ -353,7 +353,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 1,
                 layer = 11,
-                service = 232
+                service = Softing.Definitions.DpDefs.DP_GET_SLAVE_PARAM
             };
 
             DebugWriteLine("### Slave Info lesen:", DEBUG.Level.Info);
@@ -375,7 +375,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 1,
                 layer = 11,
-                service = 65
+                service = Softing.Definitions.DpDefs.DP_ABORT
             };
             DebugWriteLine("### Slave Verbindung schliessen:", DEBUG.Level.Info);
 
@@ -397,7 +397,7 @@ namespace Alrinia.FX.App.Common.CS2.Core.Profibus
             {
                 comm_ref = 0,
                 layer = 11,
-                service = 225
+                service = Softing.Definitions.DpDefs.DP_DOWNLOAD_LOC
             };
 
             DebugWriteLine("### Slave Data Download:", DEBUG.Level.Info);
