@@ -38,7 +38,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Hart.Commands
                             if (instance != null)
                             {
                                 // _instance is assigned before Init runs, because Init reads
-                                // Command<T>.Instance; the check on line 360 then sees non-null,
+                                // Command<T>.Instance; the null check above then sees non-null,
                                 // so no recursion occurs.
                                 _instance = instance;
                                 _instance.Init();
