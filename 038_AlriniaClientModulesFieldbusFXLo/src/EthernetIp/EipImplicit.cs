@@ -375,23 +375,23 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             bool isOwnerRedundant = Profile.Originator.IsOwnerRedundant;
             byte connectionType = (byte)Profile.Originator.ConnectionType;
             byte priority = (byte)Profile.Originator.Priority;
-            bool isFixed = Profile.Originator.HasVariableLength;
+            bool hasVariableLength = Profile.Originator.HasVariableLength;
             UInt16 length = (UInt16)(Profile.Originator.Length + offsetOt);
             // Bit 9 takes HasVariableLength, and the size keeps only 9 bits. Example: size 38 (32
             // + offset 6), bit 9 = 0, priority 1, connection type 2 gives 38 | 0x400 | 0x4000 =
             // 0x4426.
-            UInt32 tmp = (UInt16)(length & 0x1FF) | (UInt32)Convert.ToUInt16(isFixed) << 9 | ((UInt32)priority & 0x03) << 10 | ((UInt32)connectionType & 0x03) << 13 | (UInt32)Convert.ToUInt16(isOwnerRedundant) << 15;
+            UInt32 connectionParameters = (UInt16)(length & 0x1FF) | (UInt32)Convert.ToUInt16(hasVariableLength) << 9 | ((UInt32)priority & 0x03) << 10 | ((UInt32)connectionType & 0x03) << 13 | (UInt32)Convert.ToUInt16(isOwnerRedundant) << 15;
             if (largeForwardOpen)
             {
                 // The large form keeps the full 16-bit size and moves the flag bits up by 16.
-                tmp = (UInt32)(length & 0xFFFF) | Convert.ToUInt32(isFixed) << 25 | ((UInt32)priority & 0x03) << 26 | ((UInt32)connectionType & 0x03) << 29 | Convert.ToUInt32(isOwnerRedundant) << 31;
+                connectionParameters = (UInt32)(length & 0xFFFF) | Convert.ToUInt32(hasVariableLength) << 25 | ((UInt32)priority & 0x03) << 26 | ((UInt32)connectionType & 0x03) << 29 | Convert.ToUInt32(isOwnerRedundant) << 31;
             }
-            cdp.Data.Add((byte)tmp);
-            cdp.Data.Add((byte)(tmp >> 8));
+            cdp.Data.Add((byte)connectionParameters);
+            cdp.Data.Add((byte)(connectionParameters >> 8));
             if (largeForwardOpen)
             {
-                cdp.Data.Add((byte)(tmp >> 16));
-                cdp.Data.Add((byte)(tmp >> 24));
+                cdp.Data.Add((byte)(connectionParameters >> 16));
+                cdp.Data.Add((byte)(connectionParameters >> 24));
             }
 
             cdp.Data.Add((byte)Profile.Target.PacketRate);
@@ -401,22 +401,22 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             isOwnerRedundant = Profile.Target.IsOwnerRedundant;
             connectionType = (byte)Profile.Target.ConnectionType;
             priority = (byte)Profile.Target.Priority;
-            isFixed = Profile.Target.HasVariableLength;
+            hasVariableLength = Profile.Target.HasVariableLength;
             length = (UInt16)(Profile.Target.Length + offsetTo);
             // Same packing as for the originator, applied to the target direction.
-            tmp = (ushort)((ushort)(length & 0x1FF) | Convert.ToUInt16(isFixed) << 9 | ((uint)priority & 0x03) << 10 | ((uint)connectionType & 0x03) << 13 | Convert.ToUInt16(isOwnerRedundant) << 15);
+            connectionParameters = (ushort)((ushort)(length & 0x1FF) | Convert.ToUInt16(hasVariableLength) << 9 | ((uint)priority & 0x03) << 10 | ((uint)connectionType & 0x03) << 13 | Convert.ToUInt16(isOwnerRedundant) << 15);
             if (largeForwardOpen)
             {
-                tmp = (UInt32)(length & 0xFFFF) | Convert.ToUInt32(isFixed) << 25 | ((UInt32)priority & 0x03) << 26 | ((UInt32)connectionType & 0x03) << 29 | Convert.ToUInt32(isOwnerRedundant) << 31;
+                connectionParameters = (UInt32)(length & 0xFFFF) | Convert.ToUInt32(hasVariableLength) << 25 | ((UInt32)priority & 0x03) << 26 | ((UInt32)connectionType & 0x03) << 29 | Convert.ToUInt32(isOwnerRedundant) << 31;
 
             }
 
-            cdp.Data.Add((byte)tmp);
-            cdp.Data.Add((byte)(tmp >> 8));
+            cdp.Data.Add((byte)connectionParameters);
+            cdp.Data.Add((byte)(connectionParameters >> 8));
             if (largeForwardOpen)
             {
-                cdp.Data.Add((byte)(tmp >> 16));
-                cdp.Data.Add((byte)(tmp >> 24));
+                cdp.Data.Add((byte)(connectionParameters >> 16));
+                cdp.Data.Add((byte)(connectionParameters >> 24));
             }
 
             // Connection Path
