@@ -103,8 +103,8 @@ namespace Alrinia.Client.Modules.DeviceWebData.Common.Logic.Service
                         Comment = fields[4],
                         Geolocation = new Utils.Common.Logic.Location.Geolocation
                         {
-                            Latitude = double.TryParse(fields[5], out var lat) ? lat : (double?)null,
-                            Longitude = double.TryParse(fields[6], out var lon) ? lon : (double?)null
+                            Latitude = double.TryParse(fields[5], out var lat) ? lat : null,
+                            Longitude = double.TryParse(fields[6], out var lon) ? lon : null
                         }
                     };
                     snl.SerialNumberListItems.Add(item);

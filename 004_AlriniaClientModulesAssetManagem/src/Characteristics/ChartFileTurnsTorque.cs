@@ -44,7 +44,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Character
         {
             var axisUnits = base.GetValidAxisUnitsY();
             // The sum is widened to long so that many large uint values do not overflow.
-            var sum = (long)Values.Sum(x => x);
+            var sum = Values.Sum(x => x);
             // The factor is built once from the values present at the first call; values read
             // later do not change it.
             if (_percentUnitCalc == null)

@@ -117,7 +117,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog
 			// Loaded once per call and shared by every event built below. It is chosen by product,
 			// variant, version and the first file's data definition CRC.
 			var dataDef =
-				await DataDefinitionServiceRenlanix.CreateAndLoad(productType, variant, dataDefVersion, dataDefCrc, new UserInfoManager((byte)6), new ResourceStreamProviderDataDefinition(productType, variant, generation), true);
+				await DataDefinitionServiceRenlanix.CreateAndLoad(productType, variant, dataDefVersion, dataDefCrc, new UserInfoManager(6), new ResourceStreamProviderDataDefinition(productType, variant, generation), true);
 
 			//create list of matching events
 			for (int fileNumber = 0; fileNumber < eventLogFileList.Count; fileNumber++)
@@ -271,7 +271,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog
 			if (procDataRepository == null) { throw new ArgumentNullException(nameof(procDataRepository)); }
 
 			//Setpoint AnalogCommand
-			if ((((ushort)message.Parameter[0] >> 5)) == 1)
+			if (((message.Parameter[0] >> 5)) == 1)
 			{
 				// Reached when bit 5 and up of the first parameter equal exactly 1. For example,
 				// 37 (0x25) >> 5 = 1 gives a setpoint, while 69 (0x45) >> 5 = 2 and 5 >> 5 = 0

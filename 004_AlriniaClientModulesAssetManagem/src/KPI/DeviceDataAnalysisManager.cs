@@ -434,7 +434,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.KPI
                 FileDatasetRenlanix fileDataSet = XmlHelper.DeserializeObject<FileDatasetRenlanix>(operationalDataFilePath);
 
                 ProductType productType = (ProductType)fileDataSet.DeviceType;
-                int? variant = fileDataSet.DeviceVariantSpecified ? (int?)fileDataSet.DeviceVariant : null;
+                int? variant = fileDataSet.DeviceVariantSpecified ? fileDataSet.DeviceVariant : null;
 
                 // The timestamp is tried against the invariant culture first, then en-GB, en-US
                 // and de-DE in that order. A day/month-ambiguous string such as "03/04/2020"

@@ -174,7 +174,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
             if (configs == null)
             {
                 UpdateConfigs(new StatusReportRuleConfigs(
-                    baseCollection.Select(x => (StatusReportRuleConfigBase)x.RuleConfig).ToList()));
+                    baseCollection.Select(x => x.RuleConfig).ToList()));
             }
         }
 
@@ -206,7 +206,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         {
             var configs = LoadConfigs(configFileName);
 
-            UpdateConfigs((StatusReportRuleConfigs)configs);
+            UpdateConfigs(configs);
         }
 
         public async Task<StatusReportResult> AnalyzeAsync(SnapshotFile snapshotFile, KPIDataSet kpiDataSet, string actuatorName)
@@ -333,7 +333,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public void SaveConfigs(string configFileName)
         {
             JsonHelper.SerializeObject(new StatusReportRuleConfigs(_ruleBaseCollection
-                .Select(x => (StatusReportRuleConfigBase)x.RuleConfig).ToList()), configFileName);
+                .Select(x => x.RuleConfig).ToList()), configFileName);
         }
 
         private void UpdateConfigs(StatusReportRuleConfigs statusReportRuleConfigs)

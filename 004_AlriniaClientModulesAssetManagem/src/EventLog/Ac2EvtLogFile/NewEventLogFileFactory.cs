@@ -148,7 +148,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
           regInfo.StartAddr > regInfo.EndAddr || regInfo.EndAddr > streamLength)
         throw new InvalidDataException("Event log region addresses lie outside the file.");
 
-      inputStream.Seek((long)regInfo.WriteIndex, SeekOrigin.Begin);
+      inputStream.Seek(regInfo.WriteIndex, SeekOrigin.Begin);
 
       var outputStream = new MemoryStream();
 

@@ -72,7 +72,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
     /// Derived lazily from MaxMotorStartsPerHour; assign that first, since the result is cached
     /// once valid.
     /// </summary>
-    public KPIValue<OperatingMode> MaxDetectedOperatingMode => !((ValidateableObject)_maxOpMode).IsValid ?
+    public KPIValue<OperatingMode> MaxDetectedOperatingMode => !_maxOpMode.IsValid ?
         _maxOpMode = KPIValues.GetOperatingMode(MaxMotorStartsPerHour, KPIOrigin.EventLog) :
         _maxOpMode;
 
@@ -82,7 +82,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
     /// <summary>
     /// Same lazy caching as MaxDetectedOperatingMode, based on MedianMotorStartsPerHour.
     /// </summary>
-    public KPIValue<OperatingMode> MedianDetectedOperatingMode => !((ValidateableObject)_medianOpMode).IsValid ?
+    public KPIValue<OperatingMode> MedianDetectedOperatingMode => !_medianOpMode.IsValid ?
         _medianOpMode = KPIValues.GetOperatingMode(MedianMotorStartsPerHour, KPIOrigin.EventLog) :
         _medianOpMode;
 

@@ -153,7 +153,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
             // The proc data entry is found by the event's code id. Subclasses set a value on it,
             // so they work on the CloneWithInitialProperties result instead of the repository
             // entry.
-            ProcData = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix((int)CodeId, DataObjectType.ProcData).ValueAbstract.CloneWithInitialProperties(true);
+            ProcData = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(CodeId, DataObjectType.ProcData).ValueAbstract.CloneWithInitialProperties(true);
         }
 
         protected override string GetCodeIdText()

@@ -67,17 +67,17 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 			var events = EventsSub10;
 			// Each event type is counted and checked separately; the counts are not summed. The
 			// decimal cast matches the type of the configured limit.
-			if ((decimal)events.GetActiveBoolEvents(2, 625).Count() > max)
+			if (events.GetActiveBoolEvents(2, 625).Count() > max)
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending);
 			}
 
-			if ((decimal)events.GetActiveBoolEvents(2, 813).Count() > max)
+			if (events.GetActiveBoolEvents(2, 813).Count() > max)
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending);
 			}
 
-			if ((decimal)events.GetActiveBoolEvents(2, 810).Count() > max)
+			if (events.GetActiveBoolEvents(2, 810).Count() > max)
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending);
 			}

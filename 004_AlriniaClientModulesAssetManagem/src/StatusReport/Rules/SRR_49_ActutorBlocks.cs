@@ -103,7 +103,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
             //get all relevant events (RingBuffer) from snapshot
             var relevantEvents = EventsSub1OnlyRingbuffer;
-            relevantEvents = relevantEvents.Skip((int)((decimal)relevantEvents.Count() -
+            relevantEvents = relevantEvents.Skip((int)(relevantEvents.Count() -
                                                        variableValue)).ToList();
             for (var index = 0; index < relevantEvents.Count; index++)
             {

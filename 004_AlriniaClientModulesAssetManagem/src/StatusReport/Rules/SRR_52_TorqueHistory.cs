@@ -180,7 +180,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
                     var delta = this.High?.Key - this.Low?.Key;
                     // Index distance is taken as absolute, since the low may come before or after
                     // the high; high at 40, low at 36 give 4.
-                    return delta.HasValue ? Math.Abs(delta.Value) : (double?)null;
+                    return delta.HasValue ? Math.Abs(delta.Value) : null;
                 }
             }
 

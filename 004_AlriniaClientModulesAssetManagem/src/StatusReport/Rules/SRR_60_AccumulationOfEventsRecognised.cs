@@ -61,7 +61,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 			var list = EventsSub10.WhereCast<EventLog.Events.GroupEvent>()
 				.Where(x => x.Value == 1 && !new int[] { 117, 119, 144, 258, 259, 510 }.Contains(x.CodeId))
 				.GroupBy(x => (x.CodeId, x.TimeStamp.ToShortDateString()))
-				.Where(z => (decimal)z.Count() >= minimumEventsPerDay)
+				.Where(z => z.Count() >= minimumEventsPerDay)
 				.ToList();
 
 			if (!list.Any())

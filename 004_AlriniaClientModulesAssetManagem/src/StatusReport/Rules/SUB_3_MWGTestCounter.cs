@@ -77,27 +77,27 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
 			// In this revision the same "x <= prm164" test is repeated in every condition, so all
 			// five checks are skipped whenever prm164 is below x or is missing.
-			if (((compVal <= (long?)turnMonValue) && (turnMonValue < (PRM_172_TurnAmount + PRM_174_TurnOvershoot))))
+			if (((compVal <= turnMonValue) && (turnMonValue < (PRM_172_TurnAmount + PRM_174_TurnOvershoot))))
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending, "(x <= prm164 && prm164 < (prm172 + prm174)) = True", null);
 			}
 
-			if (((compVal <= (long?)turnMonValue) && (turnMonValue < (PRM_175_TestAmount + PRM_171_TestStep))))
+			if (((compVal <= turnMonValue) && (turnMonValue < (PRM_175_TestAmount + PRM_171_TestStep))))
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending, "(x <= prm164 && prm164 < (prm175 + prm171)) = True", null);
 			}
 
-			if (((compVal <= (long?)turnMonValue) && (turnMonValue < (PRM_166_TestInterval + PRM_173_TestOvershoot))))
+			if (((compVal <= turnMonValue) && (turnMonValue < (PRM_166_TestInterval + PRM_173_TestOvershoot))))
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending, "(x <= prm164 && prm164 < (prm166 + prm173)) = True", null);
 			}
 
-			if (((compVal <= (long?)turnMonValue) && (turnMonValue < (PRM_172_TurnAmount + PRM_173_TestOvershoot))))
+			if (((compVal <= turnMonValue) && (turnMonValue < (PRM_172_TurnAmount + PRM_173_TestOvershoot))))
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending, "(x <= prm164 && prm164 < (prm172 + prm173)) = True", null);
 			}
 
-			if (((compVal <= (long?)turnMonValue) && (turnMonValue < (PRM_166_TestInterval + PRM_174_TurnOvershoot))))
+			if (((compVal <= turnMonValue) && (turnMonValue < (PRM_166_TestInterval + PRM_174_TurnOvershoot))))
 			{
 				return new AnalyzationResult(AnalyzationResultType.ErrorPending, "(x <= prm164 && prm164 < (prm166 + prm174)) = True", null);
 			}

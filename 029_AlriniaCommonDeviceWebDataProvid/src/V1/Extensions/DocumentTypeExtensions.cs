@@ -24,7 +24,7 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1.Extensions
                 x.Url,
                 null,
                 x.Company.Map(),
-                (x.FileSizeSpecified) ? ((int) x.FileSize) : (int?) null,
+                (x.FileSizeSpecified) ? ((int) x.FileSize) : null,
                 x.Additional
                 ))
                 .ToArray();
