@@ -106,7 +106,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
         eventLogFile.EventLogFileHeader.DeviceIdentType = (DeviceIdentType)br.ReadUInt16();
       }
 
-      var i3 = 0;
+      var regionIndex = 0;
       foreach (var info in infos)
       {
         var normalizedRegion = NormalizeStream(FileStream, info);
@@ -114,12 +114,12 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
         var isReadOnly = IsReadOnly(info);
         var isRegionFull = IsRegionFull(info);
 
-        var fileRegion = new FileRegion(normalizedRegion, isReadOnly, isRegionFull, i3);
+        var fileRegion = new FileRegion(normalizedRegion, isReadOnly, isRegionFull, regionIndex);
 
         eventLogFile.FileRegions.Add(fileRegion);
         // The region has copied its events, so its buffer can be released.
         normalizedRegion.Close();
-        i3++;
+        regionIndex++;
       }
        
       return eventLogFile;

@@ -199,9 +199,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 // A run counts as a full stroke within 4 s of the limit; for example a 60 s limit
                 // accepts any run of 56 s or longer.
                 var maxRunningTimeMinusfourSeconds = maxRunningTimeSec - new TimeSpan(0, 0, 4);
-                var relevantRunBundlesTimeWarningRUnbundles = KpiDataSet.EventLogAnalysis.MotorAnalysis.RunBundleList
+                var runBundlesSinceError = KpiDataSet.EventLogAnalysis.MotorAnalysis.RunBundleList
                                                                         .Where(x => x.StartTimeStamp >= relevantError.TimeStamp);
-                if (relevantRunBundlesTimeWarningRUnbundles.Any(RunBundle => RunBundle.RunnigTime >= maxRunningTimeMinusfourSeconds))
+                if (runBundlesSinceError.Any(RunBundle => RunBundle.RunnigTime >= maxRunningTimeMinusfourSeconds))
                 {
                     return new AnalyzationResult(AnalyzationResultType.OK, "Full strokes detected");
                 }
