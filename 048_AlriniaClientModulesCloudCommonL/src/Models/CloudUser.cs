@@ -207,8 +207,7 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
             if (savedToken != null)
             {
                 string readToken = Encoding.UTF8.GetString(savedToken);
-                var token = JsonSerializer.Deserialize<TokenResponse>(readToken);
-                return token;
+                return JsonSerializer.Deserialize<TokenResponse>(readToken);
             }
 
             return null;
@@ -236,8 +235,7 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
 
                 // Any non-cancellation failure during the request is mapped to Broken after
                 // logging; cancellation, including the HttpClient timeout, maps to Timeout.
-                var resultLogin = await LoginAndUpdateRightsAndDataAsync(requestMessageDictionary);
-                return resultLogin;
+                return await LoginAndUpdateRightsAndDataAsync(requestMessageDictionary);
             }
             catch (OperationCanceledException ex)
             {
@@ -292,8 +290,7 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
             if (string.IsNullOrWhiteSpace(apiScope))
             {
                 // No scope: use default/primary token
-                var primaryToken = await GetAccessTokenAsync();
-                return primaryToken;
+                return await GetAccessTokenAsync();
             }
 
             // Refreshing the primary token first ensures a logged-out or expired session yields
@@ -400,8 +397,7 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
                 {
                     // Re-reads the profile from the server so UserData reflects what the server
                     // stored, not the submitted object.
-                    CloudResult getUserResult = await ReadUserData(ct);
-                    return getUserResult;
+                    return await ReadUserData(ct);
                 }
 
                 return new CloudResult(result.Result);
@@ -601,8 +597,7 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
                 }
 
                 var json = await httpResponseMessage.Content.ReadAsStringAsync();
-                var scopedToken = JsonSerializer.Deserialize<TokenResponse>(json);
-                return scopedToken;
+                return JsonSerializer.Deserialize<TokenResponse>(json);
             }
             catch (Exception ex)
             {

@@ -95,8 +95,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
 		/// </summary>
 		public static string GetText(string objectId)
 		{
-			var result = LocalizationService.Instance.GetDataObjectText(objectId, TextType.ParameterName, _altTextType, null);
-			return result;
+			return LocalizationService.Instance.GetDataObjectText(objectId, TextType.ParameterName, _altTextType, null);
 		}
 		/// <summary>
 		/// Re-reads every label from the localization service, so calling it after a language

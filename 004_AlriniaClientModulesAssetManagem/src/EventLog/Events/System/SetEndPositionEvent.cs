@@ -47,14 +47,13 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.EventLog.
 
 		protected override string GetCodeIdText()
 		{
-			var result = MoveDirection switch
+			return MoveDirection switch
 			{
 				Enums.MoveDirection.Close => TextHelper.EndpositionClosed,
 				Enums.MoveDirection.Open => TextHelper.EndpositionOpen,
 				Enums.MoveDirection.Unknown => EmptyString,
 				_ => EmptyString
 			};
-			return result;
 		}
 
 		protected override string GetParameter()
