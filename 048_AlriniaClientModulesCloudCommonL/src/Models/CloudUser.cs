@@ -295,8 +295,8 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
 
             // Refreshing the primary token first ensures a logged-out or expired session yields
             // empty instead of a scoped token.
-            var primaryToken2 = await GetTokenAndRefreshIfRequired();
-            if (primaryToken2?.RefreshToken == null)
+            var primaryToken = await GetTokenAndRefreshIfRequired();
+            if (primaryToken?.RefreshToken == null)
             {
                 return string.Empty;
             }
@@ -313,7 +313,7 @@ namespace Alrinia.Client.Modules.Cloud.Common.Logic.User.Models
 
                 // Prefers the scope's own refresh token when one was cached, falling back to the
                 // primary session's.
-                var refreshToken = cached?.RefreshToken ?? primaryToken2.RefreshToken;
+                var refreshToken = cached?.RefreshToken ?? primaryToken.RefreshToken;
 
                 // Exchange refresh token for an access token scoped to the requested API (OAuth2 refresh token exchange)
                 var scopedToken = await ExchangeRefreshTokenForScopeAsync(refreshToken, apiScope);
