@@ -36,7 +36,7 @@ namespace GongSolutions.Wpf.DragDrop
             var hit = e != null ? visualTarget.InputHitTest(e.GetPosition(visualTarget)) as DependencyObject : null;
             VisualTargetItem = hit?.GetVisualAncestor<ListBoxItem>() as UIElement
                                ?? hit?.GetVisualAncestor<TreeViewItem>() as UIElement
-                               ?? hit?.GetVisualAncestor<ContentControl>() as UIElement;
+                               ?? hit?.GetVisualAncestor<ContentControl>();
             TargetItem = (VisualTargetItem as FrameworkElement)?.DataContext ?? (hit as FrameworkElement)?.DataContext;
             TargetCollection = (visualTarget as ItemsControl)?.ItemsSource ?? (visualTarget as ItemsControl)?.Items;
             Effects = DragDropEffects.None;

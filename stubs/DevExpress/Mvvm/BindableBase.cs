@@ -22,7 +22,7 @@ namespace DevExpress.Mvvm
 
         protected bool SetProperty<T>(Expression<Func<T>> expression, T value)
         {
-            return SetProperty(expression, value, (Action)null);
+            return SetProperty(expression, value, null);
         }
 
         /// <summary>Stores the value; when it changed raises PropertyChanged, then runs changedCallback. True when changed.</summary>

@@ -72,7 +72,7 @@ namespace SciChart.Charting.Common.Extensions
             while (low <= high)
             {
                 var mid = low + (high - low) / 2;
-                var midValue = ((IComparable)list[mid]).ToDouble();
+                var midValue = list[mid].ToDouble();
                 if (midValue == target)
                     return mid;
                 if (midValue < target)
@@ -92,7 +92,7 @@ namespace SciChart.Charting.Common.Extensions
                         return low;
                     if (low >= list.Count)
                         return high;
-                    return target - ((IComparable)list[high]).ToDouble() <= ((IComparable)list[low]).ToDouble() - target ? high : low;
+                    return target - list[high].ToDouble() <= list[low].ToDouble() - target ? high : low;
                 default:
                     return -1;
             }
@@ -104,7 +104,7 @@ namespace SciChart.Charting.Common.Extensions
             var best = double.NaN;
             for (var i = 0; i < list.Count; i++)
             {
-                var current = ((IComparable)list[i]).ToDouble();
+                var current = list[i].ToDouble();
                 switch (searchMode)
                 {
                     case SearchMode.Exact:

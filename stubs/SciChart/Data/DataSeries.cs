@@ -165,10 +165,10 @@ namespace SciChart.Charting.Model.DataSeries
 
         public event EventHandler<DataSeriesChangedEventArgs> DataSeriesChanged;
 
-        public IComparable XMin => HasValues ? (IComparable)_x.Min() : null;
-        public IComparable XMax => HasValues ? (IComparable)_x.Max() : null;
-        public IComparable YMin => YValid().Any() ? (IComparable)YValid().Min() : null;
-        public IComparable YMax => YValid().Any() ? (IComparable)YValid().Max() : null;
+        public IComparable XMin => HasValues ? _x.Min() : null;
+        public IComparable XMax => HasValues ? _x.Max() : null;
+        public IComparable YMin => YValid().Any() ? YValid().Min() : null;
+        public IComparable YMax => YValid().Any() ? YValid().Max() : null;
 
         public IRange XRange => HasValues ? RangeFactory.NewRange(XMin, XMax) : EmptyRange(typeof(TX));
 

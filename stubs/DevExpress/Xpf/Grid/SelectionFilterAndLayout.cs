@@ -146,7 +146,7 @@ namespace DevExpress.Xpf.Grid
             if (viewColumn == null)
                 return;
             viewColumn.SortDirection = SortOrder == ColumnSortOrder.None
-                ? (ListSortDirection?)null
+                ? null
                 : SortOrder == ColumnSortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending;
             var path = string.IsNullOrEmpty(viewColumn.SortMemberPath) ? FieldName : viewColumn.SortMemberPath;
             if (string.IsNullOrEmpty(path) || !(DataGridOwnerProperty?.GetValue(viewColumn) is DataGrid owner))
