@@ -190,7 +190,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem
 							}
 							else
 							{
-								observer.OnNext(new WriteFileContext(1.0, true, (uint)(responseWriteFile?.Info.InfoFtp.StatusCode ?? 0)));
+								observer.OnNext(new WriteFileContext(1.0, true, responseWriteFile?.Info.InfoFtp.StatusCode ?? 0));
 							}
 						})
 					)

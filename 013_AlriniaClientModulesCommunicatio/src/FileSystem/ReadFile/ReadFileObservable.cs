@@ -129,7 +129,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.FileSystem.Read
             {
                 _progressMax = infoFtp.PacketCount;
                 _attributes = infoFtp.DirectoryItem?.Attributes ?? 0;
-                _lastModified = (DateTime?)infoFtp.DirectoryItem?.LastModified ?? DateTime.MinValue;
+                _lastModified = infoFtp.DirectoryItem?.LastModified ?? DateTime.MinValue;
             }
 
             // Packets must arrive in order starting at 0; a gap raises InvalidDataException unless
