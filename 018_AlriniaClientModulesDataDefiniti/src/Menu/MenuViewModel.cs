@@ -159,7 +159,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Menu
             // Searches only active folders whose folder is visible. An unknown id leads to null,
             // and the selection is left unchanged.
             var menuItem = RootFolder.AllActiveChildrenFolderVisible.FirstOrDefault(x => x.Id == Id);
-            SelectFolderItem((MenuItem)menuItem);
+            SelectFolderItem(menuItem);
         }
 
         /// <summary>

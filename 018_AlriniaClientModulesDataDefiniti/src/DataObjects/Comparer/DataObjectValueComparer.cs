@@ -64,7 +64,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
         {
             // Widened to double before the tolerance check. Outside the tolerance, the exact
             // ordering applies.
-            if (FloatingPointDifferenceEqual((double?)x, (double?)y, _floatingPointDifference))
+            if (FloatingPointDifferenceEqual(x, y, _floatingPointDifference))
             {
                 return 0;
             }

@@ -39,7 +39,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
 
         public byte? ToValue(string valueString)
         {
-            return byte.TryParse(valueString, out var parsed) ? (byte?) parsed : null;
+            return byte.TryParse(valueString, out var parsed) ? parsed : null;
         }
 
         #endregion

@@ -236,49 +236,49 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
                 case DataTypeInt.S8:
                     {
                         var valueSByte = DataObjectValueConverterSByte.Instance.ToValue(valueString);
-                        return valueSByte == null ? (decimal?)null : (decimal)valueSByte;
+                        return valueSByte == null ? null : (decimal)valueSByte;
                     }
 
                 case DataTypeInt.S16:
                     {
                         var valueShort = DataObjectValueConverterShort.Instance.ToValue(valueString);
-                        return valueShort == null ? (decimal?)null : (decimal)valueShort;
+                        return valueShort == null ? null : (decimal)valueShort;
                     }
 
                 case DataTypeInt.S32:
                     {
                         var valueInt = DataObjectValueConverterInt.Instance.ToValue(valueString);
-                        return valueInt == null ? (decimal?)null : (decimal)valueInt;
+                        return valueInt == null ? null : (decimal)valueInt;
                     }
 
                 case DataTypeInt.S64:
                     {
                         var valueLong = DataObjectValueConverterLong.Instance.ToValue(valueString);
-                        return valueLong == null ? (decimal?)null : (decimal)valueLong;
+                        return valueLong == null ? null : (decimal)valueLong;
                     }
 
                 case DataTypeInt.U8:
                     {
                         var valueByte = DataObjectValueConverterByte.Instance.ToValue(valueString);
-                        return valueByte == null ? (decimal?)null : (decimal)valueByte;
+                        return valueByte == null ? null : (decimal)valueByte;
                     }
 
                 case DataTypeInt.U16:
                     {
                         var valueUshort = DataObjectValueConverterUShort.Instance.ToValue(valueString);
-                        return valueUshort == null ? (decimal?)null : (decimal)valueUshort;
+                        return valueUshort == null ? null : (decimal)valueUshort;
                     }
 
                 case DataTypeInt.U32:
                     {
                         var valueUint = DataObjectValueConverterUInt.Instance.ToValue(valueString);
-                        return valueUint == null ? (decimal?)null : (decimal)valueUint;
+                        return valueUint == null ? null : (decimal)valueUint;
                     }
 
                 case DataTypeInt.U64:
                     {
                         var valueUlong = DataObjectValueConverterULong.Instance.ToValue(valueString);
-                        return valueUlong == null ? (decimal?)null : (decimal)valueUlong;
+                        return valueUlong == null ? null : (decimal)valueUlong;
                     }
 
                 default:

@@ -41,7 +41,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
         {
             // Invariant culture with NumberStyles.Any accepts signs, exponents, whitespace and ","
             // thousands separators, so "1,000.5" parses to 1000.5. Any other text gives null.
-            return float.TryParse(valueString, NumberStyles.Any, CultureInfo.InvariantCulture, out var parsed) ? (float?)parsed : null;
+            return float.TryParse(valueString, NumberStyles.Any, CultureInfo.InvariantCulture, out var parsed) ? parsed : null;
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
 
         public int? ToValue(string valueString)
         {
-            return int.TryParse(valueString, out var parsed) ? (int?) parsed : null;
+            return int.TryParse(valueString, out var parsed) ? parsed : null;
         }
 
         #endregion

@@ -48,7 +48,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
 
         public long? ToValue(string valueString)
         {
-            return long.TryParse(valueString, out var parsed) ? (long?) parsed : null;
+            return long.TryParse(valueString, out var parsed) ? parsed : null;
         }
 
         #endregion

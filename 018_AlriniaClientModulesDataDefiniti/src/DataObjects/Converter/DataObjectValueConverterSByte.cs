@@ -40,7 +40,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
 
         public sbyte? ToValue(string valueString)
         {
-            return sbyte.TryParse(valueString, out var parsed) ? (sbyte?) parsed : null;
+            return sbyte.TryParse(valueString, out var parsed) ? parsed : null;
         }
 
         #endregion

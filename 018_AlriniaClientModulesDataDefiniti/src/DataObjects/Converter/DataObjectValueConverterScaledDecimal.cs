@@ -83,7 +83,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
 
             var decValue = _decimalConverter.ToValue(bytes);
             var factor = ScaleFactor;
-            return decValue == null ? (decimal?)null : (decimal)decValue * factor;
+            return decValue == null ? null : (decimal)decValue * factor;
         }
 
         public string ToString(decimal? value)
@@ -100,7 +100,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Co
         {
             var decValue = _decimalConverter.ToValue(valueString);
             var factor = ScaleFactor;
-            return decValue == null ? (decimal?)null : (decimal)decValue * factor;
+            return decValue == null ? null : (decimal)decValue * factor;
         }
 
         #endregion

@@ -39,7 +39,7 @@ public class DataObjectSetting : DisposableNotifyObject
         {
             if (RaiseAndSetIfChanged(ref _isChanged, value))
             {
-                ((System.Reactive.Subjects.SubjectBase<bool>)IsChangedObs.GetSubject()).OnNext(value);
+                IsChangedObs.GetSubject().OnNext(value);
             }
         }
     }
@@ -54,8 +54,8 @@ public class DataObjectSetting : DisposableNotifyObject
         AlternativeName = alternativeName;
         ResetValue();
 
-        ((IObservable<Unit>)DataObjectOriginal.ValueAbstract.ValueObs.GetSubject())
-            .CombineLatest((IObservable<Unit>)ValueSetting.ValueObs.GetSubject(), (_, _) => DataObjectOriginal.ValueAbstract.GetValueAsString() != ValueSetting.GetValueAsString())
+        DataObjectOriginal.ValueAbstract.ValueObs.GetSubject()
+            .CombineLatest(ValueSetting.ValueObs.GetSubject(), (_, _) => DataObjectOriginal.ValueAbstract.GetValueAsString() != ValueSetting.GetValueAsString())
             .Subscribe(x => { IsChanged = x; }).DisposeWith(CompositeDisposable);
     }
 

@@ -28,8 +28,8 @@ public class DataObjectSettingEnum<T> : DataObjectSettingEnum where T : struct, 
     /// <summary>
     /// With no selection this returns default(T), which is the enum value 0.
     /// </summary>
-    public T SelectedTypeOriginal => ValueOriginalEnum.SelectedValue is null ? default : EnumConverter<T>.Convert((long)ValueOriginalEnum.SelectedValue.ValueListItem.Value);
-    public T SelectedTypeTemp => ValueSettingEnum.SelectedValue is null ? default : EnumConverter<T>.Convert((long)ValueSettingEnum.SelectedValue.ValueListItem.Value);
+    public T SelectedTypeOriginal => ValueOriginalEnum.SelectedValue is null ? default : EnumConverter<T>.Convert(ValueOriginalEnum.SelectedValue.ValueListItem.Value);
+    public T SelectedTypeTemp => ValueSettingEnum.SelectedValue is null ? default : EnumConverter<T>.Convert(ValueSettingEnum.SelectedValue.ValueListItem.Value);
 
     public DataObjectSettingEnum(DataObject dataObject, string alternativeName = "") : base(dataObject, alternativeName)
     {

@@ -47,7 +47,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 if (RaiseAndSetIfChanged(ref _valueBase, value))
                 {
                     OnValueBaseChanged();
-                    TryInvokeOnMainThread(() => { ((SubjectBase<T>)ValueBaseObs.GetSubject()).OnNext(value); });
+                    TryInvokeOnMainThread(() => { ValueBaseObs.GetSubject().OnNext(value); });
                 }
 
                 // Any write to ValueBase also overwrites Value, so a pending local edit is
@@ -64,7 +64,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 if (RaiseAndSetIfChanged(ref _value, value))
                 {
                     OnValueChanged();
-                    TryInvokeOnMainThread(() => { ((SubjectBase<T>)ValueObs.GetSubject()).OnNext(value); });
+                    TryInvokeOnMainThread(() => { ValueObs.GetSubject().OnNext(value); });
                     // An assignment that does not come through a setter method counts as user
                     // input.
                     if (!_valueSetFromMethod)

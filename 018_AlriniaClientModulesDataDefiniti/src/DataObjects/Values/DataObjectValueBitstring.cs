@@ -84,7 +84,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         public ReactiveCommand<RxVoid, RxVoid> SelectAllCmd => _selectAllCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue(MaxValue, _currentCultureInfo); });
 
-        public ReactiveCommand<RxVoid, RxVoid> SelectNoneCmd => _selectNoneCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue((uint)0, _currentCultureInfo); });
+        public ReactiveCommand<RxVoid, RxVoid> SelectNoneCmd => _selectNoneCmd ??= ReactiveCommand.Create(() => { UiValueAsHexString = GetDisplayValue(0, _currentCultureInfo); });
 
         public DataObjectValueBitstring(string id, IDataObjectValueConverter<uint?> dataObjectValueConverter, ValueList valueList, uint? valueDefault) : base(id, dataObjectValueConverter, valueList, valueDefault)
         {

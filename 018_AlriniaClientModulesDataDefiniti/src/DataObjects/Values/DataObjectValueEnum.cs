@@ -43,7 +43,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 if (!_updatingSelectedFromUiValue)
                 {
                     //UI Value {Set}; "uint? ValueList.SelectableItems.SelectableValue.SelectedValue(dataObjectValueEnum.SelectedValue)
-                    UiValue = value?.ValueListItem.Value == null ? (uint?)null : (uint)(value.ValueListItem.Value);
+                    UiValue = value?.ValueListItem.Value == null ? null : value.ValueListItem.Value;
                 }
 
                 // Re-validates whenever the selected item's rule changes its fulfilment, not only
@@ -78,7 +78,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 _updatingUiValueFromSelecting = true;
                 //UI Value {Set}; "uint? ValueList.SelectableItems.SelectableValue(ValueList.SelectableItems.SelectableValue(?,IsSelected=False)).*.SelectedValue(dataObjectValueEnum.SelectedValue)
                 UiValue = SelectableValueList.SelectableItems.FirstOrDefault(y => y.IsSelected)?.ValueListItem.Value == null
-                    ? (uint?)null
+                    ? null
                     : (uint)(SelectableValueList.SelectableItems.FirstOrDefault(y => y.IsSelected)?.ValueListItem.Value);
                 _updatingUiValueFromSelecting = false;
             }).DisposeWith(CompositeDisposable));
@@ -94,12 +94,12 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             if (value == null)
                 return null;
 
-            return SelectableValueList.SelectableItems.FirstOrDefault(x => (long)x.ValueListItem.Value == value.GetValueOrDefault());
+            return SelectableValueList.SelectableItems.FirstOrDefault(x => x.ValueListItem.Value == value.GetValueOrDefault());
         }
 
         public SelectableValueListItem GetItemDefault()
         {
-            return GetItem(ValueDefault != null ? (long)ValueDefault : (long?)null);
+            return GetItem(ValueDefault != null ? (long)ValueDefault : null);
         }
 
         public string GetDisplayValue(uint? value, bool includeNumericValue, CultureInfo cultureInfo)
@@ -109,7 +109,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
             // Falls back to the bare number when the value has no list item, and to an empty
             // string when it is null.
-            return GetItem(value != null ? (long)value : (long?)null)?.ValueListItem.GetDisplayName(cultureInfo) ?? value.ToString();
+            return GetItem(value != null ? (long)value : null)?.ValueListItem.GetDisplayName(cultureInfo) ?? value.ToString();
         }
 
         #endregion
@@ -126,14 +126,14 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
                 // Every item is cleared first so at most one stays selected after the new one is
                 // selected.
                 SelectableValueList.SelectableItems.ForEach(x => x.Unselect());
-                SelectedValue = GetItem(UiValue != null ? (long)UiValue : (long?)null);
+                SelectedValue = GetItem(UiValue != null ? (long)UiValue : null);
                 SelectedValue?.Select();
                 _updatingSelectedFromUiValue = false;
             }
             else
             {
                 _updatingSelectedFromUiValue = true;
-                SelectedValue = GetItem(UiValue != null ? (long)UiValue : (long?)null);
+                SelectedValue = GetItem(UiValue != null ? (long)UiValue : null);
                 _updatingSelectedFromUiValue = false;
             }
 
@@ -146,7 +146,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             if (!base.Validate(value, out error))
                 return false;
 
-            var dataObjectValueEnumItem = GetItem(value != null ? (long)value : (long?)null);
+            var dataObjectValueEnumItem = GetItem(value != null ? (long)value : null);
 
             // A value the base accepts is still invalid unless it appears in the value list.
             if (dataObjectValueEnumItem == null)
@@ -167,7 +167,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         protected override string GetDisplayValue(uint? value, CultureInfo cultureInfo)
         {
-            return GetItem(value != null ? (long)value : (long?)null)?.ValueListItem.GetDisplayNameWithValue(cultureInfo) ?? value.ToString();
+            return GetItem(value != null ? (long)value : null)?.ValueListItem.GetDisplayNameWithValue(cultureInfo) ?? value.ToString();
         }
 
         protected override DataObjectValue<uint?> CloneWithInitialPropertiesImpl()

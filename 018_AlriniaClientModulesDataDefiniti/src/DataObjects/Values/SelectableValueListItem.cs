@@ -25,7 +25,7 @@ public class SelectableValueListItem : DisposableNotifyObject
             // not notify subscribers.
             if (RaiseAndSetIfChanged(ref _isSelected, value))
             {
-                ((SubjectBase<bool>)IsSelectedObs.GetSubject()).OnNext(value);
+                IsSelectedObs.GetSubject().OnNext(value);
             }
         }
     }

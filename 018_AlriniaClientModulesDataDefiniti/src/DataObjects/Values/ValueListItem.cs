@@ -34,7 +34,7 @@ public class ValueListItem : DisposableNotifyObject
         {
             if (RaiseAndSetIfChanged(ref _displayName, value))
             {
-                ((SubjectBase<string>)DisplayNameObs.GetSubject()).OnNext(value);
+                DisplayNameObs.GetSubject().OnNext(value);
             }
         }
     }
