@@ -199,7 +199,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.IPV4
       set
       {
         // Compares as int? so null on both sides counts as equal.
-        if ((int?)value == (int?)_byte0)
+        if (value == _byte0)
           return;
 
         _byte0 = value;
@@ -214,7 +214,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.IPV4
       get => _byte1;
       set
       {
-        if ((int?)value == (int?)_byte1)
+        if (value == _byte1)
           return;
 
         _byte1 = value;
@@ -229,7 +229,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.IPV4
       get => _byte2;
       set
       {
-        if ((int?)value == (int?)_byte2)
+        if (value == _byte2)
           return;
 
         _byte2 = value;
@@ -244,7 +244,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.IPV4
       get => _byte3;
       set
       {
-        if ((int?)value == (int?)_byte3)
+        if (value == _byte3)
           return;
 
         _byte3 = value;
