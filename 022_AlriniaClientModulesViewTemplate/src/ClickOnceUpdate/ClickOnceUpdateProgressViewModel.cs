@@ -101,7 +101,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate
         public bool CancelUpdateWithConfirmation()
         {
             // Returns false and leaves the update running unless the user picks Yes.
-            if (MessageBoxEx.Show((Window)View, SoftwareTexts.T_UpdateProgressViewModel_DoYouReallyWantToCancelUpdate,
+            if (MessageBoxEx.Show(View, SoftwareTexts.T_UpdateProgressViewModel_DoYouReallyWantToCancelUpdate,
                     SoftwareTexts.T_UpdateProgressViewModel_CancelUpdate, MessageBoxButton.YesNo, MessageBoxImage.Question) !=
                 MessageBoxResult.Yes)
             {
@@ -193,16 +193,16 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate
 
                     if (e.Error != null)
                     {
-                        MessageBoxEx.Show((Window)View, e.Error.Message, SoftwareTexts.T_Error_UpdateNotPossible_366, MessageBoxButton.OK, MessageBoxImage.Error);
-                        ((Window)View).Close();
+                        MessageBoxEx.Show(View, e.Error.Message, SoftwareTexts.T_Error_UpdateNotPossible_366, MessageBoxButton.OK, MessageBoxImage.Error);
+                        View.Close();
                         return;
                     }
 
-                    var result = MessageBoxEx.Show((Window)View, SoftwareTexts.T_Restart_TheUpdateOfCDTIsNowCompleteToActivateThe_370, SoftwareTexts.T_Restart_Restart_369, MessageBoxButton.OKCancel, MessageBoxImage.Question);
+                    var result = MessageBoxEx.Show(View, SoftwareTexts.T_Restart_TheUpdateOfCDTIsNowCompleteToActivateThe_370, SoftwareTexts.T_Restart_Restart_369, MessageBoxButton.OKCancel, MessageBoxImage.Question);
 
                     if (result == MessageBoxResult.OK)
                     {
-                        ((Window)View).Close();
+                        View.Close();
                         // Restart schedules a new instance of the application, and Shutdown then
                         // ends this WPF process.
                         System.Windows.Forms.Application.Restart();
@@ -210,7 +210,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.ClickOnceUpdate
                     }
                     else
                     {
-                        ((Window)View).Close();
+                        View.Close();
                     }
                 }
                 catch (Exception exception)

@@ -165,7 +165,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Helper
 
         // Using a DependencyProperty as the backing store for Value.  This enables animation, styling, binding, etc...
         public static readonly DependencyProperty ValueProperty =
-            DependencyProperty.Register("Value", typeof(object), typeof(PropertyChangeNotifier), new FrameworkPropertyMetadata((object)null, new PropertyChangedCallback(OnPropertyChanged)));
+            DependencyProperty.Register("Value", typeof(object), typeof(PropertyChangeNotifier), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(OnPropertyChanged)));
 
         #endregion // Static
 

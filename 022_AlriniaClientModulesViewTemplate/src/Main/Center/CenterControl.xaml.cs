@@ -40,7 +40,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.Main.Center
 
                 if (documentPanel != null)
                 {
-                    DocumentContentPanel contentPanel = ((FrameworkElement)documentPanel).DataContext as DocumentContentPanel;
+                    DocumentContentPanel contentPanel = documentPanel.DataContext as DocumentContentPanel;
 
                     if (contentPanel != null)
                     {
