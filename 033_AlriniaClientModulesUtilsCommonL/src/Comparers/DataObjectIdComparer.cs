@@ -44,7 +44,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Comparers
             prefix = id.Substring(0, start);
             number = start < id.Length && decimal.TryParse(id.Substring(start), NumberStyles.None, CultureInfo.InvariantCulture, out var value)
                 ? value
-                : (decimal?)null;
+                : null;
         }
     }
 }

@@ -154,7 +154,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Helper
                     continue;
 
                 // Every member that is not ignored needs a DescriptionAttribute, or First throws.
-                var description = ((DescriptionAttribute)value.GetType().GetMember(value.ToString())[0].GetCustomAttributes(true).OfType<DescriptionAttribute>().First()).Description;
+                var description = value.GetType().GetMember(value.ToString())[0].GetCustomAttributes(true).OfType<DescriptionAttribute>().First().Description;
 
                 list.Add(new ValueDescriptionItem {Value = value, Description = description});
             }
@@ -194,7 +194,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Helper
             var attributes = memInfo[0].GetCustomAttributes(true);
 
             // Throws InvalidOperationException when the member has no DescriptionAttribute.
-            return ((DescriptionAttribute)attributes.OfType<DescriptionAttribute>().First()).Description;
+            return attributes.OfType<DescriptionAttribute>().First().Description;
         }
 
 

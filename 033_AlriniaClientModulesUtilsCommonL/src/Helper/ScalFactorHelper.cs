@@ -76,7 +76,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Helper
         public static float GetValue(UInt16 scalFactor)
         {
             // Unknown codes fall back to factor 1 instead of throwing, unlike GetNumber.
-            var result = (float) Item1;
+            var result = Item1;
 
             switch (scalFactor)
             {
