@@ -82,7 +82,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Faceplate {
 
     private static OperationModeItem ToOperationModeItem(ValueListItem x) {
       // The item value is cast to uint for OperationModeItem.
-      return x == null ? null : new OperationModeItem(x.ID, (uint) x.Value);
+      return x == null ? null : new OperationModeItem(x.ID, x.Value);
     }
   }
 }

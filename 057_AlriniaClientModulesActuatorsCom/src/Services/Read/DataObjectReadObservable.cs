@@ -109,7 +109,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Seven.Services.Read
                         // Integer values go through the scaled-decimal value type, so the data
                         // object's value must be of that kind or the cast throws.
                         var longValue = response.Value.IntValue;
-                        ((DataObjectValueDecimal)(DataObjectValueScaled)DataObject.ValueAbstract).UiValue = longValue;
+                        ((DataObjectValueScaled)DataObject.ValueAbstract).UiValue = longValue;
                         break;
                     case ParameterValue.ValueOneofCase.FloatValue:
                         ((DataObjectValueFloat)DataObject.ValueAbstract).UiValue = response.Value.FloatValue;
