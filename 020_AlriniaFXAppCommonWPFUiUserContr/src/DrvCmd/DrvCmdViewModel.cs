@@ -688,8 +688,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.DrvCmd
                 speed = 4095;
             }
     
-            var value = speed.ToBooleanArray(12).ToList().ToArray();
-            return value;
+            return speed.ToBooleanArray(12).ToList().ToArray();
         }
 
 

@@ -257,8 +257,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.LegalTexts
                 Owner = owner
             };
 
-            var result = WindowHelper.ShowWindowModal(owner, view);
-            return result;
+            return WindowHelper.ShowWindowModal(owner, view);
         }
 
         private string GetFileLocation(string fileName, Window view)
@@ -305,8 +304,7 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.LegalTexts
                 Language = GetXmlLanguage(language)
             };
 
-            var result = WindowHelper.ShowWindowModal(owner, view);
-            return result;
+            return WindowHelper.ShowWindowModal(owner, view);
         }
 
         private void ShutDownApplication()

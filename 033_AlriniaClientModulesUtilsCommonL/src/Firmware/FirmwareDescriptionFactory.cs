@@ -89,8 +89,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Firmware
         {
             var filenameCreator = new InfoFilenameCreator();
             var filename = filenameCreator.Create(fwVersion);
-            var result = Path.Combine(fwDirectory, filename);
-            return result;
+            return Path.Combine(fwDirectory, filename);
         }
     }
 }

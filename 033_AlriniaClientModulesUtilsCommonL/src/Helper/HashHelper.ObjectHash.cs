@@ -54,9 +54,7 @@ namespace Alrinia.Client.Modules.Utils.Common.Logic.Helper
 
                         var md5 = new MD5CryptoServiceProvider();
 
-                        var retVal = md5.ComputeHash(ms);
-
-                        return retVal;
+                        return md5.ComputeHash(ms);
                     }
                     catch (System.Exception ex)
                     {

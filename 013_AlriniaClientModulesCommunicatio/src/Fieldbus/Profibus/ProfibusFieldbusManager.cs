@@ -66,8 +66,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
             throw new System.Exception($"Connection to slave {address} failed! Reason: 0x{reason:X02}");
          }
 
-         var res = await base.ConnectAsync(address);
-         return res;
+         return await base.ConnectAsync(address);
       }
 
       public async Task<IDeviceConnection> DisconnectAsync(string address)

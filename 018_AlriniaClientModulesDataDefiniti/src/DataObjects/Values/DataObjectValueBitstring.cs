@@ -114,9 +114,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
 
         public bool Validate(string valueAsHexString, out string? errorText)
         {
-            var result = Validate(Converter.HexStringConverter.ConvertToValue(valueAsHexString), out errorText);
-
-            return result;
+            return Validate(Converter.HexStringConverter.ConvertToValue(valueAsHexString), out errorText);
         }
 
         /// <summary>
