@@ -20,8 +20,8 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.Integer
         /// </summary>
         public override void ParseFromRawValue(string value)
         {
-            var tempByte = ushort.Parse(value);
-            Value = tempByte;
+            var tempUint16 = ushort.Parse(value);
+            Value = tempUint16;
         }
 
         public override bool TryParseFromRawValue(string value)
