@@ -97,7 +97,7 @@ namespace Alrinia.Common.Service.Renlanix
             // A null becomes an empty string for string properties and 0 for all others.
             if (value == null)
             {
-                value = propertyType == typeof(string) ? string.Empty : (object)0;
+                value = propertyType == typeof(string) ? string.Empty : 0;
             }
 
             var valueType = value.GetType();

@@ -193,7 +193,7 @@ namespace Alrinia.Common.Service.Renlanix
 
                             // A missing status counts as 0, which is the same value stored in the
                             // cache.
-                            var statusByte = response.ServiceProtocol.ResponseStatus ?? (byte)0;
+                            var statusByte = response.ServiceProtocol.ResponseStatus ?? 0;
                             var statusByteChanged = !aboIdsStatus.ContainsKey(aboId.Key) || aboIdsStatus[aboId.Key] != statusByte;
 
                             // Skips the report only when both value and status are unchanged. A
@@ -202,7 +202,7 @@ namespace Alrinia.Common.Service.Renlanix
                             if (response.Value.Equals(aboId.Value) && !statusByteChanged) continue;
 
                             aboIdsValue[aboId.Key] = response.Value;
-                            aboIdsStatus[aboId.Key] = response.ServiceProtocol.ResponseStatus ?? (byte)0;
+                            aboIdsStatus[aboId.Key] = response.ServiceProtocol.ResponseStatus ?? 0;
                             var protocol = response.ServiceProtocol;
                             // Marked as unrequested and stamped with the delivery time before
                             // listeners see it.

@@ -78,7 +78,7 @@ namespace Alrinia.Common.Service.Renlanix
 		{
 			AppResponseGetFolderListining appResponse = await this._renlanixService.ReadDirectoryInfoAsync(path, false);
 			if (appResponse.Error)
-				return new FirmwareDirectoryInfoResult((DirectoryInfo)null, false, appResponse.ErrorMessage);
+				return new FirmwareDirectoryInfoResult(null, false, appResponse.ErrorMessage);
 			return new FirmwareDirectoryInfoResult(appResponse.DirectoryInfo, true, "");
 		}
 
@@ -98,7 +98,7 @@ namespace Alrinia.Common.Service.Renlanix
 
 		public bool DataObjectExists(string id)
 		{
-			return ((DataObjectRepository)this._renlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix).Exists(id);
+			return this._renlanixService.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.Exists(id);
 		}
 
 		public async Task<CommonResult> WriteFileAsync(byte[] data, string deviceFilePath, FirmwareProgressHandler progressHandler, CancellationToken cancelToken)

@@ -1119,7 +1119,7 @@ namespace Alrinia.Common.Service.Renlanix.IO
         /// </summary>
         protected static UInt16 U16M(byte[] data, int offset = 0)
         {
-            return (UInt16)((ushort)data[offset + 1] + (ushort)(data[offset] << 8));
+            return (UInt16)(data[offset + 1] + (ushort)(data[offset] << 8));
         }
 
         public static string GetStringFromByteArray(DataTypeRenlanix dataType, byte[] valueBytes, int offset = 0, int len = 0)

@@ -997,7 +997,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
                                         // Accepted or 0 maps to the context's ResultOk when the
                                         // context has a result byte; every other value is kept
                                         // raw.
-                                        if ( ctx.ResultIndex > 0 && ( doMsg.Result == E_REQ_RESULT.ReqAccepted || (int)doMsg.Result == 0 ) )
+                                        if ( ctx.ResultIndex > 0 && ( doMsg.Result == E_REQ_RESULT.ReqAccepted || doMsg.Result == 0 ) )
                                             ResponseResult = (byte)ctx.ResultOk;
                                         else
                                             ResponseResult = (byte)(int)doMsg.Result;
@@ -1035,12 +1035,12 @@ namespace Alrinia.Common.Service.Renlanix.Protocol
                                     // Checked for every message kind after the sub-message
                                     // handling, so it can override the result taken from the
                                     // data-object part.
-                                    if ( pbMsg.Result != E_REQ_RESULT.ReqAccepted && (int)pbMsg.Result != 0 )
+                                    if ( pbMsg.Result != E_REQ_RESULT.ReqAccepted && pbMsg.Result != 0 )
                                     {
                                         ResponseResult = (byte)(int)pbMsg.Result;
                                         ServiceError serviceError = ServiceError.WrongResult;
                                         string serviceErrorMsg = $"Service not accepted or wrong.";
-                                        if ( (E_REQ_RESULT)pbMsg.Result == E_REQ_RESULT.ReqSsRemote )
+                                        if ( pbMsg.Result == E_REQ_RESULT.ReqSsRemote )
                                         {
                                             serviceError = ServiceError.WrongSelectorSwitchPosition;
                                             serviceErrorMsg = $"Selector Switch position (Local/Remote) does not allow '{ServiceFunctionCall}'.";

@@ -147,7 +147,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
                     break;
                 }
 
-                var single = await ReadDataObjectAsync(service, (int)DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, service.CreateProtocol(new AppResponseReadDataObject()));
+                var single = await ReadDataObjectAsync(service, DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, service.CreateProtocol(new AppResponseReadDataObject()));
                 if (!single.Error)
                 {
                     dataObject.ValueAbstract.SetValueBase(single.Value, Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.Actuator);

@@ -207,8 +207,8 @@ namespace Alrinia.Common.Service.Renlanix.Services {
             // The packet count is the data length divided by the packet size, rounded up. An empty
             // file still needs one packet. Example: 1000 bytes at max 256 gives cnt = 4 and last =
             // 1000 % 256 = 232.
-            uint cnt = (uint)(dlen > 0 ? ((dlen - 1) / max) + 1 : 1);
-            uint last = (uint)(dlen > 0 ? dlen % max : 0);
+            uint cnt = dlen > 0 ? ((dlen - 1) / max) + 1 : 1;
+            uint last = dlen > 0 ? dlen % max : 0;
             // When the length is an exact multiple of the packet size, the last packet is full,
             // not empty. Example: 512 bytes at max 256 gives cnt = 2 and last = 256. An empty file
             // keeps last = 0.

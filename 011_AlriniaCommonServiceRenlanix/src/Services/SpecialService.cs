@@ -288,7 +288,7 @@ namespace Alrinia.Common.Service.Renlanix.Services
             else
             {
                 var requestMessage = RenlanixProtocol.CreateMessageForMisc();
-                requestMessage.MiscMsg.FbId = (uint)fbId;
+                requestMessage.MiscMsg.FbId = fbId;
                 requestData = requestMessage.ToByteArray();
             }
             await service.ServiceExecute(protocol, RenlanixProtocol.ServiceIdent.WriteFunctionBlockReset, null, requestData);

@@ -111,7 +111,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
 			if (EvtExecuteCancelled != null) {
                 EvtExecuteCancelled(this, EventArgs.Empty);
             }
-            OnExecuteCompleted(new GetEventArgs((Byte[]) null));
+            OnExecuteCompleted(new GetEventArgs(null));
         }
 
 		/// <summary>

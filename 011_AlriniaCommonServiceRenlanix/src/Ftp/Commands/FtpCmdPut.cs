@@ -91,7 +91,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
                 try
                 {
                     Int32 r;
-                    while (readSize < objectLength && (r = PutStream.Read(objectData, readSize, (Int32)objectLength - readSize)) > 0)
+                    while (readSize < objectLength && (r = PutStream.Read(objectData, readSize, objectLength - readSize)) > 0)
                         readSize += r;
                 }
                 catch (IOException e)

@@ -14,7 +14,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Telegram
             this.Opcode = ObxOpcodeEnum.Connect;
             // Byte 0 holds ObexVersionNumber and byte 1 holds Flags. Bytes 2–3 hold the 16-bit
             // packet length, and headers start at 4.
-            this.SetObxDataAt(0, (byte)16);
+            this.SetObxDataAt(0, 16);
             this.Flags = 0x00;
             this.MaxObexPacketLength = maxPaketLen;
             // The Target header carries _folderBrowsingUuid. Headers are written from offset 4,

@@ -21,7 +21,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers
 
             if (message.MessageSubType == ProtocolMessageSubType.ExtendedFormat)
             {
-                finalDataBytes.Add((byte)0xFE); //extended format
+                finalDataBytes.Add(0xFE); //extended format
 
                 // The length field is the data length minus 2. The casts wrap unchecked, so the
                 // default format only fits 2 to 257 data bytes.
@@ -33,8 +33,8 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers
             }
             else //Default Format
             {
-                finalDataBytes.Add((byte)0x01); //default format
-                finalDataBytes.Add((byte)0x00); //master request
+                finalDataBytes.Add(0x01); //default format
+                finalDataBytes.Add(0x00); //master request
 
                 var length = (byte)(totalLen - 2);
 

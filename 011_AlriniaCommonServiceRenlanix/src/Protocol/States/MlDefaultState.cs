@@ -31,7 +31,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.States
         public override void OnTimer()
         {
             // Logged with local time from DateTime.Now.
-            this._logger.LogDebug(string.Format("{0} : OnTimer at {1}", (object) this.Name, (object) DateTime.Now));
+            this._logger.LogDebug(string.Format("{0} : OnTimer at {1}", this.Name, DateTime.Now));
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.States
         /// </summary>
         protected void StartTimer(int msec)
         {
-            this._logger.LogDebug(string.Format("{0} StartAsync Timer at {1} => {2} msec", (object) this.Name, (object) DateTime.Now, (object) msec));
+            this._logger.LogDebug(string.Format("{0} StartAsync Timer at {1} => {2} msec", this.Name, DateTime.Now, msec));
             this.ProtocolContext.StartTimer(msec);
         }
 

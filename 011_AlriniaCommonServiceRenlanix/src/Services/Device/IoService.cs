@@ -1645,9 +1645,9 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 return;
             }
 
-            DataObjectAboManager.AddUnreqestedResponse(((DataObject)protocol.DataObject).ID);
+            DataObjectAboManager.AddUnreqestedResponse(protocol.DataObject.ID);
             if ((protocol.DataObject != null)
-                && ((DataObject)protocol.DataObject).DataObjectType == DataObjectType.Parameter
+                && protocol.DataObject.DataObjectType == DataObjectType.Parameter
                 && protocol.DataObject.ObjectIdNumber == unchecked((uint) ParameterId.FunctionBlockChangeIndicationBit))
             {
                 // A move request is on only for the exact value "1"; null or anything else means
@@ -1657,7 +1657,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             }
 
             var dobMsg = protocol.DataObject != null
-                ? $" ({((DataObject)protocol.DataObject).ID} = {((DataObject)protocol.DataObject).ValueAbstract.GetValueAsString()} (ResponseValue = {protocol.ResponseValue}))"
+                ? $" ({protocol.DataObject.ID} = {protocol.DataObject.ValueAbstract.GetValueAsString()} (ResponseValue = {protocol.ResponseValue}))"
                 : "";
             var msg = $"> Invoke UnrequestedServiceProtocolReceived{dobMsg}";
             if (UnrequestedProtocolReceived == null)
@@ -1707,7 +1707,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 return;
             }
 
-            var msg = $"> Invoke DataObjectValueChanged: {((DataObject)protocol.DataObject).ID} = {protocol.ResponseValue}";
+            var msg = $"> Invoke DataObjectValueChanged: {protocol.DataObject.ID} = {protocol.ResponseValue}";
             if (DataObjectValueChanged == null)
             {
                 msg += " - (Kein Event-Handler zum Aufrufen)";
@@ -2141,7 +2141,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             }
             if (protocol == null)
             {
-                protocol = (TU)CreateProtocol(new T() as AppResponse);
+                protocol = (TU)CreateProtocol(new T());
             }
             response = (T)protocol.ResponseObject;
             // Protocol and response always end up linked both ways.
@@ -2217,7 +2217,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             // and the given description, for logging.
             if (protocol == null)
             {
-                protocol = CreateProtocol(new T() as AppResponse);
+                protocol = CreateProtocol(new T());
             }
 
             protocol.ServiceFunctionCall = GetFunctionDescription(function, description);
@@ -2252,7 +2252,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             
             if (protocol == null)
             {
-                protocol = CreateProtocol(new T() as AppResponse);
+                protocol = CreateProtocol(new T());
             }
 
             // This first connection check runs before queuing, so a call on a closed link returns
@@ -2539,8 +2539,8 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         /// Same byte order, unsigned: 34 12 gives 4660, and GetU32 of 78 56 34 12 gives 0x12345678.
         /// </summary>
         protected static ushort GetU16(byte[] data, int offset = 0) => (ushort)(data[offset] + (ushort)(data[offset + 1] << 8));
-        protected static uint GetU32(byte[] data, int offset = 0) => (uint)(
-            (uint)data[offset] + ((uint)data[offset + 1] << 8) + ((uint)data[offset + 2] << 16) + ((uint)data[offset + 3] << 24));
+        protected static uint GetU32(byte[] data, int offset = 0) =>
+            data[offset] + ((uint)data[offset + 1] << 8) + ((uint)data[offset + 2] << 16) + ((uint)data[offset + 3] << 24);
 
         protected string BitConvertToString(byte[] array, int start = 0, int length = 0)
         {
@@ -3542,7 +3542,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
 
         public async Task<AppResponseReadDataObject> ReadDataObjectAsync(string dataObjectIdentifier, DataObjectType dataObjectType)
         {
-            return await ReadDataObjectAsync((int)DataObjectHelper.GetDataObjectId(dataObjectIdentifier), dataObjectType);
+            return await ReadDataObjectAsync(DataObjectHelper.GetDataObjectId(dataObjectIdentifier), dataObjectType);
         }
         /// <summary>
         /// Writes a data object of the device.
@@ -3573,7 +3573,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
         /// </summary>
         public Task<AppResponseWriteDataObject> WriteDataObjectAsync(string dataObjectIdentifier, string value, int userLevel = 0, string password = null)
         {
-            return WriteDataObjectAsync((int)DataObjectHelper.GetDataObjectId(dataObjectIdentifier), DataObjectHelper.GetDataObjectType(dataObjectIdentifier), value, userLevel, password);
+            return WriteDataObjectAsync(DataObjectHelper.GetDataObjectId(dataObjectIdentifier), DataObjectHelper.GetDataObjectType(dataObjectIdentifier), value, userLevel, password);
         }
 
         public virtual async Task<AppResponse> WriteCommandParameterAsync(int id)

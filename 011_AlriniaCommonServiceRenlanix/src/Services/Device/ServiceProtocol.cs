@@ -485,7 +485,7 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
             DataTypeExtension dataTypeExtension = DataTypeExtensionsRepository.GetExtension(dataType);
 
             // The type's protocol size, or 0 when the type has no extension.
-            var expLen = (UInt32)((dataTypeExtension != null) ? dataTypeExtension.ProtocolSize : 0);
+            var expLen = (dataTypeExtension != null) ? dataTypeExtension.ProtocolSize : 0;
 
             msg = null;
             if (valueBytes == null)

@@ -61,7 +61,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
             if (connectResp.ResponseCode == ObxResponseCode.Success)
             {
                 // save max packet length
-                this.Context.MaxPacketLength = Math.Min(Context.ApplicationMaxPacketLength, (int)connectResp.MaxObexPacketLength);
+                this.Context.MaxPacketLength = Math.Min(Context.ApplicationMaxPacketLength, connectResp.MaxObexPacketLength);
 
                 // update connection id to be used in following OBEX FTP Requests
                 IEnumerable<ObexHeader> optHeaders = connectResp.OptionalHeaders;

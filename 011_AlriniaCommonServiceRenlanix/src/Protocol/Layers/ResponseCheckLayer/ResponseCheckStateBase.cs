@@ -34,7 +34,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer
         {
             // Handles run from 1 to 255 and wrap from 0xFF to 0x01. After increment 0x00 is never
             // issued, so replies starting with 0x00 never match.
-            if (Handle == (byte)0xFF)
+            if (Handle == 0xFF)
             {
                 Handle = 0x01;
             }

@@ -24,7 +24,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer
         {
             // A fresh idle state starts handles at 1. An object initializer, as used after
             // repeated timeouts, overrides this with the running handle.
-            Handle = (byte)0x01;
+            Handle = 0x01;
         }
 
         /// <summary>

@@ -199,7 +199,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Headers
             // Leaves ID 0 and an empty value; every subclass's parameterless constructor
             // overwrites the ID afterwards. With an empty value, getters that index the length
             // prefix directly throw until a value is set or parsed.
-            MHeaderId = (ObexHeaderIdEnum)0;
+            MHeaderId = 0;
             MHeaderValue = new byte[0];
         }
 
