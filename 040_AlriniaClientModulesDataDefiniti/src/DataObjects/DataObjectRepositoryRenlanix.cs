@@ -332,7 +332,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
                                    // against the objects created above. This only works after all
                                    // three sections are loaded, since an item in one section may
                                    // point to an object from another.
-                                   var identifierOfDataObject = DataObjectHelper.GetPZDIdentifier((int)valueListItem.Value);
+                                   var identifierOfDataObject = DataObjectHelper.GetPZDIdentifier(valueListItem.Value);
                                    if (DataObjects.TryGetValue(identifierOfDataObject, out var dataObjectAssociated))
                                    {
                                        valueListItem.DataObject = dataObjectAssociated;

@@ -124,7 +124,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Menu
 				return null;
 			}
 
-			return new MenuItemCommand((int) menuExportCt.Command.CmdId, menuExportCt.Id, menuExportCt.Id,
+			return new MenuItemCommand(menuExportCt.Command.CmdId, menuExportCt.Id, menuExportCt.Id,
 				_ruleRepository.Get(menuExportCt.RulesetId),
 				_productVariant.ProductType);
 		}

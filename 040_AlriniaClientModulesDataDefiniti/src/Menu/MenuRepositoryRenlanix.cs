@@ -86,7 +86,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Menu
 
 				if (dataObjectRenlanix != null)
 				{
-					((DataObjectValue<string>) dataObjectRenlanix.Value).ValueObs.GetSubject(nameof(HideMenuItems))
+					dataObjectRenlanix.Value.ValueObs.GetSubject(nameof(HideMenuItems))
 						.Skip(1)
 						.Subscribe(x =>
 						{

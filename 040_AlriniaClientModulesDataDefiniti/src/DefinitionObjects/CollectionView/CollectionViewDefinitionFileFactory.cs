@@ -77,7 +77,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
                         // type 0: parameter, type 1: proc data
                         if (element.Type == Kommandoparameter) // element of type Kommandoparameter shall be of type parameter and not proc data
                         {
-                            entry.Type = (ushort)0;
+                            entry.Type = 0;
                         }
                         else if (element.Type - 1 < 0)
                         {

@@ -74,7 +74,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
             FileLogger.WriteToFile("\t\t\tValue\tRuleId\tTextID\tCtrlSystemType");
             var sortedValueList = GetSortedValueListElements(dataObjectsFile.ValueList);
             foreach (var element in sortedValueList)
-                FileLogger.WriteToFile((ValueListElement)element);
+                FileLogger.WriteToFile(element);
 
             // Each value list element is written in its stored order, with TextId before RuleId.
             // The log header lists them in a different order.

@@ -178,7 +178,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Bins
             }
 
             // A null array also fails this check for every type except Bool.
-            if (dataObject.DataTypeRenlanix != DataTypeRenlanix.Bool && retValue?.Length != (long) dataObject.DataTypeRenlanix.GetDataTypeSize())
+            if (dataObject.DataTypeRenlanix != DataTypeRenlanix.Bool && retValue?.Length != dataObject.DataTypeRenlanix.GetDataTypeSize())
             {
                 throw new Exception("Datatype size is different to length of array for bin-File!");
             }

@@ -143,7 +143,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Defi
         /// DeviceVariant alone cannot tell a missing element from 0, so the Specified flag decides
         /// whether a variant exists.
         /// </summary>
-        public int? GetVariant() => DeviceVariantSpecified ? DeviceVariant : (int?) null;
+        public int? GetVariant() => DeviceVariantSpecified ? DeviceVariant : null;
 
         public static FileDatasetRenlanix Load(string fileName)
         {

@@ -116,7 +116,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObject
         {
             // Falls back to the default item when nothing is selected. If that item is not in the
             // list, IndexOf returns -1 and the indexer throws.
-            var currentValueItem = DataObjectValue.SelectedValue ?? DataObjectValue.GetItem((long?)DataObjectValue.ValueDefault);
+            var currentValueItem = DataObjectValue.SelectedValue ?? DataObjectValue.GetItem(DataObjectValue.ValueDefault);
             var index = this.DataObjectValue.SelectableValueList.SelectableItems.IndexOf(currentValueItem);
             return LimitsProvider.GetLimits()[index];
         }
