@@ -314,18 +314,18 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             .Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.AlriniaErrorPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.AlriniaErrorPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         public IObservable<bool?> AlriniaWarningStream => DataDefinitionFacade.AlriniaWarningPzd
             .Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.AlriniaWarningPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.AlriniaWarningPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         public IObservable<bool?> AlriniaNotReadyRemoteStream => DataDefinitionFacade.NotReadyRemotePzd.Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.NotReadyRemotePzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.NotReadyRemotePzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         #endregion //Aktive Diagnosis messages
 
@@ -335,25 +335,25 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix
             .Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.NamurFailurePzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.NamurFailurePzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         public IObservable<bool?> NamurFunctionControlStream => DataDefinitionFacade.NamurFunctionControlPzd
             .Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.NamurFunctionControlPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.NamurFunctionControlPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         public IObservable<bool?> NamurMaintenanceRequirementStream => DataDefinitionFacade.NamurMaintenanceRequirementPzd
             .Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.NamurMaintenanceRequirementPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.NamurMaintenanceRequirementPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         public IObservable<bool?> NamurOutOfSpecStream => DataDefinitionFacade.NamurOutOfSpecPzd
             .Value
             .ValueBaseObs.GetSubject()
             .StartWith((bool?)null)
-            .CombineLatest(DataDefinitionFacade.NamurOutOfSpecPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && (bool)statusGood : (bool?)null);
+            .CombineLatest(DataDefinitionFacade.NamurOutOfSpecPzd.IsStatusGoodObs, (value, statusGood) => value != null ? value.Value && statusGood : (bool?)null);
 
         #endregion //Nmaur diagnostics
 

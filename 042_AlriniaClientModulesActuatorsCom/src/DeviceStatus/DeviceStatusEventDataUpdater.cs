@@ -55,7 +55,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
                 {
                     // The value of the selected item is turned into a PZD identifier and resolved
                     // in the repository. This can be null, and callers skip null.
-                    item = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetPZDIdentifier((int)selectableItem.ValueListItem.Value));
+                    item = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetPZDIdentifier(selectableItem.ValueListItem.Value));
                 }
 
                 dataElements.Add((item, isSelected));

@@ -53,7 +53,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Factory
             var productType = dataDefinitionService.ProductType;
             // The built-in resource provider is created up front because every failure path below
             // falls back to it.
-            var streamProvider = new ResourceStreamProviderDataDefinition(productType, (int?)firmwareVersion.Variant, info.DeviceIdentType.GetGeneration());
+            var streamProvider = new ResourceStreamProviderDataDefinition(productType, firmwareVersion.Variant, info.DeviceIdentType.GetGeneration());
 
             // Only protocol version 205 and later, with an existing cache directory, use the
             // downloaded cache. Everything else loads straight from the built-in resources.

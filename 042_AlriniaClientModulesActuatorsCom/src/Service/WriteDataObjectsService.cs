@@ -141,7 +141,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service
                     else
                     {
                         InvalidDataObjectIds.Add(id);
-                        if (dataObject != null) ((DataObject) dataObject).ValueAbstract.ReadWriteState = ReadWriteState.Error;
+                        if (dataObject != null) dataObject.ValueAbstract.ReadWriteState = ReadWriteState.Error;
                     }
                 }
             }

@@ -68,7 +68,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Opera
                 ? null
                 : new OperationModeItem(
                     valueListItem.ID,
-                    (uint) valueListItem.Value);
+                    valueListItem.Value);
         }
 
 

@@ -93,7 +93,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
         {
             return await Task.Run(() =>
             {
-                var byteArray = args as byte[];
+                var byteArray = args;
                 if (byteArray == null)
                 {
                     throw new InvalidCastException("args.Argument");
@@ -146,7 +146,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
 
         protected List<DataObject> GetAllReadableDataObjects(DataObjectType doType, int userLevel)
         {
-            return ((DataObjectRepository)Actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix).GetAll(doType)
+            return Actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetAll(doType)
                 .Where(x => x.ReadLevel <= userLevel).ToList();
         }
 
@@ -627,7 +627,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
             var prmIdsFromFileInvalid = unreadDataObjectIdsFromFile.Where(x => !prmIdsFromDataDefValid.Contains(x.Identifier)).Select(y => y.Identifier).ToList();
 
             // parameters from the file that are not stored in nand flash are read from the device
-            List<DataObject> prmDataDefInvalid = ((DataObjectRepository)Actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix).GetAll(DataObjectType.Prm).Where(x =>
+            List<DataObject> prmDataDefInvalid = Actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetAll(DataObjectType.Prm).Where(x =>
                 prmIdsFromFileInvalid.Contains(x.ID) && (x.ReadLevel <= currentUserLevel)).ToList();
 
             ReadDataObjectServiceContext obsResult = await Actuator.ReadDataObjects(prmDataDefInvalid, Token);
@@ -645,7 +645,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Service.Base
             List<string> ramParameters = allDataDefinitionPrm.Where(x => !nandFlashParameters.Contains(x.ID)).Select(y => y.ID).ToList();
 
             var currentUserLevel = Actuator.Authorization?.CurrentUserLevel?.Level;
-            List<DataObject> prmDataDefToRead = ((DataObjectRepository)Actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix).GetAll(DataObjectType.Prm).Where(x =>
+            List<DataObject> prmDataDefToRead = Actuator.DataDefinitionServiceRenlanix.DataObjectRepositoryRenlanix.GetAll(DataObjectType.Prm).Where(x =>
                 ramParameters.Contains(x.ID) && (x.ReadLevel <= currentUserLevel)).ToList();
 
             ReadDataObjectServiceContext obsResult = await Actuator.ReadDataObjects(prmDataDefToRead, Token);

@@ -126,8 +126,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                     // close and 250 from open.
                                     if (close.Value <= actual.Value && actual.Value <= open.Value) //actual between close and open
                                     {
-                                        var actualIncrementsStrokeIfActualIsClose = (uint) (actual.Value - close.Value);
-                                        uint actualIncrementsStrokeIfActualIsOpen = (uint) (open.Value - actual.Value);
+                                        var actualIncrementsStrokeIfActualIsClose = actual.Value - close.Value;
+                                        uint actualIncrementsStrokeIfActualIsOpen = open.Value - actual.Value;
 
                                         // Inside the stroke, the distance to close counts as
                                         // positive and the distance to open counts as negative.
@@ -137,7 +137,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             (long) actualIncrementsStrokeIfActualIsClose;
 
                                         var actualIncrementsStrokeRelativeToOpen =
-                                            -(long) actualIncrementsStrokeIfActualIsOpen;
+                                            -actualIncrementsStrokeIfActualIsOpen;
 
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
 
@@ -160,7 +160,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                     }
                                     else if (actual > open.Value) //actual on the right of open
                                     {
-                                        var actualIncrementsStrokeIfActualIsClose = (uint) (actual.Value - close.Value);
+                                        var actualIncrementsStrokeIfActualIsClose = actual.Value - close.Value;
                                         // Example with resolution 4096, open 600 and actual 700:
                                         // going forward to open means wrapping, so 600 + 4096 -
                                         // 700 = 3996.
@@ -172,7 +172,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         // Example with actual 50 and close 100: 50 + 4096 - 100 =
                                         // 4046 going forward from close.
                                         var actualIncrementsStrokeIfActualIsClose = (uint) (actual + Inputs.MwgResolutionIncrements.Value - close.Value);
-                                        var actualIncrementsStrokeIfActualIsOpen = (uint) (open.Value - actual.Value);
+                                        var actualIncrementsStrokeIfActualIsOpen = open.Value - actual.Value;
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
                                     }
 
@@ -203,7 +203,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             overflowCloseIncrements = close.Value + Inputs.MwgResolutionIncrements.Value - actual.Value;
                                         }
 
-                                        var actualIncrementsStrokeRelativeToClose = -(long) overflowCloseIncrements;
+                                        var actualIncrementsStrokeRelativeToClose = -overflowCloseIncrements;
 
                                         long actualIncrementsStrokeRelativeToOpen;
                                         if (actual <= open)
@@ -211,7 +211,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             // The result is negative: the actual lies below open
                                             // by this many increments, or by one extra turn when
                                             // it sits above open.
-                                            actualIncrementsStrokeRelativeToOpen = (long) actual.Value - (long) open.Value;
+                                            actualIncrementsStrokeRelativeToOpen = actual.Value - (long) open.Value;
                                         }
                                         else
                                         {
@@ -266,7 +266,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         {
                                             // The resolution is added before close is subtracted,
                                             // so the long sum never goes below zero.
-                                            actualIncrementsStrokeRelativeToClose = (long) Inputs.MwgResolutionIncrements.Value + (long) actual - close.Value;
+                                            actualIncrementsStrokeRelativeToClose = Inputs.MwgResolutionIncrements.Value + (long) actual - close.Value;
                                         }
 
                                         double? overflowOpenPercent;
@@ -313,8 +313,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             // Example with actual 4000: 100 from close and 200 +
                                             // 4096 - 4000 = 296 to open. 100 / 396 gives about
                                             // 25.3%.
-                                            actualIncrementsStrokeIfActualIsClose = (uint) (actual.Value - close.Value);
-                                            actualIncrementsStrokeIfActualIsOpen = (uint) (open.Value + Inputs.MwgResolutionIncrements.Value - actual.Value);
+                                            actualIncrementsStrokeIfActualIsClose = actual.Value - close.Value;
+                                            actualIncrementsStrokeIfActualIsOpen = open.Value + Inputs.MwgResolutionIncrements.Value - actual.Value;
                                             if (stroke > 0) //PS00467271: Division by 0 results in NaN
                                             {
                                                 positionPercentage = (double) actualIncrementsStrokeIfActualIsClose / stroke * 100.0;
@@ -331,7 +331,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             actualIncrementsStrokeIfActualIsClose =
                                                 (uint) (actual + Inputs.MwgResolutionIncrements.Value -
                                                         close.Value);
-                                            actualIncrementsStrokeIfActualIsOpen = (uint) (open.Value - actual.Value);
+                                            actualIncrementsStrokeIfActualIsOpen = open.Value - actual.Value;
                                             if (stroke > 0)
                                             {
                                                 positionPercentage =
@@ -347,7 +347,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             (long) actualIncrementsStrokeIfActualIsClose;
 
                                         var actualIncrementsStrokeRelativeToOpen =
-                                            -(long) actualIncrementsStrokeIfActualIsOpen;
+                                            -actualIncrementsStrokeIfActualIsOpen;
 
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
 
@@ -374,14 +374,14 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             // Close is above the actual in this gap, so the plain
                                             // difference close - actual is the overrun. Example:
                                             // 3900 - 3800 = 100.
-                                            var overflowCloseIncrements = (uint) (close.Value - actual.Value);
+                                            var overflowCloseIncrements = close.Value - actual.Value;
 
-                                            var actualIncrementsStrokeRelativeToClose = -(long) overflowCloseIncrements;
+                                            var actualIncrementsStrokeRelativeToClose = -overflowCloseIncrements;
 
                                             // Example with actual 3800: -(4096 - 3800 + 200) =
                                             // -496. This is the full way round back to open.
                                             var actualIncrementsStrokeRelativeToOpen =
-                                                -(long) (Inputs.MwgResolutionIncrements.Value -
+                                                -(Inputs.MwgResolutionIncrements.Value -
                                                          actual.Value + open.Value);
 
                                             double? overflowClosePercent;
@@ -401,7 +401,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         {
                                             // Open is below the actual in this gap. Example with
                                             // actual 300: 300 - 200 = 100 past open.
-                                            var overflowOpenIncrements = (uint) (actual.Value - open.Value);
+                                            var overflowOpenIncrements = actual.Value - open.Value;
 
                                             // Example with actual 300: 4096 - 3900 + 300 = 496
                                             // from close, the long way round.
@@ -452,8 +452,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                     {
                                         // Example with actual 350: 250 from close and 250 from
                                         // open, so the position is 250 / 500 = 50%.
-                                        var actualIncrementsStrokeIfActualIsClose = (uint) (close.Value - actual.Value);
-                                        uint actualIncrementsStrokeIfActualIsOpen = (uint) (actual.Value - open.Value);
+                                        var actualIncrementsStrokeIfActualIsClose = close.Value - actual.Value;
+                                        uint actualIncrementsStrokeIfActualIsOpen = actual.Value - open.Value;
 
                                         var actualIncrementsStrokeRelativeToClose =
                                             (long) actualIncrementsStrokeIfActualIsClose;
@@ -477,11 +477,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                     }
                                     else if (actual < open) //actual on the left of OPEN
                                     {
-                                        var actualIncrementsStrokeIfActualIsClose = (uint) (close.Value - actual.Value);
+                                        var actualIncrementsStrokeIfActualIsClose = close.Value - actual.Value;
                                         // Example with open 100 and actual 40: 4096 - 100 + 40 =
                                         // 4036. This is the distance from open to the actual, with
                                         // the wrap included.
-                                        var actualIncrementsStrokeIfActualIsOpen = (uint) (Inputs.MwgResolutionIncrements.Value - open.Value + actual.Value);
+                                        var actualIncrementsStrokeIfActualIsOpen = Inputs.MwgResolutionIncrements.Value - open.Value + actual.Value;
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
                                     }
                                     else if (actual > close) //actual on the right of CLOSE
@@ -489,8 +489,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         // Example with close 600 and actual 700: 4096 - 700 + 600
                                         // = 3996.
                                         var actualIncrementsStrokeIfActualIsClose =
-                                            (uint) (Inputs.MwgResolutionIncrements.Value - actual.Value + close.Value);
-                                        uint actualIncrementsStrokeIfActualIsOpen = (uint) (actual.Value - open.Value);
+                                            Inputs.MwgResolutionIncrements.Value - actual.Value + close.Value;
+                                        uint actualIncrementsStrokeIfActualIsOpen = actual.Value - open.Value;
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
                                     }
 
@@ -510,18 +510,18 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         {
                                             // Example with close 600 and actual 650: the overrun
                                             // is 50.
-                                            overflowCloseIncrements = (uint) (actual.Value - close.Value);
+                                            overflowCloseIncrements = actual.Value - close.Value;
                                         }
                                         else //open->actual(overflow)->close
                                         {
                                             // Example with actual 40: 4096 - 600 + 40 = 3536.
-                                            overflowCloseIncrements = (uint) (Inputs.MwgResolutionIncrements.Value -
-                                                                              close.Value + actual.Value);
+                                            overflowCloseIncrements = Inputs.MwgResolutionIncrements.Value -
+                                                                              close.Value + actual.Value;
 
                                         }
 
                                         var actualIncrementsStrokeRelativeToClose =
-                                            -(long) overflowCloseIncrements;
+                                            -overflowCloseIncrements;
 
                                         long actualIncrementsStrokeRelativeToOpen;
 
@@ -529,12 +529,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         {
                                             // This value is zero or negative, because the actual
                                             // is at or above open here.
-                                            actualIncrementsStrokeRelativeToOpen = (long) open.Value - (long) actual;
+                                            actualIncrementsStrokeRelativeToOpen = open.Value - (long) actual;
                                         }
                                         else
                                         {
                                             actualIncrementsStrokeRelativeToOpen =
-                                                -(long) Inputs.MwgResolutionIncrements.Value + (long) open.Value -
+                                                -Inputs.MwgResolutionIncrements.Value + open.Value -
                                                 actual.Value;
                                         }
 
@@ -558,12 +558,12 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         // actual 700 it wraps: 4096 - 700 + 100 = 3496.
                                         if (actual <= open) //actual(overflow)<-open->close
                                         {
-                                            overflowOpenIncrements = (uint) (open.Value - actual.Value);
+                                            overflowOpenIncrements = open.Value - actual.Value;
                                         }
                                         else //actual(overflow)->open->close
                                         {
-                                            overflowOpenIncrements = (uint) (Inputs.MwgResolutionIncrements.Value -
-                                                                             actual.Value + open.Value);
+                                            overflowOpenIncrements = Inputs.MwgResolutionIncrements.Value -
+                                                                             actual.Value + open.Value;
                                         }
 
                                         long actualIncrementsStrokeRelativeToOpen = overflowOpenIncrements;
@@ -571,7 +571,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         long actualIncrementsStrokeRelativeToClose;
                                         if (actual <= close) //actual(overflow)->close->open
                                         {
-                                            actualIncrementsStrokeRelativeToClose = (long) (close.Value - actual.Value);
+                                            actualIncrementsStrokeRelativeToClose = close.Value - actual.Value;
                                         }
                                         else //close->open->actual(overflow)
                                         {
@@ -579,8 +579,8 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             // subtracted, so the unsigned sum cannot go below
                                             // zero.
                                             actualIncrementsStrokeRelativeToClose =
-                                                (long) (Inputs.MwgResolutionIncrements.Value - actual.Value +
-                                                        close.Value);
+                                                Inputs.MwgResolutionIncrements.Value - actual.Value +
+                                                        close.Value;
                                         }
 
                                         double? overflowOpenPercent;
@@ -628,9 +628,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             // from close and 100 from open. 296 / 396 gives about
                                             // 74.7%.
                                             actualIncrementsStrokeIfActualIsClose =
-                                                (uint) (Inputs.MwgResolutionIncrements.Value -
-                                                         actual.Value + close.Value);
-                                            actualIncrementsStrokeIfActualIsOpen = (uint) (actual.Value - open.Value);
+                                                Inputs.MwgResolutionIncrements.Value -
+                                                         actual.Value + close.Value;
+                                            actualIncrementsStrokeIfActualIsOpen = actual.Value - open.Value;
                                             if (stroke > 0) //PS00467271: Division by 0 results in NaN
                                             {
                                                 positionPercentage =
@@ -646,10 +646,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             // Example with actual 50: 150 from close and 4096 -
                                             // 3900 + 50 = 246 from open. 150 / 396 gives about
                                             // 37.9%.
-                                            actualIncrementsStrokeIfActualIsClose = (uint) (close.Value - actual.Value);
+                                            actualIncrementsStrokeIfActualIsClose = close.Value - actual.Value;
                                             actualIncrementsStrokeIfActualIsOpen =
-                                                (uint) (Inputs.MwgResolutionIncrements.Value - open.Value +
-                                                        actual.Value);
+                                                Inputs.MwgResolutionIncrements.Value - open.Value +
+                                                        actual.Value;
                                             if (stroke > 0)
                                             {
                                                 positionPercentage =
@@ -661,7 +661,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                             (long) actualIncrementsStrokeIfActualIsClose;
 
                                         var actualIncrementsStrokeRelativeToOpen =
-                                            -(long) actualIncrementsStrokeIfActualIsOpen;
+                                            -actualIncrementsStrokeIfActualIsOpen;
 
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
 
@@ -670,9 +670,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                     else //CLOSE->OPEN->CLOSE
                                     {
                                         var actualIncrementsStrokeIfActualIsClose =
-                                            (uint) (Inputs.MwgResolutionIncrements.Value - actual.Value + close.Value);
+                                            Inputs.MwgResolutionIncrements.Value - actual.Value + close.Value;
                                         var actualIncrementsStrokeIfActualIsOpen =
-                                            (uint) (Inputs.MwgResolutionIncrements.Value - open.Value + actual.Value);
+                                            Inputs.MwgResolutionIncrements.Value - open.Value + actual.Value;
                                         SetActualIncrementsStrokes(actualIncrementsStrokeIfActualIsClose, actualIncrementsStrokeIfActualIsOpen);
                                         if (!percentage.HasValue)
                                         {
@@ -684,15 +684,15 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         {
                                             // Close is below the actual in this gap, so actual -
                                             // close is the overrun. Example: 300 - 200 = 100.
-                                            var overflowCloseIncrements = (uint) (actual.Value - close.Value);
+                                            var overflowCloseIncrements = actual.Value - close.Value;
 
                                             var actualIncrementsStrokeRelativeToClose =
-                                                -(long) overflowCloseIncrements;
+                                                -overflowCloseIncrements;
 
                                             // Example with actual 300: -(4096 - 3900 + 300) =
                                             // -496, the long way round back to open.
                                             var actualIncrementsStrokeRelativeToOpen =
-                                                -(long) (Inputs.MwgResolutionIncrements.Value -
+                                                -(Inputs.MwgResolutionIncrements.Value -
                                                          open.Value + actual.Value);
 
                                             double? overflowClosePercent;
@@ -712,7 +712,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Faceplate.Posit
                                         {
                                             // Open is above the actual in this gap. Example with
                                             // actual 3800: 3900 - 3800 = 100.
-                                            var overflowOpenIncrements = (uint) (open.Value - actual.Value);
+                                            var overflowOpenIncrements = open.Value - actual.Value;
 
                                             var actualIncrementsStrokeRelativeToClose =
                                                 (long) (close.Value +
