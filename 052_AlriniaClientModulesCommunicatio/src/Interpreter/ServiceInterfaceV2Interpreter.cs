@@ -221,7 +221,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 				uint len = (uint)request.Data.Length;
 				// Packet count is the ceiling of len / 500, with at least one packet even for
 				// empty data. Example: 1200 bytes gives (1199 / 500) + 1 = 3 packets.
-				uint packetCount = (uint)(len > 0 ? (((len - 1) / lenMax) + 1) : 1);
+				uint packetCount = len > 0 ? (((len - 1) / lenMax) + 1) : 1;
 				// The last packet holds the remainder, or a full 500 bytes when the length is an
 				// exact multiple. Example: 1200 gives 200, 1000 gives 500, and 0 gives 0.
 				uint lenLast = len % lenMax;
@@ -471,7 +471,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 				}
 			} else {
 				//Fehlerbehandlung
-				if (pbMsg.Result != E_REQ_RESULT.ReqAccepted && (int)pbMsg.Result != 0) {
+				if (pbMsg.Result != E_REQ_RESULT.ReqAccepted && pbMsg.Result != 0) {
 					info.Result = (byte)pbMsg.Result;
 					switch (pbMsg.Result) {
 					case E_REQ_RESULT.ReqDoErrRights:
@@ -576,7 +576,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 								message.StatusByte = GetStatusByte(E_DO_STATUS_VALUE.DoSvBad, doMsg.Status.DoStatInfo);
 								message.WarningId = CommunicationError.ResponseStatusBad;
 							}
-							if (doMsg.Result != E_REQ_RESULT.ReqAccepted && (int)doMsg.Result != 0) {
+							if (doMsg.Result != E_REQ_RESULT.ReqAccepted && doMsg.Result != 0) {
 								if (doMsg.Result == E_REQ_RESULT.ReqDoErrRights) {
 									message.ErrorId = CommunicationError.UserLevelRequired;
 									message.ErrorMessage = "Actuator declines dataobject service because of missing access rights (wrong userlevel)";

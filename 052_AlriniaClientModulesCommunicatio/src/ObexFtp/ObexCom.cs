@@ -227,11 +227,11 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp
                 if (_preFwGesamtversion >= Ac2FwVersionBtCtsBugfix)
                 {
                     // mit Fernwartungs-Mode selbst bei BT25 (der auch nur 256 kann) 1k!
-                    return (_preBluetoothVersion >= 25) ? (ushort)BluetoothLongPaketLen : (ushort)BluetoothMatsushitaPaketLen512;
+                    return (_preBluetoothVersion >= 25) ? BluetoothLongPaketLen : BluetoothMatsushitaPaketLen512;
                 }
                 else
                 {
-                    return (ushort)BluetoothMatsushitaPaketLen;
+                    return BluetoothMatsushitaPaketLen;
                 }
             }
             else

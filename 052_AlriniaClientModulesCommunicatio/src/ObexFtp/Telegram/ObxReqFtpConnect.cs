@@ -19,7 +19,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Tel
         {
             Opcode = ObxOpcodeEnum.Connect;
             // Version Number of 1.0
-            SetObxDataAt(0, (byte) ((1 << 4) & 0xF0));
+            SetObxDataAt(0, (1 << 4) & 0xF0);
             // No Flags
             Flags = 0;
             //// use the max of the device as connect packet length
