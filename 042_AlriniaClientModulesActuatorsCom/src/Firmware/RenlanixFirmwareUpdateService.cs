@@ -119,8 +119,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Firmware
                 // onlyRelevantFiles is set, this step already reads many parameters from the
                 // device.
                 FirmwareUpdateContext context = await GetUpdateContextAsync(firmwareFolderPath, onlyRelevantFiles, cancelToken);
-                bool result = await TransferFirmwareFilesAsync(context, cancelToken, progressInfoService);
-                return result;
+                return await TransferFirmwareFilesAsync(context, cancelToken, progressInfoService);
             }
             finally
             {

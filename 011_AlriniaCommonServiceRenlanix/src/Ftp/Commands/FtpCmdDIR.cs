@@ -42,8 +42,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
 			optionalHeaders.Add(connectionId);
 			optionalHeaders.Add(typeName);
 
-			var tel = new ObxReqFtpGetFinal {OptionalHeaders = optionalHeaders};
-			return tel;
+			return new ObxReqFtpGetFinal {OptionalHeaders = optionalHeaders};
 		}
 
 		/// <summary>

@@ -44,8 +44,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
             var targetFile = new ObexHeader_Name {Data = DestinationFilename};
             optionalHeaders.Add(targetFile);
 
-            var tel = new ObxReqFtpPutFinal {OptionalHeaders = optionalHeaders};
-            return tel;
+            return new ObxReqFtpPutFinal {OptionalHeaders = optionalHeaders};
         }
 
         protected override void RegisterEvents()

@@ -20,8 +20,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Commands
 
         private static ObxReqTelegram ObexTelegramBuilder()
         {
-            var tel = new ObxReqFtpDisconnect();
-            return tel;
+            return new ObxReqFtpDisconnect();
         }
 
         protected override void RegisterEvents()

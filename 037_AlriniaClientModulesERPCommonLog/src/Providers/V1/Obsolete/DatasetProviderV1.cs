@@ -58,8 +58,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete
 				throw new ArgumentException($"Serial number {serialNumber} => could not find a corresponding device");
 			}
 
-			var datasets = CreateArchivedDatasets(dataPoolList, erpOrderDevice);
-			return datasets;
+			return CreateArchivedDatasets(dataPoolList, erpOrderDevice);
 		}
 
 		/// <summary>
@@ -79,8 +78,7 @@ namespace Alrinia.Client.Modules.ERP.Common.Logic.Providers.V1.Obsolete
 				dataPoolList.Add(dataPool);
 			}
 
-			var datasets = CreateArchivedDatasets(dataPoolList, erpDevice);
-			return datasets;
+			return CreateArchivedDatasets(dataPoolList, erpDevice);
 		}
 
 		private List<ERPArchivedDataset> CreateArchivedDatasets(List<DataPoolDO> dataPools, ERPOrderDevice erpOrderDevice)

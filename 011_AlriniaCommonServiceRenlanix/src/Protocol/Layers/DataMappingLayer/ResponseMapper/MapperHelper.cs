@@ -51,8 +51,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.DataMappingLayer.Respo
 			if (data == null) throw new ArgumentNullException(nameof(data));
 			if (data.Length < startIndex + SizeOfTelegramFragments.DataObjectIdSize) throw new ArgumentException("telegramm too short");
 			var list = new List <byte>(data);
-			uint result = BitConverter.ToUInt32 (list.GetRange (startIndex, SizeOfTelegramFragments.DataObjectIdSize).ToArray (), 0);
-			return result;
+			return BitConverter.ToUInt32 (list.GetRange (startIndex, SizeOfTelegramFragments.DataObjectIdSize).ToArray (), 0);
 		}
 	}
 }
