@@ -103,7 +103,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 
             // CRC covers slave id, length and payload. For example, 10 data bytes make a 15-byte
             // frame with the CRC over the first 13.
-            var crcHelper = CrcCalc.Calculate(frame, frame.Length - 0x02); // the crc result of the former part of frame
+            var crcHelper = CrcCalc.Calculate(frame, frame.Length - CRC_SIZE); // the crc result of the former part of frame
             var crcAsByte = BitConverter.GetBytes(crcHelper);
 
             frame[frame.Length - 2] = crcAsByte[0];
@@ -181,9 +181,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
                     break;
                 }
 
-                byte[] receivedCrcAsByteArr = new byte[2];
+                byte[] receivedCrcAsByteArr = new byte[CRC_SIZE];
 
-                Array.Copy(NextTelegramAvailable, startPos + frameContentLength - 2, receivedCrcAsByteArr, 0, 2);
+                Array.Copy(NextTelegramAvailable, startPos + frameContentLength - CRC_SIZE, receivedCrcAsByteArr, 0, CRC_SIZE);
 
                 ushort receivedcrc = BitConverter.ToUInt16(receivedCrcAsByteArr, 0);
 
@@ -191,13 +191,13 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 
                 Array.Copy(NextTelegramAvailable, startPos, temp, 0, frameContentLength);
 
-                var calculateCrc = CrcCalc.Calculate(temp, frameContentLength - 0x02); // own calculation
+                var calculateCrc = CrcCalc.Calculate(temp, frameContentLength - CRC_SIZE); // own calculation
 
                 if (calculateCrc == receivedcrc)
                 {
-                    byte[] frameContentData = new byte[frameContentLength - 5]; // ohne slaveId, messageLength und crc
+                    byte[] frameContentData = new byte[frameContentLength - FRAME_SIZE]; // ohne slaveId, messageLength und crc
 
-                    Array.Copy(NextTelegramAvailable, startPos + 3, frameContentData, 0, frameContentData.Length);
+                    Array.Copy(NextTelegramAvailable, startPos + HEADER_SIZE, frameContentData, 0, frameContentData.Length);
 
                     result.Add(frameContentData);
                 }
