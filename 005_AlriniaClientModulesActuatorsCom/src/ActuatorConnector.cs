@@ -46,7 +46,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Connector
     {
       IDeviceConnection conn = await this.CreateDeviceConnectionAsync(deviceConnectionInfo, ct);
       // A null connection from the agent yields a null device rather than an exception.
-      return conn == null ? (Device) null : await this.ConnectAsync(conn, connectionEventSink, downloadEventSink);
+      return conn == null ? null : await this.ConnectAsync(conn, connectionEventSink, downloadEventSink);
     }
 
     /// <summary>
@@ -64,7 +64,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Connector
       {
         // Cancellation is logged and rethrown like any other failure; the connection is closed
         // first either way.
-        Log.Error((Exception) ex);
+        Log.Error(ex);
         connection.Dispose();
         throw;
       }
@@ -78,7 +78,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Connector
       if (actuatorInfo == null)
       {
         connection.Dispose();
-        return (Device) null;
+        return null;
       }
       // An unsupported model family is an error, unlike a missing identity, so callers must handle
       // both outcomes.
@@ -87,7 +87,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Connector
         connection.Dispose();
         throw new NotSupportedException("not supported by actuator factory");
       }
-      Device device = await this._actuatorFactory.CreateAsync(actuatorInfo, (IDeviceConnection) connection, connectionEventSink, downloadEventSink);
+      Device device = await this._actuatorFactory.CreateAsync(actuatorInfo, connection, connectionEventSink, downloadEventSink);
       // A null device never takes the connection, so it is closed here.
       if (device == null)
         connection.Dispose();

@@ -91,7 +91,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Discove
         {
             var stringIsConnected = GetProperty(DeviceBluetoothUwpProperties.IsConnectedProperty, properties);
             // Missing or empty gives null rather than false, unlike presence and pairing.
-            return !string.IsNullOrEmpty(stringIsConnected) ? stringIsConnected == "True" : (bool?)null;
+            return !string.IsNullOrEmpty(stringIsConnected) ? stringIsConnected == "True" : null;
         }
         public static string GetDisplayName(IReadOnlyDictionary<string, object> properties)
         {

@@ -101,7 +101,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
                     if (parameter.Attributes.ParameterType == ParameterType.Listfield)
                     {
                         string key = parameter.Key;
-                        IDataObjectValueConverter<uint?> valueConverter = dataType == DataTypeImatic.NumericAsAsciiString ? (IDataObjectValueConverter<uint?>)DataObjectValueConverterUIntString.Instance : DataObjectValueConverterUInt.Instance;
+                        IDataObjectValueConverter<uint?> valueConverter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterUIntString.Instance : DataObjectValueConverterUInt.Instance;
                         // The default value is always parsed with the plain UInt converter, even
                         // when the list's values are exchanged as ASCII text.
                         var valueEnum = new DataObjectValueEnum(key, valueConverter, GetDataObjectEnumList(parameter, productType), DataObjectValueConverterUInt.Instance.ToValue(parameter.Attributes.DefaultValue));
@@ -113,7 +113,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
                         // The width passed to the converter comes from the declared XML DataType,
                         // not from the widened DataTypeImatic. A Uint16 parameter therefore keeps
                         // 16-bit limits even though it is handled as I32.
-                        IDataObjectValueConverter<decimal?> valueConverter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterDecimalString.Instance(GetDataTypeInt(parameter.Attributes.DataType)) : (IDataObjectValueConverter<decimal?>)DataObjectValueConverterDecimal.Instance(GetDataTypeInt(parameter.Attributes.DataType));
+                        IDataObjectValueConverter<decimal?> valueConverter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterDecimalString.Instance(GetDataTypeInt(parameter.Attributes.DataType)) : DataObjectValueConverterDecimal.Instance(GetDataTypeInt(parameter.Attributes.DataType));
                         // The default is parsed as a long and then widened to decimal. If parsing
                         // does not yield a long, the default becomes null.
                         var defaultVal = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.DefaultValue) is long l ? (decimal?)l : null;
@@ -129,21 +129,21 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
                         // units.
                         if (parameter.Attributes.Scale == 0)
                         {
-                            IDataObjectValueConverter<decimal?> converter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterDecimalString.Instance(GetDataTypeInt(parameter.Attributes.DataType)) : (IDataObjectValueConverter<decimal?>)DataObjectValueConverterDecimal.Instance(GetDataTypeInt(parameter.Attributes.DataType));
+                            IDataObjectValueConverter<decimal?> converter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterDecimalString.Instance(GetDataTypeInt(parameter.Attributes.DataType)) : DataObjectValueConverterDecimal.Instance(GetDataTypeInt(parameter.Attributes.DataType));
                             IDataObjectValueConverter<decimal?> valueConverter = converter;
                             string key = parameter.Key;
                             // Each limit parsed the same way becomes null when the attribute does
                             // not yield a long, so a missing min or max leaves that side unbounded
                             // as far as this code supplies it.
-                            decimal? defaultVal = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.DefaultValue) is long l1 ? (decimal?)l1 : null;
-                            decimal? minValue = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.MinValue) is long l2 ? (decimal?)l2 : null;
-                            decimal? maxValue = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.MaxValue) is long l3 ? (decimal?)l3 : null;
+                            decimal? defaultVal = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.DefaultValue) is long l1 ? l1 : null;
+                            decimal? minValue = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.MinValue) is long l2 ? l2 : null;
+                            decimal? maxValue = DataObjectValueConverterLong.Instance.ToValue(parameter.Attributes.MaxValue) is long l3 ? l3 : null;
                             DataObjectValueDecimal valueDecimal = new DataObjectValueDecimal(key, valueConverter, defaultVal, minValue, maxValue, factor, parameter.Attributes.Dimension);
                             result = new DataObjectImatic<DataObjectValueDecimal>(valueDecimal, productType, parameter);
                         }
                         else
                         {
-                            IDataObjectValueConverter<decimal?> valueConverter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterScaledDecimalString.Instance(sf, GetDataTypeInt(parameter.Attributes.DataType)) : (IDataObjectValueConverter<decimal?>)DataObjectValueConverterScaledDecimal.Instance(sf, GetDataTypeInt(parameter.Attributes.DataType));
+                            IDataObjectValueConverter<decimal?> valueConverter = dataType == DataTypeImatic.NumericAsAsciiString ? DataObjectValueConverterScaledDecimalString.Instance(sf, GetDataTypeInt(parameter.Attributes.DataType)) : DataObjectValueConverterScaledDecimal.Instance(sf, GetDataTypeInt(parameter.Attributes.DataType));
                             var valueEnum = new DataObjectValueScaled(parameter.Key, valueConverter, sf, valueConverter.ToValue(parameter.Attributes.DefaultValue), valueConverter.ToValue(parameter.Attributes.MinValue), valueConverter.ToValue(parameter.Attributes.MaxValue), parameter.Attributes.Dimension);
                             result = new DataObjectImatic<DataObjectValueScaled>(valueEnum, productType, parameter);
                         }
@@ -166,7 +166,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
                 case DataTypeImatic.Os32:
                 case DataTypeImatic.OctetStringAsAsciiString:
                     var key1 = parameter.Key;
-                    IDataObjectValueConverter<byte[]> valueConverter1 = dataType == DataTypeImatic.OctetStringAsAsciiString ? (IDataObjectValueConverter<byte[]>)DataObjectValueConverterByteArrayString.Instance : DataObjectValueConverterByteArray.Instance;
+                    IDataObjectValueConverter<byte[]> valueConverter1 = dataType == DataTypeImatic.OctetStringAsAsciiString ? DataObjectValueConverterByteArrayString.Instance : DataObjectValueConverterByteArray.Instance;
                     var defaultValue1 = DataObjectValueConverterByteArray.Instance.ToValue(parameter.Attributes.DefaultValue);
                     // Octet strings are always created with a length of 32, whether or not they
                     // are exchanged as ASCII text.
@@ -184,7 +184,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
                 case DataTypeImatic.Float:
                 case DataTypeImatic.FloatAsAsciiString:
                     var key3 = parameter.Key;
-                    IDataObjectValueConverter<float?> valueConverter3 = dataType == DataTypeImatic.FloatAsAsciiString ? (IDataObjectValueConverter<float?>)DataObjectValueConverterFloatString.Instance : DataObjectValueConverterFloat.Instance;
+                    IDataObjectValueConverter<float?> valueConverter3 = dataType == DataTypeImatic.FloatAsAsciiString ? DataObjectValueConverterFloatString.Instance : DataObjectValueConverterFloat.Instance;
                     var defaultValue3 = DataObjectValueConverterFloat.Instance.ToValue(parameter.Attributes.DefaultValue);
                     var minValue3 = DataObjectValueConverterFloat.Instance.ToValue(parameter.Attributes.MinValue);
                     var maxValue3 = DataObjectValueConverterFloat.Instance.ToValue(parameter.Attributes.MaxValue);
@@ -297,7 +297,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
             var userLevel = GetUserLevelByAccessRight(parameter, AccessRights.Read);
 
             // A null level means no user level grants this right.
-            return userLevel == User.Undefined ? (ushort?)null : (ushort)userLevel;
+            return userLevel == User.Undefined ? null : (ushort)userLevel;
         }
 
         internal static ushort? GetParameterWriteLevel(Parameter parameter)
@@ -306,7 +306,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.DataObjects
             // in this check.
             var userLevel = GetUserLevelByAccessRight(parameter, AccessRights.ReadWrite);
 
-            return userLevel == User.Undefined ? (ushort?)null : (ushort)userLevel;
+            return userLevel == User.Undefined ? null : (ushort)userLevel;
         }
 
         private static User GetUserLevelByAccessRight(Parameter parameter, AccessRights right)

@@ -105,9 +105,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
                             {
                                 ReadDataObject = new ReadDataObjectRequest
                                 {
-                                    Slot = (uint)ido.Slot,
-                                    Index = (uint)ido.Index,
-                                    StructIndex = (uint)ido.StructIndex
+                                    Slot = ido.Slot,
+                                    Index = ido.Index,
+                                    StructIndex = ido.StructIndex
                                 }
                             }), cancellationToken);
 
@@ -154,9 +154,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Services
             {
                 WriteDataObject = new WriteDataObjectRequest
                 {
-                    Slot = (uint)ido.Slot,
-                    Index = (uint)ido.Index,
-                    StructIndex = (uint)ido.StructIndex,
+                    Slot = ido.Slot,
+                    Index = ido.Index,
+                    StructIndex = ido.StructIndex,
                     Value = value
                 }
             }), cancellationToken))?.WriteDataObject?.Code == WriteDataObjectResponseCode.Success;

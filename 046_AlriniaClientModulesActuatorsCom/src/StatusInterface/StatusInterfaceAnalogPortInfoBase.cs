@@ -129,7 +129,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
                     {
                         if (rawMin == null || rawMax == null || euMin == null || euMax == null || euValue == null)
                         {
-                            return (decimal?)null;
+                            return null;
                         }
 
                         // euMax minus euMin is 16 from the fixed properties, so this never divides
@@ -145,7 +145,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
                     {
                         if (euMin == null || euMax == null || euValue == null || relativeMin == null || relativeMax == null)
                         {
-                            return (decimal?)null;
+                            return null;
                         }
 
                         return (euValue - euMin) / (euMax - euMin) * (relativeMax - relativeMin) + relativeMin;

@@ -230,12 +230,12 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
             {
                 // Journal items belong to the UI thread, so this background task posts its entries
                 // through the dispatcher.
-                await Application.Current.Dispatcher.BeginInvoke((Action)(() => JournalVm?.AddInfo("Starting Ota Firmware Update...")));
+                await Application.Current.Dispatcher.BeginInvoke(() => JournalVm?.AddInfo("Starting Ota Firmware Update..."));
 
-                await Application.Current.Dispatcher.BeginInvoke((Action)(() => JournalVm?.AddInfo("Writing start command")));
+                await Application.Current.Dispatcher.BeginInvoke(() => JournalVm?.AddInfo("Writing start command"));
                 await _deviceConnection.OtaControlStream.WriteAsync(new byte[] { SL_BT_APP_OTA_DFU_BEGIN_PROGRESS }, 0, 1);
 
-                await Application.Current.Dispatcher.BeginInvoke((Action) (() => JournalVm?.AddInfo("Transmitting file...")));
+                await Application.Current.Dispatcher.BeginInvoke(() => JournalVm?.AddInfo("Transmitting file..."));
 
                 var startTick = Environment.TickCount;
                 var updateTick = startTick + 500;
@@ -283,7 +283,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.OtaUpdate
                 if (_cts.IsCancellationRequested)
                     return;
 
-                await Application.Current.Dispatcher.BeginInvoke((Action)(() => JournalVm?.AddInfo("Writing finish command")));
+                await Application.Current.Dispatcher.BeginInvoke(() => JournalVm?.AddInfo("Writing finish command"));
                 await _deviceConnection.OtaControlStream.WriteAsync(new byte[] { SL_BT_APP_OTA_DFU_END_PROGRESS }, 0, 1, _cts.Token);
 
                 _dialogResult = true;

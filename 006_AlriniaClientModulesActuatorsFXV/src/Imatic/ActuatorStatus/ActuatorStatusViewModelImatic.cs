@@ -68,16 +68,16 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ActuatorStatus
 
         /// <summary>
         /// The order matters: pause the manager, re-run initialization on the same connection
-        /// streams, then resume. The casts throw if the actuator or its manager has another type.
+        /// streams, then resume. The casts throw if the actuator has another type.
         /// </summary>
         private async Task ResumeCommunication()
         {
-            await ((IResumableCommunicationManager)((ImaticActuator)_actuatorViewModel.Actuator).CommunicationManager).PauseAsync();
+            await ((ImaticActuator)_actuatorViewModel.Actuator).CommunicationManager.PauseAsync();
 
             await ImaticActuatorInitializer.InitializeAsync(((ImaticActuator)_actuatorViewModel.Actuator).Connection.InputStream,
                 ((ImaticActuator)_actuatorViewModel.Actuator).Connection.OutputStream, false, true);
 
-            await ((IResumableCommunicationManager)((ImaticActuator)_actuatorViewModel.Actuator).CommunicationManager).ResumeAsync();
+            await ((ImaticActuator)_actuatorViewModel.Actuator).CommunicationManager.ResumeAsync();
         }
 
         private readonly ObservableAsPropertyHelper<bool> _isCommunicationErrorObservableAsPropertyHelper;

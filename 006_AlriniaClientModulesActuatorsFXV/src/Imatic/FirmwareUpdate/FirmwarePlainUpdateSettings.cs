@@ -251,8 +251,8 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
         {
             // Inverse of ArrayIndex. For example, 24 gives mode 24 / 11 = 2 and target 24 % 11 =
             // 2, so "ModeApplication_TargetImc11". An index of 44 or more overruns ModeIds.
-            int iMode = (int)(index / SupportedTargets);
-            int iTarget = (int)(index % SupportedTargets);
+            int iMode = index / SupportedTargets;
+            int iTarget = index % SupportedTargets;
 
             return ModeIds[iMode] + "_" + TargetIds[iTarget];
         }

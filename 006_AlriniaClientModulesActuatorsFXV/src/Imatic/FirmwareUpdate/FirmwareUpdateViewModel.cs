@@ -436,14 +436,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                     var actuator = (ImaticActuator)_actuatorViewModel.Actuator;
                     // The communication manager is paused so the initializer can use the raw
                     // connection streams alone. It is resumed afterwards on the same connection.
-                    await ((IResumableCommunicationManager)actuator.CommunicationManager).PauseAsync();
+                    await actuator.CommunicationManager.PauseAsync();
                     try
                     {
                         await ImaticActuatorInitializer.InitializeAsync(actuator.Connection.InputStream, actuator.Connection.OutputStream, false, true);
                     }
                     finally
                     {
-                        await ((IResumableCommunicationManager)actuator.CommunicationManager).ResumeAsync();
+                        await actuator.CommunicationManager.ResumeAsync();
                     }
 
                     // A new token source is needed because the previous one may already be

@@ -638,7 +638,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                             CurrentPosition = (~CurrentPosition & 0x000FFFFF);
 
                         EncoderCurrentPosition = CurrentPosition.ToString("X8");
-                        EncoderClosingDirection = (data[2] == (byte)1 ? "CW" : "CCW");
+                        EncoderClosingDirection = (data[2] == 1 ? "CW" : "CCW");
                     }
 
                     EncoderDataOk = CheckCustomEncoderDataAndPopulate(encoderCustomData) == 0;
@@ -929,7 +929,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                     CurrentPosition = (~CurrentPosition & 0x000FFFFF);
 
                 EncoderCurrentPosition = CurrentPosition.ToString("X8");
-                EncoderClosingDirection = (encoderData[2] == (byte)1 ? "CW" : "CCW");
+                EncoderClosingDirection = (encoderData[2] == 1 ? "CW" : "CCW");
             }
             // Starts valid, then each applicable block check below can only clear it with &=.
             EncoderDataOk = true;
@@ -1224,7 +1224,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                         // encoder data array.
                         if (offlineData[2] != onlineData[2])
                         {
-                            MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTextsPridatra.T_MaintenanceEncoder_ClosingDirectionMismatch.Replace("$DS$",offlineData[2] == (byte)1 ? "CW" : "CCW").Replace("$AC$",onlineData[2] == (byte)1 ? "CW" : "CCW"));
+                            MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTextsPridatra.T_MaintenanceEncoder_ClosingDirectionMismatch.Replace("$DS$",offlineData[2] == 1 ? "CW" : "CCW").Replace("$AC$",onlineData[2] == 1 ? "CW" : "CCW"));
                             return;
                         }
 

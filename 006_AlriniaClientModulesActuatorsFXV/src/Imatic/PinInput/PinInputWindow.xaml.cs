@@ -22,7 +22,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PinInput
     {
       // Focus is deferred to ContextIdle so it runs after layout and templates finish and is not
       // lost.
-      Dispatcher.BeginInvoke((Action) (() => { PinNumberTextBox.Focus(); }), DispatcherPriority.ContextIdle);
+      Dispatcher.BeginInvoke(() => { PinNumberTextBox.Focus(); }, DispatcherPriority.ContextIdle);
     }
 
     private void PinNumberTextBox_OnPreviewTextInput(object sender, TextCompositionEventArgs e)

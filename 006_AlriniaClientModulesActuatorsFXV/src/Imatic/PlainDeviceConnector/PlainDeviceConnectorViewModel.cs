@@ -121,7 +121,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.PlainDeviceCon
         private List<IDeviceConnection> DiscoverAndConnectBluetoothDevice()
         {
             var viewModel = new BluetoothDiscoveryViewModel(new DiscoveryManager<DeviceBluetooth>(new DiscoveryAgentBluetoothUwp()), null, true, true);
-            return WindowHelper.ShowWindowModal(MainViewModelBase.MainView, (Window)new BluetoothDiscoveryWindow(), viewModel)
+            return WindowHelper.ShowWindowModal(MainViewModelBase.MainView, new BluetoothDiscoveryWindow(), viewModel)
                 ? viewModel.DeviceConnections
                 : null;
         }

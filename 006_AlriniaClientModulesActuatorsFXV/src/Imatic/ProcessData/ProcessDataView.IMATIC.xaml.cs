@@ -151,7 +151,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ProcessData
 
         private System.Reactive.Subjects.BehaviorSubject<byte[]> GetInputBytesSubject(IActuator x)
         {
-            var dataObject = ((x as ImaticActuator)?.DataDefinitionFacade.ITFIN as DataObjectImatic<DataObjectValueOctet>);
+            var dataObject = (x as ImaticActuator)?.DataDefinitionFacade.ITFIN;
             if (dataObject == null)
             {
                 return new System.Reactive.Subjects.BehaviorSubject<byte[]>(null);
@@ -164,7 +164,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.ProcessData
 
         private System.Reactive.Subjects.BehaviorSubject<byte[]> GetOutputBytesSubject(IActuator x)
         {
-            var dataObject = ((x as ImaticActuator)?.DataDefinitionFacade.ITFOUT as DataObjectImatic<DataObjectValueOctet>);
+            var dataObject = (x as ImaticActuator)?.DataDefinitionFacade.ITFOUT;
             dataObject.StartMonitoringAsync(this);
             return dataObject.Value.ValueObs.GetSubject("StartSubscription");
         }

@@ -66,16 +66,16 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl
         return;
       }
 
-      ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.ActualValueArray).PollingInterval =
+      imaticFaceplate.DataDefinitionFacade.ActualValueArray.PollingInterval =
         ImaticActuator.FastPollingInterval;
-      ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.OperationMode).PollingInterval =
+      imaticFaceplate.DataDefinitionFacade.OperationMode.PollingInterval =
         ImaticActuator.FastPollingInterval;
-      ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.ActualPosition).PollingInterval =
+      imaticFaceplate.DataDefinitionFacade.ActualPosition.PollingInterval =
         ImaticActuator.FastPollingInterval;
       // ITFIN may be null, so its interval is set only when present.
       if (imaticFaceplate.DataDefinitionFacade.ITFIN != null)
       {
-        ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.ITFIN).PollingInterval =
+        imaticFaceplate.DataDefinitionFacade.ITFIN.PollingInterval =
           ImaticActuator.FastPollingInterval;
       }
     }
@@ -88,15 +88,15 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.RemoteControl
     {
       if (_actuatorObs.GetSubject(nameof(DisposeImpl)).Value.Faceplate is ImaticFaceplate imaticFaceplate)
       {
-        ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.ActualValueArray).PollingInterval =
+        imaticFaceplate.DataDefinitionFacade.ActualValueArray.PollingInterval =
           ImaticActuator.DefaultPollingInterval;
-        ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.OperationMode).PollingInterval =
+        imaticFaceplate.DataDefinitionFacade.OperationMode.PollingInterval =
           ImaticActuator.DefaultPollingInterval;
-        ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.ActualPosition).PollingInterval =
+        imaticFaceplate.DataDefinitionFacade.ActualPosition.PollingInterval =
           ImaticActuator.DefaultPollingInterval;
         if (imaticFaceplate.DataDefinitionFacade.ITFIN != null)
         {
-          ((DataObjectImatic)imaticFaceplate.DataDefinitionFacade.ITFIN).PollingInterval =
+          imaticFaceplate.DataDefinitionFacade.ITFIN.PollingInterval =
             ImaticActuator.DefaultPollingInterval;
         }
       }

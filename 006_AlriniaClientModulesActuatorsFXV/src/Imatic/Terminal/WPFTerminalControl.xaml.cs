@@ -524,10 +524,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.Terminal
             switch (e.Key)
             {
                 case Key.Back:
-                    HandleUserInput((byte)0x08);
+                    HandleUserInput(0x08);
                     break;
                 case Key.Space:
-                    HandleUserInput((byte)0x20);
+                    HandleUserInput(0x20);
                     break;
                 default:
                     e.Handled = false;

@@ -348,7 +348,7 @@ namespace Alrinia.Client.Apps.Desktop.ImaticExplorer3.Center.Parameterisation
         /// Constructor for a menu loaded from a file: no actuator is attached, and this instance
         /// owns the DataDefinitionViewModel and disposes it with CompositeDisposable.
         /// </summary>
-        public ParameterisationViewModel(DataDefinitionViewModel dataDefinitionViewModel, string filename) : this((ActuatorViewModel) null)
+        public ParameterisationViewModel(DataDefinitionViewModel dataDefinitionViewModel, string filename) : this(null)
         {
             DataDefinitionViewModel = dataDefinitionViewModel;
             CompositeDisposable.Add(dataDefinitionViewModel);

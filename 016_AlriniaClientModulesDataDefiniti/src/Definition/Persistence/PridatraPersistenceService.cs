@@ -268,7 +268,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition.P
             // The filter is applied before any parameters, and only when the definition contains
             // the filter object.
             if (filter != null)
-                filter.Value.UiValue = (decimal)persistenceFile.Filter;
+                filter.Value.UiValue = persistenceFile.Filter;
 
             int total = persistenceFile.Parameters.Count;
             foreach (var param in persistenceFile.Parameters)

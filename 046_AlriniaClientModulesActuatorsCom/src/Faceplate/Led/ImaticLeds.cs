@@ -105,7 +105,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Led
             {
                 return !string.IsNullOrWhiteSpace(name) && Enum.TryParse(name.Replace(" ", "").Replace("-", ""), true, out ActuatorLedColor color)
                     ? color
-                    : (ActuatorLedColor?)null;
+                    : null;
             }
         }
     }

@@ -80,7 +80,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Operati
             {
                 // Item values above uint range can't occur here only if the list holds
                 // non-negative values; the cast takes the value as-is.
-                return new OperationModeItem(x.ID, (uint)x.Value);
+                return new OperationModeItem(x.ID, x.Value);
             }
 
             return null;

@@ -129,7 +129,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.Faceplate.Positio
             {
                 // A missing value falls back to 0 decimal places.
                 PositionDecimalPlaces = facade.PositionDecimalPlaces.Value.ValueBaseObs.GetSubject()
-                    .Select(x => x != null ? System.Convert.ToUInt32(x.Value) : (uint)0);
+                    .Select(x => x != null ? System.Convert.ToUInt32(x.Value) : 0);
             }
 
             if (_facade.PositionValueLowLimit != null)

@@ -106,7 +106,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
                 UserManagement = new ImaticProtocol.UserManagementRequest { Level = new ImaticProtocol.UserLevelRequest() }
             });
             var level = response?.UserManagement?.Level;
-            return level == null ? (byte?)null : (byte)level.Level;
+            return level == null ? null : (byte)level.Level;
         }
 
         /// <summary>

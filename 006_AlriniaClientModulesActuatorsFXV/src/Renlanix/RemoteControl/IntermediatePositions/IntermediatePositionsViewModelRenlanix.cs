@@ -82,7 +82,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
         {
             // Maps the raw number to on/off: null stays null (unknown), 0 is off, and any value of
             // 1 or more is on, e.g. 2 gives true.
-            _state = intermediatePosition.StateDataObject.Value.ValueObs.GetSubject().Select(x => (x ==null)? (bool?)null : (x>=(uint)1))
+            _state = intermediatePosition.StateDataObject.Value.ValueObs.GetSubject().Select(x => (x ==null)? (bool?)null : (x>=1))
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler)
                 .ToProperty(this, x => x.State).DisposeWith(CompositeDisposable);
 

@@ -152,10 +152,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Base.RemoteControl.Us
                         .Select(x => x.Faceplate.Torque.CurrentTorqueClose)),
                     Observable.Switch(actuatorObs.GetSubject(".ctor")
                         .Select(x => x.Faceplate.Torque.CurrentTorqueOpen)),
-                    (tClose, tOpen) => tClose == null && tOpen == null ? (decimal?) null
+                    (tClose, tOpen) => tClose == null && tOpen == null ? null
                         : tClose is > 0 && tOpen is <= 0 or null ? tClose :
                         tOpen is > 0 && tClose is <= 0 or null ? tOpen :
-                        tOpen is > 0 && tClose is > 0 ? (decimal?) null : 0)
+                        tOpen is > 0 && tClose is > 0 ? null : 0)
                 .ObserveOn(Alrinia.Client.Modules.Utils.Common.Logic.Rx.MainThreadHelper.MainThreadScheduler);
 
             // A second ObserveOn on the main thread sits on a source that is already observed

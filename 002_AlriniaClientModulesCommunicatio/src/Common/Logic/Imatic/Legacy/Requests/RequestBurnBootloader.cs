@@ -15,7 +15,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic.Legacy.Reques
 
         internal override byte[] Encode(ImaticOperatorMode mode)
         {
-            return new byte[] { (byte)0x4A };
+            return new byte[] { 0x4A };
         }
     }
 }
