@@ -300,12 +300,12 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                 Log.Debug($"GetParameterFileName Generating parameter file name. Caller: {stackTrace}");
                 
                 var tagNumber = (DataObjectValueString)Get(0x01, 0x10, 0x00).ValueAbstract;
-                var comm = (DataObjectValueString)Get(0x01, 0x41, 0x00).ValueAbstract;
-                var mk2 = (DataObjectValueString)Get(0x03, 0x41, 0x00).ValueAbstract;
+                var commissionNumber = (DataObjectValueString)Get(0x01, 0x41, 0x00).ValueAbstract;
+                var serialNumber = (DataObjectValueString)Get(0x03, 0x41, 0x00).ValueAbstract;
                 // An empty stored value falls back to the definition's default for that field.
                 string tag = string.IsNullOrEmpty(tagNumber.Value) ? tagNumber.ValueDefault : tagNumber.Value;
-                string comPort = string.IsNullOrEmpty(comm.Value) ? comm.ValueDefault : comm.Value;
-                string serial = string.IsNullOrEmpty(mk2.Value) ? mk2.ValueDefault : mk2.Value;
+                string commission = string.IsNullOrEmpty(commissionNumber.Value) ? commissionNumber.ValueDefault : commissionNumber.Value;
+                string serial = string.IsNullOrEmpty(serialNumber.Value) ? serialNumber.ValueDefault : serialNumber.Value;
                 var now = DateTime.Now;
 
                 switch (parameterFilenameScheme)
@@ -330,7 +330,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Imatic.Definition
                         {
                             result = result.Replace("[TAGKKS]", tag);
                             result = result.Replace("[SERIAL]", serial);
-                            result = result.Replace("[COMM]", comPort);
+                            result = result.Replace("[COMM]", commission);
                             result = result.Replace("[TRAVELCOMM]", travelComm);
                             result = result.Replace("[yyyy]", now.ToString("yyyy"));
                             result = result.Replace("[MM]", now.ToString("MM"));

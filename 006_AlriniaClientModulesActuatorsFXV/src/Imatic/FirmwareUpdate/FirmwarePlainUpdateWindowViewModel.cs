@@ -476,10 +476,10 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 case ConnectionType.Serial:
                 case ConnectionType.USB:
                     //----------------------
-                    var ailc = new ImaticActuatorInfoService(PinCallback, false);
+                    var actuatorInfoService = new ImaticActuatorInfoService(PinCallback, false);
                     //-----------------------------------------------------------
                     var succeeded = false;
-                    try { succeeded = await ailc.SetActuatorPinAsync(cm); }
+                    try { succeeded = await actuatorInfoService.SetActuatorPinAsync(cm); }
                     catch (Exception ex) { Log.Verbose($"!!! PIN request failed : {ex}"); }
                     if (!succeeded) JournalVm.AddError("PIN Request failed!");
                     //--------------------------------------------------------

@@ -340,7 +340,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                 var fwFileCount = 0;
                 foreach (var firmwareSet in _firmwareSets)
                 {
-                    var _start1 = Environment.TickCount;
+                    var startTick = Environment.TickCount;
                     CurrentOperation1 = SoftwareTexts.T_FirmwareUpdate_ItemOfTotal.Replace(@"$ITEM$", @$"{++fwFileCount}")
                         .Replace(@"$TOTAL$", @$"{_firmwareSets.Count}");
                     await Application.Current.Dispatcher.BeginInvoke(new Action(() =>
@@ -365,7 +365,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                         x =>
                         {
                             // Update journal with percent value
-                            var diff = Environment.TickCount - _start1;
+                            var diff = Environment.TickCount - startTick;
                             // Below 2 % the total time is shown as "-" because elapsed / progress
                             // gives a wildly inflated estimate so early. For example, 12000 ms at
                             // 0.40 shows "40 % - 12 s / 30 s", since 12000 / 0.40 / 1000 = 30.
@@ -385,7 +385,7 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.FirmwareUpdate
                         }, () => { }).DisposeWith(_disp);
                     // The timer restarts here, after the journal and UI preparation, so the
                     // elapsed time and the estimate cover only the transfer itself.
-                    _start1 = Environment.TickCount;
+                    startTick = Environment.TickCount;
 
                     try
                     {

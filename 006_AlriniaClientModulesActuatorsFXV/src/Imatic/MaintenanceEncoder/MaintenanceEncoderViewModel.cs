@@ -816,14 +816,14 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Imatic.MaintenanceEnc
                         return -1;
                     }
 
-                    const string pattern1 = @"^\D*(\d+)";
+                    const string leadingNumberPattern = @"^\D*(\d+)";
 
-                    var matches = System.Text.RegularExpressions.Regex.Match(a.Text, pattern1);
-                    var matches2 = System.Text.RegularExpressions.Regex.Match(b.Text, pattern1);
+                    var matchA = System.Text.RegularExpressions.Regex.Match(a.Text, leadingNumberPattern);
+                    var matchB = System.Text.RegularExpressions.Regex.Match(b.Text, leadingNumberPattern);
 
-                    if (matches.Groups.Count >= 2 && matches2.Groups.Count >= 2) {
-                        if (int.TryParse(matches.Groups[1].Value, out var valueA) &&
-                            int.TryParse(matches2.Groups[1].Value, out var valueB))
+                    if (matchA.Groups.Count >= 2 && matchB.Groups.Count >= 2) {
+                        if (int.TryParse(matchA.Groups[1].Value, out var valueA) &&
+                            int.TryParse(matchB.Groups[1].Value, out var valueB))
                         {
                             if (valueA == valueB)
                             {
