@@ -151,8 +151,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
             // The unpair result is ignored; only the outcome of pairing again decides the return
             // value.
             var unpairingResult = await devPairing.UnpairAsync();
-            var isPaired = await PairDeviceAsync(devPairing);
-            return isPaired;
+            return await PairDeviceAsync(devPairing);
         }
 
         /// <summary>

@@ -180,9 +180,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
 
             // The connection takes the device, the session and the loaded services; this method
             // disposes none of them once it reaches here.
-            var conn = await DeviceConnectionFactory.CreateDeviceConnectionAsync(address, bluetoothLeDevice, session, observableServices);
-
-            return conn;
+            return await DeviceConnectionFactory.CreateDeviceConnectionAsync(address, bluetoothLeDevice, session, observableServices);
         }
 
         /// <summary>

@@ -66,8 +66,7 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Uwp.Connect
                 if (otaDataCharacteristic == null) throw new InvalidOperationException("Device reports OTA service, but data characteristic not found");
             }
 
-            var device = DeviceConnectionBluetoothUwpLe.CreateDeviceConnection(bluetoothLeDevice, gattReadCharacteristic, gattWriteCharacteristic, gattWriteWithAckCharacteristic, mtuSize, services, otaControlCharacteristic, otaDataCharacteristic);
-            return device;
+            return DeviceConnectionBluetoothUwpLe.CreateDeviceConnection(bluetoothLeDevice, gattReadCharacteristic, gattWriteCharacteristic, gattWriteWithAckCharacteristic, mtuSize, services, otaControlCharacteristic, otaDataCharacteristic);
         }
     }
 }

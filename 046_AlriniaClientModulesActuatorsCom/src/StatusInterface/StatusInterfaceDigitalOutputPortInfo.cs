@@ -55,8 +55,7 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
                     return (((int)x.Value & (1 << index)) > 0);
                 return (bool?)null;
             });
-            var retVal = new StatusInterfaceDigitalOutputPortInfo(textId , digitalInputObs, signal, logic, index, facade.DigitalOutput, isSimulationEnabled,enabled);
-            return retVal;
+            return new StatusInterfaceDigitalOutputPortInfo(textId , digitalInputObs, signal, logic, index, facade.DigitalOutput, isSimulationEnabled,enabled);
         }
 
         /// <summary>

@@ -126,20 +126,17 @@ namespace Alrinia.Client.Modules.Actuators.FX.View.Devices.Renlanix.RemoteContro
 
             OpenCommand = ReactiveCommand.CreateFromTask(async () =>
             {
-                var res = await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.OpenAsync() ?? Task.FromResult(false));
-                return res;
+                return await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.OpenAsync() ?? Task.FromResult(false));
             }, canExecuteOperate);
 
             CloseCommand = ReactiveCommand.CreateFromTask(async () =>
             {
-                var res = await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.CloseAsync() ?? Task.FromResult(false));
-                return res;
+                return await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.CloseAsync() ?? Task.FromResult(false));
             }, canExecuteOperate);
 
             StopCommand = ReactiveCommand.CreateFromTask(async () =>
             {
-                var res = await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.StopAsync() ?? Task.FromResult(false));
-                return res;
+                return await ((actuatorObs.GetSubject().Value as AlriniaActuatorBase)?.Faceplate.StopAsync() ?? Task.FromResult(false));
             }, canExecuteOperate);
 
             TorqueViewModel = new TorqueViewModelRenlanix(actuatorObs);
