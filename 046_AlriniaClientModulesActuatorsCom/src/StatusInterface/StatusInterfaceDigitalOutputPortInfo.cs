@@ -49,13 +49,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Imatic.StatusInterface
         {
             // Each port projects its own bit out of the shared output value; a missing device
             // value stays null instead of reading as false.
-            IObservable<bool?> digitalInputObs = facade.DigitalOutput.Value.ValueObs.GetSubject().Select(x =>
+            IObservable<bool?> digitalOutputObs = facade.DigitalOutput.Value.ValueObs.GetSubject().Select(x =>
             {
                 if (x.HasValue)
                     return (((int)x.Value & (1 << index)) > 0);
                 return (bool?)null;
             });
-            return new StatusInterfaceDigitalOutputPortInfo(textId , digitalInputObs, signal, logic, index, facade.DigitalOutput, isSimulationEnabled,enabled);
+            return new StatusInterfaceDigitalOutputPortInfo(textId , digitalOutputObs, signal, logic, index, facade.DigitalOutput, isSimulationEnabled,enabled);
         }
 
         /// <summary>
