@@ -265,9 +265,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Imatic
             // "{xxxxxxxx-xxxx-xxxx-xxxx-xxxxxxxxxxxx}".
             var guidStr = "{" + g.ToString() + "}";
 
-            var versionTask = manager.GetVersionAsync(guidStr);
-
-            return versionTask;
+            return manager.GetVersionAsync(guidStr);
 
         }
 
