@@ -980,8 +980,8 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                     break;
                 case PlotType.ConstantLine:
                     // Example: three constant lines at levels 1, 2 and 3 give the range 0.5..3.5.
-                    primaryMin = 0.5;
-                    primaryMax = SeriesPackages.Count + 0.5;
+                    primaryMin = ConstantMinValue;
+                    primaryMax = SeriesPackages.Count + ConstantMaxValueOffset;
                     secondaryMin = primaryMin;
                     secondaryMax = primaryMax;
                     break;
