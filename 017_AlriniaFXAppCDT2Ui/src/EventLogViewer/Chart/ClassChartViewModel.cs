@@ -138,9 +138,9 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                 _yRange = value;
                 // The widening is proportional to the span, so a zero-width range stays
                 // zero-width.
-                var tmp = (value.Max - value.Min) * _growByY;
-                _yRange.Min = _yRange.Min - tmp;
-                _yRange.Max = _yRange.Max + tmp;
+                var widening = (value.Max - value.Min) * _growByY;
+                _yRange.Min = _yRange.Min - widening;
+                _yRange.Max = _yRange.Max + widening;
 
                 RaisePropertyChanged(() => YRange);
             }

@@ -54,11 +54,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Download
                 return;
             }
 
-            var tmp = new ObservableCollection<FirmwareFilesFileInfo>(FirmwareFilesFileInfos);
+            var unorderedFiles = new ObservableCollection<FirmwareFilesFileInfo>(FirmwareFilesFileInfos);
 
             FirmwareFilesFileInfos.Clear();
 
-            FirmwareFilesFileInfos.AddRange(tmp.OrderByDescending(x => (int)x.FirmwareFileType).ThenBy(x => x.FileNameRelativePath));
+            FirmwareFilesFileInfos.AddRange(unorderedFiles.OrderByDescending(x => (int)x.FirmwareFileType).ThenBy(x => x.FileNameRelativePath));
         }
     }
 }

@@ -3223,7 +3223,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         /// </summary>
         internal void UpdateCmdBorders(CyclicState state)
         {
-            int c = 3;
+            int currentStateBorderWidth = 3;
             BorderOffThickness = new Thickness(0);
             BorderOperateThickness = new Thickness(0);
             BorderClearThickness = new Thickness(0);
@@ -3231,16 +3231,16 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             switch (state)
             {
                 case CyclicState.Off:
-                    BorderOffThickness = new Thickness(c);
+                    BorderOffThickness = new Thickness(currentStateBorderWidth);
                     break;
                 case CyclicState.Stop:
-                    BorderStopThickness = new Thickness(c);
+                    BorderStopThickness = new Thickness(currentStateBorderWidth);
                     break;
                 case CyclicState.Clear:
-                    BorderClearThickness = new Thickness(c);
+                    BorderClearThickness = new Thickness(currentStateBorderWidth);
                     break;
                 case CyclicState.Operate:
-                    BorderOperateThickness = new Thickness(c);
+                    BorderOperateThickness = new Thickness(currentStateBorderWidth);
                     break;
             }
         }
