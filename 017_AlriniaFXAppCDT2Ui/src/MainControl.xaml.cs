@@ -93,10 +93,10 @@ namespace Alrinia.FX.App.CDT2.Ui
         {
             // Force the RibbonControl to refresh its toolbar elements by calling the RequestReMerge method.
             // Further call this refresh at the very last moment to be sure that everything is considered.
-            Dispatcher.BeginInvoke((System.Action)(() =>
+            Dispatcher.BeginInvoke(() =>
             {
                 Ribbon1.RibbonControl.RequestReMerge();
-            }), DispatcherPriority.ContextIdle);  
+            }, DispatcherPriority.ContextIdle);  
         }
     }
 }

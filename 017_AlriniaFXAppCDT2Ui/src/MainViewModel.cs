@@ -1909,7 +1909,7 @@ namespace Alrinia.FX.App.CDT2.Ui
             var productType = erpDownloadViewModel.SelectedUserDataset.GetProductType();
             // The variant counts only when the dataset marks it as specified; otherwise it is
             // null.
-            int? variant = erpDownloadViewModel.SelectedUserDataset.DeviceVariantSpecified ? erpDownloadViewModel.SelectedUserDataset.DeviceVariant : (int?)null;
+            int? variant = erpDownloadViewModel.SelectedUserDataset.DeviceVariantSpecified ? erpDownloadViewModel.SelectedUserDataset.DeviceVariant : null;
 
             if (!CheckShowSelectionOfDataDefinitionDialog(productType,
                                                           variant,

@@ -143,7 +143,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileSystemCheck
 
         private void CopyToClipboard()
         {
-            ClipboardHelper.SetDataObject(CheckResultText, (System.Windows.Window)View);
+            ClipboardHelper.SetDataObject(CheckResultText, View);
         }
 
         private string _checkResultText;

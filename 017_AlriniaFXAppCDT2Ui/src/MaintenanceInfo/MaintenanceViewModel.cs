@@ -351,7 +351,7 @@ namespace Alrinia.FX.App.CDT2.Ui.MaintenanceInfo
             {
                 // Value changes can arrive off the UI thread. The chart and the bars are updated
                 // through the dispatcher captured in the constructor.
-                _dispatcher.BeginInvoke((Action)(() =>
+                _dispatcher.BeginInvoke(() =>
                                                  {
                                                      // Only a change to the use-interval flag can add or
                                                      // remove a bar, so only that flag rebuilds the
@@ -365,7 +365,7 @@ namespace Alrinia.FX.App.CDT2.Ui.MaintenanceInfo
                                                      }
 
                                                      UpdateValues();
-                                                 }));
+                                                 });
             }
         }
         #endregion

@@ -480,7 +480,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             // Read state. If it can be monitored, it must also have a non-empty value.
             var relevantDataObjects = dataObjects.Where(x =>
                     //Dataobject is not a change command
-                    commandParameters.All(y => ((MenuItemDataObject)y).DataObject.ID != x.ID) &&
+                    commandParameters.All(y => y.DataObject.ID != x.ID) &&
                     //Dataobject has the right read state
                     x.ValueAbstract.ReadWriteState == ReadWriteState.Read &&
                     //When this dataobject can be monitored, it has been read and its value is not empty
@@ -637,7 +637,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             // has an id above zero.
             if (protocol.DataObject != null || protocol.DataObjectId > 0)
             {
-                var result = $"{protocol.ResponseResult} ({Alrinia.Common.Service.Renlanix.Services.Device.ServiceResultHelper.Msg((int)protocol.ResponseResult)})";
+                var result = $"{protocol.ResponseResult} ({Alrinia.Common.Service.Renlanix.Services.Device.ServiceResultHelper.Msg(protocol.ResponseResult)})";
                 // A null status is shown as 0.
                 var status = $"{protocol.ResponseStatus} ({(Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ReadStatus?)protocol.ResponseStatus ?? 0})";
                 var dobjId = protocol.DataObject?.ID ?? $"{protocol.DataObjectType}-{protocol.DataObjectId}";

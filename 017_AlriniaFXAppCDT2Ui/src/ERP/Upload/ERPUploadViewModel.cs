@@ -156,7 +156,7 @@ public class ERPUploadViewModel : BaseWindowViewModel
             // Dictionary.Add throws on a repeated data object id, so the dataset must hold each
             // parameter once.
             _dataSet.Parameter.ForEach(x => parameters.Add(
-                (uint)DataObjectHelper.GetDataObjectId(x.Id),
+                DataObjectHelper.GetDataObjectId(x.Id),
                 x.Value));
             var res = await _erpService.WriteLifecycleEventAsync(SerialNumber, actionType, parameters, ServiceOrderNumber, SelectedActionClass.Number, SelectedLocation.Id);
             // The window stays open on failure so the user can retry; base.CloseOK only runs on

@@ -580,7 +580,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Chart
                     // Index charts always start at 0 with a fixed step of 5, whatever the lowest
                     // OverallIndex is; this relies on EventLogItems.Last() having the highest
                     // index.
-                    viewModel.ViewModel.Update(0, EventLogItems.Last().OverallIndex, (int)5);
+                    viewModel.ViewModel.Update(0, EventLogItems.Last().OverallIndex, 5);
                 }
             }
         }

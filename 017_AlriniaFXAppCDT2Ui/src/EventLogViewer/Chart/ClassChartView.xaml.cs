@@ -294,7 +294,7 @@ public partial class ClassChartView
     {
       axisTitels = YaxisGrid.FindChildren<AxisTitle>().ToList();
     }
-    axisTitels.ForEachDo(x => (x as AxisTitle).Orientation = System.Windows.Controls.Orientation.Horizontal);
+    axisTitels.ForEachDo(x => x.Orientation = System.Windows.Controls.Orientation.Horizontal);
   }
 
   #region EVENT HANDLER
@@ -358,11 +358,11 @@ public partial class ClassChartView
 
     // Focus is set at input priority after the current mouse handling finishes, so the new marker
     // can take the Delete key.
-    Dispatcher?.BeginInvoke((Action)(() =>
+    Dispatcher?.BeginInvoke(() =>
     {
       anno.Focusable = true;
       anno.Focus();
-    }), DispatcherPriority.Input);
+    }, DispatcherPriority.Input);
   }
 
   private void Anno_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)

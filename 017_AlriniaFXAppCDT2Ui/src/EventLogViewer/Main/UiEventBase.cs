@@ -419,7 +419,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Main
                                 // The first ';'-separated item of Data is shown as the enum text;
                                 // Split always returns at least one element, so an empty Data
                                 // gives an empty text.
-                                var enumArray = ((EventBase)commandValue).Data.Split(';');
+                                var enumArray = commandValue.Data.Split(';');
                                 if (enumArray.Length > 0)
                                 {
                                     EventEnumText = enumArray[0];
@@ -448,7 +448,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Main
                     // Checked after the range check, so an event that is both is plotted as Enum.
                     if (groupEvent.IsEnum)
                     {
-                        var enumArray = ((EventBase)groupEvent).Data.Split(';');
+                        var enumArray = groupEvent.Data.Split(';');
                         if (enumArray.Length > 0)
                         {
                             EventEnumText = enumArray[0];

@@ -224,7 +224,7 @@ namespace Alrinia.FX.App.CDT2.Ui.EventLogViewer.Table
 					var handle = _dataGrid.GetRowHandleByVisibleIndex(i);
 					// Reference comparison against the bound row object. Group rows never match,
 					// so the index stays 0 if the row is not visible.
-					if ((object)markedRows[0] == _dataGrid.GetRow(handle))
+					if (markedRows[0] == _dataGrid.GetRow(handle))
 					{
 						index = _dataGrid.GetRowVisibleIndexByHandle(handle);
 						break;

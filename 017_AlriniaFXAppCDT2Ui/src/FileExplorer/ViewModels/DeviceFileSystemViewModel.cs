@@ -369,7 +369,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.ViewModels
 
             // The root name is "<product model> - <device tag>". The cast assumes RenlanixService
             // is an IoService; any other type throws InvalidCastException.
-            _root       = new FileSystemItemDeviceFolder(_fileOperationsQueueWorker, null, FileSystemItemType.Folder, null, _physicalDeviceViewModel.RenlanixService.DeviceProductModelName + " - " + ((IoService)_physicalDeviceViewModel.RenlanixService).CurrentDeviceValues.DeviceTag, SpecialItemType.Actuator);
+            _root       = new FileSystemItemDeviceFolder(_fileOperationsQueueWorker, null, FileSystemItemType.Folder, null, _physicalDeviceViewModel.RenlanixService.DeviceProductModelName + " - " + _physicalDeviceViewModel.RenlanixService.CurrentDeviceValues.DeviceTag, SpecialItemType.Actuator);
 
             Folders.Add(_root);
 

@@ -852,7 +852,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Manager
                         rootPath,
                         _productVariant.ProductType,
                         UpdateBootloaderChecked,
-                        device.RenlanixService.IsNoFirmwareResetAfterCopyDownload ? (bool?)ResetDeviceAfterDownloadChecked : null);
+                        device.RenlanixService.IsNoFirmwareResetAfterCopyDownload ? ResetDeviceAfterDownloadChecked : null);
 
                     if (!updateSuccessfull)
                     {

@@ -963,17 +963,17 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                         // An enumeration with n selectable items plots values 0..n-1. Example: 4
                         // items give -0.5..3.5, so each value has half a unit of space on both
                         // sides.
-                        primaryMax = ((SeriesPackages[0].SeriesWrapper.DataSeries.DataObject as DataObject).ValueAbstract as DataObjectValueEnum).SelectableValueList.SelectableItems.Count - 1 + EnumMaxValueOffset;
+                        primaryMax = (SeriesPackages[0].SeriesWrapper.DataSeries.DataObject.ValueAbstract as DataObjectValueEnum).SelectableValueList.SelectableItems.Count - 1 + EnumMaxValueOffset;
 
                         secondaryMin = EnumMinValue;
-                        secondaryMax = ((SeriesPackages[1].SeriesWrapper.DataSeries.DataObject as DataObject).ValueAbstract as DataObjectValueEnum).SelectableValueList.SelectableItems.Count - 1 + EnumMaxValueOffset;
+                        secondaryMax = (SeriesPackages[1].SeriesWrapper.DataSeries.DataObject.ValueAbstract as DataObjectValueEnum).SelectableValueList.SelectableItems.Count - 1 + EnumMaxValueOffset;
                     }
                     else
                     {
                         primaryMin = EnumMinValue;
                         // With one series or more than two, all series share the largest
                         // enumeration's range.
-                        primaryMax = SeriesPackages.Max(s => ((DataObjectValueEnum)((DataObject)s.SeriesWrapper.DataSeries.DataObject).ValueAbstract).SelectableValueList.SelectableItems.Count) - 1 + EnumMaxValueOffset;
+                        primaryMax = SeriesPackages.Max(s => ((DataObjectValueEnum)s.SeriesWrapper.DataSeries.DataObject.ValueAbstract).SelectableValueList.SelectableItems.Count) - 1 + EnumMaxValueOffset;
                         secondaryMin = EnumMinValue;
                         secondaryMax = primaryMax;
                     }

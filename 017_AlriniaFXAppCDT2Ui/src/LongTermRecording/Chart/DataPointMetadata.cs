@@ -59,7 +59,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                 // data object.
                 if (_normValue == null)
                 {
-                    var dataObjectClone = DataSeriesMetaData.DataObject.CloneWithInitialProperties() as DataObjectRenlanix;
+                    var dataObjectClone = DataSeriesMetaData.DataObject.CloneWithInitialProperties();
 
                     dataObjectClone.ValueAbstract.SetValueBase(DataPoint.Data, OriginOfValue.ValueModel);
 

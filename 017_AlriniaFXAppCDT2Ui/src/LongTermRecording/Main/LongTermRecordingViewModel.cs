@@ -545,12 +545,12 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                     if (pointsAfterStartTime != null)
                     { dataPoints.Add(new PdmlProxyPoint(series.DataSeries.DataObject, pointsAfterStartTime)); }
 
-                    Parallel.For(0, series.DataSeries.Points.Count, (Action<int>)(index =>
+                    Parallel.For(0, series.DataSeries.Points.Count, index =>
                     {
                         var dataPoint = series.DataSeries.Points[index];
                         if (dataPoint.Timestamp < StartDate || dataPoint.Timestamp > EndDate) { return; }
                         dataPoints.Add(new PdmlProxyPoint(series.DataSeries.DataObject, dataPoint));
-                    }));
+                    });
                 });
 
                 var orderedDataPoints = dataPoints.OrderBy(s => s.LtrDataPoint.Timestamp).ToList();

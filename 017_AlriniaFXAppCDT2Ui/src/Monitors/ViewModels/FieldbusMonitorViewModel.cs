@@ -232,7 +232,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             var vm = new FieldbusSettingsViewModel(SettingsViewModel, configCmd) { EnableSave = false };
             var v = new FieldbusSettingsView(new SettingsView(SettingsViewModel));
 
-            if (!WindowHelper.ShowWindowModal((System.Windows.Window)View, v, vm))
+            if (!WindowHelper.ShowWindowModal(View, v, vm))
             {
                 return;
             }
@@ -361,7 +361,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                     break;
             }
 
-            if (connectView != null && WindowHelper.ShowWindowModal((System.Windows.Window)View, connectView, connectVm))
+            if (connectView != null && WindowHelper.ShowWindowModal(View, connectView, connectVm))
             {
                 if (connectVm.SelectedAdapter != null)
                 {
@@ -424,7 +424,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             }
 
             // Modbus Discovery View aufrufen
-            return WindowHelper.ShowWindowModal((System.Windows.Window)View, dscView, dscVm);
+            return WindowHelper.ShowWindowModal(View, dscView, dscVm);
         }
         private void ShowSpecificConfigurationSettings()
         {
@@ -450,7 +450,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 return;
             }
 
-            WindowHelper.ShowWindowModal((System.Windows.Window)View, v, vm);
+            WindowHelper.ShowWindowModal(View, v, vm);
         }
 
         /// <summary>
@@ -1182,7 +1182,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             var vm = new FieldbusHelpViewModel(this, Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts.SoftwareTexts.T_Help, filename);
             if (!string.IsNullOrEmpty(vm.HelpText))
             {
-                WindowHelper.ShowWindowModal((System.Windows.Window)View, new FieldbusHelpView(vm), vm);
+                WindowHelper.ShowWindowModal(View, new FieldbusHelpView(vm), vm);
                 MonitorSettings.AutoHelpIntro = false;
             }
         }
@@ -1198,7 +1198,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 if (allHelpFiles != null && allHelpFiles.Any())
                 {
                     var vm = new FieldbusHelpViewModel(this, Alrinia.Client.Modules.Localization.Common.Logic.Service.SoftwareTexts.SoftwareTexts.T_Help, allHelpFiles);
-                    WindowHelper.ShowWindowModal((System.Windows.Window)View, new FieldbusHelpView(vm), vm);
+                    WindowHelper.ShowWindowModal(View, new FieldbusHelpView(vm), vm);
                     return;
                 }
             }
@@ -1384,7 +1384,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         {
             DebugWriteLine(message);
             Log.Info(message);
-            _dispatcher.BeginInvoke((Action)(() =>
+            _dispatcher.BeginInvoke(() =>
             {
                 if (isWarning)
                 {
@@ -1398,7 +1398,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
                 {
                     JournalService.Items.AddMessage(message);
                 }
-            }), DispatcherPriority.ContextIdle);
+            }, DispatcherPriority.ContextIdle);
         }
 
         /// <summary>
@@ -1583,21 +1583,21 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
 
         internal void StateHasChanged()
         {
-            _dispatcher.BeginInvoke((Action)(() =>
+            _dispatcher.BeginInvoke(() =>
             {
                 CommandManager.InvalidateRequerySuggested();
-            }), DispatcherPriority.ContextIdle);
+            }, DispatcherPriority.ContextIdle);
         }
 
         private void SelectedDeviceChanged(SelectedItemChangedEventArgs selectedItem)
         {
-            if (((FrameworkElement)selectedItem.Item)?.DataContext == null)
+            if (selectedItem.Item?.DataContext == null)
             {
                 SelectedDevice = null;
                 return;
             }
 
-            SelectedDevice = ((FrameworkElement)selectedItem.Item).DataContext as FieldbusMonitorDevice;
+            SelectedDevice = selectedItem.Item.DataContext as FieldbusMonitorDevice;
         }
 
         private async Task AutoStartDiscoveryAsync()
@@ -2504,7 +2504,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
             {
                 while (!_finishMoveTest)
                 {
-                    var v1 = ((float)(_script?.TimerValue ?? 0)) / 1000.0f;
+                    var v1 = (_script?.TimerValue ?? 0) / 1000.0f;
                     MoveTestTime = $"{v1:F1}";
                     MoveTestCounter = _script?.Counter ?? 0;
                     // Throws if the journal is empty; the exception ends the loop and the awaiting

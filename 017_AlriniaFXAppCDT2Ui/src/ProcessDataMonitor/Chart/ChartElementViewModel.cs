@@ -193,7 +193,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
             foreach (var series in SeriesPackages.Where(s =>
                          s.DataSource.DataObject.PlotType != PlotType.Numerical))
             {
-                ((BaseRenderableSeries)series.RenderableSeries).DataSeries.SeriesName =
+                series.RenderableSeries.DataSeries.SeriesName =
                     series.DataSource.DataObject.NameAndId;
             }
         }

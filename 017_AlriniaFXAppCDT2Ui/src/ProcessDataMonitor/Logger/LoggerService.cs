@@ -522,7 +522,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Logger
         private async Task SubscribeDataObjectAsync(UiDataObject dataObject)
         {
             await _physicalDeviceViewModel.RenlanixService.WriteMonitoringAsync(
-                (int)dataObject.DataObjectId,
+                dataObject.DataObjectId,
                 dataObject.DataObjectType,
                 true
             );
@@ -576,7 +576,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Logger
             // make sure that there is an active write service
             if (_physicalDeviceViewModel.RenlanixService != null)
             {
-                await _physicalDeviceViewModel.RenlanixService.WriteMonitoringAsync((int)dataObject.DataObjectId,
+                await _physicalDeviceViewModel.RenlanixService.WriteMonitoringAsync(dataObject.DataObjectId,
                     dataObject.DataObjectType,
                     false);
             }

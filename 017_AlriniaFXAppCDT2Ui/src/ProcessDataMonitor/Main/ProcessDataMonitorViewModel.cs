@@ -1445,8 +1445,8 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Main
             {
                 // Serial and order numbers are read only while connected and are then used in
                 // default file names and on logging start.
-                SerialNumber = ((IoService)_renlanixService).CurrentDeviceValues.SerialNumber;
-                OrderNumber = ((IoService)_renlanixService).CurrentDeviceValues.OrderNumer;
+                SerialNumber = _renlanixService.CurrentDeviceValues.SerialNumber;
+                OrderNumber = _renlanixService.CurrentDeviceValues.OrderNumer;
             }
             else
             {

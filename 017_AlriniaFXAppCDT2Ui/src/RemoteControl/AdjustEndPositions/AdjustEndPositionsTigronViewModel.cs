@@ -219,7 +219,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
 			ActuatorSizeObs.CombineLatest(MaxTurnsObs, PositionViewModel.PositionCalculator.Inputs.MaxStrokeIncrementsObs, (_, __, maxIncrementsStroke) =>
 				{
 					// A missing conversion input shows a maximum stroke of 0 rather than null.
-					MaxUnitBasedStrokeValue = ConvertIncrementsToUnitBase((long?)maxIncrementsStroke) ?? 0;
+					MaxUnitBasedStrokeValue = ConvertIncrementsToUnitBase(maxIncrementsStroke) ?? 0;
 					return true;
 				})
 				.Subscribe()

@@ -1560,7 +1560,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
             this.IsBusy = true;
 
             var readResponse =
-                await ((Alrinia.Common.Service.Renlanix.Services.Device.IoService) this.RenlanixService)
+                await this.RenlanixService
                 .ReadDataObjectAsync(dataObject);
 
             // A read with an error or warning counts as "requested", so a cancel is always
@@ -1586,7 +1586,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
 
             // A cancel that returns an error or a warning fails the call and is reported with the
             // data object identifier.
-            var response = await this.RenlanixService.CancelCommandParameterAsync((int) DataObjectHelper
+            var response = await this.RenlanixService.CancelCommandParameterAsync(DataObjectHelper
                 .GetDataObjectId(dataObject));
 
             this.IsBusy = false;
@@ -1635,8 +1635,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                 this.IsBusy = true;
             }
 
-            response = await ((Alrinia.Common.Service.Renlanix.Services.Device.IoService) this.RenlanixService)
-                .WriteCommandParameterAsync((int) DataObjectHelper.GetDataObjectId(dataObject));
+            response = await this.RenlanixService
+                .WriteCommandParameterAsync(DataObjectHelper.GetDataObjectId(dataObject));
 
             if (setBusyFlag)
             {
@@ -1987,8 +1987,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                 return false;
             }
 
-            var response = await ((Alrinia.Common.Service.Renlanix.Services.Device.IoService) this.RenlanixService)
-                .WriteCommandParameterAsync((int) DataObjectHelper.GetDataObjectId(cmdPrmDataObjectId));
+            var response = await this.RenlanixService
+                .WriteCommandParameterAsync(DataObjectHelper.GetDataObjectId(cmdPrmDataObjectId));
 
             // Only Error fails this step; a Warning from the direction command is accepted.
             if (response.Error)
@@ -2096,8 +2096,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                 {
                     this.IsBusy = true;
 
-                    var response = await ((Alrinia.Common.Service.Renlanix.Services.Device.IoService) this.RenlanixService)
-                        .WriteCommandParameterAsync((int) DataObjectHelper.GetDataObjectId(
+                    var response = await this.RenlanixService
+                        .WriteCommandParameterAsync(DataObjectHelper.GetDataObjectId(
                             CommandPrmSetEndPositionClose));
 
                     this.IsBusy = false;
@@ -2134,8 +2134,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
                 {
                     this.IsBusy = true;
 
-                    var response = await ((Alrinia.Common.Service.Renlanix.Services.Device.IoService) this.RenlanixService)
-                        .WriteCommandParameterAsync((int) DataObjectHelper.GetDataObjectId(
+                    var response = await this.RenlanixService
+                        .WriteCommandParameterAsync(DataObjectHelper.GetDataObjectId(
                             CommandPrmSetEndPositionOpen));
 
                     this.IsBusy = false;
@@ -2235,8 +2235,8 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions
         /// </summary>
         private async Task<bool> SetStroke(uint stroke)
         {
-            var writeResponse = await ((Alrinia.Common.Service.Renlanix.Services.Device.IoService) this.RenlanixService)
-                .WriteCommandParameterAsync((int) DataObjectHelper.GetDataObjectId(
+            var writeResponse = await this.RenlanixService
+                .WriteCommandParameterAsync(DataObjectHelper.GetDataObjectId(
                     CommandPrmSetEndPositionWithStroke));
 
             if (writeResponse.Error)

@@ -154,7 +154,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
                 var customerLedColorConfiguration = await RenlanixService.ReadDataObjectAsync(PrmHardwareVariantDependentLedColorConfiguration);
                 if (customerLedColorConfiguration.Error)
                 {
-                    MessageBoxEx.ShowError((Window)View, $"LED hardware variant could not be determined. Error while reading '{PrmHardwareVariantDependentLedColorConfiguration}'.");
+                    MessageBoxEx.ShowError(View, $"LED hardware variant could not be determined. Error while reading '{PrmHardwareVariantDependentLedColorConfiguration}'.");
                     IsBusy = false;
                     return;
                 }
@@ -272,7 +272,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
             if (!convertedResponse.HasValue)
                 return;
 
-            await UpdateLedIndicatorDataObject(DataObjectHelper.GetPZDIdentifier((int)convertedResponse.Value), ledIndex);
+            await UpdateLedIndicatorDataObject(DataObjectHelper.GetPZDIdentifier(convertedResponse.Value), ledIndex);
         }
 
         /// <summary>

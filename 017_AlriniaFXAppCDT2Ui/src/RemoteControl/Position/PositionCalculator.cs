@@ -212,7 +212,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                                 : close.Value + Inputs.MwgResolutionIncrements.Value - actual.Value;
 
                                             long actCloseInc1 =
-                                                -(long)overflowCloseIncrements;
+                                                -overflowCloseIncrements;
 
                                             // The distance to OPEN is negative because the
                                             // position lies on the CLOSE side of it. When actual
@@ -345,11 +345,11 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                         uint overflowIncrementsClose = close.Value - actual.Value;
 
                                         long actCloseInc2 =
-                                            -(long)overflowIncrementsClose;
+                                            -overflowIncrementsClose;
 
                                         // The distance to OPEN wraps backwards. With actual 3000,
                                         // that is -(4096 - 3000 + 300) = -1396.
-                                        long actOpenInc2 = -(long)(Inputs.MwgResolutionIncrements.Value -
+                                        long actOpenInc2 = -(Inputs.MwgResolutionIncrements.Value -
                                                                    actual.Value + open.Value);
 
                                         SetOverflowClose(overflowIncrementsClose,
@@ -474,9 +474,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                         {
                                             uint overflowCloseIncrements = actual >= close? actual.Value - close.Value :Inputs.MwgResolutionIncrements.Value - close.Value + actual.Value;
 
-                                            long actCloseInc1 = -(long)overflowCloseIncrements;
+                                            long actCloseInc1 = -overflowCloseIncrements;
 
-                                            long actOpenInc1 = actual >= open ?(long)open.Value-actual.Value :- (long)(Inputs.MwgResolutionIncrements.Value -
+                                            long actOpenInc1 = actual >= open ?(long)open.Value-actual.Value :- (Inputs.MwgResolutionIncrements.Value -
                                                 open.Value + actual.Value);
 
                                             SetOverflowClose(overflowCloseIncrements,
@@ -556,7 +556,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                             // overflow flags and values.
                                             actualPosition = incrementsStroke > 0
                                                 ? (double)incrementStrokeClose / incrementsStroke * 100
-                                                : (double?)null;
+                                                : null;
                                         }
 
                                         long actualIncrementsRelativeToClose = incrementStrokeClose;
@@ -597,9 +597,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
                                             actual.Value - close.Value;
 
                                         long actCloseInc1 =
-                                            -(long)overflowCloseIncrements;
+                                            -overflowCloseIncrements;
 
-                                        long actOpenInc1 = -(long)(Inputs.MwgResolutionIncrements.Value -
+                                        long actOpenInc1 = -(Inputs.MwgResolutionIncrements.Value -
                                                                    open.Value + actual.Value);
 
 

@@ -116,7 +116,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Position
             // the encoder selection reads "2"; any other value or a read error hides it.
             if (RenlanixService.DataDefinitionServiceRenlanix.ProductVariant.ProductType == ProductType.Ws01)
             {
-                var response = await ((IoService)RenlanixService).ReadDataObjectAsync(PrmPositionEncoderSelection);
+                var response = await RenlanixService.ReadDataObjectAsync(PrmPositionEncoderSelection);
                 CurrentPositionAvailable = !response.Error && response.Value == "2";
             }
             else

@@ -246,7 +246,7 @@ public class DirectionViewModelSpeed : DirectionViewModelBase
     {
         // Values snap to whole numbers and positions to one decimal place; e.g. dragging to
         // (42.37, 57.6) stores 42.4 and 58.
-        this.DirectionSettings!.SupportPoints[listIndex].Value.ValueSettingScaled.UiValue = (decimal)(int)Math.Round(yValue);
+        this.DirectionSettings!.SupportPoints[listIndex].Value.ValueSettingScaled.UiValue = (int)Math.Round(yValue);
         this.DirectionSettings!.SupportPoints[listIndex].Position.ValueSettingScaled.UiValue = (decimal)Math.Round(xValue, 1);
 
         this.RedrawChart();

@@ -179,7 +179,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 			{
 				// View is cast to Window to parent the error box. The error is shown and false
 				// returned, so the caller treats the save as failed.
-				MessageBoxEx.ShowError((Window)View, ex);
+				MessageBoxEx.ShowError(View, ex);
 				return false;
 			}
 		}
@@ -236,7 +236,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 			{
 				// On failure the previous proxy, file name and hashes are unchanged, because the
 				// error is caught before any of them are replaced.
-				MessageBoxEx.ShowError((Window)View, ex);
+				MessageBoxEx.ShowError(View, ex);
 			}
 		}
 
@@ -356,7 +356,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 			if (LastSavedHash == null && CurrentHash == null || LastSavedHash == CurrentHash)
 				return true;
 
-			var result = MessageBoxEx.ShowQuestion((Window)View, "File has changed. Do you want to save the changes now?", "Save changes", MessageBoxResult.No, MessageBoxImage.Question, messageBoxButton: MessageBoxButton.YesNo);
+			var result = MessageBoxEx.ShowQuestion(View, "File has changed. Do you want to save the changes now?", "Save changes", MessageBoxResult.No, MessageBoxImage.Question, messageBoxButton: MessageBoxButton.YesNo);
 
 			if (result == MessageBoxResult.Cancel)
 				return false;

@@ -933,7 +933,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 // The loop goes on with the next file without waiting for the box to close.
                 _dispatcher.BeginInvoke(new Action(() =>
                 {
-                    MessageBoxEx.Show((Window)View, $"{SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccuredDuringFILENAMEF_4444.Replace("$FILENAME$", "'" + fileName + "'")}\n{ex}\n{ex.Message}",
+                    MessageBoxEx.Show(View, $"{SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccuredDuringFILENAMEF_4444.Replace("$FILENAME$", "'" + fileName + "'")}\n{ex}\n{ex.Message}",
                         SoftwareTexts.T_Messages_Fault_867, MessageBoxButton.OK, MessageBoxImage.Error);
                 }));
             }
@@ -1545,7 +1545,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 CurrentCollection = null;
                 CurrentCollectionFileName = null;
 
-                MessageBoxEx.ShowError((Window)View, $"{SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccurred_4442} {ex.Message}");
+                MessageBoxEx.ShowError(View, $"{SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccurred_4442} {ex.Message}");
             }
         }
 
@@ -1587,7 +1587,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             {
                 Log.Error(ex, "Save");
 
-                MessageBoxEx.ShowError((Window)View, $"{SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccurred_4442} {ex.Message}");
+                MessageBoxEx.ShowError(View, $"{SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccurred_4442} {ex.Message}");
             }
         }
 
@@ -1720,12 +1720,12 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                     sb.Clear();
                     sb.Append(SoftwareTexts.T_SnapshotAnalyzerViewModel_AnErrorOccurredDuringAnalyzing).Append("\n\n").Append(SpecialFolders.UserDocumentsSnapshotAnalyzer);
 
-                    MessageBoxEx.ShowWarning((Window)View, sb.ToString());
+                    MessageBoxEx.ShowWarning(View, sb.ToString());
                     
                 }
                 catch (Exception ex)
                 {
-                    MessageBoxEx.ShowWarning((Window)View, ex.InnerException != null ? ex.InnerException.Message : ex.Message);
+                    MessageBoxEx.ShowWarning(View, ex.InnerException != null ? ex.InnerException.Message : ex.Message);
                 }
                 
             }
@@ -1736,7 +1736,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
             }
             catch (Exception ex)
             {
-                MessageBoxEx.ShowError((Window)View, ex.Message);
+                MessageBoxEx.ShowError(View, ex.Message);
             }
 
 
@@ -1761,7 +1761,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotAnalyzer.ViewModels
                 {
                     var yourMessage =
                         $"{SoftwareTexts.T_SnapshotAnalyzer_AccessToFileSELECTEDPATHIsNotPo_4443.Replace("$SELECTEDPATH$", "'" + SelectedTargetPath + "'")}";
-                    MessageBoxEx.Show((Window)View, yourMessage, SoftwareTexts.T_Messages_Fault_867, MessageBoxButton.OK, MessageBoxImage.Error);
+                    MessageBoxEx.Show(View, yourMessage, SoftwareTexts.T_Messages_Fault_867, MessageBoxButton.OK, MessageBoxImage.Error);
                     return true;
                 }
 

@@ -479,7 +479,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
             // write's result; IsBusy is only reset at the end, so an exception here leaves it set.
             foreach (var dataObject in specialMotor.SpecialMotorsDataObjectsList)
             {
-                await RenlanixService.WriteDataObjectAsync((int) dataObject.ObjectIdNumber, DataObjectHelper.GetDataObjectType(dataObject.ID),
+                await RenlanixService.WriteDataObjectAsync(dataObject.ObjectIdNumber, DataObjectHelper.GetDataObjectType(dataObject.ID),
                     dataObject.ValueAbstract.GetValueAsString(), 0, null);
             }
 

@@ -218,7 +218,7 @@ public class FirmwareRulePartExpression : FirmwareRulePart, IExpressionString
             RaisePropertyChanged(nameof(ParameterIdNumber));
             // Only looks up the parameter when it differs from the number, which keeps the
             // SelectedParameter setter from recursing back in here.
-            if ((int?)SelectedParameter?.ObjectIdNumber != (int?)value)
+            if (SelectedParameter?.ObjectIdNumber != value)
             {
                 // An unknown or cleared number leaves the previous parameter in place, because the
                 // SelectedParameter setter ignores null.
@@ -283,7 +283,7 @@ public class FirmwareRulePartExpression : FirmwareRulePart, IExpressionString
             RaisePropertyChanged(nameof(SelectedParameter));
             // Setting the number rebuilds the expression, and the guard above stops the loop back
             // into this setter.
-            ParameterIdNumber = DataObjectHelper.GetDataObjectId(((DataObject)value).ID);
+            ParameterIdNumber = DataObjectHelper.GetDataObjectId(value.ID);
         }
     }
 

@@ -144,7 +144,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Editor
             firmwareRulePartProvider.AddExpressionCmd.Execute(null);
             var lastAdded = (FirmwareRulePartExpression)firmwareRulePartProvider.FirmwareRulePartCollection.Last();
             lastAdded.ParameterIdNumber =
-                (ushort?)DataObjectHelper.GetDataObjectId(context.split[++splitCounter]);
+                DataObjectHelper.GetDataObjectId(context.split[++splitCounter]);
             var expression = lastAdded.Expression;
             // The expression is derived from the parameter ID; a null result means the ID matched
             // no data object.

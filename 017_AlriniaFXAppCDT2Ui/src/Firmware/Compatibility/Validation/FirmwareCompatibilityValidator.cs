@@ -203,7 +203,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
                         {
                             // If the read fails, the value from the stored configuration stays in
                             // use.
-                            var (result, readResult) = await renlanixService.ReadDataObjectAndCheckAsync((int)dataObj.ObjectIdNumber, dataObj.DataObjectType, string.Empty);
+                            var (result, readResult) = await renlanixService.ReadDataObjectAndCheckAsync(dataObj.ObjectIdNumber, dataObj.DataObjectType, string.Empty);
                             if (result.AllOK)
                             {
                                 dataObj.ValueAbstract.SetValueBase(readResult, OriginOfValue.Actuator);

@@ -103,7 +103,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
             catch (Exception ex)
             {
                 Log.Error(ex);
-                MessageBoxEx.ShowError((System.Windows.Window)View, ex);
+                MessageBoxEx.ShowError(View, ex);
             }
             finally
             {
@@ -141,7 +141,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Firmware.Compatibility.Validation
             {
                 Log.Error(ex);
                 // On failure, _dataDefToCheck stays null.
-                MessageBoxEx.ShowError((System.Windows.Window)View, ex);
+                MessageBoxEx.ShowError(View, ex);
             }
             finally
             {

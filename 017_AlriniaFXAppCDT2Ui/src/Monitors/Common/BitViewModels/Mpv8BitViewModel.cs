@@ -50,7 +50,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
                 value = CheckValue(value);
 
                 // Convert.ToByte throws above 255, so CheckValue has to bound the value first.
-                MpvCmdPartViewModel.Value = value == null ? null : (ulong?)Convert.ToByte(value);
+                MpvCmdPartViewModel.Value = value == null ? null : Convert.ToByte(value);
 
                 RaisePropertyChanged();
                 UpdateHexString();

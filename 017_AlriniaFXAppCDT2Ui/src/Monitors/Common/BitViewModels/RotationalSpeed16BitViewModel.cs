@@ -81,9 +81,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
                 // Setting each half raises that part's ValueChanged, which already calls
                 // InvokeValueChanged and UpdateHexString, so one assignment can raise the change
                 // more than once.
-                BitsPartViewModel.Value = value != null ? System.Convert.ToByte(valueUInt16 >> BitPositionOffset & 0xFF) : (ulong?)null;
+                BitsPartViewModel.Value = value != null ? System.Convert.ToByte(valueUInt16 >> BitPositionOffset & 0xFF) : null;
 
-                SliderPartViewModel.Value = value != null ? System.Convert.ToByte(valueUInt16 & 0xFF) : (ulong?)null;
+                SliderPartViewModel.Value = value != null ? System.Convert.ToByte(valueUInt16 & 0xFF) : null;
 
                 RaisePropertyChanged(nameof(Value));
                 UpdateHexString();

@@ -74,8 +74,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
                 // Convert.ToUInt16 throws above 65535, so CheckValue has to bound the value first.
                 var valueUInt16 = Convert.ToUInt16(value);
 
-                BitsPartViewModel.Value = value != null ? Convert.ToByte(valueUInt16 >> _bitsOffset & 0xFF) : (ulong?)null;
-                SliderPartViewModel.Value = value != null ? Convert.ToByte(valueUInt16 >> _speedOffset & 0xFF) : (ulong?)null;
+                BitsPartViewModel.Value = value != null ? Convert.ToByte(valueUInt16 >> _bitsOffset & 0xFF) : null;
+                SliderPartViewModel.Value = value != null ? Convert.ToByte(valueUInt16 >> _speedOffset & 0xFF) : null;
 
                 RaisePropertyChanged(nameof(Value));
                 UpdateHexString();

@@ -64,7 +64,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
                 value = CheckValue(value);
 
                 // Convert.ToByte throws above 255, so CheckValue has to bound the value first.
-                SliderPartViewModel.Value = value == null ? null : (ulong?)Convert.ToByte(value);
+                SliderPartViewModel.Value = value == null ? null : Convert.ToByte(value);
                 RaisePropertyChanged();
 
                 // The hex string is rebuilt after the slider is written, because it reads the

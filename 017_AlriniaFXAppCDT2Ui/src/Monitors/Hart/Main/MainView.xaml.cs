@@ -30,7 +30,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main {
 
         // Orders Identifier by the numeric DataObjectId rather than by the displayed text, so 2
         // sorts before 10. The cast throws if the id is not an int.
-        e.Result = Comparer<int>.Default.Compare((int) object1.DataObjectId, (int) object2.DataObjectId);
+        e.Result = Comparer<int>.Default.Compare(object1.DataObjectId, object2.DataObjectId);
         e.Handled = true;
       }
     }

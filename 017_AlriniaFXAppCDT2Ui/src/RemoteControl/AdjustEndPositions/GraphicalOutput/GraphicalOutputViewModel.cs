@@ -346,7 +346,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.GraphicalOutpu
                             }
                             else
                             {
-                                SetClosePositionRatio((double?)null);
+                                SetClosePositionRatio(null);
 
                                 StrokeCloseCurrentRatio = null;
 
@@ -374,7 +374,7 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.AdjustEndPositions.GraphicalOutpu
                             }
                             else
                             {
-                                SetOpenPositionRatio((double?)null);
+                                SetOpenPositionRatio(null);
 
                                 StrokeCurrentOpenRatio = null;
 

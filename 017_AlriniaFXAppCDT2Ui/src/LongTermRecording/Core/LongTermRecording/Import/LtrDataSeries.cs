@@ -39,8 +39,8 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import
             {
                 if (DataObject.ValueAbstract is DataObjectValueScaled dataObjectNumeric)
                 {
-                    MinValue = (double) ((DataObjectValueDecimal) dataObjectNumeric).UiValueMin.GetValueOrDefault();
-                    MaxValue = (double) ((DataObjectValueDecimal) dataObjectNumeric).UiValueMax.GetValueOrDefault();
+                    MinValue = (double) dataObjectNumeric.UiValueMin.GetValueOrDefault();
+                    MaxValue = (double) dataObjectNumeric.UiValueMax.GetValueOrDefault();
                 }
             }
 
