@@ -741,8 +741,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LiveView
 
             if (XVisibleRange == null || start != XVisibleRange.Min || end != XVisibleRange.Max)
             {
-                var visibleRange = new DateRange(start, end);
-                XVisibleRange = visibleRange;
+                XVisibleRange = new DateRange(start, end);
             }
         }
 

@@ -452,8 +452,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Import
         {
             if (ConfigFile != null && File.Exists(ConfigFile.FullName))
             {
-                var config = LtrConfigFileReader.Read(ConfigFile.FullName);
-                return config;
+                return LtrConfigFileReader.Read(ConfigFile.FullName);
             }
             else
             {

@@ -1133,10 +1133,7 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Main
                 XVisibleRangeLimit = new SciChart.Data.Model.DateRange(MinDate, MaxDate);
             }
 
-            var start = StartDate;
-            var end = EndDate;
-            var visibleRange = new SciChart.Data.Model.DateRange(start, end);
-            XVisibleRange = visibleRange;
+            XVisibleRange = new SciChart.Data.Model.DateRange(StartDate, EndDate);
         }
 
         private void SetMinDate()

@@ -1449,8 +1449,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.ViewModels
         private List<string> TestAutomationStart()
         {
             JournalInfo("Show Automation-ID's");
-            var ret = (View as FieldbusMonitorView)?.GetAutomationIdInfo();
-            return ret;
+            return (View as FieldbusMonitorView)?.GetAutomationIdInfo();
         }
 
         public string TestAutomationId(string cmd)

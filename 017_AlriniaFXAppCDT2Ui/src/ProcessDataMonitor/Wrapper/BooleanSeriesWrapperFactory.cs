@@ -29,8 +29,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
         private static XyDataSeries<DateTime, double> CreateSeries(UiDataObject dataObject, AlternativeTextType alternativeTextType, DateTime minDateTime, DateTime maxDateTime)
         {
-            var xyDataSeries = new XyDataSeries<DateTime, double> { SeriesName = dataObject.NameAndId };
-            var dataSeries = xyDataSeries;
+            var dataSeries = new XyDataSeries<DateTime, double> { SeriesName = dataObject.NameAndId };
             // Needed because the leading NaN point at minDateTime is inserted after the data and
             // the update path adds points out of order.
             dataSeries.AcceptsUnsortedData = true;

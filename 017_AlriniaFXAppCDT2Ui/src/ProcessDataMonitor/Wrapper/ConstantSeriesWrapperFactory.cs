@@ -28,8 +28,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
 
         private static XyDataSeries<DateTime, double> CreateSeries(UiDataObject dataObject, AlternativeTextType alternativeTextType, DateTime minDateTime, DateTime maxDateTime)
         {
-            var xyDataSeries = new XyDataSeries<DateTime, double> { SeriesName = dataObject.NameAndId };
-            var dataSeries = xyDataSeries;
+            var dataSeries = new XyDataSeries<DateTime, double> { SeriesName = dataObject.NameAndId };
             dataSeries.AcceptsUnsortedData = true;
 
             var sortedPoints = dataObject.DataPoints.OrderBy(s => s.Timestamp).ToList();

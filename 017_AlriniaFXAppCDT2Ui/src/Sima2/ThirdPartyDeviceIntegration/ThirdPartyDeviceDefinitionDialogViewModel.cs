@@ -253,9 +253,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 		}
 		private void UpdateCurrentHash()
 		{
-			var tmp = ConvertToProtobufModel(SelectedProxy);
-			var protoHas = CalcHash(tmp);
-			CurrentHash = protoHas;
+			CurrentHash = CalcHash(ConvertToProtobufModel(SelectedProxy));
 		}
 		/// <summary>
 		/// The hash is taken over the protobuf model rather than the view model, so the comparison
@@ -263,8 +261,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 		/// </summary>
 		private static string CalcHash(FielddeviceProxy fielddeviceProxy)
 		{
-			var hash = ThirdPartyDeviceIntegrationDialogViewModel.GetObjectHash(fielddeviceProxy);
-			return hash;
+			return ThirdPartyDeviceIntegrationDialogViewModel.GetObjectHash(fielddeviceProxy);
 		}
 
 		/// <summary>

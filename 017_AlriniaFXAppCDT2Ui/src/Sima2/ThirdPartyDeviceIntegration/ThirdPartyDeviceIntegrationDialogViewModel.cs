@@ -184,8 +184,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
         private void UpdateCurrentHash()
         {
             var fieldbusDevice = GetFieldbusDefinition();
-            var newHash = CalcHash(fieldbusDevice);
-            CurrentHash = newHash;
+            CurrentHash = CalcHash(fieldbusDevice);
         }
 
         protected override async Task<bool> OnViewClosing()
@@ -511,8 +510,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
                     // CurrentHash is not updated here. It already matches when it was last set
                     // from the same content, so the two hashes compare equal and the file counts
                     // as saved.
-                    var newHash = CalcHash(fieldbusDefinition);
-                    LastSavedHash = newHash;
+                    LastSavedHash = CalcHash(fieldbusDefinition);
                     JournalViewModel.Items.AddMessage(@"'" + FieldbusDefinitionViewModel.FileName + @"' saved.");
                     return true;
                 }
