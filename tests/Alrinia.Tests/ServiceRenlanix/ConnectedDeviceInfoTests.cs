@@ -37,7 +37,7 @@ namespace Alrinia.Tests.ServiceRenlanix
             _device.Parameters[1762] = Encoding.ASCII.GetBytes("4711");
             _device.Parameters[1760] = Encoding.ASCII.GetBytes("0815");
             _device.Parameters[1165] = Encoding.ASCII.GetBytes("TAG");
-            // As CDT2 sets it (PhysicalDeviceViewModel.8.cs): the device values are read, the
+            // As CDT2 sets it (PhysicalDeviceViewModel.ConnectAndBusy.cs): the device values are read, the
             // definition is loaded by the device panel.
             _service = new RenlanixService(StandInDeviceLink.Start(_device))
             {
@@ -49,12 +49,12 @@ namespace Alrinia.Tests.ServiceRenlanix
             var connected = await _service.ConnectDeviceAsync();
             Assert.False(connected.Error, connected.ErrorMessage);
 
-            // PhysicalDeviceViewModel.4.cs LoadDataDefinition, from the resources.
+            // PhysicalDeviceViewModel.DataDefinitionAndDeviceQueries.cs LoadDataDefinition, from the resources.
             var definition = _service.DataDefinitionServiceRenlanix;
             Assert.True(await definition.LoadFromStreamProviderAsync(new ResourceStreamProviderDataDefinition(definition.ProductType,
                 definition.ProductVariant.Variant, _service.DeviceIdentType.GetGeneration()), _service.CurrentDeviceValues.DataDefinitionVersion, false));
 
-            // PhysicalDeviceViewModel.3.cs InitAfterConnection.
+            // PhysicalDeviceViewModel.Initialization.cs InitAfterConnection.
             return RenlanixDeviceInfoService.Create(definition, null);
         }
 
