@@ -301,8 +301,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
                     List<string> allFilesToTransfer = allFilesInFolder
                         .Where(x =>
                         {
-                            var result = !Regex.IsMatch(Path.GetFileName(x), "TEXT[0-9][0-9].BIN") || selectedLanguagePackages.SingleOrDefault(y => y.FileName == Path.GetFileName(x) && y.IsSelected) != null;
-                            return result;
+                            return !Regex.IsMatch(Path.GetFileName(x), "TEXT[0-9][0-9].BIN") || selectedLanguagePackages.SingleOrDefault(y => y.FileName == Path.GetFileName(x) && y.IsSelected) != null;
                         })
                         .Where(x => !Regex.IsMatch(x, FontBinFileFilter)).ToList(); // Font files should only be uploaded during the font update process
 

@@ -268,8 +268,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
       // The display name is built from the device type and the tag, for example "TypeX - Valve
       // 12".
       DisplayName = _renlanixDeviceInfoService.DeviceTypeName + " - " + _renlanixDeviceInfoService.DefinitionService.DeviceTag;
-      var retVal = this.OpenDeviceConfig(_renlanixDeviceInfoService, recentFilesService, cdt2Settings, snapshotFileName);
-      return retVal;
+      return this.OpenDeviceConfig(_renlanixDeviceInfoService, recentFilesService, cdt2Settings, snapshotFileName);
     }
 
     public DeviceConfigViewModel OpenDeviceConfig(RenlanixDeviceInfoService renlanixDeviceInfoService, RecentFilesService recentFilesService, CDT2Settings cdt2Settings, string fileName = null)
