@@ -332,7 +332,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
 
             // Booleans go to the device as "1" or "0". The same value 128 is passed on every local
             // simulation write in this dialog.
-            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync((int)DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, isChecked ? "1" : "0", 128);
+            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync(DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, isChecked ? "1" : "0", 128);
 
             IsBusy = false;
 
@@ -353,7 +353,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
         {
             IsBusy = true;
 
-            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync((int)DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, value.ToString(), 128);
+            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync(DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, value.ToString(), 128);
 
             IsBusy = false;
             CheckShowError(result);
@@ -363,7 +363,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
         {
             IsBusy = true;
 
-            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync((int)DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, value.ToString(), 128);
+            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync(DataObjectHelper.GetDataObjectId(dataObject.ID), dataObject.DataObjectType, value.ToString(), 128);
 
             IsBusy = false;
             CheckShowError(result);
@@ -415,7 +415,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
             // The UI position is divided by the object's scale factor to get the raw value the
             // device expects. For example, 50 with a scale factor of 0.1 sends "500". The ushort
             // cast drops any fraction, so 50.07 at 0.1 also sends 500.
-            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync((int)DataObjectHelper.GetDataObjectId(CurrentPosition.ID), DataObjectType.ProcData, ((ushort)(value / CurrentPosition.Value.ScaleFactor)).ToString(CultureInfo.CurrentUICulture), 128);
+            var result = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync(DataObjectHelper.GetDataObjectId(CurrentPosition.ID), DataObjectType.ProcData, ((ushort)(value / CurrentPosition.Value.ScaleFactor)).ToString(CultureInfo.CurrentUICulture), 128);
         
             IsBusy = false;
             CheckShowError(result);
@@ -758,14 +758,14 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
             {
                 foreach (var ledColorSimulation in LedColorSimulations)
                 {
-                    var responseLed = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync((int)DataObjectHelper.GetDataObjectId(ledColorSimulation.IndicatorProcData.ID), ledColorSimulation.IndicatorProcData.DataObjectType, true);
+                    var responseLed = await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync(DataObjectHelper.GetDataObjectId(ledColorSimulation.IndicatorProcData.ID), ledColorSimulation.IndicatorProcData.DataObjectType, true);
                     CheckShowError(responseLed);
 
                     // Lamp colour parameters join simulation only when colours are configurable,
                     // since ColorParameter is set only then.
                     if (CanConfigLedColors)
                     {
-                        await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync((int)DataObjectHelper.GetDataObjectId(ledColorSimulation.ColorParameter.ID), ledColorSimulation.ColorParameter.DataObjectType, true);
+                        await _physicalDeviceViewModel.RenlanixService.WriteLocalSimulationAsync(DataObjectHelper.GetDataObjectId(ledColorSimulation.ColorParameter.ID), ledColorSimulation.ColorParameter.DataObjectType, true);
                     }
                 }
             }

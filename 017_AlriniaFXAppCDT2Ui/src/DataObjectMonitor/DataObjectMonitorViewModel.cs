@@ -303,7 +303,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
         {
             // The user-level event may be raised off the UI thread, so the row updates are
             // marshalled to the dispatcher.
-            _dispatcher.BeginInvoke((Action)(() => {
+            _dispatcher.BeginInvoke(() => {
                 CurrentUserLevel = _deviceAuthorizationService.CurrentDeviceUserLevel.Value;
 
                 var canSimulate = CheckCanSimulate();
@@ -314,7 +314,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
                     // CurrentUserLevel is read from the service.
                     allDataObject.UpdateUserLevel(e.CurrentDeviceUserLevel.Value, canSimulate);
                 }
-            }));
+            });
         }
 
         private bool CheckCanSimulate()
@@ -353,18 +353,18 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             // true.
             if (subscribedDataObject.ValueUpdated)
             {
-                _dispatcher.BeginInvoke((Action)(() =>
+                _dispatcher.BeginInvoke(() =>
                 {
                     subscribedDataObject.ValueUpdated = false;
-                }), DispatcherPriority.ContextIdle);
+                }, DispatcherPriority.ContextIdle);
             }
 
             // Both posts share one priority, so the dispatcher runs them in order and the final
             // state is always true.
-            _dispatcher.BeginInvoke((Action)(() =>
+            _dispatcher.BeginInvoke(() =>
             {
                 subscribedDataObject.ValueUpdated = true;
-            }), DispatcherPriority.ContextIdle);
+            }, DispatcherPriority.ContextIdle);
         }
 
         
@@ -1240,18 +1240,18 @@ namespace Alrinia.FX.App.CDT2.Ui.DataObjectMonitor
             // signal value changed
             if (dataObjectRow.ValueUpdated)
             {
-                _dispatcher.BeginInvoke((Action)(() =>
+                _dispatcher.BeginInvoke(() =>
                 {
                     dataObjectRow.ValueUpdated = false;
-                }), DispatcherPriority.ContextIdle);
+                }, DispatcherPriority.ContextIdle);
             }
 
             // Queued at ContextIdle so the flag changes only after pending layout and rendering
             // work on the UI thread has run.
-            _dispatcher.BeginInvoke((Action)(() =>
+            _dispatcher.BeginInvoke(() =>
             {
                 dataObjectRow.ValueUpdated = true;
-            }), DispatcherPriority.ContextIdle);
+            }, DispatcherPriority.ContextIdle);
 
             // IsBusy is reset only when the read returns normally; an exception from the service
             // leaves the row busy.

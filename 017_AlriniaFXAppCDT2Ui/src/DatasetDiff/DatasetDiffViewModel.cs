@@ -625,8 +625,8 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
                 }).ToList();
             }
 
-            var dataObjectNode = (DataObjectRenlanix)renlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.TSA));
-            var subDataObjectNode = (DataObjectRenlanix)renlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.OCA));
+            var dataObjectNode = renlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.TSA));
+            var subDataObjectNode = renlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(DataObjectHelper.GetIdentifier(Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums.ParameterId.OCA));
             var dataObject = new UserDatasetExt
             {
                 UserDataset = dataset,

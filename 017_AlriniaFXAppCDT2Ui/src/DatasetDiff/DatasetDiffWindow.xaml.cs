@@ -60,7 +60,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
 				throw new InvalidOperationException($"DataContext is not of expected type {nameof(DatasetDiffViewModel)}. Given type: {DataContext.GetType()}");
 
 			vm.IsBusy = true;
-			Dispatcher.BeginInvoke((Action) (() =>
+			Dispatcher.BeginInvoke(() =>
 			{
 				// A null index fits every column; an index beyond the column count falls back to
 				// fitting all columns as well.
@@ -78,7 +78,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DatasetDiff
 				}
 
 				vm.IsBusy = false;
-			}), DispatcherPriority.ContextIdle);
+			}, DispatcherPriority.ContextIdle);
 		}
 
 		/// <summary>

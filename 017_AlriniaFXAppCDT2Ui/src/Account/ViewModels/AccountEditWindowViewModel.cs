@@ -271,7 +271,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 errorInfoStringBuilder.Insert(0, '\n');
                 errorInfoStringBuilder.Insert(0, SoftwareTexts.T_AccountEditWindowViewModel_FollowingFieldsAreEmpty);
 
-                MessageBoxEx.ShowError((System.Windows.Window)this.View, errorInfoStringBuilder.ToString());
+                MessageBoxEx.ShowError(this.View, errorInfoStringBuilder.ToString());
             }
 
             return !regError;
@@ -299,7 +299,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 if(result.HasError)
                 {
                     IsBusy = false;
-                    MessageBoxEx.ShowError((System.Windows.Window)this.View, result.Result.GetText());
+                    MessageBoxEx.ShowError(this.View, result.Result.GetText());
                     return;
                 }
 
@@ -370,11 +370,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
                 if (result.HasError)
                 {
-                    MessageBoxEx.ShowError((System.Windows.Window)this.View, result.Result.GetText());
+                    MessageBoxEx.ShowError(this.View, result.Result.GetText());
                 }
                 else
                 {
-                    MessageBoxEx.ShowInfo((System.Windows.Window)this.View, SoftwareTexts.T_AccountEditWindowViewModel_UserProfileSuccessfullyChanged, SoftwareTexts.T_UserProfileChanged);
+                    MessageBoxEx.ShowInfo(this.View, SoftwareTexts.T_AccountEditWindowViewModel_UserProfileSuccessfullyChanged, SoftwareTexts.T_UserProfileChanged);
                     base.CloseOK();
                 }
             }
@@ -406,7 +406,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
         private async void DeleteAccount()
         {
             // Default answer is No, so pressing Enter does not delete the account.
-            var question = MessageBoxEx.ShowQuestion((System.Windows.Window)this.View, SoftwareTexts.AppConfirmDeleteUserAccount, SoftwareTexts.T_SettingsUserAccountScreen_DeleteUserAccount_3475, System.Windows.MessageBoxResult.No, MessageBoxImage.Exclamation, MessageBoxButton.YesNo);
+            var question = MessageBoxEx.ShowQuestion(this.View, SoftwareTexts.AppConfirmDeleteUserAccount, SoftwareTexts.T_SettingsUserAccountScreen_DeleteUserAccount_3475, System.Windows.MessageBoxResult.No, MessageBoxImage.Exclamation, MessageBoxButton.YesNo);
             if (question != MessageBoxResult.Yes)
                 return;
 
@@ -418,13 +418,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 // The session is logged out after deletion so no signed-in state points to a
                 // removed account.
                 _userViewModel.LogoutCommand.Execute(null);
-                MessageBoxEx.ShowInfo((System.Windows.Window)this.View, SoftwareTexts.DeleteAccountSuccessful);
-                ((System.Windows.Window)View).Close();
+                MessageBoxEx.ShowInfo(this.View, SoftwareTexts.DeleteAccountSuccessful);
+                View.Close();
             }
             catch (Exception)
             {
                 IsBusy = false;
-                MessageBoxEx.ShowInfo((System.Windows.Window)this.View, SoftwareTexts.DeleteAccountError);
+                MessageBoxEx.ShowInfo(this.View, SoftwareTexts.DeleteAccountError);
                 return;
             }
         }

@@ -132,7 +132,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 };
             }
             catch (Exception e) {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccurred_4442 + " " + e.Message);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_SnapshotAnalyzer_AFaultHasOccurred_4442 + " " + e.Message);
                 return;
             }
 
@@ -150,11 +150,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
             if (cloudResult != ECloudResult.OK)
             {
-                MessageBoxEx.ShowError((Window)View, cloudResult.GetText());
+                MessageBoxEx.ShowError(View, cloudResult.GetText());
             }
             else
             {
-                MessageBoxEx.ShowInfo((Window)View, SoftwareTexts.T_AccountEditWindowViewModel_TheRegistrationWasSuccessful);
+                MessageBoxEx.ShowInfo(View, SoftwareTexts.T_AccountEditWindowViewModel_TheRegistrationWasSuccessful);
                 // The window closes only on success. On any other result it stays open and keeps
                 // the entered data.
                 base.CloseOK();
@@ -187,13 +187,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             // entered.
             if (string.IsNullOrEmpty(Email) || !EmailOverMapi.IsValidEmail(Email.Trim()))
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_GivenMailAddressIsInvalid);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_GivenMailAddressIsInvalid);
                 return false;
             }
 
             if (string.IsNullOrEmpty(Password1))
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_NoNewPasswordGiven);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_NoNewPasswordGiven);
                 return false;
             }
 
@@ -205,7 +205,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             // Password1 is already known to be non-empty here.
             if (Password1 != null && !Regex.IsMatch(Password1, pattern))
             {
-                MessageBoxEx.ShowError((Window)View,
+                MessageBoxEx.ShowError(View,
                     SoftwareTexts.T_GivenPasswordDoesNotMatchTheCriteria.Replace("$CRITERIA$",
                         "\n" + SoftwareTexts.T_AlriniaCloudPasswordCriteria));
                 return false;
@@ -213,7 +213,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
             if (string.IsNullOrEmpty(Password2))
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_NoRepetitionOfTheNewPasswordSpecified);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_NoRepetitionOfTheNewPasswordSpecified);
                 return false;
             }
 
@@ -221,19 +221,19 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             // exactly.
             if (Password1 != Password2)
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_ChangePasswordWindowViewModel_ThePasswordsAreNotIdentically);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_ChangePasswordWindowViewModel_ThePasswordsAreNotIdentically);
                 return false;
             }
 
             if (!DataPrivacyStatementAccepted)
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RegistrationScreen_YouMustAcceptThePrivacyPolicy_3665);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_RegistrationScreen_YouMustAcceptThePrivacyPolicy_3665);
                 return false;
             }
 
             if (!TermsOfUseAccepted)
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RegistrationScreen_YouMustAcceptTheTermsOfUseToP_3358);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_RegistrationScreen_YouMustAcceptTheTermsOfUseToP_3358);
                 return false;
             }
 
@@ -312,7 +312,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
                 stringBuilder.Insert(0, '\n');
                 stringBuilder.Insert(0, '\n');
                 stringBuilder.Insert(0, SoftwareTexts.T_AccountEditWindowViewModel_FollowingFieldsAreEmpty);
-                MessageBoxEx.ShowError((Window)View, stringBuilder.ToString());
+                MessageBoxEx.ShowError(View, stringBuilder.ToString());
             }
 
             return !emptyFieldWasDetected;

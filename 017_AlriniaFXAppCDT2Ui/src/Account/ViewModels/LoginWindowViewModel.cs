@@ -176,12 +176,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
         private void Register()
         {
-            WindowHelper.ShowWindowModal((System.Windows.Window)View, new AccountRegistrationWindow(), new AccountRegistrationWindowViewModel(_userViewModel.UserService));
+            WindowHelper.ShowWindowModal(View, new AccountRegistrationWindow(), new AccountRegistrationWindowViewModel(_userViewModel.UserService));
         }
 
         private void ResetPassword()
         {
-            WindowHelper.ShowWindowModal((System.Windows.Window)View, new ResetPasswordWindow(), new ResetPasswordViewModel(_userViewModel.CloudUser));
+            WindowHelper.ShowWindowModal(View, new ResetPasswordWindow(), new ResetPasswordViewModel(_userViewModel.CloudUser));
         }
 
         private async void ResendVerificationMail()
@@ -194,11 +194,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
                 // The $USERNAME$ placeholder in the localized text is replaced with the name the
                 // mail was requested for.
-                MessageBoxEx.ShowInfo((System.Windows.Window)View, SoftwareTexts.T_LoginDialog_ResendVerificationMailSuccessful.Replace("$USERNAME$", NotVerifiedUserName));
+                MessageBoxEx.ShowInfo(View, SoftwareTexts.T_LoginDialog_ResendVerificationMailSuccessful.Replace("$USERNAME$", NotVerifiedUserName));
             }
             catch (Exception ex)
             {
-                MessageBoxEx.ShowError((System.Windows.Window)View, ex.Message);
+                MessageBoxEx.ShowError(View, ex.Message);
             }
             finally
             {

@@ -71,7 +71,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.Views
 
             // When the change came from the box itself, writing it back would reset the text and
             // caret, so the assignment is skipped.
-            if (!(bool)GetIsUpdating(passwordBox)) passwordBox.Password = (string)e.NewValue;
+            if (!GetIsUpdating(passwordBox)) passwordBox.Password = (string)e.NewValue;
 
             passwordBox.PasswordChanged += PasswordChanged;
         }

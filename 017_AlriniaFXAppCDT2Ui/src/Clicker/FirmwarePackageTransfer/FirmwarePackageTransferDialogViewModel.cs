@@ -436,7 +436,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
                 var totalBytesAllToTransfer = _filesToTransfer.Sum(x => x.SizeInBytes);
                 // Overall progress is the bytes transferred across all queued files divided by
                 // their total size.
-                var overallProgressInPercent = 100.0 * totalBytesTransferred / (double)totalBytesAllToTransfer;
+                var overallProgressInPercent = 100.0 * totalBytesTransferred / totalBytesAllToTransfer;
                 // The total is extrapolated linearly from progress. For example, 3 minutes at 25 %
                 // estimates 12 minutes in all, which leaves 9.
                 var estimatedMinutesInDecimal = 100.0 * totalTimeInMinutes / overallProgressInPercent;
@@ -743,7 +743,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.FirmwarePackageTransfer
                             FirmwareVersionString = SoftwareTexts.NotAvailable,
                             Timestamp = firmwarePackageDir.Modified,
                             ProductType = ((DeviceIdentType)supportedDeviceId).MapToProductType(),
-                            SizeInBytes = (long)response.TotalSize
+                            SizeInBytes = response.TotalSize
                         };
                         // The entry is added before its version is read, so a package whose
                         // version file is missing or unreadable still appears. It keeps the "not

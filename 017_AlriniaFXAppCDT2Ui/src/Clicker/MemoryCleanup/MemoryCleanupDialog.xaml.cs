@@ -399,7 +399,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
     /// </summary>
     private async void StartMemoryCleanup()
     {
-        var result = MessageBoxEx.ShowQuestion((Window)View,
+        var result = MessageBoxEx.ShowQuestion(View,
             SoftwareTexts.T_RSTX_ConfirmationMemoryCleanup,
             SoftwareTexts.T_RSTX_MemoryCleanup,
             image: MessageBoxImage.Question,
@@ -430,7 +430,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
             var deleteSnapshotResponse = await _renlanixService.WriteDeleteDirectoryAsync(RstxFolders.SnapshotsFullPathDirectory);
             if (deleteSnapshotResponse.Error)
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteSnapshotResponse.ServiceProtocol.ErrorMessage ?? ""));
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteSnapshotResponse.ServiceProtocol.ErrorMessage ?? ""));
             }
         }
 
@@ -455,7 +455,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
                 var deleteConfigResponse = await _renlanixService.WriteDeleteDirectoryAsync(configFilesDirectoryParent);
                 if (deleteConfigResponse.Error)
                 {
-                    MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteConfigResponse.ServiceProtocol.ErrorMessage ?? ""));
+                    MessageBoxEx.ShowError(View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteConfigResponse.ServiceProtocol.ErrorMessage ?? ""));
                 }
             }
         }
@@ -479,7 +479,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
                 var deleteFirmwarePackageResponse = await _renlanixService.WriteDeleteDirectoryAsync(firmwarePackageDirectoryParent);
                 if (deleteFirmwarePackageResponse.Error)
                 {
-                    MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteFirmwarePackageResponse.ServiceProtocol.ErrorMessage ?? ""));
+                    MessageBoxEx.ShowError(View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteFirmwarePackageResponse.ServiceProtocol.ErrorMessage ?? ""));
                 }
             }
         }
@@ -492,7 +492,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
             var deleteUpResponse = await _renlanixService.WriteDeleteDirectoryAsync(RstxFolders.UpFullPathDirectory);
             if (deleteUpResponse.Error)
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteUpResponse.ServiceProtocol.ErrorMessage ?? ""));
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteUpResponse.ServiceProtocol.ErrorMessage ?? ""));
             }
         }
 
@@ -504,7 +504,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
             var deleteTempFilesResponse = await _renlanixService.WriteDeleteDirectoryAsync(RstxFolders.TempFilesFullPathDirectory);
             if (deleteTempFilesResponse.Error)
             {
-                MessageBoxEx.ShowError((Window)View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteTempFilesResponse.ServiceProtocol.ErrorMessage ?? ""));
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_RSTX_ErrorWhileDeletingDirectory.Replace("$ERROR$", deleteTempFilesResponse.ServiceProtocol.ErrorMessage ?? ""));
             }
         }
 
@@ -519,7 +519,7 @@ public class MemoryCleanupDialogViewModel : BaseWindowViewModel, ICancelableProg
         // again straight afterwards.
         IsBusy = false;
 
-        MessageBoxEx.ShowInfo((Window)View, SoftwareTexts.T_RSTX_MemoryCleanupCompleted);
+        MessageBoxEx.ShowInfo(View, SoftwareTexts.T_RSTX_MemoryCleanupCompleted);
 
         await RefreshMemoryStatus();
     }

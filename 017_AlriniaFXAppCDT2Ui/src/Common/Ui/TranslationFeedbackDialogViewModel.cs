@@ -84,7 +84,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Ui
             }
             catch (Exception ex)
             {
-                MessageBoxEx.ShowError((Window)View, ex);
+                MessageBoxEx.ShowError(View, ex);
             }
 
         }

@@ -64,7 +64,7 @@ public class ConsistencyCheckViewModel : BaseWindowViewModel
 
             if (result == null)
             {
-                MessageBoxEx.ShowInfo((Window)View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterWasntFound);
+                MessageBoxEx.ShowInfo(View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterWasntFound);
                 return;
             }
 
@@ -73,7 +73,7 @@ public class ConsistencyCheckViewModel : BaseWindowViewModel
                 return;
             }
 
-            MessageBoxEx.ShowInfo((Window)View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterIsntVisible);
+            MessageBoxEx.ShowInfo(View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterIsntVisible);
         })); }
     }
 
@@ -103,7 +103,7 @@ public class ConsistencyCheckViewModel : BaseWindowViewModel
 
             if (result == null)
             {
-                MessageBoxEx.ShowInfo((Window)View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterWasntFound);
+                MessageBoxEx.ShowInfo(View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterWasntFound);
                 return;
             }
 
@@ -112,7 +112,7 @@ public class ConsistencyCheckViewModel : BaseWindowViewModel
                 return;
             }
 
-            MessageBoxEx.ShowInfo((Window)View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterIsntVisible);
+            MessageBoxEx.ShowInfo(View, SoftwareTexts.T_ConsistencyCheckViewModel_TheParameterIsntVisible);
         })); }
     }
 

@@ -893,7 +893,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.Services
                         string.Empty;
 
             // create product variant number
-            int? dataVersionNumber = dataset.DeviceVariantSpecified ? (int?)dataset.DeviceVariant : null;
+            int? dataVersionNumber = dataset.DeviceVariantSpecified ? dataset.DeviceVariant : null;
 
             EmbeddedVersion embeddedVersion = new EmbeddedVersion(firmwareVersion, dataset.Version);
             dataVersionNumber = dataVersionNumber ?? embeddedVersion.VariantNumber;

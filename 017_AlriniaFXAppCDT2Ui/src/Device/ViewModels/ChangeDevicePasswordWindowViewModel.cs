@@ -143,13 +143,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 // instead of a wrong-password message.
                 if (!LoginPreCheckService.CanLogin)
                 {
-                    MessageBoxEx.ShowError(View as Window, LoginPreCheckService.ErrorMessage);
+                    MessageBoxEx.ShowError(View, LoginPreCheckService.ErrorMessage);
                     return;
                 }
                 
                 if (!LoginPreCheckService.CheckUserLevelInCombinationWithSwitchPosition(DeviceAuthorizationService.SwitchPosition, CurrentDeviceUserLevel, out string errorMessage))
                 {
-                    MessageBoxEx.ShowError(View as Window, errorMessage);
+                    MessageBoxEx.ShowError(View, errorMessage);
                     return;
                 }
 
@@ -217,7 +217,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 UpdateValidation();
                 if (HasErrors)
                 {
-                    MessageBoxEx.Show(View as Window, SoftwareTexts.T_ChangePasswordWindowViewModel_InputStillIncomplete,
+                    MessageBoxEx.Show(View, SoftwareTexts.T_ChangePasswordWindowViewModel_InputStillIncomplete,
                         SoftwareTexts.T_Error, MessageBoxButton.OK, MessageBoxImage.Hand);
                     return false;
                 }
@@ -229,7 +229,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 // at most) reaches the success message.
                 if (userLevelResponse.ServiceProtocol.HasError)
                 {
-                    MessageBoxEx.Show(View as Window,
+                    MessageBoxEx.Show(View,
                         SoftwareTexts.T_ChangePasswordWindowViewModel_ErrorWhileChangingPassword,
                         SoftwareTexts.T_Error,
                         MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -237,7 +237,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                 }
 
                 // Inform the user about the success
-                MessageBoxEx.Show(View as Window,
+                MessageBoxEx.Show(View,
                     SoftwareTexts.T_ChangePasswordWindowViewModel_PasswordSuccessfullyChanged
                         .Replace("$USERLEVEL$", SelectedDeviceUserLevel.DisplayString.Text),
                     SoftwareTexts.T_ChangePasswordWindowViewModel_PasswordChanged,

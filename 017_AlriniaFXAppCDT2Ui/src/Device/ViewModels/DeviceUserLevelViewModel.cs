@@ -109,7 +109,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             if (!LoginPreCheckService.CheckUserLevelInCombinationWithSwitchPosition(_deviceAuthorizationService.SwitchPosition,
                 SelectedLevel, out var errorMessage))
             {
-                MessageBoxEx.ShowError((System.Windows.Window)View, errorMessage);
+                MessageBoxEx.ShowError(View, errorMessage);
                 return;
             }
 

@@ -507,7 +507,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             // If RenlanixService is null the whole chain is null and the lifted comparison is
             // false, so the level prompt is skipped and the unlock dialog opens directly.
             // Otherwise any level below Distributor must be raised first.
-            if ((int?)RenlanixService?.UserInfoManager.UserLevelSubject.GetSubject(nameof(ShowEnterUnlockCodeDialog)).Value.Level < (int)UserLevelType.Service)
+            if (RenlanixService?.UserInfoManager.UserLevelSubject.GetSubject(nameof(ShowEnterUnlockCodeDialog)).Value.Level < (int)UserLevelType.Service)
             {
                 var result = MessageBoxEx.ShowQuestion(
                     SoftwareTexts.T_APP_WrongUserLevel,

@@ -215,9 +215,9 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
                     // value; a missing or duplicate entry throws and stops initialisation.
                     VirtualSwitchPositions =
                     [
-                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Local, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorLocal).ValueListItem.DisplayName),
-                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Off, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorOff).ValueListItem.DisplayName),
-                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Remote, ((DataObjectValueList)VirtualSwitch.Value).SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorRemote).ValueListItem.DisplayName),
+                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Local, VirtualSwitch.Value.SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorLocal).ValueListItem.DisplayName),
+                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Off, VirtualSwitch.Value.SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorOff).ValueListItem.DisplayName),
+                        new ValueDisplayItem<VirtualSwitchPosition>(VirtualSwitchPosition.Remote, VirtualSwitch.Value.SelectableValueList.SelectableItems.Single(x => x.ValueListItem.Value == (short) OperationModeSwitch.SelectorRemote).ValueListItem.DisplayName),
                     ];
                 }
                 // After a reconnect the virtual switch position is checked; on a first connection

@@ -130,14 +130,14 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
             var baudrate = (ProfibusBaudrate)int.Parse(settings.BaudRate.GetValueListItem());
             
             pbInterface.SettingBaudrate.Value = baudrate;
-            pbInterface.SettingSlotTime.Value = (int)settings.SlotTime.Value;
-            pbInterface.SettingMinStationDelay.Value = (int)settings.MinStationDelay.Value;
-            pbInterface.SettingMaxStationDelay.Value = (int)settings.MaxStationDelay.Value;
-            pbInterface.SettingSetupTime.Value = (int)settings.SetupTime.Value;
+            pbInterface.SettingSlotTime.Value = settings.SlotTime.Value;
+            pbInterface.SettingMinStationDelay.Value = settings.MinStationDelay.Value;
+            pbInterface.SettingMaxStationDelay.Value = settings.MaxStationDelay.Value;
+            pbInterface.SettingSetupTime.Value = settings.SetupTime.Value;
             pbInterface.SettingTargetRotationTime.Value = (int)settings.TargetRotationTime.Value;
-            pbInterface.SettingGapUpdateFactor.Value = (int)settings.GapUpdateFactor.Value;
-            pbInterface.SettingHighestStationAddress.Value = (int)settings.HighestStationAddress.Value;
-            pbInterface.SettingMaxRetryLimit.Value = (int)settings.MaxRetryLimit.Value;
+            pbInterface.SettingGapUpdateFactor.Value = settings.GapUpdateFactor.Value;
+            pbInterface.SettingHighestStationAddress.Value = settings.HighestStationAddress.Value;
+            pbInterface.SettingMaxRetryLimit.Value = settings.MaxRetryLimit.Value;
         }
 
         public void SetModbusToUserValue(ModbusComInterface mbInterface)

@@ -100,14 +100,14 @@ public class ProfibusDeviceDiscoveryViewModel : DeviceDiscoveryViewModel
             {
                 // The saved baud rate is an index, not a rate; see ConvertBaudrate.
                 profibus.SettingBaudrate.Value = ConvertBaudrate(adapterSettings.BaudRate.Value);
-                profibus.SettingSlotTime.Value = (int)adapterSettings.SlotTime.Value;
-                profibus.SettingMinStationDelay.Value = (int)adapterSettings.MinStationDelay.Value;
-                profibus.SettingMaxStationDelay.Value = (int)adapterSettings.MaxStationDelay.Value;
-                profibus.SettingSetupTime.Value = (int)adapterSettings.SetupTime.Value;
+                profibus.SettingSlotTime.Value = adapterSettings.SlotTime.Value;
+                profibus.SettingMinStationDelay.Value = adapterSettings.MinStationDelay.Value;
+                profibus.SettingMaxStationDelay.Value = adapterSettings.MaxStationDelay.Value;
+                profibus.SettingSetupTime.Value = adapterSettings.SetupTime.Value;
                 profibus.SettingTargetRotationTime.Value = (int)adapterSettings.TargetRotationTime.Value;
-                profibus.SettingGapUpdateFactor.Value = (int)adapterSettings.GapUpdateFactor.Value;
-                profibus.SettingHighestStationAddress.Value = (int)adapterSettings.HighestStationAddress.Value;
-                profibus.SettingMaxRetryLimit.Value = (int)adapterSettings.MaxRetryLimit.Value;
+                profibus.SettingGapUpdateFactor.Value = adapterSettings.GapUpdateFactor.Value;
+                profibus.SettingHighestStationAddress.Value = adapterSettings.HighestStationAddress.Value;
+                profibus.SettingMaxRetryLimit.Value = adapterSettings.MaxRetryLimit.Value;
             }
 
             // The search mask given at construction limits which devices the search reports.

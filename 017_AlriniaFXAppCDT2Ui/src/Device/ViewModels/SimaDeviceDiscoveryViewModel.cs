@@ -66,8 +66,8 @@ public class SimaDeviceDiscoveryViewModel : DeviceDiscoveryViewModel
             // The adapter is selected by IP text before the interface settings are applied.
             Service.SetAdapter(ipAddress);
             simaTunnelingInterface.SettingPortnumber.Value = (int)_tcpIpConfiguration.Port;
-            simaTunnelingInterface.SettingReadTimeout.Value = (int)_tcpIpConfiguration.ResponseTimeout;
-            simaTunnelingInterface.SettingTunnelDelay.Value = (int)_tcpIpConfiguration.TunnelDelay;
+            simaTunnelingInterface.SettingReadTimeout.Value = _tcpIpConfiguration.ResponseTimeout;
+            simaTunnelingInterface.SettingTunnelDelay.Value = _tcpIpConfiguration.TunnelDelay;
             
             CanClearHistory = Service.CanUseDiscoveryHistory;
             CanClearHistorySave = Service.CanUseDiscoverySave;

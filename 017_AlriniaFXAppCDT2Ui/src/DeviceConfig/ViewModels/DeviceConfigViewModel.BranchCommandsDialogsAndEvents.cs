@@ -163,7 +163,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             CanExecuteCancel = true;
             // The commands are requeried at ContextIdle, after the busy flags above have been
             // applied, so the buttons pick up the new busy state.
-            await _dispatcher.BeginInvoke((Action)(CommandManager.InvalidateRequerySuggested), DispatcherPriority.ContextIdle); // Refresh commands
+            await _dispatcher.BeginInvoke(CommandManager.InvalidateRequerySuggested, DispatcherPriority.ContextIdle); // Refresh commands
 
             // Parameters with an invalid value are only reported here; the filter below drops
             // them, so the journal gets a warning and the device never receives the value.
@@ -202,7 +202,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             // cancel button is hidden here.
             IsBusy = false;
             ShowCancelButton = false;
-            await _dispatcher.BeginInvoke((Action)(CommandManager.InvalidateRequerySuggested), DispatcherPriority.ContextIdle); // Refresh commands
+            await _dispatcher.BeginInvoke(CommandManager.InvalidateRequerySuggested, DispatcherPriority.ContextIdle); // Refresh commands
 
             // True is returned even when the loop stopped early after a cancel; false only means
             // the level and switch check failed.

@@ -124,7 +124,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
                 {
                     Value = item.ValueAbstract.GetValueAsString(),
                     Id = item.ID,
-                    Status = (int?)item.ReadStatusByte
+                    Status = item.ReadStatusByte
                 }
             ).ToList();
 
@@ -141,7 +141,7 @@ public partial class DeviceConfigViewModel : DeviceDocumentPanelViewModel, ICanc
                 {
                     Value = item.ValueAbstract.GetValueAsString(),
                     Id = item.ID,
-                    Status = (int?)item.ReadStatusByte
+                    Status = item.ReadStatusByte
                 }
             ).ToList();
 

@@ -338,7 +338,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 
             // The requery runs at ContextIdle priority so command states refresh after the write
             // has finished and the UI has settled.
-            _dispatcher.BeginInvoke((Action)CommandManager.InvalidateRequerySuggested, DispatcherPriority.ContextIdle);
+            _dispatcher.BeginInvoke(CommandManager.InvalidateRequerySuggested, DispatcherPriority.ContextIdle);
         }
 
         private bool WriteCommandParameterCanExecute(MenuItemCommandParameter menuItemViewModel)
@@ -468,7 +468,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
 
             await RenlanixService.ReadDataObjectAsync(menuItemDataObject.DataObject);
 
-            _dispatcher.BeginInvoke((Action)CommandManager.InvalidateRequerySuggested, DispatcherPriority.ContextIdle);
+            _dispatcher.BeginInvoke(CommandManager.InvalidateRequerySuggested, DispatcherPriority.ContextIdle);
         }
 
         private async void ReadAllParameterCmdExecuted()

@@ -188,7 +188,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         /// <summary>
         /// Throws if the process object is null or its value carries no unit.
         /// </summary>
-        public string Unit => ((IUnitValue)((DataObject)ProcDataDataObject).ValueAbstract).UnitString;
+        public string Unit => ((IUnitValue)ProcDataDataObject.ValueAbstract).UnitString;
 
         private string _displayPortName;
 

@@ -55,7 +55,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         {
             // Only parameters that carry a value are saved; parameters with no value, or with
             // metadata only and no physical device behind them, are left out.
-            var dataObjects = ((IEnumerable<DataObjectRenlanix>)RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix()).Where(x =>
+            var dataObjects = RenlanixDeviceInfoService.DefinitionService.DataObjectRepositoryRenlanix.GetAllRenlanix().Where(x =>
                     x.DataObjectType == DataObjectType.PARAMETER
                     && x.ValueAbstract.OriginOfValue != OriginOfValue.NO_VALUE
                     && x.ValueAbstract.OriginOfValue != OriginOfValue.HTTP_PARAMETER_METADATA_NO_PHYSICAL_DEVICE)
@@ -66,15 +66,15 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             var parameterRenlanix = this.AllDataObjectMenuItems.Select(x => x.DataObject).Where(x => x.DataObjectType == DataObjectType.SIGNAL)
                 .Cast<DataObjectRenlanix>().ToList();
             
-            var collection = ((IEnumerable<DataObjectRenlanix>)dataObjects).ToList();
+            var collection = dataObjects.ToList();
             
-            collection.AddRange((IEnumerable<DataObjectRenlanix>)parameterRenlanix);
+            collection.AddRange(parameterRenlanix);
 
             // A data object can appear both as a repository parameter and in the menu list;
             // DistinctBy keeps the first occurrence per ID, so the repository entry wins over the
             // menu copy.
             var dataObjectRenlanixs =
-                ((IEnumerable<Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects.DataObjectRenlanix>) collection).DistinctBy(x => x.ID).ToList();
+                collection.DistinctBy(x => x.ID).ToList();
             
             // Serial and order number may be missing from the set; CreateCdfFilename then falls
             // back to "unknown".
@@ -233,7 +233,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         {
             // Only visible root folders are exported; hidden folders and everything under them are
             // skipped.
-            return rootMenuItems.Where(x => (bool) x.IsVisible).Select(GetPdfStructureRecursive).ToList();
+            return rootMenuItems.Where(x => x.IsVisible).Select(GetPdfStructureRecursive).ToList();
         }
 
         private static DocumentFolderItem GetPdfStructureRecursive(MenuItemFolder menuItemViewModelFolder)

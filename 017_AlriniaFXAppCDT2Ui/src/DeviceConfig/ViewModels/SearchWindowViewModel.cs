@@ -181,7 +181,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
         {
             if (!SearchInValues && !SearchInIds && !SearchInTexts && !SearchInHelpTexts && !SearchInValueLists)
             {
-                MessageBoxEx.ShowError((System.Windows.Window)View, SoftwareTexts.T_SearchWindow_NoSearchScopeSelected);
+                MessageBoxEx.ShowError(View, SoftwareTexts.T_SearchWindow_NoSearchScopeSelected);
                 return;
             }
 

@@ -133,7 +133,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
             // IsBusy is left set since the window is closing.
             if (!isValid)
             {
-                MessageBoxEx.Show((System.Windows.Window)View, SoftwareTexts.T_SetTrippingTorqueViewModel_AnErrorOccurredDuringReadingParameter, SoftwareTexts.T_Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                MessageBoxEx.Show(View, SoftwareTexts.T_SetTrippingTorqueViewModel_AnErrorOccurredDuringReadingParameter, SoftwareTexts.T_Warning, MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 CloseCancel();
                 return;
             }
@@ -176,11 +176,11 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.ViewModels
                     {
                         errorSb.Insert(0, "\n\n");
                         errorSb.Insert(0, SoftwareTexts.T_SetTrippingTorqueViewModel_AnErrorOccurredDuringWritingFollowingParamter);
-                        MessageBoxEx.Show((System.Windows.Window)View, errorSb.ToString(), "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                        MessageBoxEx.Show(View, errorSb.ToString(), "", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                     }
                     else
                     {
-                        MessageBoxEx.Show((System.Windows.Window)View, SoftwareTexts.T_SetTrippingTorqueViewModel_AllParameterWrittenSuccessfully, SoftwareTexts.T_Information, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                        MessageBoxEx.Show(View, SoftwareTexts.T_SetTrippingTorqueViewModel_AllParameterWrittenSuccessfully, SoftwareTexts.T_Information, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     }
                 }
             }

@@ -302,13 +302,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Assistants.ProcessController.ViewModels {
             var elapsed = _testStopwatch.Elapsed;
             
             if (Service.ProcessActual != null)
-                _dataSeriesProcessActual.Append(elapsed, (double)(decimal)Service.ProcessActual.Value.Value.Value);
+                _dataSeriesProcessActual.Append(elapsed, (double)Service.ProcessActual.Value.Value.Value);
             if (Service.ProcessSetpoint != null)
-                _dataSeriesProcessSetpoint.Append(elapsed, (double)(decimal)Service.ProcessSetpoint.Value.Value.Value);
+                _dataSeriesProcessSetpoint.Append(elapsed, (double)Service.ProcessSetpoint.Value.Value.Value);
             if (Service.Setpoint != null)
-                _dataSeriesSetpoint.Append(elapsed, (double)(decimal)Service.Setpoint.Value.Value.Value);
+                _dataSeriesSetpoint.Append(elapsed, (double)Service.Setpoint.Value.Value.Value);
             if (Service.ActualPosition != null)
-                _dataSeriesActualPosition.Append(elapsed, (double)(decimal)Service.ActualPosition.Value.Value.Value);
+                _dataSeriesActualPosition.Append(elapsed, (double)Service.ActualPosition.Value.Value.Value);
             
             UpdateLimits();
         }

@@ -28,7 +28,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer.SetFileName
 
             // Deferred so the selection runs after the focus change has been handled; a direct
             // SelectAll right after Focus may be undone.
-            Dispatcher.BeginInvoke((Action)(FileNameTextBox.SelectAll));
+            Dispatcher.BeginInvoke(FileNameTextBox.SelectAll);
         }
 
         private void FileNameTextBox_OnTextChanged(object sender, TextChangedEventArgs e)

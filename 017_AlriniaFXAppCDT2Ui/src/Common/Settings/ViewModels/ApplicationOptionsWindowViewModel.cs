@@ -536,8 +536,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Settings.ViewModels
             ModbusDefaultSearchMask = settings.UserSettings.ModbusDefaultSearchMask;
             // The casts keep only the low 8 bits, so a stored address above 255 wraps around, for
             // example 300 becomes 44.
-            ModbusStartAddress = (byte)settings.UserSettings.ModbusStartAddress;
-            ModbusEndAddress = (byte)settings.UserSettings.ModbusEndAddress;
+            ModbusStartAddress = settings.UserSettings.ModbusStartAddress;
+            ModbusEndAddress = settings.UserSettings.ModbusEndAddress;
 
             CheckForUpdates = settings.UserSettings.CheckForUpdates;
 

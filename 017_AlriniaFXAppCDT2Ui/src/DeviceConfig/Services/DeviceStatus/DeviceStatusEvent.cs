@@ -161,13 +161,13 @@ public class DeviceStatusEvent : DisposableNotifyObject
         // Active means "0" normally and "1" when inverted. Any other value counts as passive.
         var desiredValue = _inversion ? One : Zero;
         var currentValue = DataObject.ValueAbstract.GetValueAsString();
-        var desiredState = (DeviceStatusEventState)(currentValue == desiredValue ? DeviceStatusEventState.Active : DeviceStatusEventState.Passive);
+        var desiredState = currentValue == desiredValue ? DeviceStatusEventState.Active : DeviceStatusEventState.Passive;
         
         // A bad status forces the state away from the value, to active normally or to passive when
         // inverted.
         if (DataObject.IsStatusBad)
         {
-            State = (DeviceStatusEventState)(_inversion ? DeviceStatusEventState.Passive : DeviceStatusEventState.Active);
+            State = _inversion ? DeviceStatusEventState.Passive : DeviceStatusEventState.Active;
             return;
         }
         

@@ -55,7 +55,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceConfig.Services.DeviceStatus
                 {
                     // The item's numeric value is turned into a process data id, so selected
                     // entries point at real process data.
-                    var pzdId = DataObjectHelper.GetPZDIdentifier((int)item.ValueListItem.Value);
+                    var pzdId = DataObjectHelper.GetPZDIdentifier(item.ValueListItem.Value);
                     processData = dataDefinitionService.DataObjectRepositoryRenlanix.GetRenlanix(pzdId);
                 }
                 else
