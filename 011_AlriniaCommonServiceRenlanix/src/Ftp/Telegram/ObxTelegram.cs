@@ -176,7 +176,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Telegram
             }
         }
 
-        protected ushort GetObxDataUInt32At(int index)
+        protected uint GetObxDataUInt32At(int index)
         {
             lock(_locker)
             {
@@ -186,7 +186,7 @@ namespace Alrinia.Common.Service.Renlanix.Ftp.Telegram
                     Array.Resize(ref _obxData, index + 4);
                 }
 
-                return (ushort) (_obxData[index + 3] | _obxData[index + 2] << 8 | (_obxData[index + 1] << 16) | (_obxData[index] << 24));
+                return (uint) (_obxData[index + 3] | _obxData[index + 2] << 8 | (_obxData[index + 1] << 16) | (_obxData[index] << 24));
             }
         }
 

@@ -108,7 +108,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Tel
             }
         }
 
-        protected ushort GetObxDataUInt32At(int index)
+        protected uint GetObxDataUInt32At(int index)
         {
             lock (_locker)
             {
@@ -117,7 +117,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.ObexFtp.Tel
                     Array.Resize(ref _obxData, index + 4);
                 }
                 return
-                    (ushort)
+                    (uint)
                         (_obxData[index + 3] | (_obxData[index + 2] << 8) | (_obxData[index + 1] << 16) |
                          (_obxData[index] << 24));
             }

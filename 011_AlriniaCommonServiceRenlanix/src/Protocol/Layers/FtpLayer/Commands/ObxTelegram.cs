@@ -171,13 +171,13 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands
         /// </summary>
         /// <param name="index">The index.</param>
         /// <returns></returns>
-        protected UInt16 GetObxDataUInt32At(int index)
+        protected UInt32 GetObxDataUInt32At(int index)
         {
             if (_obxData.Length < index + 4)
             {
                 Array.Resize(ref _obxData, index + 4);
             }
-            return (UInt16)(
+            return (UInt32)(
                 _obxData[index + 3] |
                 (_obxData[index + 2] << 8) |
                 (_obxData[index + 1] << 16) |
