@@ -1,3 +1,5 @@
+using System.Linq;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer;
 using Xunit;
 using FtpTelegram = Alrinia.Common.Service.Renlanix.Ftp.Telegram.ObxTelegram;
 using LayerTelegram = Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer.Commands.ObxTelegram;
@@ -34,6 +36,18 @@ namespace Alrinia.Tests.Obex
             Assert.Equal(0x12345678u, new FtpProbe(Packet).Read());
             Assert.Equal(0x12345678u, new LayerProbe(Packet).Read());
             Assert.Equal(0x12345678u, new ObexFtpProbe(Packet).Read());
+        }
+
+        [Fact]
+        public void SetRootCommando_SendsAnEmptyNameWithoutBackup()
+        {
+            // 3-byte layer prefix, then opcode, length, flags, constants and the headers.
+            var telegram = ObexFtpTelegramBuilder.CreateSetRootCommando().Data.Skip(3).ToArray();
+
+            Assert.Equal(0x85, telegram[0]);
+            Assert.Equal(0, telegram[3] & 0x01);
+            var name = Assert.Single(ObexStandInDevice.Parse(telegram, 5), h => h.Id == 0x01);
+            Assert.Empty(name.Bytes);
         }
     }
 }

@@ -52,9 +52,9 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.FtpLayer
 
         public static ProtocolMessage CreateSetRootCommando()
         {
-            var setPathCmd = new ObxReqFtpSetPath();
+            // An empty Name header without the Backup flag is the SETPATH to the root folder.
+            var setPathCmd = new ObxReqFtpSetPath { OptionalHeaders = new List<ObexHeader> { new ObexHeaderName { Data = "" } } };
             setPathCmd.Flags &= ~ObxReqFtpSetPath.SetPathFlag.NoCreate;
-            setPathCmd.Flags |= ObxReqFtpSetPath.SetPathFlag.Backup;
 
             return CreateFtpProtocolMessage(CreateFtpRequest(setPathCmd));
         }
