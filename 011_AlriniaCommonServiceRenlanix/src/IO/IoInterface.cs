@@ -384,7 +384,9 @@ namespace Alrinia.Common.Service.Renlanix.IO
             // again.
             try
             {
-                DisconnectAsync();
+                // The disconnect runs on the thread pool and is awaited here, so it ends (or its
+                // error is reported) before the settings are cleared and the native dispose runs.
+                Task.Run(() => DisconnectAsync()).GetAwaiter().GetResult();
                 DataInput.Clear();
                 Settings.Clear();
                 NativeDispose();
