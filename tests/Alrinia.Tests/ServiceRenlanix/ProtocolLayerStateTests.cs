@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer;
+using Alrinia.Common.Service.Renlanix.Protocol.Messages;
+using Alrinia.Common.Service.Renlanix.Protocol.States;
+using Xunit;
+
+namespace Alrinia.Tests.ServiceRenlanix
+{
+    public class ProtocolLayerStateTests
+    {
+        /// <summary>A layer's context as its worker loop sees it: queues, the state and what went up.</summary>
+        private sealed class Context : IDlProtocolContext<ProtocolMessage, ProtocolMessage>
+        {
+            public readonly Queue<ProtocolMessage> Reader = new Queue<ProtocolMessage>();
+            public readonly List<ProtocolMessage> Up = new List<ProtocolMessage>();
+            public IProtocolLayerState<ProtocolMessage, ProtocolMessage> State;
+            public void PutUp(ProtocolMessage message) => Up.Add(message);
+            public void PutDown(ProtocolMessage message) { }
+            public ProtocolMessage PeekReaderQueue() => Reader.Peek();
+            public ProtocolMessage ReadReaderQueue() => Reader.Dequeue();
+            public ProtocolMessage PeekWriterQueue() => null;
+            public ProtocolMessage ReadWriterQueue() => null;
+            public bool IsWriterQueueEmpty => true;
+            public bool IsReaderQueueEmpty => Reader.Count == 0;
+            public void StartTimer(int msec) { }
+            public void StopTimer() { }
+            public void ChangeState(IProtocolLayerState<ProtocolMessage, ProtocolMessage> state) => State = state;
+            public void ClearQueues() => Reader.Clear();
+            public void ClearReaderQueue() => Reader.Clear();
+            public void ClearWriterQueue() { }
+            public object SharedObject { get; set; }
+            public void WriteBytes(byte[] data) { }
+            public void WriteByte(byte data) { }
+            public void ReadBytes(int size, int timeout) { }
+            public void ReadByte() { }
+            public void ReadByte(int timeout) { }
+            public bool CancelRead() => false;
+            public bool IsDisconnecting => false;
+        }
+
+        [Fact]
+        public void ResponseCheckShutdown_TakesAnArrivingMessageOffTheQueue()
+        {
+            var context = new Context();
+            context.Reader.Enqueue(new ProtocolMessage { MessageType = ProtocolMessageType.Disconnected });
+            var state = new ResponseLayerStateDlShutdown(context);
+
+            state.OnReaderQueue(context.PeekReaderQueue());
+
+            Assert.True(context.IsReaderQueueEmpty);
+            Assert.Empty(context.Up);
+        }
+    }
+}
