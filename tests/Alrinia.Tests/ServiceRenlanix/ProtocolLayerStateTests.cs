@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
+using Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer;
 using Alrinia.Common.Service.Renlanix.Protocol.States;
 using Xunit;
 
@@ -50,6 +51,30 @@ namespace Alrinia.Tests.ServiceRenlanix
 
             Assert.True(context.IsReaderQueueEmpty);
             Assert.Empty(context.Up);
+        }
+
+        [Fact]
+        public void FailedWriteConfirmation_GoesUpAsFailedData_AndTheLinkWaitsForTheNextTelegram()
+        {
+            var profibus = new Context();
+            var modbus = new Context();
+            foreach (var context in new[] { profibus, modbus })
+            {
+                context.Reader.Enqueue(new ProtocolMessage { MessageType = ProtocolMessageType.CommandResult, Data = new byte[] { 1, 2 }, IsError = true });
+            }
+
+            new ProfibusDataLinkStateCommandResult(profibus).OnReaderQueue(profibus.PeekReaderQueue());
+            new ModbusDataLinkStateCommandResult(modbus).OnReaderQueue(modbus.PeekReaderQueue());
+
+            Assert.IsType<ProfibusDataLinkStateWriteData>(profibus.State);
+            Assert.IsType<ModbusDataLinkStateWriteData>(modbus.State);
+            foreach (var context in new[] { profibus, modbus })
+            {
+                Assert.True(context.IsReaderQueueEmpty);
+                var up = Assert.Single(context.Up);
+                Assert.True(up.IsError);
+                Assert.Equal(ProtocolMessageType.Data, up.MessageType);
+            }
         }
     }
 }

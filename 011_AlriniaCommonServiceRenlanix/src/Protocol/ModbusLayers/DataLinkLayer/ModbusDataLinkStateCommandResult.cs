@@ -11,13 +11,20 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
         }
 
         /// <summary>
-        /// An error result is only logged and the state is kept, so the machine keeps waiting here.
+        /// An error result is taken off the queue, the failure goes up as failed data and the
+        /// machine returns to the write state for the next request.
         /// </summary>
         public override void OnReaderCommandResult(ProtocolMessage message)
         {
             if (message.IsError)
             {
                 Log(Name + ": OnError");
+
+                ProtocolContext.ReadReaderQueue();
+
+                PutUp(new ProtocolMessage { IsError = true, MessageType = ProtocolMessageType.Data });
+
+                ChangeState(new ModbusDataLinkStateWriteData(ProtocolContext));
             }
             else
             {

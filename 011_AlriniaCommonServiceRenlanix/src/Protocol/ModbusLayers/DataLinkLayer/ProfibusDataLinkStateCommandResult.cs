@@ -11,8 +11,8 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
         }
 
         /// <summary>
-        /// On error only a log entry is made and the state is kept, so no read starts until a later
-        /// result succeeds.
+        /// On error the result is taken off the queue, the failure goes up as failed data and the
+        /// machine returns to the write state for the next telegram.
         /// </summary>
         public override void OnReaderCommandResult(ProtocolMessage message)
         {
@@ -20,6 +20,12 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer
             if (message.IsError)
             {
                 Log(Name + ": OnError");
+
+                ProtocolContext.ReadReaderQueue();
+
+                PutUp(new ProtocolMessage { IsError = true, MessageType = ProtocolMessageType.Data });
+
+                ChangeState(new ProfibusDataLinkStateWriteData(ProtocolContext));
             }
             else
             {
