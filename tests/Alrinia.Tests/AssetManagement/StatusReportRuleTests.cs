@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
+using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusReport.Rules;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Files.Definitions;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
@@ -40,6 +42,16 @@ namespace Alrinia.Tests.AssetManagement
             var rule = new SRR_103_SecurityImprovementOpportunityDetected(null, new List<SUB_Base>());
 
             Assert.Equal(expected, Analyze(rule, Snapshot(type, variant, ("PRM_1759", firmware))));
+        }
+
+        [Fact]
+        public async Task StatusReport_AnalyzesSecurityImprovementForAnAc2Snapshot()
+        {
+            var service = new SnapshotStatusReportService();
+
+            var result = await service.AnalyzeAsync(Snapshot(ProductType.AC2, null, ("PRM_1759", "06.11.09")), null, "SA 07.2");
+
+            Assert.Equal(AnalyzationResultType.ErrorPending, result.AllAnalyzationResults.Single(x => x.SRRRule.ID == "SRR_103").ResultType);
         }
 
         [Fact]

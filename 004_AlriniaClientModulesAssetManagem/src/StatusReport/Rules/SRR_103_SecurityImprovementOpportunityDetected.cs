@@ -20,7 +20,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         public override uint LatestRevision => 1;
         public override TrafficLightColor CustomerColor => TrafficLightColor.Yellow;
         public override TrafficLightColor ServiceColor => TrafficLightColor.Yellow;
-        public override ProductType[] ValidProducts { get; }
+        public override ProductType[] ValidProducts { get; } = new[] { ProductType.AC2, ProductType.SGx, ProductType.TIGRON, ProductType.PROFOX };
 
         protected override AnalyzationResult AnalyzeImpl(uint revision)
         {

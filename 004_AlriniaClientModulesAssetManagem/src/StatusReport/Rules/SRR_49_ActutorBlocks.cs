@@ -62,7 +62,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         /// <value>
         /// The valid products.
         /// </value>
-        public override ProductType[] ValidProducts { get; }
+        public override ProductType[] ValidProducts { get; } = new ProductType[1];
         #endregion //Properties
 
         #region Methods (Impl)

@@ -34,7 +34,7 @@ using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
         public override TrafficLightColor ServiceColor => TrafficLightColor.Red;
 
         /// <summary>Valid products</summary>
-        public override ProductType[] ValidProducts { get; }
+        public override ProductType[] ValidProducts { get; } = new ProductType[1];
 
         /// <inheritdoc />
         protected override AnalyzationResult AnalyzeImpl(uint revision)
