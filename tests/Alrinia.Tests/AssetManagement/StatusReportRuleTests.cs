@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Parameters;
 using Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.Snapshot;
@@ -76,6 +78,60 @@ namespace Alrinia.Tests.AssetManagement
             var rule = new SRR_29_IncompatibleFirmwareMWG_30_5(null, new List<SUB_Base>());
 
             Assert.Equal(AnalyzationResultType.OK, Analyze(rule, Snapshot(ProductType.AC2, null, ("PRM_1759", "06.05"))));
+        }
+
+        // Old-format event log (write index past the end, version word, serial and order number,
+        // records from offset 52) holding the given number of NAND fatal errors (class 36, code 12).
+        private static string WriteFatalErrorLog(int count)
+        {
+            var file = Path.Combine(Path.GetTempPath(), "evt_" + Guid.NewGuid().ToString("N") + ".log");
+            using (var w = new BinaryWriter(new FileStream(file, FileMode.Create)))
+            {
+                w.Write(1000u);
+                w.Write(0u);
+                w.Write(513u);
+                w.Write(Encoding.ASCII.GetBytes("SN1".PadRight(20, '\0')));
+                w.Write(Encoding.ASCII.GetBytes("ORD1".PadRight(20, '\0')));
+                for (var i = 0; i < count; i++)
+                {
+                    w.Write((ushort)0);
+                    w.Write(new byte[] { (byte)i, 30, 12, 15, 6, 24 });
+                    w.Write((ushort)36);
+                    w.Write((ushort)12);
+                    w.Write(new byte[16]);
+                }
+            }
+
+            File.SetLastWriteTimeUtc(file, new DateTime(2024, 6, 20));
+            return file;
+        }
+
+        [Theory]
+        [InlineData(1u, 20, AnalyzationResultType.ErrorPending)]
+        [InlineData(1u, 1, AnalyzationResultType.OK)]
+        [InlineData(2u, 20, AnalyzationResultType.ErrorPending)]
+        [InlineData(2u, 1, AnalyzationResultType.OK)]
+        public void FutureSysError_PendsWhenFatalErrorsReachTheMaximum(uint revision, int fatalErrors, AnalyzationResultType expected)
+        {
+            var file = WriteFatalErrorLog(fatalErrors);
+            try
+            {
+                var eventLog = new SnapshotDetailFileEventLog(file, "SN1", "ORD1", ProductType.AC2, null, DeviceIdentType.AC2, true);
+                var config = Snapshot(ProductType.AC2, null, ("PRM_1754", "Z131.355/01"), ("PRM_2176", "01.01.2020")).GetDeviceConfigFile();
+                var snapshot = new SnapshotFile("snapshot.csf", "/tmp", string.Empty, eventLog, config);
+                var subRules = new List<SUB_Base>();
+                subRules.Add(new SUB_1_TestBenchCheckFinished(null, subRules));
+                subRules.Add(new SUB_10_CurrentEvent(null, subRules));
+                subRules.ForEach(x => x.UpdateFile(snapshot, null, "SA 07.2"));
+                var rule = new SRR_20_FutureSysError9(null, subRules);
+                rule.UpdateFile(snapshot, null, "SA 07.2");
+
+                Assert.Equal(expected, rule.Analyze(revision).ResultType);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Theory]

@@ -30,8 +30,8 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
 
         protected override List<ComparisonVariable> GetComparisionVariables()
         {
-	        // Limit for fatal error events, default 20 with a minimum of 1, so the upper bound of
-	        // the count check can never be zero.
+	        // Limit for fatal error events, default 20 with a minimum of 1, so a log without fatal
+	        // errors never reaches it.
 	        return new List<ComparisonVariable>
 	        {
 		        new ComparisonVariable(MAX_FATAL_ERROR_COUNT_TAG,
@@ -82,10 +82,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 x => x.ClassId == (ushort)EventLog.Enums.EventClasses.System
                      && x.CodeId == 12 /* NAND fatal error, see SystemMessageFactory */);
 
-            // Only counts from 1 up to one below the configured maximum are flagged, so a log with
-            // no fatal errors passes; at the default of 20, 1 to 19 errors give ErrorPending and
-            // 20 or more give OK.
-            if (fatalErrorCount >= 1 && fatalErrorCount < compVarMaxFatalErrors)
+            // Counts at or above the configured maximum are flagged; at the default of 20, 20 or
+            // more errors give ErrorPending and 0 to 19 give OK.
+            if (fatalErrorCount >= compVarMaxFatalErrors)
                 return new AnalyzationResult(AnalyzationResultType.ErrorPending);
 
             return new AnalyzationResult(AnalyzationResultType.OK);
@@ -119,7 +118,7 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
                 x => x.ClassId == (ushort)EventLog.Enums.EventClasses.System
                      && x.CodeId == 12 /* NAND fatal error, see SystemMessageFactory */);
 
-            if (fatalErrorCount >= 1 && fatalErrorCount < compVarMaxFatalErrors)
+            if (fatalErrorCount >= compVarMaxFatalErrors)
                 return new AnalyzationResult(AnalyzationResultType.ErrorPending);
 
             return new AnalyzationResult(AnalyzationResultType.OK);
