@@ -55,8 +55,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
         private readonly UserViewModel _userViewModel;
 
         /// <summary>
-        /// Cancelled by the Cancel button but never assigned in this class, so it stays null and
-        /// the cancel call has no effect.
+        /// Created for each save and cancelled by the Cancel button; null before the first save.
         /// </summary>
         private CancellationTokenSource _cancellationTokenSource;
 
@@ -362,7 +361,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
 
             try
             {
-                var result = await _cloudUser.UpdateUserDataAsync(cloudUserData);
+                _cancellationTokenSource = new CancellationTokenSource();
+                var result = await _cloudUser.UpdateUserDataAsync(cloudUserData, _cancellationTokenSource.Token);
 
                 // Cleared before the result boxes so the window is usable again when they close; the
                 // window closes only on success, so on error the user can correct and retry.

@@ -143,7 +143,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Account.ViewModels
             ShowCancelButton = true;
             CancelButtonTitle = SoftwareTexts.T_Cancel;
             IsBusy = true;
-            var cloudResult = await _userService.RegisterUser(cloudUserData);
+            _cancellationTokenSource = new CancellationTokenSource();
+            var cloudResult = await _userService.RegisterUser(cloudUserData, _cancellationTokenSource.Token);
             // IsBusy is cleared before any message box is shown, so the buttons are usable again
             // after an error and the user can correct the input and retry.
             IsBusy = false;
