@@ -371,12 +371,12 @@ namespace Alrinia.FX.App.CDT2.Ui.ActuatorSignalSimulation
 
         private async void EndPositionCloseCheckedChanged(bool isChecked)
         {
-            await Simulate(EndPositionOpen, isChecked);
+            await Simulate(EndPositionClose, isChecked);
         }
 
         private async void EndPositionOpenCheckedChanged(bool isChecked)
         {
-            await Simulate(EndPositionClose, isChecked);
+            await Simulate(EndPositionOpen, isChecked);
         }
 
         private async void TorqueCloseErrorCheckedChanged(bool isChecked)
