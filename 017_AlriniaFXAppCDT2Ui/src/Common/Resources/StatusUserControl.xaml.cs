@@ -47,11 +47,11 @@ namespace Alrinia.FX.App.CDT2.Ui.Common.Resources
 
         private void UpdateTarget(TextEdit textEdit)
         {
-            // Focus is cleared first so that the following LostFocus handler commits the value
-            // reloaded from the source and not the edit.
-            Keyboard.ClearFocus();
+            // The value is reloaded from the source before focus is cleared, so that the LostFocus
+            // handler then commits the reloaded value and not the edit.
             var boundObj = textEdit.GetBindingExpression(TextEdit.EditValueProperty);
             boundObj?.UpdateTarget();
+            Keyboard.ClearFocus();
         }
     }
 }
