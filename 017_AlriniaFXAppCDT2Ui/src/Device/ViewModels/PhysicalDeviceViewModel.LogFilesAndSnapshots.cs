@@ -137,41 +137,50 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
 
         private async void DownloadAndShowEventLogFile()
         {
-            var testFileSystemIsOk = await TestFileSystemIsOk();
-
-            if (!testFileSystemIsOk)
-                return;
-
-            IsBusy = true;
-
-            var result = await RenlanixService.ReadEventLogFileAsync();
-            // Treats a null result, an error, and an empty log the same way. The device connection
-            // is dropped after the message.
-            if (result == null || result.Error || result.Data == null || !result.Data.Any())
+            try
             {
-                //Warning to user with message box
-                AlriniaStatisticsLogger.SendEvent(new ReadEventLogEvent(0));
-                MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTexts.T_PhysicalDeviceViewModel_AnErrorOccurredDuringReadingTheEventLog);
+                var testFileSystemIsOk = await TestFileSystemIsOk();
 
-                await RenlanixService.DisconnectDeviceAsync();
+                if (!testFileSystemIsOk)
+                    return;
+
+                IsBusy = true;
+
+                var result = await RenlanixService.ReadEventLogFileAsync();
+                // Treats a null result, an error, and an empty log the same way. The device connection
+                // is dropped after the message.
+                if (result == null || result.Error || result.Data == null || !result.Data.Any())
+                {
+                    //Warning to user with message box
+                    AlriniaStatisticsLogger.SendEvent(new ReadEventLogEvent(0));
+                    MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTexts.T_PhysicalDeviceViewModel_AnErrorOccurredDuringReadingTheEventLog);
+
+                    await RenlanixService.DisconnectDeviceAsync();
+
+                    IsBusy = false;
+                    return;
+                }
+
+                // The read log is saved to a temporary file and shown in the event log viewer panel of
+                // this device's layout, which deletes the folder when it is disposed.
+                var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(tempFolder);
+                var eventLogFileName = Path.Combine(tempFolder, EventLogFileName);
+                File.WriteAllBytes(eventLogFileName, result.Data);
+                if (Parent is DeviceLayoutViewModel deviceLayoutViewModel)
+                {
+                    deviceLayoutViewModel.AddTempFolderPath(tempFolder);
+                    await deviceLayoutViewModel.OpenEventLogViewerFile(eventLogFileName, null, LoadedDataDefinitionVersion);
+                }
 
                 IsBusy = false;
-                return;
             }
-
-            // The read log is saved to a temporary file and shown in the event log viewer panel of
-            // this device's layout, which deletes the folder when it is disposed.
-            var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(tempFolder);
-            var eventLogFileName = Path.Combine(tempFolder, EventLogFileName);
-            File.WriteAllBytes(eventLogFileName, result.Data);
-            if (Parent is DeviceLayoutViewModel deviceLayoutViewModel)
+            catch (Exception ex)
             {
-                deviceLayoutViewModel.AddTempFolderPath(tempFolder);
-                await deviceLayoutViewModel.OpenEventLogViewerFile(eventLogFileName, null, LoadedDataDefinitionVersion);
+                Log.Error(ex);
+                MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, ex.Message);
+                IsBusy = false;
             }
-
-            IsBusy = false;
         }
 
         /// <summary>
@@ -181,42 +190,51 @@ namespace Alrinia.FX.App.CDT2.Ui.Device.ViewModels
         /// </summary>
         private async void DownloadAndShowChartFiles()
         {
-            var testFileSystemIsOk = await TestFileSystemIsOk();
-
-            if (!testFileSystemIsOk)
-                return;
-
-            IsBusy = true;
-
-            var stp = Stopwatch.StartNew();
-            var result = await RenlanixService.ReadChartFilesAsync();
-            stp.Stop();
-            if (result == null || result.Error || result.FilesData == null || !result.FilesData.Any())
+            try
             {
-                MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTexts.T_PhysicalDeviceViewModel_AnErrorOccurredDuringReadingOfChartFiles);
+                var testFileSystemIsOk = await TestFileSystemIsOk();
+
+                if (!testFileSystemIsOk)
+                    return;
+
+                IsBusy = true;
+
+                var stp = Stopwatch.StartNew();
+                var result = await RenlanixService.ReadChartFilesAsync();
+                stp.Stop();
+                if (result == null || result.Error || result.FilesData == null || !result.FilesData.Any())
+                {
+                    MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, SoftwareTexts.T_PhysicalDeviceViewModel_AnErrorOccurredDuringReadingOfChartFiles);
+                    IsBusy = false;
+                    return;
+                }
+
+                AlriniaStatisticsLogger.SendEvent(new ReadCharacteristicsEvent(stp.Elapsed.TotalSeconds));
+
+                var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(tempFolder);
+                var chartFileNames = new List<string>();
+                foreach (var chartFile in result.FilesData.Where(x => x.Value != null))
+                {
+                    var chartFileName = Path.Combine(tempFolder, Path.GetFileName(chartFile.Key));
+                    File.WriteAllBytes(chartFileName, chartFile.Value);
+                    chartFileNames.Add(chartFileName);
+                }
+
+                if (Parent is DeviceLayoutViewModel deviceLayoutViewModel)
+                {
+                    deviceLayoutViewModel.AddTempFolderPath(tempFolder);
+                    deviceLayoutViewModel.OpenChartViewerFiles(chartFileNames.ToArray(), null);
+                }
+
                 IsBusy = false;
-                return;
             }
-
-            AlriniaStatisticsLogger.SendEvent(new ReadCharacteristicsEvent(stp.Elapsed.TotalSeconds));
-
-            var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(tempFolder);
-            var chartFileNames = new List<string>();
-            foreach (var chartFile in result.FilesData.Where(x => x.Value != null))
+            catch (Exception ex)
             {
-                var chartFileName = Path.Combine(tempFolder, Path.GetFileName(chartFile.Key));
-                File.WriteAllBytes(chartFileName, chartFile.Value);
-                chartFileNames.Add(chartFileName);
+                Log.Error(ex);
+                MessageBox.MessageBoxEx.ShowError(Application.Current.MainWindow, ex.Message);
+                IsBusy = false;
             }
-
-            if (Parent is DeviceLayoutViewModel deviceLayoutViewModel)
-            {
-                deviceLayoutViewModel.AddTempFolderPath(tempFolder);
-                deviceLayoutViewModel.OpenChartViewerFiles(chartFileNames.ToArray(), null);
-            }
-
-            IsBusy = false;
         }
 
         /// <summary>
