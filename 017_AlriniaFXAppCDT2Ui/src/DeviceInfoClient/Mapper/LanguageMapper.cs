@@ -27,8 +27,7 @@ namespace Alrinia.FX.App.CDT2.Ui.DeviceInfoClient.Mapper
                 case LanguageType.Swedish: return DeviceWebDataLanguageEnum.sv_SE;
                 // ChineseTaiwan maps to TU, so its documents show the same flag as Turkish (tr_TR).
                 case LanguageType.ChineseTaiwan: return DeviceWebDataLanguageEnum.TU;
-                // EnglishUS maps to de_DE, not to the en_US that English uses.
-                case LanguageType.EnglishUS: return DeviceWebDataLanguageEnum.de_DE;
+                case LanguageType.EnglishUS: return DeviceWebDataLanguageEnum.en_US;
                 case LanguageType.Turkish: return DeviceWebDataLanguageEnum.tr_TR;
                 case LanguageType.Hungarian: return DeviceWebDataLanguageEnum.hu_HU;
                 case LanguageType.Czech: return DeviceWebDataLanguageEnum.cs_CZ;
