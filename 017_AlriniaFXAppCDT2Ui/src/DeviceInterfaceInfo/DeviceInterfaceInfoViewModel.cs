@@ -347,9 +347,9 @@ public class DeviceInterfaceInfoViewModel : DeviceDocumentPanelViewModel
         // Here the size is read before the write starts, and the handler captures it. So the rate
         // uses the local file's length as it was when the command ran.
         long bits = fileInfo.Length * 8;
-        TestFileSize = fileInfo.Length;
         StartTimeTestfile = DateTime.Now;
         ResetTimeProperties();
+        TestFileSize = fileInfo.Length;
         IsWriting = true;
         // A new handler is attached on every write and is never detached. After n writes, each
         // WriteTestfileFinished event runs n handlers, each using the bit count captured by its
