@@ -717,6 +717,10 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
         /// </summary>
         private async void TableViewDevice_OnDropRecord(object sender, DropRecordEventArgs e)
         {
+            // Always marks the drop handled, before the first await, so the grid does not move or
+            // reorder rows itself.
+            e.Handled = true;
+
             var data = e.Data as DataObject;
 
             if (data != null && data.GetData(typeof(RecordDragDropData)) is RecordDragDropData ddd)
@@ -742,10 +746,6 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                     }
                 }
             }
-
-            // Set after the loop runs up to its first await, so the grid may read the drop as
-            // unhandled until that point.
-            e.Handled = true;
         }
 
         private void TableViewDevice_OnCompleteRecordDragDrop(object sender, CompleteRecordDragDropEventArgs e)
