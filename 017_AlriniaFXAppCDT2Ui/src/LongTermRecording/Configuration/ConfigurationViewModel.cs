@@ -300,11 +300,14 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Configuration
                 }
             }
 
-            // This runs after the await, so the cancel flag is set only after the wizard has
-            // already read it. A failed write may not keep the wizard on the page.
-            if (!await CreateConfigFile(SelectedPath))
+            // The wizard reads the cancel flag when this handler reaches its await, so the page is
+            // kept here first and left for the next one only once the files are written.
+            var wizard = (Wizard)e.Source;
+            e.Cancel = true;
+
+            if (await CreateConfigFile(SelectedPath))
             {
-                e.Cancel = true;
+                CurrentPage = (WizardPage)wizard.Items[wizard.Items.IndexOf(CurrentPage) + 1];
             }
         }
 
