@@ -50,20 +50,20 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Core.LongTermRecording.Import
 
             var item = new LtrRecordItem();
 
-            // The record layout is bytes 0-1 ms, 2 dse, 3 sec, 4 min, 5 hour, 6 day, 7 year
+            // The record layout is bytes 0-1 ms, 2 sec, 3 min, 4 hour, 5 day, 6 month, 7 year
             // offset, 8-9 id, 10 type, 11 status, 12-15 value. The two-byte fields use machine
             // byte order.
             var ms = BitConverter.ToUInt16(data, 0);
-            var dse = data[2];
-            var sec = data[3];
-            var min = data[4];
-            var hour = data[5];
-            var day = data[6];
+            var sec = data[2];
+            var min = data[3];
+            var hour = data[4];
+            var day = data[5];
+            var month = data[6];
             // The year is stored as an offset from 2000, so byte 24 gives 2024.
             var year = data[7] + 2000;
             // The DateTime constructor throws for out-of-range fields, and the reader reports that
             // error with the byte offset.
-            item.Timestamp = new DateTime(year, day, hour, min, sec, dse, ms);
+            item.Timestamp = new DateTime(year, month, day, hour, min, sec, ms);
 
             var id = BitConverter.ToUInt16(data, 8);
             var type = data[10];
