@@ -339,10 +339,13 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
                     }
 
                     // Wait(token) throws OperationCanceledException on cancel. The catch below
-                    // therefore reports that as UnexpectedError too.
+                    // ends the thread quietly then, as a pause or dispose is no error.
                     _sendQueueAddedEvent?.Wait(_cts.Token);
                     _sendQueueAddedEvent?.Reset();
                 }
+            }
+            catch (OperationCanceledException) when (_cts?.IsCancellationRequested != false)
+            {
             }
             catch (Exception)
             {
