@@ -91,6 +91,20 @@ namespace Alrinia.Tests.ActuatorBase
         }
 
         [Fact]
+        public async Task WriteWithResultIsRefusedBelowTheWriteLevel()
+        {
+            var device = new Device();
+            var parameter = new Parameter("PRM_7", writeLevel: 4);
+            parameter.SetReadWriteService(device);
+            parameter.ValueAbstract.SetValue("300", OriginOfValue.UserInput);
+
+            var response = await new WriteEx(parameter, new Session(2));
+
+            Assert.Equal(CommunicationError.InvalidAccessRights, response.ErrorId);
+            Assert.Equal(0, device.Writes);
+        }
+
+        [Fact]
         public async Task FailedWriteWithResultMarksTheValueAsError()
         {
             var device = new Device { NextError = CommunicationError.Timeout };

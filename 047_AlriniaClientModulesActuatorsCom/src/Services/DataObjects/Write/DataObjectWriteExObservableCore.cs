@@ -13,8 +13,7 @@ using System.Threading.Tasks;
 namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Services.DataObjects.Write
 {
     /// <summary>
-    /// Write of one data object that emits the full response instead of a bool. Unlike the bool
-    /// variant, this one does no access-level check.
+    /// Write of one data object that emits the full response instead of a bool.
     /// </summary>
     public abstract class DataObjectWriteExObservableCore : IObservable<IResponse>
     {
@@ -56,6 +55,13 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Services.DataObject
         {
             return Observable.FromAsync(async ct =>
             {
+                // If the user's level is below the object's write level, nothing is written and
+                // the result is an InvalidAccessRights error response.
+                if (dataObjectBase.WriteLevel > authorization.CurrentUserLevel.Level)
+                {
+                    return new Response { ErrorId = CommunicationError.InvalidAccessRights };
+                }
+
                 var state = dataObjectBase.ValueAbstract.ReadWriteState;
                 // Always set in both branches before it is returned.
                 IResponse states = null;
