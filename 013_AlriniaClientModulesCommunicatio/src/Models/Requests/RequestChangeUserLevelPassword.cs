@@ -1,4 +1,5 @@
 using Alrinia.Client.Modules.Utils.Common.Logic.Communication;
+using Newtonsoft.Json;
 
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests
 {
@@ -15,11 +16,13 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests
         /// 
         /// old Password
         /// 
+        [JsonIgnore]
         public string OldPassword { get; set; }
 
         /// 
         /// new Password
         /// 
+        [JsonIgnore]
         public string NewPassword { get; set; }
        
 
@@ -28,7 +31,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests
         /// 
         public RequestChangeUserLevelPassword(byte userLevel, string currentUserLevelPasswort, string newPassword)
         {
-            // Both passwords are kept as plain strings, and ToString serialises them.
+            // Both passwords are kept as plain strings; ToString leaves them out.
             UserLevel = userLevel;
             OldPassword = currentUserLevelPasswort;
             NewPassword = newPassword;

@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests
 {
     /// <summary>
@@ -13,6 +15,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Models.Requests
         /// <summary>
         /// Password of that user level.
         /// </summary>
+        [JsonIgnore]
         public string Password { get; set; }
 
         public RequestSetUserLevel()
