@@ -43,15 +43,15 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Definition
             foreach (var unitGroup in xmlObj.Content)
             {
                 iterator++;
+                // Only count - 1 further offsets are written, so the table holds count entries in
+                // all, the end of the last block never being stored.
+                if (iterator == unitGroupCount)
+                    break;
+
                 // 12 Bytes für die Attribute, plus Länge der DO-Liste
                 var newBlockOffset = unitGroupOffset + 12 + unitGroup.DoObjCnt * 4;
                 writer.Write(newBlockOffset);
                 unitGroupOffset = newBlockOffset;
-
-                // Only count - 1 further offsets are written, so the table holds count entries in
-                // all, the end of the last block never being stored.
-                if (iterator == unitGroupCount - 1)
-                    break;
             }
 
             // UnitGroupen
