@@ -286,9 +286,8 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules
                         return false;
                 }
 
-                // The stored flag is the inverse of the link's Negation value, which is passed as
-                // is.
-                ruleCombined.AddRule(rule, !ruleLink.Negation);
+                // The link's Negation value is passed as is.
+                ruleCombined.AddRule(rule, ruleLink.Negation);
             }
 
             return true;

@@ -134,6 +134,22 @@ namespace Alrinia.Tests.DataDefinitionRenlanix
         }
 
         [Fact]
+        public async Task CombinedRuleLinkWithoutNegation_FollowsTheLinkedRule()
+        {
+            // R_FAST is an AND of R_SPEED that is not negated, so it holds just when PRM_2 > 10.
+            var path = Write("comb.xml", DefinitionXml.Replace("</AtomicRule>",
+                "</AtomicRule><CombinedRule><Id>R_FAST</Id><NodeType>1</NodeType><RuleLink><Negation>false</Negation><RuleId>R_SPEED</RuleId></RuleLink></CombinedRule>"));
+            using var service = await LoadXml(path);
+            var speed = service.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>("PRM_2").Value;
+            var rule = service.RuleRepository.Get("R_FAST");
+
+            speed.SetValue("20", OriginOfValue.UserInput);
+            Assert.True(rule.IsFulfilled);
+            speed.SetValue("5", OriginOfValue.UserInput);
+            Assert.False(rule.IsFulfilled);
+        }
+
+        [Fact]
         public async Task ZippedProtobufFile_RoundTripsTheXmlDefinition()
         {
             var xml = DataDefinitionHelper.LoadXmlFile(Write("dd.xml", DefinitionXml));
