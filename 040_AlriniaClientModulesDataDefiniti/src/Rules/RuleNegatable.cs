@@ -112,8 +112,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules
         }
 
         /// <summary>
-        /// Negation only swaps True and False; Error, NotInitialized and Unknown pass through
-        /// unchanged.
+        /// Negation only swaps True and False; every other state passes through unchanged.
         /// </summary>
         private RuleExecutionState GetSatisfiedState()
         {
@@ -131,7 +130,7 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Rules
                         return RuleExecutionState.NotInitialized;
                     case RuleExecutionState.Unknown:
                         return RuleExecutionState.Unknown;
-                    default: throw new ArgumentOutOfRangeException();
+                    default: return Rule.RuleExecutionState;
                 }
             }
 

@@ -150,6 +150,23 @@ namespace Alrinia.Tests.DataDefinitionRenlanix
         }
 
         [Fact]
+        public async Task CombinedRuleLinkWithNegation_InvertsTheLinkedRule()
+        {
+            // R_SLOW is an AND of R_SPEED negated, so it holds just when PRM_2 <= 10; loading runs
+            // the rules while the speed has no valid value yet.
+            var path = Write("neg.xml", DefinitionXml.Replace("</AtomicRule>",
+                "</AtomicRule><CombinedRule><Id>R_SLOW</Id><NodeType>1</NodeType><RuleLink><Negation>true</Negation><RuleId>R_SPEED</RuleId></RuleLink></CombinedRule>"));
+            using var service = await LoadXml(path);
+            var speed = service.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>("PRM_2").Value;
+            var rule = service.RuleRepository.Get("R_SLOW");
+
+            speed.SetValue("20", OriginOfValue.UserInput);
+            Assert.False(rule.IsFulfilled);
+            speed.SetValue("5", OriginOfValue.UserInput);
+            Assert.True(rule.IsFulfilled);
+        }
+
+        [Fact]
         public async Task ZippedProtobufFile_RoundTripsTheXmlDefinition()
         {
             var xml = DataDefinitionHelper.LoadXmlFile(Write("dd.xml", DefinitionXml));
