@@ -645,7 +645,14 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base
       {
         result.GetDevice(out DeviceBase _);
 
-        await result.RequestFunction(result);
+        try
+        {
+          await result.RequestFunction(result);
+        }
+        catch (Exception ex)
+        {
+          result.AddError(ex);
+        }
         FinishRequest(result);
       });
     }
