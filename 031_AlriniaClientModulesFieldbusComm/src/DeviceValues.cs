@@ -144,6 +144,7 @@ namespace Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus
             Add("FirmwareVersion", 1759);
             Add("SerialNumber", 1762);
             Add("ProductModel", 5066, true);
+            Add("VendorName", 0);
         }
 
         /// <summary>
