@@ -243,9 +243,9 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             // must therefore drain every queued packet on each callback.
             if (count == 0)
             {
-                // BeginInvoke runs the callback on the thread pool, so the receive chain is not
+                // Task.Run runs the callback on the thread pool, so the receive chain is not
                 // held up by it.
-                ReceiveCallback?.BeginInvoke(this, null, null);
+                Task.Run(() => ReceiveCallback?.Invoke(this));
             }
         }
 
@@ -257,7 +257,8 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
             if (Client.Client == null || IsClosed)
                 return;
 
-            // A Close between the check above and these calls ends the chain the same way.
+            // A Close between the check above and these calls, or a socket error such as an
+            // unreachable port, ends the chain the same way.
             try
             {
                 // Get the data and attach it to the response items
@@ -270,6 +271,9 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
                 Client.BeginReceive(ReceiveCallbackIntern, null);
             }
             catch (ObjectDisposedException)
+            {
+            }
+            catch (SocketException)
             {
             }
         }
