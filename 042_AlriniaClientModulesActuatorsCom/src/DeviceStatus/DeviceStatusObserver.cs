@@ -90,10 +90,11 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.DeviceStatus
             {
                 return;
             }
-            // The Id is added before the await, so a second concurrent call for the same Id
-            // returns early.
-            _monitoredProcData.Add(statusProcData);
+            // The handler is registered before the Id is listed, as the register guard skips
+            // listed Ids. The Id is added before the await, so a second concurrent call for the
+            // same Id returns early.
             RegisterStatusProcData(deviceStatusEvent);
+            _monitoredProcData.Add(statusProcData);
             await deviceStatusEvent.DataObject.StartMonitoringAsync(this);
         }
 
