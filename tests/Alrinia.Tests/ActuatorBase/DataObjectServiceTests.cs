@@ -169,7 +169,7 @@ namespace Alrinia.Tests.ActuatorBase
 
             Assert.True(string.IsNullOrEmpty(secret.ValueAbstract.GetValueAsString()));
             Assert.Equal(OriginOfValue.Communication, secret.ValueAbstract.OriginOfValue);
-            Assert.Equal("20", fromDevice.ValueAbstract.GetValueAsString());
+            Assert.True(string.IsNullOrEmpty(fromDevice.ValueAbstract.GetValueAsString()));
             Assert.Equal("30", open.ValueAbstract.GetValueAsString());
         }
     }

@@ -34,9 +34,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Base.Services.DataObject
                 .Where(x => x.ReadLevel > userLevel?.Level)
                 .ToList())
             {
-                // Values that already come from Communication are left as they are. Anything else
-                // is reset to null and marked as Communication so it reads as not yet loaded.
-                if (dataObject.ValueAbstract.OriginOfValue != OriginOfValue.Communication)
+                // Values already cleared (empty and marked as Communication) are left as they are.
+                // Anything else, a value read from the device included, is reset to null and
+                // marked as Communication so it reads as not yet loaded.
+                if (dataObject.ValueAbstract.OriginOfValue != OriginOfValue.Communication || dataObject.ValueAbstract.Initialized)
                 {
                     dataObject.ValueAbstract.SetValueBase((byte[])null, OriginOfValue.Communication);
                     dataObject.ValueAbstract.ReadWriteState = ReadWriteState.Ready;
