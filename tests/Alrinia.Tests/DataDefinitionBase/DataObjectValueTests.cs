@@ -163,6 +163,24 @@ namespace Alrinia.Tests.DataDefinitionBase
         }
 
         [Fact]
+        public void HalfTypedOctetOrAddressTextKeepsValueAndText()
+        {
+            var octet = new DataObjectValueOctet("PRM_9", DataObjectValueConverterByteArray.Instance);
+            octet.UiValue = "01:02";
+
+            octet.UiValue = "01:";
+            Assert.Equal("01:02", octet.UiValue);
+            Assert.Equal(new byte[] { 0x02, 0x01 }, octet.Value);
+
+            var address = new DataObjectValueIpv4("PRM_4", DataObjectValueConverterIpv4.Instance);
+            address.UiValue = "192.168.0.10";
+
+            address.UiValue = "192.168.0.";
+            Assert.Equal("192.168.0.10", address.UiValue);
+            Assert.Equal(new byte[] { 10, 0, 168, 192 }, address.Value);
+        }
+
+        [Fact]
         public void DriveCommandTargetBeyondTwelveBitsIsInvalid()
         {
             var command = new DataObjectValueDrvCmd("PRM_13", DataObjectValueConverterUInt.Instance);

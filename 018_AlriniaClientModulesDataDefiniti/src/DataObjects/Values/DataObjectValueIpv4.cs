@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Converter;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.Enums;
@@ -16,11 +17,24 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             get => _uiValue;
             set
             {
+                byte[] parsed;
+                try
+                {
+                    parsed = DataObjectValueConverter.ToValue(value);
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
+                {
+                    // Text that does not parse keeps the value and its text; the notice shows that
+                    // text again in the editor.
+                    RaisePropertyChanged();
+                    return;
+                }
+
                 // Returning on an unchanged text stops the loop where OnValueChanged writes
                 // UiValue, which would set Value again.
                 if (!RaiseAndSetIfChanged(ref _uiValue, value))
                     return;
-                Value = DataObjectValueConverter.ToValue(value);
+                Value = parsed;
             }
         }
 

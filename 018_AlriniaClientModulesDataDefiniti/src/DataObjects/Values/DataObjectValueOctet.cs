@@ -22,12 +22,25 @@ namespace Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Va
             get => _uiValue;
             set
             {
+                byte[] parsed;
+                try
+                {
+                    parsed = ColonSeparatedValueToByteArray(value);
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
+                {
+                    // Text that does not parse keeps the value and its text; the notice shows that
+                    // text again in the editor.
+                    RaisePropertyChanged();
+                    return;
+                }
+
                 // Returning on unchanged text prevents recursion from OnValueChanged writing
                 // UiValue back.
                 if (!RaiseAndSetIfChanged(ref _uiValue, value))
                     return;
 
-                Value = ColonSeparatedValueToByteArray(value);
+                Value = parsed;
                 // Index of the last byte, or 0 when empty or null, so an empty value and a
                 // one-byte value both give 0.
                 ByteMaxCurrent = Value != null ? Value.Length > 0 ? Value.Length - 1 : 0 : 0;
