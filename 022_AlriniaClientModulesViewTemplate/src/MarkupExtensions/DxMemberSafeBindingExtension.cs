@@ -13,8 +13,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.MarkupExtensions
         /// <summary>
         /// Drops the first BindingPathDepth segments of the path and rebinds the rest under
         /// "RowData.Row.", keeping only the original Mode. Example: "Item.Address.City" with depth
-        /// 1 becomes "RowData.Row.Address.City". With fewer dots than the depth, the plain path
-        /// string comes back instead of a Binding.
+        /// 1 becomes "RowData.Row.Address.City". With fewer dots than the depth, the original
+        /// Binding comes back unchanged.
         /// </summary>
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
@@ -38,8 +38,8 @@ namespace Alrinia.Client.Modules.ViewTemplates.FX.View.MarkupExtensions
                 dotIndex = path.IndexOf('.', dotIndex);
                 if (dotIndex == -1)
                 {
-                    // By returning the path as is no changes are made to the original binding
-                    return path;
+                    // By returning the original binding no changes are made to it
+                    return Binding;
                 }
                 ++dotIndex;
             }
