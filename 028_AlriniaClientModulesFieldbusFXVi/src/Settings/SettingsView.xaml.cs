@@ -220,17 +220,18 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
 
         /// <summary>
         /// The handler is attached on Loaded and removed on Unloaded, so a view that is loaded
-        /// again rebuilds and subscribes again.
+        /// again makes the settings disposed at Unloaded again, rebuilds and subscribes again.
         /// </summary>
         private void SettingsView_OnLoaded(object sender, RoutedEventArgs e) {
             ViewModel.AdapterChangedEvent += OnAdapterChanged;
+            ViewModel.InitAgainAfterUnload();
             CreateSettings();
         }
 
         private void SettingsView_OnUnloaded(object sender, RoutedEventArgs e) {
             ViewModel.AdapterChangedEvent -= OnAdapterChanged;
-            // Disposes the view model each time the view unloads, unless EnableDisposeByUnload is
-            // false; after that the view cannot be loaded again.
+            // Disposes the view model's settings each time the view unloads, unless
+            // EnableDisposeByUnload is false; the next Loaded makes them again.
             ViewModel.Dispose(true);
         }
 

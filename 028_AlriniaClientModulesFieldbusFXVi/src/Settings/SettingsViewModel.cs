@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus;
+using Alrinia.Client.Modules.Fieldbus.Common.Logic.Fieldbus.Base;
 
 namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
     /// <summary>
@@ -79,8 +80,8 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
         internal SettingsView View {get; set; }
 
         /// <summary>
-        /// Set to false when the view model must outlive its view, for example when the view is
-        /// unloaded and loaded again, such as a tab being switched.
+        /// Set to false when the view model's settings must outlive its view, for example to keep
+        /// unsaved values while the view is unloaded and loaded again, such as a tab being switched.
         /// </summary>
         public bool EnableDisposeByUnload { get; set; } = true;
 
@@ -119,6 +120,11 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
         private void Init(IFieldbus fieldbus, FieldbusType fieldbusType, string settingFolder, SavedSettings optionalSavedSettings) {
             // Releases any earlier FbusSettings before new ones are made.
             Dispose();
+            _fieldbus = fieldbus;
+            _fieldbusType = fieldbusType;
+            _settingFolder = settingFolder;
+            _optionalSavedSettings = optionalSavedSettings;
+            _optionalSettings = optionalSavedSettings?.Settings;
             // Neither a fieldbus nor a type is given, so FbusSettings stays null and the commands
             // stay unset (null), and IsReady is always false.
             if(fieldbus == null && fieldbusType == FieldbusType.Undefined)
@@ -137,9 +143,31 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.View.Settings {
             // A dispose from Unloaded is skipped when disabled; a direct call always disposes.
             if(fromUnload && !EnableDisposeByUnload)
                 return;
+            // Only what Unloaded disposed is made again by the next Loaded.
+            _disposedByUnload = fromUnload && FbusSettings != null;
             FbusSettings?.Dispose();
             FbusSettings = null;
         }
+
+        /// <summary>
+        /// Makes the settings again from the construction arguments when Unloaded disposed them, so
+        /// a view loaded again can show them.
+        /// </summary>
+        internal void InitAgainAfterUnload() {
+            if(!_disposedByUnload)
+                return;
+            // Disposing FbusSettings also took the settings out of the optional saved settings.
+            if(_optionalSavedSettings != null)
+                _optionalSavedSettings.Settings = _optionalSettings;
+            Init(_fieldbus, _fieldbusType, _settingFolder, _optionalSavedSettings);
+        }
+
+        private IFieldbus _fieldbus;
+        private FieldbusType _fieldbusType;
+        private string _settingFolder;
+        private SavedSettings _optionalSavedSettings;
+        private SettingsBase _optionalSettings;
+        private bool _disposedByUnload;
 
         private Visibility _commandsVisibility;
 
