@@ -130,19 +130,19 @@ namespace Alrinia.Client.Modules.DeviceConnection.FX.Logic.Bluetooth.Ith.Discove
             _bluetoothComponent = new BluetoothComponent();
             RegisterEventHandler(currentContext);
 
+            // A fresh source is made per search before it is announced, so a stop of an earlier
+            // search does not end this one.
+            _cancellationSource = new CancellationTokenSource();
+
             _isDiscoveringController.GetSubject().OnNext(true);
 
-            // A stop requested before this point ends the search right away; the flag is reset to
-            // false so observers see it end.
+            // A stop requested before this point, such as by an observer of the start, ends the
+            // search right away; the flag is reset to false so observers see it end.
             if (_cancellationSource != null && _cancellationSource.IsCancellationRequested)
             {
                 _isDiscoveringController.GetSubject().OnNext(false);
                 return;
             }
-
-            // A fresh source is made per search, so a cancel from an earlier search applies only
-            // to the check above.
-            _cancellationSource = new CancellationTokenSource();
 
             var cachedDevices = await GetCachedDevices();
             AddDevicesToResultList(cachedDevices);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Alrinia.Client.Modules.DeviceConnection.Common.Logic.Base.Discovery;
@@ -28,6 +29,23 @@ namespace Alrinia.Tests.Bluetooth
 
             Assert.Equal(new[] { false, true, false }, states);
             Assert.Empty(found);
+        }
+
+        [Fact]
+        public async Task Discovery_AfterAStop_RunsAgainToItsEnd()
+        {
+            using var agent = new DiscoveryAgentBluetoothIth();
+            await agent.StartDiscoveryAsync();
+            await agent.StopDiscoveryAsync();
+
+            await agent.StartDiscoveryAsync();
+
+            // A search that ran to its end has released its component; one that gave up at its
+            // start still holds it.
+            var component = typeof(DiscoveryAgentBluetoothIth)
+                .GetField("_bluetoothComponent", BindingFlags.NonPublic | BindingFlags.Instance)!
+                .GetValue(agent);
+            Assert.Null(component);
         }
 
         [Fact]
