@@ -87,7 +87,7 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls.Slider
 		/// Inverse of GetDecimalValue; Convert.ToUInt64 rounds to nearest even and throws
 		/// OverflowException on negative input.
 		/// </summary>
-		private ulong GetULongValue(decimal decimalValue)
+		protected virtual ulong GetULongValue(decimal decimalValue)
 		{
 			if (Digits == 0)
 			{

@@ -42,6 +42,15 @@ namespace Alrinia.FX.App.Common.WPF.Ui.UserControls.BitControls.Torque
 			set { Set(ref _absoluteDecimalValue, value); }
 		}
 
+		/// <summary>
+		/// Inverse of GetTorqueValue, so Set stores the raw value: -127..127 goes back to 0.0..100.0
+		/// before the base scaling, for example 64 gives 75.2 and raw 752.
+		/// </summary>
+		protected override ulong GetULongValue(decimal decimalValue)
+		{
+			return base.GetULongValue(decimalValue / 127.0M * 50.0M + 50.0M);
+		}
+
 		private decimal GetTorqueValue(ulong value)
 		{
 			// Raw tenths 0..100 map linearly to -127..127, with 50 at zero; for example raw 750

@@ -232,7 +232,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
 
         private void OnValueChanged(object sender, EventArgs eventArgs) => UpdateDecimalValue();
 
-        private ulong GetULongValue(decimal decimalValue)
+        protected virtual ulong GetULongValue(decimal decimalValue)
         {
             if (Digits == 0)
             {

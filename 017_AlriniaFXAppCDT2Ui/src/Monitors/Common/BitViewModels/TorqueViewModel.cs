@@ -88,6 +88,15 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
 
         }
 
+        /// <summary>
+        /// Inverse of GetTorqueValue, so Set stores the raw value: -127 to 127 goes back to 0.0
+        /// to 100.0 before the base scaling, for example 64 gives 75.2 and raw 752.
+        /// </summary>
+        protected override ulong GetULongValue(decimal decimalValue)
+        {
+            return base.GetULongValue(decimalValue / 127 * 50 + 50);
+        }
+
         #region private methods
 
         private decimal GetTorqueValue(ulong value)
