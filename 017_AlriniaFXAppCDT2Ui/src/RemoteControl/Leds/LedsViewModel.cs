@@ -116,9 +116,9 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Leds
             {
                 if (led.Indicator != null)
                 {
-                    // Monitoring is switched off per object number as Proc data, which matches how
-                    // the indicators are registered.
-                    await RenlanixService.WriteMonitoringAsync(led.Indicator.ObjectIdNumber, DataObjectType.ProcData, false); // important to deregister the monitoring properly
+                    // Monitoring is switched off by the indicator's identifier, as it was
+                    // registered, so a channel indicator is switched off as a channel.
+                    await RenlanixService.WriteMonitoringAsync(led.Indicator.ID, false); // important to deregister the monitoring properly
                 }
             }
         }
