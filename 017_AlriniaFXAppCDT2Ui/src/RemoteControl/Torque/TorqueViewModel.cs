@@ -9,6 +9,7 @@ using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.DataObjects;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Helper;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjects.Values;
+using Alrinia.Client.Modules.Logger.Common.Logic;
 using Alrinia.Client.Modules.Utils.Common.Logic.Rx;
 using DataObjectType = Alrinia.Client.Modules.DataDefinition.Common.Logic.Base.DataObjectType;
 using Alrinia.Common.Service.Renlanix.Services.Device;
@@ -434,14 +435,21 @@ namespace Alrinia.FX.App.CDT2.Ui.RemoteControl.Torque
                 .Buffer(2, 1)
                 .Do(async x =>
                 {
-                    if (x[0] is {} oldUnit)
+                    try
                     {
-                        await ToggleTorqueDataObjectsSubscription(oldUnit, false);
-                    }
+                        if (x[0] is {} oldUnit)
+                        {
+                            await ToggleTorqueDataObjectsSubscription(oldUnit, false);
+                        }
 
-                    if (x[1] is {} newUnit)
+                        if (x[1] is {} newUnit)
+                        {
+                            await ToggleTorqueDataObjectsSubscription(newUnit, true);
+                        }
+                    }
+                    catch (Exception e)
                     {
-                        await ToggleTorqueDataObjectsSubscription(newUnit, true);
+                        Log.Error("Start/Stop monitoring failed!", e);
                     }
                 })
                 .Subscribe()
