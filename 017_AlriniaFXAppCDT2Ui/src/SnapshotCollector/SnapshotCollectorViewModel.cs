@@ -586,7 +586,12 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             }
             catch (Exception e)
             {
-                MessageBoxEx.ShowError(View, e);
+                // Callers run this off the UI thread (worker, polling loop), so the error box is
+                // shown on the dispatcher thread.
+                await _dispatcher.BeginInvoke(new Action(() =>
+                {
+                    MessageBoxEx.ShowError(View, e);
+                }));
             }
             // Stays -1 when the dispatcher callback has not run, which CollectingWorker treats as
             // "count unknown" and skips scheduling for that pass.
