@@ -9,10 +9,10 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Features
         public override bool CanSimulate => true;
 
         /// <summary>
-        /// A 0.0.0 threshold marks parameter subscription as unsupported on Tigron; the base
-        /// comment says so, and the meaning rests on the callers.
+        /// A 0.0.0 threshold marks parameter subscription as supported on every Tigron firmware,
+        /// as the Tigron feature list (ActuatorFeatureServiceTigron) has it from 0.0.0.
         /// </summary>
-        public override System.Version ParameterSubscriptionSupportedVersion => new System.Version(0, 0, 0); // ParameterSubscription not supported on Tigron Actuators
+        public override System.Version ParameterSubscriptionSupportedVersion => new System.Version(0, 0, 0); // ParameterSubscription supported on all Tigron Actuators
 
 
         protected ActuatorFeaturesTigronBase(ActuatorInfoRenlanix actuatorInfo) : base(actuatorInfo)
