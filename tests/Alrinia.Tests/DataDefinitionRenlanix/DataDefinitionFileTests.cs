@@ -134,36 +134,25 @@ namespace Alrinia.Tests.DataDefinitionRenlanix
         }
 
         [Fact]
-        public async Task CombinedRuleLinkWithoutNegation_FollowsTheLinkedRule()
+        public async Task CombinedRuleLinks_FollowOrInvertTheLinkedRuleByTheirNegation()
         {
-            // R_FAST is an AND of R_SPEED that is not negated, so it holds just when PRM_2 > 10.
+            // R_FAST is an AND of R_SPEED not negated, so it holds just when PRM_2 > 10; R_SLOW is
+            // an AND of R_SPEED negated, so it holds just when PRM_2 <= 10. Loading runs the rules
+            // while the speed has no valid value yet.
             var path = Write("comb.xml", DefinitionXml.Replace("</AtomicRule>",
-                "</AtomicRule><CombinedRule><Id>R_FAST</Id><NodeType>1</NodeType><RuleLink><Negation>false</Negation><RuleId>R_SPEED</RuleId></RuleLink></CombinedRule>"));
+                "</AtomicRule><CombinedRule><Id>R_FAST</Id><NodeType>1</NodeType><RuleLink><Negation>false</Negation><RuleId>R_SPEED</RuleId></RuleLink></CombinedRule>"
+                + "<CombinedRule><Id>R_SLOW</Id><NodeType>1</NodeType><RuleLink><Negation>true</Negation><RuleId>R_SPEED</RuleId></RuleLink></CombinedRule>"));
             using var service = await LoadXml(path);
             var speed = service.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>("PRM_2").Value;
-            var rule = service.RuleRepository.Get("R_FAST");
+            var fast = service.RuleRepository.Get("R_FAST");
+            var slow = service.RuleRepository.Get("R_SLOW");
 
             speed.SetValue("20", OriginOfValue.UserInput);
-            Assert.True(rule.IsFulfilled);
+            Assert.True(fast.IsFulfilled);
+            Assert.False(slow.IsFulfilled);
             speed.SetValue("5", OriginOfValue.UserInput);
-            Assert.False(rule.IsFulfilled);
-        }
-
-        [Fact]
-        public async Task CombinedRuleLinkWithNegation_InvertsTheLinkedRule()
-        {
-            // R_SLOW is an AND of R_SPEED negated, so it holds just when PRM_2 <= 10; loading runs
-            // the rules while the speed has no valid value yet.
-            var path = Write("neg.xml", DefinitionXml.Replace("</AtomicRule>",
-                "</AtomicRule><CombinedRule><Id>R_SLOW</Id><NodeType>1</NodeType><RuleLink><Negation>true</Negation><RuleId>R_SPEED</RuleId></RuleLink></CombinedRule>"));
-            using var service = await LoadXml(path);
-            var speed = service.DataObjectRepositoryRenlanix.GetRenlanix<DataObjectValueScaled>("PRM_2").Value;
-            var rule = service.RuleRepository.Get("R_SLOW");
-
-            speed.SetValue("20", OriginOfValue.UserInput);
-            Assert.False(rule.IsFulfilled);
-            speed.SetValue("5", OriginOfValue.UserInput);
-            Assert.True(rule.IsFulfilled);
+            Assert.False(fast.IsFulfilled);
+            Assert.True(slow.IsFulfilled);
         }
 
         [Fact]
