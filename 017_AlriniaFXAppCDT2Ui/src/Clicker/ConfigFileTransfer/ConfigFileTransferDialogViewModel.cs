@@ -438,9 +438,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
             BusyMessage = SoftwareTexts.T_RSTX_ListingExistingConfigFilesPleaseWait;
 
             _cancellationTokenSource = new CancellationTokenSource();
-            // The handler is rebuilt on every refresh. Removing it before adding it guards against
-            // double subscription, and because only the latest handler is stored, that is also the
-            // one removed on close. SingleOrDefault assumes full paths are unique in the listing.
+            // The handler is rebuilt on every refresh. The previous handler is removed before it is
+            // replaced, so only the latest one stays subscribed and that is the one removed on
+            // close. SingleOrDefault assumes full paths are unique in the listing.
+            _renlanixService.ReadFileInProgress -= _readFileProgressHandler;
             _readFileProgressHandler = (_, e) => 
             {
                 var t = ConfigFilesOnDevice.SingleOrDefault(x => x.FullFilePath == e.Path);
@@ -449,7 +450,6 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
                     t.Progress = e.Progress;
                 }
             };
-            _renlanixService.ReadFileInProgress -= _readFileProgressHandler;
             _renlanixService.ReadFileInProgress += _readFileProgressHandler;
 
             foreach (var deviceId in RstxFolders.SupportedDeviceIdentTypeIds)
