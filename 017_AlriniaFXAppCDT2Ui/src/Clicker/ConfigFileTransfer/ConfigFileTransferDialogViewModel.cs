@@ -479,7 +479,7 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
                         this.ConfigFilesOnDevice.Add(proxy);
 
                         var responseConfigFile = await _renlanixService.ReadFileAsync(filePath, _cancellationTokenSource.Token);
-                        if (!responseConfigFile.Error  && !responseConfigFile.Error )
+                        if (!responseConfigFile.IsCancelled && !responseConfigFile.Error)
                         {
                             proxy.RawContent.Clear();
                             proxy.RawContent.AddRange(responseConfigFile.Data.ToList());
