@@ -278,6 +278,8 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
             if (!(sender is TextBlock textBlock)) 
                 return;
 
+            _clickCount = e.ClickCount;
+
             var dc = textBlock.DataContext;
             if (dc is FileSystemItemLocalFolder folder && folder.SpecialItemType == SpecialItemType.Undefined && ReferenceEquals(_vm.LocalFileSystemViewModel.SelectedItem, folder))
             {
@@ -289,11 +291,11 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
                     return;
 
                 // Delays by the double-click time so a double click can open the folder instead of
-                // starting a rename; this check reads e.ClickCount from this same event, so a
-                // later click does not change it.
+                // starting a rename; this check reads _clickCount, which a second click during the
+                // delay sets to 2.
                 await System.Threading.Tasks.Task.Delay(System.Windows.Forms.SystemInformation.DoubleClickTime);
 
-                if (folder.IsInFlatEditMode == false && e.ClickCount == 1)
+                if (folder.IsInFlatEditMode == false && _clickCount == 1)
                     folder.IsInFlatEditMode = true;
             }
             else
@@ -306,7 +308,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
 
                     await System.Threading.Tasks.Task.Delay(System.Windows.Forms.SystemInformation.DoubleClickTime);
 
-                    if (file.IsInFlatEditMode == false && e.ClickCount == 1)
+                    if (file.IsInFlatEditMode == false && _clickCount == 1)
                         file.IsInFlatEditMode = true;
                 }
             }
