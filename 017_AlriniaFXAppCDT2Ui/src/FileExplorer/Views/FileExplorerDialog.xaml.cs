@@ -319,6 +319,8 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
             if (!(sender is FrameworkElement frameworkElement)) 
                 return;
 
+            _clickCount = e.ClickCount;
+
             // A click while the item is being renamed only leaves edit mode and is swallowed, so
             // it neither changes selection nor starts a new rename.
             if (frameworkElement.DataContext is FileSystemItem dataContext && dataContext.IsInFlatEditMode)
@@ -341,7 +343,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
 
                 await System.Threading.Tasks.Task.Delay(System.Windows.Forms.SystemInformation.DoubleClickTime);
 
-                if (folder.IsInFlatEditMode == false && e.ClickCount == 1)
+                if (folder.IsInFlatEditMode == false && _clickCount == 1)
                     folder.IsInFlatEditMode = true;
             }
             else
@@ -353,7 +355,7 @@ namespace Alrinia.FX.App.CDT2.Ui.FileExplorer.Views
 
                     await System.Threading.Tasks.Task.Delay(System.Windows.Forms.SystemInformation.DoubleClickTime);
 
-                    if (file.IsInFlatEditMode == false && e.ClickCount == 1)
+                    if (file.IsInFlatEditMode == false && _clickCount == 1)
                         file.IsInFlatEditMode = true;
                 }
             }
