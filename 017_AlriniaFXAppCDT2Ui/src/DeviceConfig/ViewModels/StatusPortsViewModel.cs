@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using System.Windows;
@@ -61,12 +62,20 @@ public class StatusPortsViewModel : ViewModelBase, IBusy
     }
     
     /// <summary>
-    /// Created lazily once; the async lambda means exceptions from StartStopSimulation are not
-    /// observed by the caller.
+    /// Created lazily once; a failing device call is shown as an error and clears the busy layer,
+    /// leaving SimulationOn unchanged.
     /// </summary>
     public RelayCommand StartStopSimulationCmd => _startStopSimulationCmd ??= new RelayCommand(async () =>
     {
-        await StartStopSimulation();
+        try
+        {
+            await StartStopSimulation();
+        }
+        catch (Exception e)
+        {
+            IsBusy = false;
+            MessageBoxEx.ShowError(Application.Current.MainWindow, e);
+        }
     });
 
     public StatusPortsViewModel(DeviceConfigViewModel deviceConfigViewModel)
@@ -165,7 +174,7 @@ public class StatusPortsViewModel : ViewModelBase, IBusy
         }
 
         // Flipped only after every awaited step finishes, so an exception partway leaves
-        // SimulationOn and IsBusy unchanged and IsBusy stays true.
+        // SimulationOn unchanged; the command clears IsBusy then.
         SimulationOn = !SimulationOn;
         IsBusy       = false;
     }
