@@ -159,8 +159,8 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
         }
 
         /// <summary>
-        /// Bits[i] must match bit i of the value as given by ToBooleanArray, because
-        /// SetBitsFromValue maps them by index and UpdateValue sums their Value fields.
+        /// A PositionBitViewModel takes the value bit at its Position; any other Bits[i] must match
+        /// bit i of the value as given by ToBooleanArray. UpdateValue sums their Value fields.
         /// </summary>
         public List<BitViewModel> Bits { get; }
 
@@ -313,10 +313,12 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Common.BitViewModels
             {
                 var bits = value.Value.ToBooleanArray(Size).ToList();
 
-                // Stops at the shorter list, so extra bits or extra value bits are ignored.
+                // Stops at the shorter list, so extra bits or extra value bits are ignored. A
+                // position bit takes the value bit at its own position, so a sparse or unordered
+                // bit list maps right.
                 for (var i = 0; i < bits.Count && i < Bits.Count; i++)
                 {
-                    var bit = bits[i];
+                    var bit = Bits[i] is PositionBitViewModel positionBit ? bits.ElementAtOrDefault((int)positionBit.Position) : bits[i];
                     Bits[i].IsChecked = bit;
                 }
             }
