@@ -699,20 +699,35 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
 
                 await Task.Run(async () =>
                 {
-                    // The string value of this parameter is passed to the data definition load, so
-                    // it must be read before the definitions are rebuilt.
-                    var dataObj = await ReadDataObjectAsync("PRM_2761");
+                    try
+                    {
+                        // The string value of this parameter is passed to the data definition load, so
+                        // it must be read before the definitions are rebuilt.
+                        var dataObj = await ReadDataObjectAsync("PRM_2761");
 
-                    DataDefinitionService = new DataDefinitionServiceRenlanix(ProductType.A, _userInfoManager);
+                        DataDefinitionService = new DataDefinitionServiceRenlanix(ProductType.A, _userInfoManager);
 
-                    await DataDefinitionService.LoadFromStreamProviderAsync(new ResourceStreamProviderDataDefinition(), dataObj.ValueString,
-                        false);
-                    await SetupProcDataDataDef();
-                    await SetupDataObjects();
-
-                    // The sync event is released on both paths. ExecuteConnect waits for it, so a
-                    // path that skipped the release would leave ExecuteConnect waiting.
-                    _backendSync.Set();
+                        await DataDefinitionService.LoadFromStreamProviderAsync(new ResourceStreamProviderDataDefinition(), dataObj.ValueString,
+                            false);
+                        await SetupProcDataDataDef();
+                        await SetupDataObjects();
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failed setup is shown instead of escaping this async void handler,
+                        // which runs on a pool thread and would end the app.
+                        _dispatcher.BeginInvoke((Action)delegate
+                        {
+                            MessageBox.Show(ex.Message, SoftwareTexts.T_Error, MessageBoxButton.OK, MessageBoxImage.Error);
+                        });
+                    }
+                    finally
+                    {
+                        // The sync event is released on every path, a failed setup included.
+                        // ExecuteConnect waits for it, so a path that skipped the release would
+                        // leave ExecuteConnect waiting.
+                        _backendSync.Set();
+                    }
                 });
             }
             else
