@@ -385,6 +385,13 @@ namespace Alrinia.FX.App.CDT2.Ui.LongTermRecording.Chart
                 }
                 else
                 {
+                    // A chart left without series, e.g. by a loaded configuration whose data
+                    // objects are missing, has no definition range, so the ranges stay unchanged.
+                    if (!SeriesPackages.Any())
+                    {
+                        return;
+                    }
+
                     var min = SeriesPackages.Min(s => s.SeriesWrapper.DataSeries.MinValue);
                     var max = SeriesPackages.Max(s => s.SeriesWrapper.DataSeries.MaxValue);
                     var margin = (max - min) * 0.05;

@@ -380,8 +380,7 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
 
         /// <summary>
         /// Fits the Y ranges to each data object's defined min/max, with 5% padding on each side.
-        /// Min 0 and max 100 give -5 to 105. With no series, Min() on an empty sequence throws
-        /// InvalidOperationException.
+        /// Min 0 and max 100 give -5 to 105. With no series the ranges are left unchanged.
         /// </summary>
         private void SetDefinitionValueRangeImpl()
         {
@@ -400,6 +399,11 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Chart
             }
             else
             {
+                if (!SeriesPackages.Any())
+                {
+                    return;
+                }
+
                 double minY1Value = SeriesPackages.Select(s => s.DataSource.DataObject.MinValue).Min();
                 double maxY1Value = SeriesPackages.Select(s => s.DataSource.DataObject.MaxValue).Max();
 
