@@ -153,27 +153,27 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
 			try
 			{
-				// Any existing file is removed first, so the new file holds only the bytes written
-				// here.
-				if (File.Exists(filename))
-					File.Delete(filename);
-
-				using (var output = File.Create(filename))
+				// The bytes are written to a temporary file that then replaces any existing one,
+				// so a failing write leaves the old content in place.
+				var tempFilename = filename + ".tmp";
+				using (var output = File.Create(tempFilename))
 				{
 					fd.WriteTo(output);
-
-					FileName = filename;
-
-					// LastSavedHash is computed from the same protobuf object that was just
-					// written, so it matches the file content exactly.
-					SelectedProxy.SetUnchanged();
-
-					var protoHas = CalcHash(fd);
-					LastSavedHash = protoHas;
-
-					JournalViewModel.Items.AddMessage("'" + FileName + "' saved.");
-					return true;
 				}
+
+				File.Move(tempFilename, filename, true);
+
+				FileName = filename;
+
+				// LastSavedHash is computed from the same protobuf object that was just
+				// written, so it matches the file content exactly.
+				SelectedProxy.SetUnchanged();
+
+				var protoHas = CalcHash(fd);
+				LastSavedHash = protoHas;
+
+				JournalViewModel.Items.AddMessage("'" + FileName + "' saved.");
+				return true;
 			}
 			catch (Exception ex)
 			{

@@ -493,27 +493,26 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
 
             try
             {
-                // The existing file is deleted before writing. If File.Create or WriteTo then
-                // fails, the old content is already gone.
-                if (File.Exists(filename))
-                {
-                    File.Delete(filename);
-                }
-
-                using (var output = File.Create(filename))
+                // The definition is written to a temporary file that then replaces the existing
+                // one, so a failing File.Create or WriteTo leaves the old content in place.
+                var tempFilename = filename + ".tmp";
+                using (var output = File.Create(tempFilename))
                 {
                     fieldbusDefinition.WriteTo(output);
-                    // These are set inside the using block, so they run only after WriteTo has
-                    // returned without an exception.
-                    FieldbusDefinitionViewModel.FileName = filename;
-                    FieldbusDefinitionViewModel.SetUnchanged();
-                    // CurrentHash is not updated here. It already matches when it was last set
-                    // from the same content, so the two hashes compare equal and the file counts
-                    // as saved.
-                    LastSavedHash = CalcHash(fieldbusDefinition);
-                    JournalViewModel.Items.AddMessage(@"'" + FieldbusDefinitionViewModel.FileName + @"' saved.");
-                    return true;
                 }
+
+                File.Move(tempFilename, filename, true);
+
+                // These run only after the new file has replaced the old one without an
+                // exception.
+                FieldbusDefinitionViewModel.FileName = filename;
+                FieldbusDefinitionViewModel.SetUnchanged();
+                // CurrentHash is not updated here. It already matches when it was last set
+                // from the same content, so the two hashes compare equal and the file counts
+                // as saved.
+                LastSavedHash = CalcHash(fieldbusDefinition);
+                JournalViewModel.Items.AddMessage(@"'" + FieldbusDefinitionViewModel.FileName + @"' saved.");
+                return true;
             }
             catch (Exception e)
             {

@@ -128,17 +128,18 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration.ViewModels
             var fielddeviceProxy = ThirdPartyDeviceDefinitionDialogViewModel.ConvertToProtobufModel(SelectedProxy);
             try
             {
-                // Any existing file is deleted first so File.Create starts from an empty file.
-                if (File.Exists(defaultFilename))
-                    File.Delete(defaultFilename);
-
-                using (var output = File.Create(defaultFilename))
+                // The definition is written to a temporary file that then replaces any existing
+                // one, so a failing write leaves the old content in place.
+                var tempFilename = defaultFilename + ".tmp";
+                using (var output = File.Create(tempFilename))
                 {
                     // The protobuf binary encoding of the definition is the whole file content;
                     // the import below reads it back with FielddeviceProxy.Parser.
                     fielddeviceProxy.WriteTo(output);
-                    _thirdPartyDeviceIntegrationDialogViewModel.JournalViewModel.Items.AddMessage($"Third-party device definition '{SelectedProxy.Name}' saved as '{defaultFilename}'.");
                 }
+
+                File.Move(tempFilename, defaultFilename, true);
+                _thirdPartyDeviceIntegrationDialogViewModel.JournalViewModel.Items.AddMessage($"Third-party device definition '{SelectedProxy.Name}' saved as '{defaultFilename}'.");
             }
             catch (Exception exc)
             {
