@@ -14,15 +14,16 @@ namespace Alrinia.Tests.ServiceRenlanix
         private sealed class Context : IDlProtocolContext<ProtocolMessage, ProtocolMessage>
         {
             public readonly Queue<ProtocolMessage> Reader = new Queue<ProtocolMessage>();
+            public readonly Queue<ProtocolMessage> Writer = new Queue<ProtocolMessage>();
             public readonly List<ProtocolMessage> Up = new List<ProtocolMessage>();
             public IProtocolLayerState<ProtocolMessage, ProtocolMessage> State;
             public void PutUp(ProtocolMessage message) => Up.Add(message);
             public void PutDown(ProtocolMessage message) { }
             public ProtocolMessage PeekReaderQueue() => Reader.Peek();
             public ProtocolMessage ReadReaderQueue() => Reader.Dequeue();
-            public ProtocolMessage PeekWriterQueue() => null;
-            public ProtocolMessage ReadWriterQueue() => null;
-            public bool IsWriterQueueEmpty => true;
+            public ProtocolMessage PeekWriterQueue() => Writer.Count > 0 ? Writer.Peek() : null;
+            public ProtocolMessage ReadWriterQueue() => Writer.Count > 0 ? Writer.Dequeue() : null;
+            public bool IsWriterQueueEmpty => Writer.Count == 0;
             public bool IsReaderQueueEmpty => Reader.Count == 0;
             public void StartTimer(int msec) { }
             public void StopTimer() { }
@@ -51,6 +52,11 @@ namespace Alrinia.Tests.ServiceRenlanix
 
             Assert.True(context.IsReaderQueueEmpty);
             Assert.Empty(context.Up);
+
+            // A command sent after the shutdown is dropped too, so it does not block the writer queue.
+            context.Writer.Enqueue(new ProtocolMessage { MessageType = ProtocolMessageType.Data, Data = new byte[] { 1 } });
+            state.OnWriterQueue(context.PeekWriterQueue());
+            Assert.True(context.IsWriterQueueEmpty);
         }
 
         [Fact]

@@ -36,7 +36,8 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer
         /// <param name="message">The <see cref="ProtocolMessage"/> to inspect.</param>
         public override void OnWriterQueue(ProtocolMessage message)
         {
-            // Do not process message
+            // Do not process message, only take it off the queue
+            ProtocolContext.ReadWriterQueue();
         }
     }
 }
