@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.Context;
 using Alrinia.Common.Service.Renlanix.Protocol.Layers.ResponseCheckLayer;
+using Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer;
 using Alrinia.Common.Service.Renlanix.Protocol.Messages;
 using Alrinia.Common.Service.Renlanix.Protocol.ModbusLayers.DataLinkLayer;
 using Alrinia.Common.Service.Renlanix.Protocol.States;
@@ -57,6 +58,19 @@ namespace Alrinia.Tests.ServiceRenlanix
             context.Writer.Enqueue(new ProtocolMessage { MessageType = ProtocolMessageType.Data, Data = new byte[] { 1 } });
             state.OnWriterQueue(context.PeekWriterQueue());
             Assert.True(context.IsWriterQueueEmpty);
+        }
+
+        [Fact]
+        public void FailedLevelRestoreAfterFtp_ReturnsToChanged_SoWritesFlowAgain()
+        {
+            var context = new Context();
+            // CmdPw reply with result code 0 instead of 0xAA.
+            context.Reader.Enqueue(new ProtocolMessage { MessageType = ProtocolMessageType.Data, Data = new byte[] { 0x22, 0x05, 0, 3, 0 } });
+
+            new UserLevelLayerResetLevelAfterCompleted(context) { CurrentUserLevel = RenlanixUserLevel.Service }.OnReaderQueue(context.PeekReaderQueue());
+
+            Assert.True(context.IsReaderQueueEmpty);
+            Assert.Equal(RenlanixUserLevel.Service, Assert.IsType<UserLevelLayerChanged>(context.State).CurrentUserLevel);
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer
             var command = new AppCommandSetUserLevel() {Password = "0000", UserLevel = (byte)CurrentUserLevel};
             // The state switches before the restore request goes down, so ResetLevelAfterCompleted
             // handles the reply.
-            ChangeState(new UserLevelLayerResetLevelAfterCompleted(ProtocolContext));
+            ChangeState(new UserLevelLayerResetLevelAfterCompleted(ProtocolContext) { CurrentUserLevel = CurrentUserLevel });
             var setCommand = CreateSetUserLevel(command);
             Logger.LogDebug($"Set User Level to {command.UserLevel}");
             PutDown(setCommand);

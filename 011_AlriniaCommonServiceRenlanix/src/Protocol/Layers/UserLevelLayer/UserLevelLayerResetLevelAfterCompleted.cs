@@ -28,10 +28,11 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer
         {
             Logger.LogDebug("OnUserLevelMessage");
 
-            // Error replies and results other than 0xAA are consumed, and the state is left
-            // unchanged.
+            // On an error reply or a result other than 0xAA, the state returns to Changed with the
+            // level from before the FTP transfer, and the reply is consumed.
             if (message.IsError)
             {
+                ChangeState(new UserLevelLayerChanged(ProtocolContext) { CurrentUserLevel = CurrentUserLevel });
                 ProtocolContext.ReadReaderQueue();
                 // Replies with command id 0 are consumed without being passed up.
                 if (message.CommandId != 0)
@@ -43,6 +44,7 @@ namespace Alrinia.Common.Service.Renlanix.Protocol.Layers.UserLevelLayer
 
             if (message.Data[(int)ResponseMessageDataPosition.ResultCode] != 0xAA)
             {
+                ChangeState(new UserLevelLayerChanged(ProtocolContext) { CurrentUserLevel = CurrentUserLevel });
                 ProtocolContext.ReadReaderQueue();
                 if (message.CommandId != 0)
                 {
