@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
@@ -61,15 +62,14 @@ namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
 
             // Colons are only separators, so "12:34" and "1234" give the same bytes.
             octetString = octetString.Replace(":", "");
-            // An odd digit count goes a separate way: uint.Parse reads the text as a decimal
-            // number, not hex, so "123" becomes 0x7B. Hex letters or values above 4294967295
-            // throw.
+            // An odd digit count goes a separate way: uint.Parse reads the text as one hex
+            // number, so "123" becomes 0x123. More than eight digits or a non-hex character throw.
             if (octetString.Length % 2 == 1)
             {
                 // Convert the numeric hex string into an unsigned integer and stuff it into a temporary 
                 // byte array. This is because BitConverter only works on well known byte lengths and the
                 // given length may or may not be different 
-                var data = BitConverter.GetBytes(uint.Parse(octetString));
+                var data = BitConverter.GetBytes(uint.Parse(octetString, NumberStyles.HexNumber));
 
                 // Fill up the final data list with the given data bytes but NOT more bytes than requested
                 // by the length
@@ -77,7 +77,7 @@ namespace Alrinia.Common.Service.Renlanix.DataTypeConverter
                 for (var i = 0; i < length; i++)
                 {
                     // Bytes past the uint's four are zero, and bytes past length are dropped: with
-                    // length 2, "123" gives {0x7B,0x00} on a little-endian host.
+                    // length 2, "123" gives {0x23,0x01} on a little-endian host.
                     temp.Add(i < data.Length ? data[i] : (byte)0x00);
                 }
 

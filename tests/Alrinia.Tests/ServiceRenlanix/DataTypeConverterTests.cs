@@ -36,5 +36,11 @@ namespace Alrinia.Tests.ServiceRenlanix
             Assert.Equal(text, converter.ConvertToString(bytes));
             Assert.ThrowsAny<Exception>(() => converter.ConvertToByteArray(bad));
         }
+
+        [Fact]
+        public void OddLengthOctetString_IsReadAsHex()
+        {
+            Assert.Equal(new byte[] { 0xA3, 0x01, 0, 0 }, DataType.Os4.GetExtension().ConvertToByteArray("1A3"));
+        }
     }
 }
