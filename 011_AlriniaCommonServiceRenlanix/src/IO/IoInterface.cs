@@ -1147,8 +1147,9 @@ namespace Alrinia.Common.Service.Renlanix.IO
             switch (dataType)
             {
                 case DataTypeRenlanix.U16:
-                case DataTypeRenlanix.I16:
                     return U16M(valueBytes, offset).ToString();
+                case DataTypeRenlanix.I16:
+                    return ((short)U16M(valueBytes, offset)).ToString();
                 // Other types are copied into their own len-byte array and converted by the
                 // extension for the mapped type.
                 default:

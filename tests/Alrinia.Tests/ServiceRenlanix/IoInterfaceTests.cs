@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.Enums;
 using Alrinia.Common.Service.Renlanix.IO;
 using Xunit;
 
@@ -43,6 +44,13 @@ namespace Alrinia.Tests.ServiceRenlanix
             Assert.False(port.IsConnected);
             Assert.True(port.ClosedBeforeDispose);
             Assert.True(port.IsDisposed);
+        }
+
+        [Fact]
+        public void SignedSixteenBitValue_IsShownWithItsSign()
+        {
+            Assert.Equal("-2", IoInterface.GetStringFromByteArray(DataTypeRenlanix.I16, new byte[] { 0xFF, 0xFE }));
+            Assert.Equal("65534", IoInterface.GetStringFromByteArray(DataTypeRenlanix.U16, new byte[] { 0xFF, 0xFE }));
         }
     }
 }
