@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix;
 using Alrinia.Client.Modules.DataDefinition.Common.Logic.Renlanix.User;
 using Alrinia.Client.Modules.Utils.Common.Logic.Actuator;
+using Alrinia.Client.Modules.Utils.Common.Logic.Timer;
 using Alrinia.Common.Service.Renlanix;
 using Alrinia.Common.Service.Renlanix.IO;
 using Alrinia.Common.Service.Renlanix.Services.Device;
@@ -197,6 +198,31 @@ namespace Alrinia.Tests.ServiceRenlanix
             Assert.Equal(new[] { true, false }, responses.Select(x => x.Error));
             Assert.Equal(new byte[] { 7, 0 }, _device.Parameters[4]);
             Assert.Equal(2, _device.WritesReceived);
+        }
+
+        private sealed class IdleTimer : IDeviceTimer, IDeviceTimerFactory
+        {
+            public string Name { get; set; }
+            public event EventHandler Elapsed { add { } remove { } }
+            public void StartTimer(int milliseconds) { }
+            public void StopTimer() { }
+            public void Close() { }
+            public IDeviceTimer Create() => this;
+        }
+
+        [Fact]
+        public void ServiceWithoutLink_IsCreatedWhileKeepAliveRuns()
+        {
+            IoService.KeepAlive.Create(new IdleTimer());
+            try
+            {
+                _service = new RenlanixService(null);
+                Assert.Equal(ServiceState.Unknown, _service.CurrentState);
+            }
+            finally
+            {
+                IoService.KeepAlive.Dispose();
+            }
         }
     }
 }

@@ -3950,8 +3950,8 @@ namespace Alrinia.Common.Service.Renlanix.Services.Device
                 {
                     if (service != null)
                     {
-                        DebugWriteLine($"Interface connected = {service.CommInterface.IsConnected}", service);
-                        if (service.EnableKeepAlive && service.CommInterface.IsConnected)
+                        DebugWriteLine($"Interface connected = {service.CommInterface?.IsConnected}", service);
+                        if (service.EnableKeepAlive && service.CommInterface?.IsConnected == true)
                         {
                             var kserv = service.KeepAliveMember;
                             if (kserv == null)
