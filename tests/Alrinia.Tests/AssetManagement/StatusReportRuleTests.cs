@@ -135,6 +135,17 @@ namespace Alrinia.Tests.AssetManagement
         }
 
         [Theory]
+        [InlineData(1u)]
+        [InlineData(2u)]
+        public void FutureSysError_WithoutConfigFile_ReportsMissingFile(uint revision)
+        {
+            var rule = new SRR_20_FutureSysError9(null, new List<SUB_Base>());
+            rule.UpdateFile(new SnapshotFile("s.csf", "/tmp", string.Empty), null, "SA 07.2");
+
+            Assert.Equal(AnalyzationResultType.ConfigFileNotAvailable, rule.Analyze(revision).ResultType);
+        }
+
+        [Theory]
         [InlineData(null, AnalyzationResultType.ErrorPending)]
         [InlineData(ParamID.PZD_1714, AnalyzationResultType.OK)]
         [InlineData(ParamID.PZD_79, AnalyzationResultType.OK)]

@@ -62,6 +62,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         {
             var devCfgFile = SnapshotFile.GetDeviceConfigFile();
 
+            if (devCfgFile == null)
+                return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable);
+
             // A missing value means no separate box is configured, which this rule treats as OK
             // instead of a missing-value result.
             var optJBoxName = devCfgFile.GetStringValue(nr: 1754);
@@ -93,6 +96,9 @@ namespace Alrinia.Client.Modules.AssetManagement.Common.Logic.Renlanix.StatusRep
         private AnalyzationResult AnalyzeImplRev2()
         {
             var devCfgFile = SnapshotFile.GetDeviceConfigFile();
+
+            if (devCfgFile == null)
+                return new AnalyzationResult(AnalyzationResultType.ConfigFileNotAvailable);
 
             // Trimming and upper-casing before the prefix checks makes them ignore case and
             // surrounding whitespace, which the first revision only did for case.
