@@ -545,7 +545,12 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Renlanix.Interpreter
 
                         byte[] val = new byte[len];
 
-                        System.Array.Copy(data, item.Index - fixLen, val, 0, len);
+                        // The other special types (data-object version and count, protocol
+                        // version) have no frame position or length, so their value stays empty.
+                        if (len > 0)
+                        {
+                            System.Array.Copy(data, item.Index - fixLen, val, 0, len);
+                        }
 
                         if (info.Values == null)
                         {

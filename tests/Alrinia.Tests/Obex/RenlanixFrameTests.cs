@@ -132,6 +132,14 @@ namespace Alrinia.Tests.Obex
         }
 
         [Fact]
+        public void V1_ProtocolVersionReply_IsDecoded()
+        {
+            var response = new ServiceInterfaceV1Interpreter().Decode(new byte[] { 1, 0x11, 0xFE, 0x01, 0x31, 0x30 });
+
+            Assert.False(response.HasError);
+        }
+
+        [Fact]
         public void EmptyNameHeader_ForTheRootFolder_HasLengthThreeAndParsesBack()
         {
             var raw = new ObexHeader_Name { Data = "" }.Raw;
