@@ -71,8 +71,9 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
 
       public async Task<IDeviceConnection> DisconnectAsync(string address)
       {
-         // The connection from the base is looked up first, before the abort is sent.
-         var res = await base.ConnectAsync(address);
+         // The connection from the base is looked up first, before the abort is sent, and removed
+         // once the abort has succeeded.
+         FieldbusConnections.TryGetValue(address, out var res);
          if (!byte.TryParse(address, out byte slaveId))
             throw new ArgumentException(nameof(address));
 
@@ -82,6 +83,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base.Fieldbus.Profib
             throw new System.Exception($"Abort of connection to slave {address} failed! Reason: 0x{reason:X02}");
          }
 
+         FieldbusConnections.TryRemove(address, out _);
          return res;
       }
 
