@@ -43,11 +43,14 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
         /// </summary>
         private ManualResetEventSlim _sendQueueAddedEvent = new ManualResetEventSlim(false);
         /// <summary>
-        /// Each thread sets its event once on start and once on exit. Pause, Initialize and Dispose
-        /// wait on these events to learn when the threads change state.
+        /// Each thread sets its started event once on start and its state-changed event once on
+        /// exit. Initialize waits on the started events, Pause and Dispose on the exit events, so a
+        /// thread that ends right after starting cannot have its exit signal taken for its start.
         /// </summary>
         private ManualResetEventSlim _writeThreadStateChangedEvent = new ManualResetEventSlim(false);
         private ManualResetEventSlim _readThreadStateChangedEvent = new ManualResetEventSlim(false);
+        private readonly ManualResetEventSlim _writeThreadStartedEvent = new ManualResetEventSlim(false);
+        private readonly ManualResetEventSlim _readThreadStartedEvent = new ManualResetEventSlim(false);
 
         protected Subject<ProtocolWriteInfo<TRequest>> WriteController = new Subject<ProtocolWriteInfo<TRequest>>();
         protected Subject<ProtocolWriteInfo<TRequest>> MessageSentController = new Subject<ProtocolWriteInfo<TRequest>>();
@@ -297,8 +300,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
             _readTask = new Thread(RunReadTask);
             _writeTask = new Thread(RunWriteTask);
 
-            // Resets the events before the threads start. The watcher task below then sees only
-            // this start's signals and not a leftover exit signal.
+            // Resets the exit events before the threads start. Pause and Dispose then see only
+            // this run's exit signals and not a leftover one.
             _writeThreadStateChangedEvent.Reset();
             _readThreadStateChangedEvent.Reset();
 
@@ -306,11 +309,11 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
             // be missed before it waits.
             Task.Run(() =>
                      {
-                         _writeThreadStateChangedEvent.Wait();
-                         _readThreadStateChangedEvent.Wait();
+                         _writeThreadStartedEvent.Wait();
+                         _readThreadStartedEvent.Wait();
 
-                         _writeThreadStateChangedEvent.Reset();
-                         _readThreadStateChangedEvent.Reset();
+                         _writeThreadStartedEvent.Reset();
+                         _readThreadStartedEvent.Reset();
 
                          IsRunning = true;
                      });
@@ -321,7 +324,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
 
         private void RunWriteTask()
         {
-            _writeThreadStateChangedEvent.Set();
+            _writeThreadStartedEvent.Set();
 
             try
             {
@@ -357,7 +360,7 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
 
         private void RunReadTask()
         {
-            _readThreadStateChangedEvent.Set();
+            _readThreadStartedEvent.Set();
 
             try
             {

@@ -17,9 +17,10 @@ namespace Alrinia.Tests.CommunicationBase
         /// <summary>A line with nothing on it: reads find no frames, nothing is sent.</summary>
         private sealed class IdleManager : CommunicationManagerBase<Message, object, object>
         {
+            public bool FailToRead;
             public IdleManager() : base(isSequential: false, running: false) { }
             public override Task<object> SendAsync(Message request, CancellationToken ct = default) => Task.FromResult<object>(null);
-            public override object ReadFrames() { Thread.Sleep(1); return null; }
+            public override object ReadFrames() { if (FailToRead) throw new System.IO.IOException(); Thread.Sleep(1); return null; }
             protected override void SendFrame(Message message) { }
             protected override void ProcessResponse(object response) { }
         }
@@ -42,6 +43,20 @@ namespace Alrinia.Tests.CommunicationBase
             manager.Dispose();
 
             Assert.Empty(errors);
+        }
+
+        [Fact]
+        public async Task PauseEndsWhenTheFirstReadFailed()
+        {
+            var manager = new IdleManager { FailToRead = true };
+
+            for (int i = 0; i < 20; i++)
+            {
+                await manager.ResumeAsync();
+                var pause = manager.PauseAsync();
+                Assert.Same(pause, await Task.WhenAny(pause, Task.Delay(2000)));
+            }
+            manager.Dispose();
         }
     }
 }
