@@ -67,11 +67,11 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
             // The number is inserted into the query string without escaping, so characters that
             // are reserved in URLs change the request.
             var url      = $"AvailableDocs?number={orderOrDeviceNo}&type={sNumType}&lang={lang}&version=1.4.2";
-            var request  = await CreateRequest(url, "GET");
 
             Order order;
             try
             {
+                var request  = await CreateRequest(url, "GET");
                 var response = await request
                     .GetResponseAsync(ct)
                     .WithTimeout(timeoutInMilliseconds)
@@ -156,11 +156,11 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
 
             var sNumType = type.GetTypeString();
             var url      = $"CheckOrderNumber?number={number}&type={sNumType}";
-            var request  = await CreateRequest(url, "GET");
 
             WebResponse response;
             try
             {
+                var request  = await CreateRequest(url, "GET");
                 // Authorization failures are caught by their own type below. Every other failure,
                 // including a timeout, is logged and reported as Unknown.
                 response = await request
@@ -208,10 +208,9 @@ namespace Alrinia.Common.DeviceWebData.Provider.V1
                 throw new ArgumentException("Value cannot be null or empty.", nameof(webData));
             }
 
-            var request = await CreateRequest(webData.Url, "GET");
-
             try
             {
+                var request = await CreateRequest(webData.Url, "GET");
                 // Unlike the other calls, undefined server responses are turned into
                 // AlriniaWebserviceException so that a 404 can become NotFound.
                 using (var response = await request.GetResponseAsync(ct)

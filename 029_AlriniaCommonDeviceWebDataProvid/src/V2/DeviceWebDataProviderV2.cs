@@ -36,38 +36,38 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
         public async Task<DeviceWebDataResultOrder> GetAvailableDocsAsync(string orderOrDeviceNo, RequestNumberType numberType,
             DeviceWebDataLanguageEnum lang, CancellationToken ct, int timeoutInMilliseconds)
         {
-            using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
+            try
             {
-                var availableDocsClient = new AvailableDocsClient(httpClient);
-                try
+                using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
                 {
+                    var availableDocsClient = new AvailableDocsClient(httpClient);
                     // Only the part of the language name before the first underscore is sent, so a
                     // value named like de_DE goes out as "de". The version string is passed to the
                     // service as is.
                     var res = await availableDocsClient.GetAvailableDocsAsync(orderOrDeviceNo, numberType.GetTypeString(), lang.ToString().Split('_').First(), "1.4.2", ct);
                     return new DeviceWebDataResultOrder(DeviceWebDataResultType.OK, res.Map());
                 }
-                catch (ApiException e)
-                {
-                    // The logger is optional, so every log call is skipped when none was given.
-                    Logger?.Error(e, "", "", -1);
-                    return e.StatusCode == (int) HttpStatusCode.Forbidden
-                        ? new DeviceWebDataResultOrder(DeviceWebDataResultType.Unauthorized)
-                        : new DeviceWebDataResultOrder(DeviceWebDataResultType.Unknown);
-                }
-                catch (TaskCanceledException e)
-                {
-                    // HttpClient reports its own timeout as a cancellation too. If the caller's
-                    // token was not cancelled, or the inner exception is a TimeoutException, the
-                    // cancellation came from the timeout.
-                    var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
-                    return isTimeout ? new DeviceWebDataResultOrder(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultOrder(DeviceWebDataResultType.Canceled);
-                }
-                catch (Exception e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return new DeviceWebDataResultOrder(DeviceWebDataResultType.Unknown);
-                }
+            }
+            catch (ApiException e)
+            {
+                // The logger is optional, so every log call is skipped when none was given.
+                Logger?.Error(e, "", "", -1);
+                return e.StatusCode == (int) HttpStatusCode.Forbidden
+                    ? new DeviceWebDataResultOrder(DeviceWebDataResultType.Unauthorized)
+                    : new DeviceWebDataResultOrder(DeviceWebDataResultType.Unknown);
+            }
+            catch (TaskCanceledException e)
+            {
+                // HttpClient reports its own timeout as a cancellation too. If the caller's
+                // token was not cancelled, or the inner exception is a TimeoutException, the
+                // cancellation came from the timeout.
+                var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
+                return isTimeout ? new DeviceWebDataResultOrder(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultOrder(DeviceWebDataResultType.Canceled);
+            }
+            catch (Exception e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return new DeviceWebDataResultOrder(DeviceWebDataResultType.Unknown);
             }
         }
 
@@ -77,30 +77,30 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
         /// </summary>
         public async Task<DeviceWebDataResultType> CheckNumberAsync(string number, RequestNumberType type, CancellationToken ct, int timeoutInMilliseconds)
         {
-            using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
+            try
             {
-                var checkOrderNumberClient = new CheckOrderNumberClient(httpClient);
-                try
+                using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
                 {
+                    var checkOrderNumberClient = new CheckOrderNumberClient(httpClient);
                     var res = await checkOrderNumberClient.GetCheckOrderNumberAsync(number, type.GetTypeString(), ct);
                     // The service returns a plain boolean, so OK means the number was accepted.
                     return res ? DeviceWebDataResultType.OK : DeviceWebDataResultType.Unknown;
                 }
-                catch (ApiException e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return e.StatusCode == (int) HttpStatusCode.Forbidden ? DeviceWebDataResultType.Unauthorized : DeviceWebDataResultType.NotFound;
-                }
-                catch (TaskCanceledException e)
-                {
-                    var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
-                    return isTimeout ? DeviceWebDataResultType.Timeout : DeviceWebDataResultType.Canceled;
-                }
-                catch (Exception e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return DeviceWebDataResultType.Unknown;
-                }
+            }
+            catch (ApiException e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return e.StatusCode == (int) HttpStatusCode.Forbidden ? DeviceWebDataResultType.Unauthorized : DeviceWebDataResultType.NotFound;
+            }
+            catch (TaskCanceledException e)
+            {
+                var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
+                return isTimeout ? DeviceWebDataResultType.Timeout : DeviceWebDataResultType.Canceled;
+            }
+            catch (Exception e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return DeviceWebDataResultType.Unknown;
             }
         }
 
@@ -110,35 +110,35 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
         /// </summary>
         public async Task<DeviceWebDataResultDocument> GetDocumentForUrlAsync(DeviceWebDataDocumentType webData, CancellationToken ct, int timeoutInMilliseconds)
         {
-            using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
+            try
             {
-                var availableDocsClient = new FileClient(httpClient);
-                try
+                using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
                 {
+                    var availableDocsClient = new FileClient(httpClient);
                     var res = await availableDocsClient.GetFileAsync(webData.FileKey, ct);
                     return new DeviceWebDataResultDocument(DeviceWebDataResultType.OK, res.FileContents);
                 }
-                catch (ApiException e)
+            }
+            catch (ApiException e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return (HttpStatusCode)e.StatusCode switch
                 {
-                    Logger?.Error(e, "", "", -1);
-                    return (HttpStatusCode)e.StatusCode switch
-                    {
-                        HttpStatusCode.Forbidden => new DeviceWebDataResultDocument(DeviceWebDataResultType.Unauthorized),
-                        HttpStatusCode.Unauthorized => new DeviceWebDataResultDocument(DeviceWebDataResultType.Unauthorized),
-                        HttpStatusCode.NotFound => new DeviceWebDataResultDocument(DeviceWebDataResultType.NotFound),
-                        _ => new DeviceWebDataResultDocument(DeviceWebDataResultType.Unknown)
-                    };
-                }
-                catch (TaskCanceledException e)
-                {
-                    var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
-                    return isTimeout ? new DeviceWebDataResultDocument(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultDocument(DeviceWebDataResultType.Canceled);
-                }
-                catch (Exception e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return new DeviceWebDataResultDocument(DeviceWebDataResultType.Unknown);
-                }
+                    HttpStatusCode.Forbidden => new DeviceWebDataResultDocument(DeviceWebDataResultType.Unauthorized),
+                    HttpStatusCode.Unauthorized => new DeviceWebDataResultDocument(DeviceWebDataResultType.Unauthorized),
+                    HttpStatusCode.NotFound => new DeviceWebDataResultDocument(DeviceWebDataResultType.NotFound),
+                    _ => new DeviceWebDataResultDocument(DeviceWebDataResultType.Unknown)
+                };
+            }
+            catch (TaskCanceledException e)
+            {
+                var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
+                return isTimeout ? new DeviceWebDataResultDocument(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultDocument(DeviceWebDataResultType.Canceled);
+            }
+            catch (Exception e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return new DeviceWebDataResultDocument(DeviceWebDataResultType.Unknown);
             }
         }
 
@@ -147,34 +147,34 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
         /// </summary>
         public async Task<DeviceWebDataResultSerialinfo> GetSerialInfo(string serialNumber, CancellationToken ct, int timeoutInMilliseconds)
         {
-            using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
+            try
             {
-                var serialInfoClient = new SerialInfoClient(httpClient);
-                try
+                using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
                 {
+                    var serialInfoClient = new SerialInfoClient(httpClient);
                     var res = await serialInfoClient.GetSerialInfoAsync(serialNumber, ct);
                     return new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.OK, res.SerialNo, res.OrderNo, res.Pos, res.Product, res.Description);
                 }
-                catch (ApiException e)
+            }
+            catch (ApiException e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return (HttpStatusCode)e.StatusCode switch
                 {
-                    Logger?.Error(e, "", "", -1);
-                    return (HttpStatusCode)e.StatusCode switch
-                    {
-                        HttpStatusCode.Forbidden => new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Unauthorized),
-                        HttpStatusCode.NotFound => new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.NotFound),
-                        _ => new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Unknown)
-                    };
-                }
-                catch (TaskCanceledException e)
-                {
-                    var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
-                    return isTimeout ? new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Canceled);
-                }
-                catch (Exception e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Unknown);
-                }
+                    HttpStatusCode.Forbidden => new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Unauthorized),
+                    HttpStatusCode.NotFound => new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.NotFound),
+                    _ => new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Unknown)
+                };
+            }
+            catch (TaskCanceledException e)
+            {
+                var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
+                return isTimeout ? new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Canceled);
+            }
+            catch (Exception e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return new DeviceWebDataResultSerialinfo(DeviceWebDataResultType.Unknown);
             }
         }
 
@@ -184,11 +184,11 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
         /// </summary>
         public async Task<DeviceWebDataResultOpenCRMCase> OpenCRMCase(DeviceWebDataCRMCase crmCase, CancellationToken ct, int timeoutInMilliseconds)
         {
-            using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
+            try
             {
-                var openCaseClient = new CrmOpenCaseClient(httpClient);
-                try
+                using (var httpClient = await GetHttpClient(timeoutInMilliseconds))
                 {
+                    var openCaseClient = new CrmOpenCaseClient(httpClient);
                     var crmCaseEx = new AddCrmCase
                     {
                         City = crmCase.City,
@@ -211,26 +211,26 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
                     var res = await openCaseClient.PostCrmOpenCaseAsync(crmCaseEx, ct);
                     return new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.OK, res);
                 }
-                catch (ApiException e)
+            }
+            catch (ApiException e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return (HttpStatusCode)e.StatusCode switch
                 {
-                    Logger?.Error(e, "", "", -1);
-                    return (HttpStatusCode)e.StatusCode switch
-                    {
-                        HttpStatusCode.Forbidden => new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Unauthorized),
-                        HttpStatusCode.NotFound => new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.NotFound),
-                        _ => new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Unknown)
-                    };
-                }
-                catch (TaskCanceledException e)
-                {
-                    var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
-                    return isTimeout ? new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Canceled);
-                }
-                catch (Exception e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Unknown);
-                }
+                    HttpStatusCode.Forbidden => new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Unauthorized),
+                    HttpStatusCode.NotFound => new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.NotFound),
+                    _ => new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Unknown)
+                };
+            }
+            catch (TaskCanceledException e)
+            {
+                var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
+                return isTimeout ? new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Timeout) : new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Canceled);
+            }
+            catch (Exception e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return new DeviceWebDataResultOpenCRMCase(DeviceWebDataResultType.Unknown);
             }
         }
 
@@ -240,40 +240,42 @@ namespace Alrinia.Common.DeviceWebData.Provider.V2
         /// </summary>
         public async Task<DeviceWebDataResultOrderNumber> GetOrderNumberAsync(string serialNumber, CancellationToken ct, int timeout)
         {
-            using (var httpClient = await GetHttpClient(timeout))
+            try
             {
-                var client = new OrderNumberClient(httpClient);
-                try
+                using (var httpClient = await GetHttpClient(timeout))
                 {
+                    var client = new OrderNumberClient(httpClient);
                     var res = await client.GetOrderNumberAsync(serialNumber, ct);
                     return new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.OK, res.OrdnerNumber);
                 }
-                catch (ApiException e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.NotFound, string.Empty);
-                }
-                catch (TaskCanceledException e)
-                {
-                    var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
-                    return isTimeout ? new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.Timeout, string.Empty) : new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.Canceled, string.Empty);
-                }
-                catch (Exception e)
-                {
-                    Logger?.Error(e, "", "", -1);
-                    return new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.Unknown, string.Empty);
-                }
+            }
+            catch (ApiException e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.NotFound, string.Empty);
+            }
+            catch (TaskCanceledException e)
+            {
+                var isTimeout = e.InnerException is TimeoutException || !ct.IsCancellationRequested;
+                return isTimeout ? new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.Timeout, string.Empty) : new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.Canceled, string.Empty);
+            }
+            catch (Exception e)
+            {
+                Logger?.Error(e, "", "", -1);
+                return new DeviceWebDataResultOrderNumber(DeviceWebDataResultType.Unknown, string.Empty);
             }
         }
 
         /// <summary>
         /// The token delegate is awaited on every call, so each request carries a freshly fetched
-        /// token. The caller disposes the client through its using block.
+        /// token. The caller disposes the client through its using block; a failing token delegate
+        /// throws before the client is made, into the caller's try block.
         /// </summary>
         private async Task<HttpClient> GetHttpClient(int timeoutInMilliseconds)
         {
+            var token = await GetToken();
             var httpClient = new HttpClient();
-            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", await GetToken());
+            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
             // The timeout is in milliseconds; for example, 30000 gives a 30 second limit for the
             // whole request.
             httpClient.Timeout = TimeSpan.FromMilliseconds(timeoutInMilliseconds);

@@ -169,5 +169,15 @@ namespace Alrinia.Tests.DeviceWebData
             Assert.IsType<DeviceWebDataProviderV2>(DeviceWebDataProviderFactory.Create(WebServiceVersion.V2, null));
             Assert.Throws<ArgumentOutOfRangeException>(() => DeviceWebDataProviderFactory.Create((WebServiceVersion)9, null));
         }
+
+        [Theory]
+        [InlineData(WebServiceVersion.V1)]
+        [InlineData(WebServiceVersion.V2)]
+        public async Task FailingTokenDelegate_GivesUnknown_NotAnException(WebServiceVersion version)
+        {
+            var provider = DeviceWebDataProviderFactory.Create(version, () => Task.FromException<string>(new InvalidOperationException("token service down")));
+
+            Assert.Equal(DeviceWebDataResultType.Unknown, await provider.CheckNumberAsync("O1", RequestNumberType.OrderNumber, CancellationToken.None, 1000));
+        }
     }
 }
