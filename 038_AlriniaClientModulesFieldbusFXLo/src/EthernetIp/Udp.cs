@@ -96,6 +96,10 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
                 _receiveBufferQueue.Clear();
             }
 
+            // A client from the address/port constructor is bound only by its first Send; bind it
+            // to any local port now, as that Send would, so that it can receive before sending.
+            if (!Client.Client.IsBound)
+                Client.Client.Bind(new IPEndPoint(IPAddress.Any, 0));
             Client.BeginReceive(ReceiveCallbackIntern, null);
             return true;
         }
@@ -157,7 +161,7 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp
         public async Task<bool> ReceiveAsync(int timeout = 200, int count = 1)
         {
             // An unbound socket cannot receive. A client from the string constructor becomes bound
-            // only after a Send.
+            // only after a Send or StartReceive.
             if (!Client.Client.IsBound)
                 return false;
 

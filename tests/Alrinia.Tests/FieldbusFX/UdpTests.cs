@@ -1,6 +1,8 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading.Tasks;
 using Alrinia.Client.Modules.Fieldbus.FX.Logic.EthernetIp;
 using Xunit;
 
@@ -22,6 +24,23 @@ namespace Alrinia.Tests.FieldbusFX
             var ex = Record.Exception(() => callback.Invoke(udp, new object[] { pending }));
 
             Assert.Null(ex);
+        }
+
+        [Fact]
+        public async Task StartReceive_before_Send_on_an_address_port_instance_gets_the_reply()
+        {
+            using var peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+            var udp = new Udp("127.0.0.1", ((IPEndPoint)peer.Client.LocalEndPoint).Port);
+            var got = new TaskCompletionSource<byte[]>();
+
+            udp.StartReceive(u => got.TrySetResult(u.GetReceivedData()));
+            udp.Send(new byte[] { 1 });
+            var request = await peer.ReceiveAsync();
+            await peer.SendAsync(new byte[] { 2 }, 1, request.RemoteEndPoint);
+
+            Assert.Same(got.Task, await Task.WhenAny(got.Task, Task.Delay(2000)));
+            Assert.Equal(new byte[] { 2 }, got.Task.Result);
+            udp.Close();
         }
     }
 }
