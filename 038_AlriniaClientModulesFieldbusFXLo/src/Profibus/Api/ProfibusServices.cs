@@ -602,7 +602,8 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
     /// <summary>
     /// Steps through modes one transition per loop pass until the target is reached or a step
     /// fails, e.g. None to Operate runs InitBoard, setup plus Stop, DP-V0 init, Clear with slave
-    /// wait, then Operate.
+    /// wait, then Operate. To Clear or Operate without a parameter setting, Stop goes straight to
+    /// Clear.
     /// </summary>
     public bool SetOperationMode(OperationMode mode, byte address = 0, ParameterSetting prmSetting = null)
     {
@@ -636,6 +637,12 @@ namespace Alrinia.Client.Modules.Fieldbus.FX.Logic.Profibus.Api
                             break;
                         case OperationMode.Dpv1:
                             success = WriteInitDpV1(address);
+                            break;
+                        case OperationMode.Clear when prmSetting == null:
+                        case OperationMode.Operate when prmSetting == null:
+                            // No parameter setting means no slave to set up, as for the adapter's
+                            // own Clear and Operate, so the master goes straight to Clear.
+                            success = WriteOperationMode(OperationMode.Clear);
                             break;
                         default:
                             success = WriteInitDpV0(address, prmSetting);
