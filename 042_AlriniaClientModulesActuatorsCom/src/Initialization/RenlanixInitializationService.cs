@@ -117,7 +117,9 @@ namespace Alrinia.Client.Modules.Actuators.Common.Logic.Renlanix.Initialization
                 }
                 catch (System.Exception e)
                 {
-                    _isInitializedController.GetSubject("StartDeInitialization").OnError(e);
+                    // Logged, not sent as OnError, which would end IsInitializedChanged for good;
+                    // the false below still reaches its observers.
+                    Log.Error(e);
                 }
                 finally
                 {
