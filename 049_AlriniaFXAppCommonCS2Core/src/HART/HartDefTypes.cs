@@ -515,10 +515,11 @@ namespace Alrinia.FX.App.Common.CS2.Core.HART
                     bBitstring = item.BitSize == 1;
 
                     /// if maximum PROC Data bytes is reached end loop 
-                    if(iBytePos >= iMaxProcData)
+                    if(iBytePos > iMaxProcData)
                     {
-                        // The list stops once a byte number reaches the count of command values.
-                        // That byte and all later ones are left out.
+                        // The list stops once a byte number passes the count of command values.
+                        // That byte and all later ones are left out; the last byte, whose 0-based
+                        // index is count - 1, is still listed.
                         break;
                     }
 

@@ -1870,10 +1870,10 @@ namespace Alrinia.FX.App.CDT2.Ui.Monitors.Hart.Main
                         // is decided by the first entry of that byte only.
                         isBitControl = sign.BitSize == 1;
 
-                        // Process-data entries whose byte number is not below the count of input
+                        // Process-data entries whose byte number is above the count of input
                         // values from Command130 have no slot to show, so building stops at the
                         // first such byte rather than skipping it.
-                        if (currByteNumber >= numOfProcDataInBytes)
+                        if (currByteNumber > numOfProcDataInBytes)
                         {
                             break;
                         }
