@@ -470,14 +470,14 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
 
         private async Task CollectingWorker()
         {
-            foreach (var selectedDevice in Devices.Where(x => x.IsSelected))
+            foreach (var selectedDevice in Devices.ToList().Where(x => x.IsSelected))
             {
                 selectedDevice.ProgressDetail = string.Empty;
                 selectedDevice.Progress = 0;
             }
             while (!_downloadCts.IsCancellationRequested)
             {
-                var notRunningDevices = Devices.Where(x => x.IsSelected && !x.CollectingInProgress).ToList();
+                var notRunningDevices = Devices.ToList().Where(x => x.IsSelected && !x.CollectingInProgress).ToList();
 
                 UpdateFailedOrRetryState(notRunningDevices, _downloadCts);
 
@@ -486,7 +486,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                 // fewer links than MaxParallelCollecting, and no device is still Connecting. This
                 // starts at most one device per pass, so with the one-second delay, six slots take
                 // at least six seconds to fill.
-                if (devicesConnectedCount > -1 && devicesConnectedCount < MaxParallelCollecting && Devices.All((SnapshotDevice x) => x.Status != SnapshotCollectorStatus.Connecting))
+                if (devicesConnectedCount > -1 && devicesConnectedCount < MaxParallelCollecting && Devices.ToList().All((SnapshotDevice x) => x.Status != SnapshotCollectorStatus.Connecting))
                 {
                     // Devices with fewer failed attempts go first, so untried devices are served
                     // before repeatedly failing ones. A device that is already connected at the OS
@@ -506,7 +506,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         if (
                             queuedDevices.Any()
                             ||
-                            Devices.Any((x) => x.OsConnected && (x.Status == SnapshotCollectorStatus.Connecting || x.Status == SnapshotCollectorStatus.Collecting))
+                            Devices.ToList().Any((x) => x.OsConnected && (x.Status == SnapshotCollectorStatus.Connecting || x.Status == SnapshotCollectorStatus.Collecting))
                             )
                         {
                             await StopDiscoveryAsync();
@@ -551,7 +551,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         // newly found devices can still be picked up between downloads.
                         if (!IsSearching && InterruptDiscoveryDuringSnapshotDownload && !queuedDevices.Any())
                         {
-                            if (!Devices.Any((x) => x.OsConnected && (x.Status == SnapshotCollectorStatus.Connecting || x.Status == SnapshotCollectorStatus.Collecting)))
+                            if (!Devices.ToList().Any((x) => x.OsConnected && (x.Status == SnapshotCollectorStatus.Connecting || x.Status == SnapshotCollectorStatus.Collecting)))
                             {
                                 StartDiscoveryAsync();
                             }
@@ -560,7 +560,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         // own once the queue is empty and nothing is connecting or collecting.
                         if (!AutoSelectNewFoundDevices && !queuedDevices.Any())
                         {
-                            if (!Devices.Any((x) => x.OsConnected && (x.Status == SnapshotCollectorStatus.Connecting || x.Status == SnapshotCollectorStatus.Collecting)))
+                            if (!Devices.ToList().Any((x) => x.OsConnected && (x.Status == SnapshotCollectorStatus.Connecting || x.Status == SnapshotCollectorStatus.Collecting)))
                             {
                                 StopCollectionAsync();
                             }
@@ -605,7 +605,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                 // SnapshotDevice.Device.Address. An address shorter than 12 characters throws
                 // here.
                 string formatedAddress = string.Join(":", Enumerable.Range(0, 6).Select(i => address.Substring(i * 2, 2)));
-                var device = Devices.SingleOrDefault((x) => x.Device.Address == formatedAddress);
+                var device = Devices.ToList().SingleOrDefault((x) => x.Device.Address == formatedAddress);
                 if (device != null)
                 {
                     device.OsConnected = true;
@@ -687,7 +687,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             IsBusy = true;
             _downloadCts?.Cancel();
             {
-                List<SnapshotDevice> list = (from x in Devices
+                List<SnapshotDevice> list = (from x in Devices.ToList()
                                              where x.IsSelected && x.Status != SnapshotCollectorStatus.Completed
                                              select x).ToList();
                 foreach (SnapshotDevice item in list)
@@ -696,7 +696,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                 }
             }
             int cleanUpCounter = 0;
-            while ((from x in Devices where x.IsSelected && x.OsConnected select x).Any() && cleanUpCounter < 5)
+            while ((from x in Devices.ToList() where x.IsSelected && x.OsConnected select x).Any() && cleanUpCounter < 5)
             {
                 if (cleanUpCounter > 0)
                 {
