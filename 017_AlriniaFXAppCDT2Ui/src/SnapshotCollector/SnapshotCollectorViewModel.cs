@@ -592,6 +592,8 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                 {
                     MessageBoxEx.ShowError(View, e);
                 }));
+                // A failed query leaves the count unknown and the device states as they were.
+                return -1;
             }
             // Stays -1 when the dispatcher callback has not run, which CollectingWorker treats as
             // "count unknown" and skips scheduling for that pass.
