@@ -459,7 +459,8 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             _downloadCts = new CancellationTokenSource();
             IsCollecting = true;
 
-            Task.Run(CollectingWorker, _downloadCts.Token);
+            var downloadCts = _downloadCts;
+            Task.Run(() => CollectingWorker(downloadCts), downloadCts.Token);
         }
 
         protected override async Task<bool> OnViewClosing()
@@ -468,18 +469,18 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
             return true;
         }
 
-        private async Task CollectingWorker()
+        private async Task CollectingWorker(CancellationTokenSource downloadCts)
         {
             foreach (var selectedDevice in Devices.ToList().Where(x => x.IsSelected))
             {
                 selectedDevice.ProgressDetail = string.Empty;
                 selectedDevice.Progress = 0;
             }
-            while (!_downloadCts.IsCancellationRequested)
+            while (!downloadCts.IsCancellationRequested)
             {
                 var notRunningDevices = Devices.ToList().Where(x => x.IsSelected && !x.CollectingInProgress).ToList();
 
-                UpdateFailedOrRetryState(notRunningDevices, _downloadCts);
+                UpdateFailedOrRetryState(notRunningDevices, downloadCts);
 
                 int devicesConnectedCount = await UpdateConnectedDevices();
                 // A new download is started only when the connected count is known, the OS holds
@@ -517,10 +518,10 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         SnapshotDevice device = queuedDevices.First();
                         // The device is marked Connecting before its task starts, so the next pass
                         // sees it and does not launch a second connection at the same time.
-                        device.UpdateStatus(SnapshotCollectorStatus.Connecting, _downloadCts, increaseFailedAttempt: false);
+                        device.UpdateStatus(SnapshotCollectorStatus.Connecting, downloadCts, increaseFailedAttempt: false);
                         try
                         {
-                            if (!_downloadCts.IsCancellationRequested)
+                            if (!downloadCts.IsCancellationRequested)
                             {
                                 // The download runs without being awaited, so the loop keeps
                                 // polling. Exceptions from StartCollecting stay inside this task
@@ -542,7 +543,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                         }
                         catch (Exception)
                         {
-                            device.UpdateStatus(SnapshotCollectorStatus.Retry, _downloadCts, increaseFailedAttempt: true);
+                            device.UpdateStatus(SnapshotCollectorStatus.Retry, downloadCts, increaseFailedAttempt: true);
                         }
                     }
                     else
@@ -569,7 +570,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SnapshotCollector
                 }
                 // Cancellation is checked here so a stop request leaves the loop without waiting
                 // out one more polling interval.
-                if (!_downloadCts.IsCancellationRequested)
+                if (!downloadCts.IsCancellationRequested)
                 {
                     await Task.Delay(1000);
                 }
