@@ -371,6 +371,17 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
                 {
                     var messageFieldbusDefinition = FieldbusDefinition.Parser.ParseFrom(fs);
 
+                    // The editor always works with exactly four networks, matching the four
+                    // topologies built in NewConfigFile. The count is checked before the loaded
+                    // definition is reset, so a bad count leaves it, its file name and its hashes
+                    // as they were behind the error box.
+                    if (messageFieldbusDefinition.Topology.Count != 4)
+                    {
+                        throw new InvalidOperationException(String.Format(
+                            "Invalid topology count of {0}. Expected: 4",
+                            messageFieldbusDefinition.Topology.Count));
+                    }
+
                     if (FieldbusDefinitionViewModel == null)
                     {
                         FieldbusDefinitionViewModel = new FieldbusDefinitionViewModel(this);
@@ -386,17 +397,6 @@ namespace Alrinia.FX.App.CDT2.Ui.Sima2.ThirdPartyDeviceIntegration
                         var deviceViewModel =
                             FieldDeviceProxyViewModel.ConvertFromProtobuf(messageFieldDevice);
                         FieldbusDefinitionViewModel.Proxies.Add(deviceViewModel);
-                    }
-
-                    // The editor always works with exactly four networks, matching the four
-                    // topologies built in NewConfigFile. Proxies have already been added to the
-                    // view model at this point, so a bad count leaves a partly filled definition
-                    // behind the error box.
-                    if (messageFieldbusDefinition.Topology.Count != 4)
-                    {
-                        throw new InvalidOperationException(String.Format(
-                            "Invalid topology count of {0}. Expected: 4",
-                            messageFieldbusDefinition.Topology.Count));
                     }
 
                     for (int i = 0; i < messageFieldbusDefinition.Topology.Count; i++)
