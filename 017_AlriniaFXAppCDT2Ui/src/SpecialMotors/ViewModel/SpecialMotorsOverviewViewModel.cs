@@ -138,7 +138,8 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
             Motors = new ObservableCollectionEx<SpecialMotorViewModel>();
             DisplayNameTextId = "T_SpecialMotors_OverviewSpecialMotors_4525";
             OpenSpecialMotorsFileCommand = new RelayCommand(OpenSpecialMotorsFile, false);
-            SaveSpecialMotorsFileCommand = new RelayCommand(SaveSpecialMotorsFile, () => CanEditSpecialMotors, false);
+            // Saving needs PRM_5402 in the data definitions, as it holds each entry's Z number.
+            SaveSpecialMotorsFileCommand = new RelayCommand(SaveSpecialMotorsFile, () => CanEditSpecialMotors && PRM_5402 != null, false);
             WriteSpecialMotorParameterCommand = new RelayCommand(WriteSpecialMotorParameter, CanExecuteWriteCustomMotorParameter, false);
             AddSpecialMotorCommand = new RelayCommand(AddSpecialMotor, () => CanEditSpecialMotors, false);
             // Removal needs both a selection and edit permission; RemoveSpecialMotor still throws
@@ -153,7 +154,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
                 throw new InvalidOperationException("SelectedMotor is NULL");
             }
 
-            var result = MessageBoxEx.ShowQuestion(Application.Current.MainWindow, $"Soll der ausgewählte Sondermotor '{SelectedMotor.PRM_5402.ValueAbstract.GetValueAsString()}' wirklich gelöscht werden?", "Sondermotor entfernen", MessageBoxResult.No, MessageBoxImage.Exclamation, MessageBoxButton.YesNo);
+            var result = MessageBoxEx.ShowQuestion(Application.Current.MainWindow, $"Soll der ausgewählte Sondermotor '{SelectedMotor.PRM_5402?.ValueAbstract.GetValueAsString()}' wirklich gelöscht werden?", "Sondermotor entfernen", MessageBoxResult.No, MessageBoxImage.Exclamation, MessageBoxButton.YesNo);
             if (result != MessageBoxResult.Yes)
             {
                 return;
@@ -177,8 +178,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
         private bool CanExecuteWriteCustomMotorParameter()
         {
             // Writing needs device level 6, a connected service, no operation in progress and the
-            // custom motor type on the device; all five must hold.
-            return _permissionService.Permissions.HasDeviceLevel6 && RenlanixService != null && RenlanixService.IsConnected && IsBusy == false && IsCustomMotorAllowed;
+            // custom motor type on the device, and PRM_5402 in the data definitions; all six must
+            // hold.
+            return _permissionService.Permissions.HasDeviceLevel6 && RenlanixService != null && RenlanixService.IsConnected && IsBusy == false && IsCustomMotorAllowed && IsCustomMotorByDataDefinitionsSupported;
         }
 
         public bool CanEditSpecialMotors { get; }
@@ -313,8 +315,9 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
         }
 
         /// <summary>
-        /// Builds an entry holding fresh clones of the twelve special-motor parameters, so edits to
-        /// one entry never touch the repository objects or other entries.
+        /// Builds an entry holding fresh clones of the twelve special-motor parameters (eleven when
+        /// the data definitions lack PRM_5402), so edits to one entry never touch the repository
+        /// objects or other entries.
         /// </summary>
         private SpecialMotorViewModel Create()
         {
@@ -330,7 +333,10 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
             specialMotor.SpecialMotorsDataObjectsList.Add(this.PRM_5246.CloneWithInitialProperties());
             specialMotor.SpecialMotorsDataObjectsList.Add(this.PRM_5247.CloneWithInitialProperties());
             specialMotor.SpecialMotorsDataObjectsList.Add(this.PRM_5325.CloneWithInitialProperties());
-            specialMotor.SpecialMotorsDataObjectsList.Add(this.PRM_5402.CloneWithInitialProperties());
+            if (this.PRM_5402 != null)
+            {
+                specialMotor.SpecialMotorsDataObjectsList.Add(this.PRM_5402.CloneWithInitialProperties());
+            }
 
             foreach (var dataObject in specialMotor.SpecialMotorsDataObjectsList)
             {
@@ -350,15 +356,15 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
                 var viewModel = Create();
                 foreach (var specialMotorParameter in specialMotor.Parameters)
                 {
-                    // Single throws if a file parameter's ObjectId matches none of the twelve
-                    // objects built by Create, or matches more than one, so one unknown id in a
+                    // Single throws if a file parameter's ObjectId matches none of the objects
+                    // built by Create, or matches more than one, so one unknown id in a
                     // loaded file aborts the whole load and leaves Motors unchanged.
                     viewModel
                         .SpecialMotorsDataObjectsList.Single(x => x.ID == specialMotorParameter.ObjectId)
                         .ValueAbstract.SetValueBase(specialMotorParameter.Value, Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
                 }
 
-                viewModel.PRM_5402.ValueAbstract.SetValueBase(specialMotor.ZNumber, Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
+                viewModel.PRM_5402?.ValueAbstract.SetValueBase(specialMotor.ZNumber, Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
                 viewModel.MNumber = specialMotor.MNumber;
                 viewModel.Description = specialMotor.Description;
 
@@ -394,7 +400,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
 
                     // When several listed motors share the Z number read from the device, the
                     // first of them is marked as current.
-                    var currentMotor = Motors.FirstOrDefault(x => x.PRM_5402.ValueAbstract.GetValueAsString() == currentZNumber);
+                    var currentMotor = Motors.FirstOrDefault(x => x.PRM_5402?.ValueAbstract.GetValueAsString() == currentZNumber);
 
                     if (currentMotor != null)
                     {
@@ -441,7 +447,7 @@ namespace Alrinia.FX.App.CDT2.Ui.SpecialMotors.ViewModel
                         response = await RenlanixService.ReadDataObjectAsync("PRM_5325");
                         currentMotor.PRM_5325.ValueAbstract.SetValueBase(response.Value, Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
 
-                        currentMotor.PRM_5402.ValueAbstract.SetValueBase(currentZNumber, Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
+                        currentMotor.PRM_5402?.ValueAbstract.SetValueBase(currentZNumber, Client.Modules.DataDefinition.Common.Logic.Base.Enums.OriginOfValue.File);
 
                         currentMotor.IsCurrentMotor = true;
                         Motors.Insert(0, currentMotor);
