@@ -377,10 +377,13 @@ namespace Alrinia.FX.App.CDT2.Ui.Clicker.ConfigFileTransfer
 
                     // The listing is refreshed after each uploaded file so later duplicate-name
                     // checks see the new name. The refresh sets IsBusy to false and replaces
-                    // _cancellationTokenSource, so a cancel pressed during the upload is checked
-                    // against the new source.
+                    // _cancellationTokenSource, so the source the write used is kept: a cancel
+                    // pressed during the write or the refresh ends the upload, and IsBusy is set
+                    // again for the next file.
+                    var writeCancellationTokenSource = _cancellationTokenSource;
                     await RefreshFileListingAsync();
-                    if (_cancellationTokenSource.IsCancellationRequested)
+                    IsBusy = true;
+                    if (writeCancellationTokenSource.IsCancellationRequested || _cancellationTokenSource.IsCancellationRequested)
                     {
                         break;
                     }
