@@ -65,8 +65,12 @@ namespace Alrinia.FX.App.CDT2.Ui.ProcessDataMonitor.Wrapper
                 var value = DataObject.ValueListElements
                     .FirstOrDefault(s => s.ValueListItem.Value == rawValue);
 
-                // If no element matches, IndexOf gives -1, and the cast to ushort turns that into
-                // 65535.
+                // A value that matches no element is skipped, as in the factory.
+                if (value == null)
+                {
+                    continue;
+                }
+
                 var bitPos = (ushort)DataObject.ValueListElements.IndexOf(value);
 
                 xySeries.Append(point.Timestamp, bitPos, new EnumPointMetaData(DataObject, _alternativeTextType) { DataPoint = point, YValue = bitPos });
