@@ -216,8 +216,6 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
 
 
             _sendQueueAddedEvent?.Set();
-            _sendQueueAddedEvent?.Dispose();
-            _sendQueueAddedEvent = null;
 
             // The wait is bounded at 5 s per thread. A thread stuck in a blocking read must not
             // hang Dispose forever.
@@ -231,6 +229,8 @@ namespace Alrinia.Client.Modules.Communication.Common.Logic.Base
             _writeThreadStateChangedEvent = null;
             _readThreadStateChangedEvent?.Dispose();
             _readThreadStateChangedEvent = null;
+            _sendQueueAddedEvent?.Dispose();
+            _sendQueueAddedEvent = null;
 
 
 
