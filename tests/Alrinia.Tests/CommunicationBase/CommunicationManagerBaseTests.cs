@@ -46,6 +46,22 @@ namespace Alrinia.Tests.CommunicationBase
         }
 
         [Fact]
+        public async Task DisposeRightAfterResumeReportsNoError()
+        {
+            var errors = new ConcurrentQueue<CommunicationErrorEventArgs>();
+
+            for (int i = 0; i < 500; i++)
+            {
+                var manager = new IdleManager();
+                using var subscription = manager.CommunicationErrorObs.Subscribe(errors.Enqueue);
+                await manager.ResumeAsync();
+                manager.Dispose();
+            }
+
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public async Task PauseEndsWhenTheFirstReadFailed()
         {
             var manager = new IdleManager { FailToRead = true };
